@@ -50,7 +50,7 @@ namespace AMAccountUnit
 		internal AccountsManagerInterfaceUnit.IAccount GetAccount(int AIndex)
 		{
 			AccountsManagerInterfaceUnit.IAccount Result = default;
-			Result = (AccountsManagerInterfaceUnit.IAccount)(object)FList.get_Items(AIndex);
+			Result = (AccountsManagerInterfaceUnit.IAccount)FList.get_Items(AIndex);
 			return Result;
 		}
 		AccountsManagerInterfaceUnit.IAccount AccountsManagerInterfaceUnit.IAccountList.GetAccount(int AIndex)
@@ -166,7 +166,7 @@ namespace AMAccountUnit
 			FList.Sorted = false;
 		}
 		/// <remarks> Delphi-Konstruktor AMAccountUnit.TAccountList.Create </remarks>
-		public TAccountList(AccountsManagerInterfaceUnit.IAccountsManager AAccountsManager, AccountsManagerInterfaceUnit.IAccountQuery Query, AccountsDbUnit.TAccountsDatabase DB) : this((object)AAccountsManager)
+		public TAccountList(AccountsManagerInterfaceUnit.IAccountsManager AAccountsManager, AccountsManagerInterfaceUnit.IAccountQuery Query, AccountsDbUnit.TAccountsDatabase DB) : this(AAccountsManager)
 		{
 			TCreateRef lRef = new TCreateRef();
 			lRef.DB = DB;
@@ -213,7 +213,7 @@ namespace AMAccountUnit
 				// The cache path sorts only when a sort order is requested. The database path
 				// below sorts only when balances were loaded, and otherwise keeps the query's row
 				// order.
-				if((TAccountSortOrder)Query.SortOrder != TAccountSortOrder.asoUnspecified)
+				if(Query.SortOrder != TAccountSortOrder.asoUnspecified)
 				{
 					// The query comparer is set just for this sort and then cleared. FList stays
 					// unsorted, so the lookup flags stay false.
@@ -373,38 +373,38 @@ namespace AMAccountUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(TAccountList.bw Self, [System.Runtime.InteropServices.In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		/// <remarks> Delphi-Klassenfunktion System.Object.MethodName </remarks>
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string MethodName(TAccountList.bw Self, System.Reflection.MemberInfo ACode)
 		{
-			return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		/// <remarks> Delphi-Klassenfunktion System.Object.ClassInfo </remarks>
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static System.Type ClassInfo(TAccountList.bw Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		/// <remarks> Delphi-Klassenfunktion System.Object.InheritsFrom </remarks>
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool InheritsFrom(TAccountList.bw Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
-			return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		/// <remarks> Delphi-Klassenfunktion System.Object.ClassParent </remarks>
 		[Borland.Delphi.TMethodAttribute(4u)]
 		[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TAccountList.bw Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		/// <remarks> Delphi-Klassenfunktion System.Object.ClassName </remarks>
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string ClassName(TAccountList.bw Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		/// <remarks> Delphi-Methode System.Object.FieldAddress </remarks>
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName)
@@ -415,7 +415,7 @@ namespace AMAccountUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool ClassNameIs(TAccountList.bw Self, [System.Runtime.InteropServices.In] string Name)
 		{
-			return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		/// <remarks> Delphi-Methode System.Object.Free </remarks>
 		public void Free()

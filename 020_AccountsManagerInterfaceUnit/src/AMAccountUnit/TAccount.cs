@@ -180,7 +180,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
         {
             // The parameter order must match the InsertIntoAccounts procedure: id, code, name,
             // type as a signed byte, internal flag.
-            DB.ExecuteStoredProc("InsertIntoAccounts", new[] {(object)FUniqueId, (object)FAccountId, (object)FAccountName, (object)(sbyte)FAccountType, (object)FInternal}, FExtendedTableInfo);
+            DB.ExecuteStoredProc("InsertIntoAccounts", new[] {FUniqueId, FAccountId, FAccountName, (sbyte)FAccountType, (object)FInternal}, FExtendedTableInfo);
         }
 
         if (AddBalances)
@@ -226,7 +226,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
         else
         {
             // Same parameter order as InsertIntoAccounts.
-            DB.ExecuteStoredProc("UpdateAccounts", new[] {(object)FUniqueId, (object)FAccountId, (object)FAccountName, (object)(sbyte)FAccountType, (object)FInternal}, FExtendedTableInfo);
+            DB.ExecuteStoredProc("UpdateAccounts", new[] {FUniqueId, FAccountId, FAccountName, (sbyte)FAccountType, (object)FInternal}, FExtendedTableInfo);
         }
 
         // Compares against the type captured at the last load or save, so balances move only when
@@ -719,7 +719,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
     public TAccount(TAccountsDatabase DB, string TableName) : base(DB, TableName)
     {
     }
-    public TAccount() : base((AccountsDbUnit.TAccountsDatabase)null, "Accounts")
+    public TAccount() : base(null, "Accounts")
     {
     }
 }

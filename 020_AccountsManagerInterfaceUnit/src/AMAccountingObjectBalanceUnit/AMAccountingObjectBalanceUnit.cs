@@ -269,7 +269,7 @@ namespace AMAccountingObjectBalanceUnit {
                 }
                 finally {
                     AReader.Close();
-                    ((System.IDisposable)(AReader)).Dispose();
+                    AReader.Dispose();
                 }
             }
             else {
@@ -281,7 +281,7 @@ namespace AMAccountingObjectBalanceUnit {
                 }
                 finally {
                     AReader.Close();
-                    ((System.IDisposable)(AReader)).Dispose();
+                    AReader.Dispose();
                 }
             }
         }

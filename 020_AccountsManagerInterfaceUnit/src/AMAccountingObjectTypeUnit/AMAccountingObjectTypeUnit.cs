@@ -336,7 +336,7 @@ namespace AMAccountingObjectTypeUnit
     public static String ClassName(cc Self)
     {
       String Result;
-      Result = TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+      Result = TObjectHelper.ClassName(Self);
       return Result;
     }
 
@@ -344,7 +344,7 @@ namespace AMAccountingObjectTypeUnit
     public static Boolean ClassNameIs(cc Self, [In] String Name)
     {
       Boolean Result;
-      Result = TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), Name);
+      Result = TObjectHelper.ClassNameIs(Self, Name);
       return Result;
     }
 
@@ -353,7 +353,7 @@ namespace AMAccountingObjectTypeUnit
     public static __na21253d601aa31a4612b438b ClassParent(cc Self)
     {
       __na21253d601aa31a4612b438b Result;
-      Result = TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+      Result = TObjectHelper.ClassParent(Self);
       return Result;
     }
 
@@ -361,7 +361,7 @@ namespace AMAccountingObjectTypeUnit
     public static Type ClassInfo(cc Self)
     {
       Type Result;
-      Result = TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+      Result = TObjectHelper.ClassInfo(Self);
       return Result;
     }
 
@@ -369,7 +369,7 @@ namespace AMAccountingObjectTypeUnit
     public static Boolean InheritsFrom(cc Self, __na21253d601aa31a4612b438b AClass)
     {
       Boolean Result;
-      Result = TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AClass);
+      Result = TObjectHelper.InheritsFrom(Self, AClass);
       return Result;
     }
 
@@ -377,7 +377,7 @@ namespace AMAccountingObjectTypeUnit
     public static System.Reflection.MemberInfo MethodAddress(cc Self, [In] String AName)
     {
       System.Reflection.MemberInfo Result;
-      Result = TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AName);
+      Result = TObjectHelper.MethodAddress(Self, AName);
       return Result;
     }
 
@@ -385,7 +385,7 @@ namespace AMAccountingObjectTypeUnit
     public static String MethodName(cc Self, System.Reflection.MemberInfo ACode)
     {
       String Result;
-      Result = TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), ACode);
+      Result = TObjectHelper.MethodName(Self, ACode);
       return Result;
     }
 
@@ -828,7 +828,7 @@ namespace AMAccountingObjectTypeUnit
     {
     }
 
-    public TAccountingObjectType() : base((AccountsDbUnit.TAccountsDatabase)null, "AccountingObjectTypes")
+    public TAccountingObjectType() : base(null, "AccountingObjectTypes")
     {
     }
   }

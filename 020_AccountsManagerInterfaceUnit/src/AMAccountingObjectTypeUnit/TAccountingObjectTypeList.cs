@@ -102,7 +102,7 @@ namespace AMAccountingObjectTypeUnit
         /// Fills the list from the in-memory cache when the cache is active, and from a database
         /// query otherwise.
         /// </summary>
-        public TAccountingObjectTypeList(AccountsManagerInterfaceUnit.IAccountsManager AAccountsManager,AccountsManagerInterfaceUnit.IAccountingObjectTypeQuery Query,AccountsDbUnit.TAccountsDatabase DB) : this((object)AAccountsManager)
+        public TAccountingObjectTypeList(AccountsManagerInterfaceUnit.IAccountsManager AAccountsManager,AccountsManagerInterfaceUnit.IAccountingObjectTypeQuery Query,AccountsDbUnit.TAccountsDatabase DB) : this(AAccountsManager)
         {
             TAccountingObjectTypeQuery q = TAccountingObjectTypeQuery.GetInstance(Query);
             if (DB.Cache.Active)
@@ -114,7 +114,7 @@ namespace AMAccountingObjectTypeUnit
                         // Cached entries are copied, so callers can change items in this list
                         // without altering the cache.
                         AccountsManagerInterfaceUnit.IAccountingObjectType aot = (AccountsManagerInterfaceUnit.IAccountingObjectType)(TAccountingObjectType.GetInstance(DB.Cache.AccountingObjectTypes[I]).CreateCopy());
-                        FList.Add((System.Object)aot);
+                        FList.Add(aot);
                     }
 
                 }
@@ -139,7 +139,7 @@ namespace AMAccountingObjectTypeUnit
                 {
                     while (reader.Read())
                     {
-                        FList.Add((System.Object)(new TAccountingObjectType(DB,reader)));
+                        FList.Add(new TAccountingObjectType(DB,reader));
                     }
 
                 }
@@ -179,12 +179,12 @@ namespace AMAccountingObjectTypeUnit
 
         public void Free()
         {
-            Borland.Delphi.TObjectHelper.Free(((System.Object)(this)));
+            Borland.Delphi.TObjectHelper.Free(this);
         }
 
         public Borland.Delphi.TClass ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType(((System.Object)(this)));
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         public static string ClassName(TAccountingObjectTypeListClass Self)

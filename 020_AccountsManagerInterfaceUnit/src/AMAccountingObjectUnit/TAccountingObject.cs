@@ -257,11 +257,11 @@ namespace AMAccountingObjectUnit
                 throw new Exception("Invalid object name. It must not be empty.");
             }
         }
-        internal TAccountingObject(Int32 aUniqueId, TUniqueIdSearch Search = TUniqueIdSearch.Default) : base((TAccountsDatabase)null, "")
+        internal TAccountingObject(Int32 aUniqueId, TUniqueIdSearch Search = TUniqueIdSearch.Default) : base(null, "")
         {
             FUniqueId = aUniqueId;
         }
-        internal TAccountingObject(string aObjectId, Int32 aObjectTypeUniqueId, TObjectIdSearch Search = TObjectIdSearch.Default) : base((TAccountsDatabase)null, "")
+        internal TAccountingObject(string aObjectId, Int32 aObjectTypeUniqueId, TObjectIdSearch Search = TObjectIdSearch.Default) : base(null, "")
         {
             FObjectId = aObjectId;
             FAccountingObjectTypeUniqueId = aObjectTypeUniqueId;
@@ -306,7 +306,7 @@ namespace AMAccountingObjectUnit
         public TAccountingObject(TAccountsDatabase DB, string TableName) : base(DB, TableName)
         {
         }
-        public TAccountingObject() : base((AccountsDbUnit.TAccountsDatabase)null, "AccountingObjects")
+        public TAccountingObject() : base(null, "AccountingObjects")
         {
         }
         /// <summary>

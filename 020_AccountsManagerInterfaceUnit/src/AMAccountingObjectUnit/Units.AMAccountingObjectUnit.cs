@@ -59,7 +59,7 @@ namespace AMAccountingObjectUnit
 		internal IAccountingObject GetAccountingObject(int AIndex)
 		{
 			    IAccountingObject result;
-			    result = (IAccountingObject)(object)FList.get_Items(AIndex);
+			    result = (IAccountingObject)FList.get_Items(AIndex);
 			    return result;
 		}
 
@@ -122,8 +122,8 @@ namespace AMAccountingObjectUnit
 			        // secondary list. That list is non-null only after SetSortedByUniqueId, and
 			        // Add keeps it in step after that.
 			        SearchAO = new TAccountingObject(AUniqueId, TAccountingObject.TUniqueIdSearch.Default);
-			        if (FSortedByUniqueIdList.Search((object)SearchAO, ref FoundIndex)) {
-			            result = (IAccountingObject)(object)FSortedByUniqueIdList.get_Items(FoundIndex);
+			        if (FSortedByUniqueIdList.Search(SearchAO, ref FoundIndex)) {
+			            result = (IAccountingObject)FSortedByUniqueIdList.get_Items(FoundIndex);
 			        }
 			    } else {
 			        // Without the secondary index this scans FList in order and returns the first
@@ -154,7 +154,7 @@ namespace AMAccountingObjectUnit
 			        // be handed to the list's current comparer. The binary search is only valid
 			        // while FList stays sorted by CompareByObjectIdAndObjectTypeUniqueId.
 			        SearchAO = new TAccountingObject(AObjectId, AObjectTypeUniqueId, TAccountingObject.TObjectIdSearch.Default);
-			        if (FList.Search((object)SearchAO, ref FoundIndex)) {
+			        if (FList.Search(SearchAO, ref FoundIndex)) {
 			            result = GetAccountingObject(FoundIndex);
 			        }
 			    } else {
@@ -183,7 +183,7 @@ namespace AMAccountingObjectUnit
 		/// <remarks>
 		/// Declaration of method TAccountingObjectList.AMQueryCreate
 		/// </remarks>
-		public /* constructor */ TAccountingObjectList(IAccountsManager AAccountsManager, IAccountingObjectQuery Query, TAccountsDatabase DB) : this((object)AAccountsManager)
+		public /* constructor */ TAccountingObjectList(IAccountsManager AAccountsManager, IAccountingObjectQuery Query, TAccountsDatabase DB) : this(AAccountsManager)
 		{
 			    OleDbDataReader DataReader;
 			    TAccountingObjectQuery AcctgObjQuery;
@@ -257,9 +257,9 @@ namespace AMAccountingObjectUnit
 		{
 			    // Every added item goes into both lists, so a lookup by unique id still finds
 			    // objects added after the index was built.
-			    FList.Add((object)Item);
+			    FList.Add(Item);
 			    if (FSortedByUniqueIdList != null) {
-			        FSortedByUniqueIdList.Add((object)Item);
+			        FSortedByUniqueIdList.Add(Item);
 			    }
 		}
 
@@ -277,7 +277,7 @@ namespace AMAccountingObjectUnit
 			        // it is added.
 			        FSortedByUniqueIdList.Sorted = false;
 			        for (I = 0; I <= FList.Count - 1; I++) {
-			            FSortedByUniqueIdList.Add((object)FList.get_Items(I));
+			            FSortedByUniqueIdList.Add(FList.get_Items(I));
 			        }
 			        FSortedByUniqueIdList.Sorted = true;
 			    }

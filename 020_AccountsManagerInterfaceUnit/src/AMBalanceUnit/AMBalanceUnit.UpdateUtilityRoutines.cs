@@ -167,7 +167,7 @@ namespace AMBalanceUnit
       if (Balance.UseCache(DB) && (Balance.FOrderNumberInFinancialYear != Balance.FNumberOfPeriods - 1))
       {
         DeltaClosing = Balance.GetClosing() - Balance.GetDBClosing();
-        BalanceForFinancialYear = (AccountsManagerInterfaceUnit.IBalance)DB.Cache.Balances.GetFinancialYearBalance(Balance.FAccountUniqueId, Balance.FFinancialYearUniqueId);
+        BalanceForFinancialYear = DB.Cache.Balances.GetFinancialYearBalance(Balance.FAccountUniqueId, Balance.FFinancialYearUniqueId);
         for (I = Balance.FOrderNumberInFinancialYear + 1; I <= Balance.FNumberOfPeriods - 1; I++)
         {
           LocalBalance = GetInstance(GetInstance(BalanceForFinancialYear).GetPeriodBalance(I));

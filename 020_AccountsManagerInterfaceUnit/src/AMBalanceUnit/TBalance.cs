@@ -463,7 +463,7 @@ namespace AMBalanceUnit
 						// year holder is created to hang it on.
 						if (YearBalance == null)
 						{
-							YearBalance = new TBalance(DB, TBalanceKind.bkYear, (TFieldHelper)null, (OleDbDataReader)null);
+							YearBalance = new TBalance(DB, TBalanceKind.bkYear, null, null);
 							GetInstance(YearBalance).FAccountUniqueId = FAccountUniqueId;
 							GetInstance(YearBalance).FFinancialYearUniqueId = FFinancialYearUniqueId;
 							GetInstance(YearBalance).FNumberOfPeriods = FNumberOfPeriods;
@@ -726,7 +726,7 @@ namespace AMBalanceUnit
 										int AAccountUniqueId,
 										int AYearPeriodUniqueId
 										, [In] TCreateSearchKeyMarker Marker = TCreateSearchKeyMarker.Default) :
-										base((TAccountsDatabase)null, "")
+										base(null, "")
 		{
 
 			FAccountUniqueId = AAccountUniqueId;
@@ -745,7 +745,7 @@ namespace AMBalanceUnit
 		[TIdentifier("CreateSearchItemByUniqueId")]
 		internal TBalance(int aUniqueId
 										, [In] TCreateSearchItemByUniqueIdMarker Marker = TCreateSearchItemByUniqueIdMarker.Default) :
-										base((TAccountsDatabase)null, "")
+										base(null, "")
 		{
 
 			FUniqueId = aUniqueId;
@@ -1052,7 +1052,7 @@ namespace AMBalanceUnit
 										int AFinancialYearUniqueId,
 										int NumberOfPeriods
 										, [In] TCreateFinancialYearMarker Marker = TCreateFinancialYearMarker.Default) :
-										this(DB, TBalanceKind.bkYear, (TFieldHelper)null, (OleDbDataReader)null)
+										this(DB, TBalanceKind.bkYear, null, null)
 		{
 			int I;
 			AccountsManagerInterfaceUnit.IAccountsManager AM;
@@ -1069,7 +1069,7 @@ namespace AMBalanceUnit
 			for (I = 0; I <= FNumberOfPeriods - 1; I++)
 			{
 				FPeriodList.Add(new TBalance(DB, OpeningAmount, FUniqueId, FFinancialYearUniqueId, FAccountUniqueId, NumberOfPeriods, I,
-											 (OleDbDataReader)null, TCreatePeriodsForFinancialYearMarker.Default));
+											 null, TCreatePeriodsForFinancialYearMarker.Default));
 			}
 		}
 
@@ -1081,7 +1081,7 @@ namespace AMBalanceUnit
 										int AFinancialYearUniqueId,
 										int APeriodUniqueId
 										, [In] TCreatePeriodMarker Marker = TCreatePeriodMarker.Default) :
-										this(DB, TBalanceKind.bkPeriod, (TFieldHelper)null, (OleDbDataReader)null)
+										this(DB, TBalanceKind.bkPeriod, null, null)
 		{
 
 			FAccountUniqueId = AAccountUniqueId;
@@ -1275,7 +1275,7 @@ namespace AMBalanceUnit
 				for (I = 0; I <= Periods.Count - 1; I++)
 				{
 					LocalPeriod = Periods[I];
-					if (InPeriodNumberSet(ExistingPeriodNumbers, (int)LocalPeriod.PeriodNumber))
+					if (InPeriodNumberSet(ExistingPeriodNumbers, LocalPeriod.PeriodNumber))
 					{
 						// fetch balance for period and update
 						BalanceQuery = AccountsManager.NewBalanceQuery();

@@ -432,7 +432,7 @@ namespace AMBalanceUnit
 			}
 
 			public TYearPeriod([System.Runtime.InteropServices.In] IPeriod aPeriod)
-				: this(aPeriod.FinancialYearUniqueId, (int)aPeriod.PeriodNumber, aPeriod.UniqueId)
+				: this(aPeriod.FinancialYearUniqueId, aPeriod.PeriodNumber, aPeriod.UniqueId)
 			{
 			}
 		}

@@ -614,9 +614,9 @@ namespace AMDbUtilsUnit
 					// The column name is built into the text because it varies per row; the values
 					// go in as parameters.
 					cmdTmp.CommandText = "PARAMETERS AAmount FLOAT, AFinancialYear INTEGER, AAccountUniqueId INTEGER;Update Balances set Debit" + Borland.Vcl.Units.SysUtils.IntToStr(dsTmp.FieldByName("OrderNumber").AsInteger) + "=AAmount " + "where Balances.FinancialYearUniqueId=AFinancialYear and Balances.AccountUniqueId= AAccountUniqueId";
-					cmdTmp.Parameters.ParamByName("AAmount").Value = (object)Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("SumOfAmount").AsCurrency);
-					cmdTmp.Parameters.ParamByName("AFinancialYear").Value = (object)Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("FinancialYearUniqueId").AsInteger);
-					cmdTmp.Parameters.ParamByName("AAccountUniqueId").Value = (object)Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("AccountUniqueId").AsInteger);
+					cmdTmp.Parameters.ParamByName("AAmount").Value = Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("SumOfAmount").AsCurrency);
+					cmdTmp.Parameters.ParamByName("AFinancialYear").Value = Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("FinancialYearUniqueId").AsInteger);
+					cmdTmp.Parameters.ParamByName("AAccountUniqueId").Value = Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("AccountUniqueId").AsInteger);
 					cmdTmp.Execute();
 					dsTmp.Next();
 				}
@@ -626,14 +626,14 @@ namespace AMDbUtilsUnit
 				while (!(dsTmp.Eof))
 				{
 					cmdTmp.CommandText = "PARAMETERS AAmount FLOAT, AFinancialYear INTEGER, AAccountUniqueId INTEGER;Update Balances set Credit" + Borland.Vcl.Units.SysUtils.IntToStr(dsTmp.FieldByName("OrderNumber").AsInteger) + "=AAmount " + "where Balances.FinancialYearUniqueId=AFinancialYear and Balances.AccountUniqueId= AAccountUniqueId";
-					cmdTmp.Parameters.ParamByName("AAmount").Value = (object)Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("SumOfAmount").AsCurrency);
-					cmdTmp.Parameters.ParamByName("AFinancialYear").Value = (object)Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("FinancialYearUniqueId").AsInteger);
-					cmdTmp.Parameters.ParamByName("AAccountUniqueId").Value = (object)Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("AccountUniqueId").AsInteger);
+					cmdTmp.Parameters.ParamByName("AAmount").Value = Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("SumOfAmount").AsCurrency);
+					cmdTmp.Parameters.ParamByName("AFinancialYear").Value = Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("FinancialYearUniqueId").AsInteger);
+					cmdTmp.Parameters.ParamByName("AAccountUniqueId").Value = Borland.Vcl.VariantHelper.op_Implicit(dsTmp.FieldByName("AccountUniqueId").AsInteger);
 					cmdTmp.Execute();
 					dsTmp.Next();
 				}
 				dsTmp.Close();
-				((Borland.Vcl.TCollection)cmdTmp.Parameters).Clear();
+				cmdTmp.Parameters.Clear();
 				// The Unknown columns are only rounded, not rebuilt from the ledger.
 				for (int i = 1; i <= 18; i++)
 				{
@@ -706,11 +706,11 @@ namespace AMDbUtilsUnit
 								TmpUnknownVal = dsTmp.FieldByName(UnknownColumnname).AsCurrency;
 								TmpUnknownVal = TmpUnknownVal + (dsTmp.FieldByName("Balances_1.OpeningBalance").AsCurrency - dsTmp.FieldByName("LastYearClosing").AsCurrency);
 								CmdTmp.CommandText = "Update Balances set " + UnknownColumnname + "=AUnknown where " + "AccountUniqueId=" + Borland.Vcl.Units.SysUtils.IntToStr(dsTmp.FieldByName("AccountUniqueId").AsInteger) + " " + "and FinancialYearUniqueId=" + Borland.Vcl.Units.SysUtils.IntToStr(dsTmp.FieldByName("FinancialYearUniqueId").AsInteger);
-								CmdTmp.Parameters.ParamByName("AUnknown").Value = (object)Borland.Vcl.VariantHelper.op_Implicit(TmpUnknownVal);
+								CmdTmp.Parameters.ParamByName("AUnknown").Value = Borland.Vcl.VariantHelper.op_Implicit(TmpUnknownVal);
 								CmdTmp.Execute();
 								dsTmp.Next();
 							}
-							((Borland.Vcl.TCollection)CmdTmp.Parameters).Clear();
+							CmdTmp.Parameters.Clear();
 						}
 						finally
 						{
@@ -766,7 +766,7 @@ namespace AMDbUtilsUnit
 					{
 						if (Initialized)
 						{
-							if (Borland.Vcl.Units.DateUtils.CompareDate(dsTmp.FieldByName("FinancialYears.EndDate").AsDateTime, dsTmp.FieldByName("Periods.EndDate").AsDateTime) != (Borland.Vcl.TValueRelationship)0)
+							if (Borland.Vcl.Units.DateUtils.CompareDate(dsTmp.FieldByName("FinancialYears.EndDate").AsDateTime, dsTmp.FieldByName("Periods.EndDate").AsDateTime) != 0)
 							{
 								return result;
 							}
@@ -774,7 +774,7 @@ namespace AMDbUtilsUnit
 						}
 						else
 						{
-							if (Borland.Vcl.Units.DateUtils.CompareDate(PrevEndDate, dsTmp.FieldByName("Periods.EndDate").AsDateTime) != (Borland.Vcl.TValueRelationship)0)
+							if (Borland.Vcl.Units.DateUtils.CompareDate(PrevEndDate, dsTmp.FieldByName("Periods.EndDate").AsDateTime) != 0)
 							{
 								return result;
 							}
@@ -787,7 +787,7 @@ namespace AMDbUtilsUnit
 						{
 							return result;
 						}
-						if (i == 0 && Borland.Vcl.Units.DateUtils.CompareDate(dsTmp.FieldByName("FinancialYears.BeginDate").AsDateTime, dsTmp.FieldByName("Periods.BeginDate").AsDateTime) != (Borland.Vcl.TValueRelationship)0)
+						if (i == 0 && Borland.Vcl.Units.DateUtils.CompareDate(dsTmp.FieldByName("FinancialYears.BeginDate").AsDateTime, dsTmp.FieldByName("Periods.BeginDate").AsDateTime) != 0)
 						{
 							return result;
 						}
@@ -864,7 +864,7 @@ namespace AMDbUtilsUnit
 						}
 						else
 						{
-							if (Borland.Vcl.Units.DateUtils.CompareDate(PrevEndDate, dsTmp.FieldByName("BeginDate").AsDateTime) != (Borland.Vcl.TValueRelationship)0)
+							if (Borland.Vcl.Units.DateUtils.CompareDate(PrevEndDate, dsTmp.FieldByName("BeginDate").AsDateTime) != 0)
 							{
 								return result;
 							}

@@ -23,13 +23,13 @@ namespace AMExtendedTableDescriptionUnit
 			{
 				// GetText returns the child's text content as a string. An element with no text
 				// reads back as an empty string.
-				return base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_name")).GetText();
+				return base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table_field_name")).GetText();
 			}
 			set
 			{
 				// The value is wrapped as an OleVariant and stored as the child node's value,
 				// replacing any earlier text.
-				base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_name")).SetNodeValue((object) OleVariantHelper.op_Implicit(value));
+				base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table_field_name")).SetNodeValue(OleVariantHelper.op_Implicit(value));
 			}
 		}
 		/// <summary>
@@ -39,11 +39,11 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				return base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_datatype")).GetText();
+				return base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table_field_datatype")).GetText();
 			}
 			set
 			{
-				base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_datatype")).SetNodeValue((object) OleVariantHelper.op_Implicit(value));
+				base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table_field_datatype")).SetNodeValue(OleVariantHelper.op_Implicit(value));
 			}
 		}
 		/// <summary>
@@ -54,11 +54,11 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				return base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_defaultvalue")).GetText();
+				return base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table_field_defaultvalue")).GetText();
 			}
 			set
 			{
-				base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_defaultvalue")).SetNodeValue((object) OleVariantHelper.op_Implicit(value));
+				base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table_field_defaultvalue")).SetNodeValue(OleVariantHelper.op_Implicit(value));
 			}
 		}
 		/// <summary>
@@ -68,11 +68,11 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				return base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_sql")).GetText();
+				return base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table_field_sql")).GetText();
 			}
 			set
 			{
-				base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_sql")).SetNodeValue((object) OleVariantHelper.op_Implicit(value));
+				base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table_field_sql")).SetNodeValue(OleVariantHelper.op_Implicit(value));
 			}
 		}
 

@@ -21,7 +21,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				return (IXMLTable_fieldType) base.List.GetNode((object) OleVariantHelper.op_Implicit(Index));
+				return (IXMLTable_fieldType) base.List.GetNode(OleVariantHelper.op_Implicit(Index));
 			}
 		}
 		/// <summary>

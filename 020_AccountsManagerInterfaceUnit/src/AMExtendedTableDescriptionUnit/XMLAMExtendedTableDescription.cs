@@ -110,7 +110,7 @@ namespace AMExtendedTableDescriptionUnit
 		public override void AfterConstruction()
 		{
 			RegisterChildNode(
-				"table", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLTableType.Meta.Instance, "");
+				"table", TXMLTableType.Meta.Instance, "");
 			ItemTag = "table";
 			ItemInterface = typeof(IXMLTableType);
 			base.AfterConstruction();
@@ -740,9 +740,9 @@ namespace AMExtendedTableDescriptionUnit
 		public override void AfterConstruction()
 		{
 			RegisterChildNode(
-				"table_field_list", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLTable_field_listType.Meta.Instance, "");
+				"table_field_list", TXMLTable_field_listType.Meta.Instance, "");
 			RegisterChildNode(
-				"table_indexes", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLTable_indexesType.Meta.Instance, "");
+				"table_indexes", TXMLTable_indexesType.Meta.Instance, "");
 			base.AfterConstruction();
 		}
 

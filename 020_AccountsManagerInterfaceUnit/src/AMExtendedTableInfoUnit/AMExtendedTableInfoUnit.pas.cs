@@ -526,14 +526,14 @@ namespace AMExtendedTableInfoUnit
         public static string ClassName(MetaClass Self)
         {
             string _result = default(string);
-            _result = TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            _result = TObjectHelper.ClassName(Self);
             return _result;
         }
         [TMethod(4u)]
         public static bool ClassNameIs(MetaClass Self, [In()] string Name)
         {
             bool _result = default(bool);
-            _result = TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            _result = TObjectHelper.ClassNameIs(Self, Name);
             return _result;
         }
         [TMethod(4u)]
@@ -541,35 +541,35 @@ namespace AMExtendedTableInfoUnit
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
             __na21253d601aa31a4612b438b _result = default(__na21253d601aa31a4612b438b);
-            _result = TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            _result = TObjectHelper.ClassParent(Self);
             return _result;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(MetaClass Self)
         {
             System.Type _result = default(System.Type);
-            _result = TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            _result = TObjectHelper.ClassInfo(Self);
             return _result;
         }
         [TMethod(4u)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
         {
             bool _result = default(bool);
-            _result = TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            _result = TObjectHelper.InheritsFrom(Self, AClass);
             return _result;
         }
         [TMethod(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In()] string AName)
         {
             System.Reflection.MemberInfo _result = default(System.Reflection.MemberInfo);
-            _result = TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            _result = TObjectHelper.MethodAddress(Self, AName);
             return _result;
         }
         [TMethod(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
             string _result = default(string);
-            _result = TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            _result = TObjectHelper.MethodName(Self, ACode);
             return _result;
         }
         public object FieldAddress([In()] string AName)
@@ -940,14 +940,14 @@ namespace AMExtendedTableInfoUnit
         public static string ClassName(MetaClass Self)
         {
             string _result = default(string);
-            _result = TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            _result = TObjectHelper.ClassName(Self);
             return _result;
         }
         [TMethod(4u)]
         public static bool ClassNameIs(MetaClass Self, [In()] string Name)
         {
             bool _result = default(bool);
-            _result = TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            _result = TObjectHelper.ClassNameIs(Self, Name);
             return _result;
         }
         [TMethod(4u)]
@@ -955,35 +955,35 @@ namespace AMExtendedTableInfoUnit
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
             __na21253d601aa31a4612b438b _result = default(__na21253d601aa31a4612b438b);
-            _result = TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            _result = TObjectHelper.ClassParent(Self);
             return _result;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(MetaClass Self)
         {
             System.Type _result = default(System.Type);
-            _result = TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            _result = TObjectHelper.ClassInfo(Self);
             return _result;
         }
         [TMethod(4u)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
         {
             bool _result = default(bool);
-            _result = TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            _result = TObjectHelper.InheritsFrom(Self, AClass);
             return _result;
         }
         [TMethod(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In()] string AName)
         {
             System.Reflection.MemberInfo _result = default(System.Reflection.MemberInfo);
-            _result = TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            _result = TObjectHelper.MethodAddress(Self, AName);
             return _result;
         }
         [TMethod(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
             string _result = default(string);
-            _result = TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            _result = TObjectHelper.MethodName(Self, ACode);
             return _result;
         }
         public object FieldAddress([In()] string AName)

@@ -221,7 +221,7 @@ namespace AMFinancialYearUnit {
     public TFinancialYear(TAccountsDatabase DB, /* [In] */ string TableName) : base(DB, TableName) {
       
     }
-    public TFinancialYear() : base((AccountsDbUnit.TAccountsDatabase)null, "FinancialYears") {
+    public TFinancialYear() : base(null, "FinancialYears") {
       
     }
   }

@@ -89,7 +89,7 @@ namespace AMJournalEntryOriginUnit
 				FList.Sorted = false;
 			}
 
-			public TJournalEntryOriginList(IAccountsManager AAccountsManager, IJournalEntryOriginQuery Query, TAccountsDatabase DB) : this(AAccountsManager as object)
+			public TJournalEntryOriginList(IAccountsManager AAccountsManager, IJournalEntryOriginQuery Query, TAccountsDatabase DB) : this(AAccountsManager)
 			{
 				System.Data.OleDb.OleDbDataReader Reader = null;
 				// Unwraps the query to its concrete class to build the SQL, so it fails if the

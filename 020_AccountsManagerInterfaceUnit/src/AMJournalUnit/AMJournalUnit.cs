@@ -296,7 +296,7 @@ namespace AMJournalUnit
 			// Any year or journal filter gives a WHERE clause; with none set, the query returns
 			// every journal. Every branch below adds at least one condition, so SqlStr is never
 			// empty when WHERE is appended.
-			if (FFinancialYearUniqueId != -1 || FFinancialYearAsFrom != -1 || FFinancialYearUpTo != -1 || FJournalUniqueId != -1 || FGivenParameters != (TGivenJournalQueryParameters)0)
+			if (FFinancialYearUniqueId != -1 || FFinancialYearAsFrom != -1 || FFinancialYearUpTo != -1 || FJournalUniqueId != -1 || FGivenParameters != 0)
 			{
 				bool IsFirst = true;
 				string SqlStr = "";
@@ -360,7 +360,7 @@ namespace AMJournalUnit
 		{
 			string result = default(string);
 			// Sort order 0 means no sorting, and it is also the value a new query has.
-			if ((byte)FSortOrder != 0)
+			if (FSortOrder != 0)
 			{
 				switch (FSortOrder)
 				{
@@ -562,7 +562,7 @@ namespace AMJournalUnit
 		}
 
 		public TJournalList(IAccountsManager AAccountsManager, IJournalQuery Query, TAccountsDatabase DB)
-			: this((object)AAccountsManager)
+			: this(AAccountsManager)
 		{
 			OleDbDataReader JournalQuery = default(OleDbDataReader);
 			string SqlStr = "";

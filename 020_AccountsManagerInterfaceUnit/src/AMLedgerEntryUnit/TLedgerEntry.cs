@@ -164,7 +164,7 @@ namespace AMLedgerEntryUnit
 		{
 			// The status can only move from its zero value to lesAdded, and only while the entry
 			// has never been saved (FUniqueId is -1). Any other request is silently ignored.
-			if ((FUniqueId == -1) && ((byte)FLedgerEntryStatus == 0) && (ALedgerEntryStatus == TLedgerEntryStatus.lesAdded))
+			if ((FUniqueId == -1) && (FLedgerEntryStatus == 0) && (ALedgerEntryStatus == TLedgerEntryStatus.lesAdded))
 			{
 				FLedgerEntryStatus = ALedgerEntryStatus;
 			}
@@ -509,7 +509,7 @@ namespace AMLedgerEntryUnit
 				{
 					// The map turns an accounting object id from the row into its position in
 					// AAccountingObjects.
-					FAccountingObjectList.Add(AAccountingObjects[SysUtils.StrToInt(((TStrings)AAccountingObjectUniqueIdToIndexList).get_Values(Reader[AAccountingObjectUniqueId_FieldIndex].ToString()))]);
+					FAccountingObjectList.Add(AAccountingObjects[SysUtils.StrToInt(AAccountingObjectUniqueIdToIndexList.get_Values(Reader[AAccountingObjectUniqueId_FieldIndex].ToString()))]);
 					EOF = !Reader.Read();
 				} while (!EOF && (!Reader.IsDBNull(ALedgerEntriesDotUniqueId_FieldIndex) && ((int)Reader[ALedgerEntriesDotUniqueId_FieldIndex] == this_.FUniqueId)));
 			}

@@ -57,7 +57,7 @@ namespace AMMiscellaneousRoutinesUnit {
     		
     		// If no status or both statuses are requested, no filter is needed and the result is
     		// empty.
-    		if (ASetOfLedgerEntryStatus == (TSetOfLedgerEntryStatus)0 || ASetOfLedgerEntryStatus == (TSetOfLedgerEntryStatus.lesNormal | TSetOfLedgerEntryStatus.lesAdded)) {
+    		if (ASetOfLedgerEntryStatus == 0 || ASetOfLedgerEntryStatus == (TSetOfLedgerEntryStatus.lesNormal | TSetOfLedgerEntryStatus.lesAdded)) {
           SetOfLedgerEntryStatusToSqlStr = SysUtils.EmptyStr;
         } else {
           // The result is a fragment placed after a column name. Any set that contains lesNormal
@@ -179,12 +179,12 @@ namespace AMMiscellaneousRoutinesUnit {
     		TFileStream FileStreamWithBinaryFileData;
     	  bool SaveFileToBlobField = false;
     		
-    		BlobStreamWithBinaryFileData = ((TCustomADODataSet)ADataSet).CreateBlobStream(ADataSet.FieldByName(AFieldName), TBlobStreamMode.bmWrite);
+    		BlobStreamWithBinaryFileData = ADataSet.CreateBlobStream(ADataSet.FieldByName(AFieldName), TBlobStreamMode.bmWrite);
     		// ...try-finally section begin:
     		try {
     		  // The copy starts from the first byte of the blob.
     		  BlobStreamWithBinaryFileData.Seek(0, TSeekOrigin.soBeginning);
-    		  FileStreamWithBinaryFileData = new TFileStream(AFilePath, (ushort)(SysUtils.fmOpenRead | SysUtils.fmShareDenyWrite));
+    		  FileStreamWithBinaryFileData = new TFileStream(AFilePath, (SysUtils.fmOpenRead | SysUtils.fmShareDenyWrite));
       	  // ...try-finally section begin:
     		  try {
     		    // This returns true only when at least one byte was copied, so an empty file
@@ -208,12 +208,12 @@ namespace AMMiscellaneousRoutinesUnit {
     		TFileStream FileStreamWithBinaryFileData;
     	  bool LoadFileFromBlobField = false;
     		
-    	  BlobStreamWithBinaryFileData = ((TCustomADODataSet)ADataSet).CreateBlobStream(ADataSet.FieldByName(AFieldName), TBlobStreamMode.bmRead);
+    	  BlobStreamWithBinaryFileData = ADataSet.CreateBlobStream(ADataSet.FieldByName(AFieldName), TBlobStreamMode.bmRead);
     		// ...try-finally section begin:
     		try {
     		  BlobStreamWithBinaryFileData.Seek(0, TSeekOrigin.soBeginning);
     		  // fmCreate creates the file or overwrites an existing one at AFilePath.
-    		  FileStreamWithBinaryFileData = new TFileStream(AFilePath, (ushort)Classes.fmCreate);
+    		  FileStreamWithBinaryFileData = new TFileStream(AFilePath, Classes.fmCreate);
     		  // ...try-finally section begin:
     		  try {
     		    // An empty blob copies zero bytes and yields false.
@@ -234,7 +234,7 @@ namespace AMMiscellaneousRoutinesUnit {
     	public static int CRCForFileInBlobField(TADODataSet ADataSet, string AFieldName) {
     		TStream BlobStreamWithBinaryFileData;
 
-    		BlobStreamWithBinaryFileData = ((TCustomADODataSet)ADataSet).CreateBlobStream(ADataSet.FieldByName(AFieldName), TBlobStreamMode.bmRead);
+    		BlobStreamWithBinaryFileData = ADataSet.CreateBlobStream(ADataSet.FieldByName(AFieldName), TBlobStreamMode.bmRead);
     		// ...try-finally section begin:
     		try {
     		  BlobStreamWithBinaryFileData.Seek(0, TSeekOrigin.soBeginning);

@@ -155,7 +155,7 @@ namespace AMNotifierUnit
 			{
 				throw new Exception("TAMNotifier.RegisterObserver: Object must implement the IAccountsManagerNotify interface!");
 			}
-			AMNotifierInterfaceTypeSet = (TAMNotifierInterfaceTypeSet)0;
+			AMNotifierInterfaceTypeSet = 0;
 			object temp13 = Observer;
 			_ = typeof(IAccountNotify);
 			if (SysUtils.Supports(temp13, typeof(IAccountNotify).TypeHandle))
@@ -222,7 +222,7 @@ namespace AMNotifierUnit
 			{
 				AMNotifierInterfaceTypeSet |= TAMNotifierInterfaceTypeSet.amnitSQL;
 			}
-			FObserverList.Add((object)new TAMNotifierElement(Observer, AMNotifierInterfaceTypeSet));
+			FObserverList.Add(new TAMNotifierElement(Observer, AMNotifierInterfaceTypeSet));
 		}
 
 		// procedure TAMNotifier.UnregisterObserver(Observer: IInterface);

@@ -28,7 +28,7 @@ namespace AMPeriodUnit
 		
 		internal int GetCount()
 		{
-			int Result = (int) 0;
+			int Result = 0;
 			Result = FItemList.Count;
 			return Result;
 		}
@@ -74,7 +74,7 @@ namespace AMPeriodUnit
 		{
 			get
 			{
-				int Result = (int) 0;
+				int Result = 0;
 				Result = FAccountUniqueId;
 				return Result;
 			}
@@ -146,7 +146,7 @@ namespace AMPeriodUnit
 		{
 			get
 			{
-				int Result = (int) 0;
+				int Result = 0;
 				Result = GetCount();
 				return Result;
 			}
@@ -172,7 +172,7 @@ namespace AMPeriodUnit
 		{
 			get
 			{
-				int Result = (int) 0;
+				int Result = 0;
 				Result = FAccountingObjectUniqueId;
 				return Result;
 			}

@@ -81,7 +81,7 @@ namespace AMPeriodUnit {
     // Creates an item that only carries a unique id. The dummy parameter gives this constructor
     // a signature of its own.
     [TIdentifier("CreateSearchItemByUniqueId")]
-    internal TPeriod(int aUniqueId, [In][DefaultParameterValue(TSearchItemDummy.sidDummy)] TSearchItemDummy _) : base((TAccountsDatabase) null, "") {
+    internal TPeriod(int aUniqueId, [In][DefaultParameterValue(TSearchItemDummy.sidDummy)] TSearchItemDummy _) : base(null, "") {
       FUniqueId = aUniqueId;
     }  // TPeriod.Create
 
@@ -143,7 +143,7 @@ namespace AMPeriodUnit {
     public override object CreateCopy() {
       // The copy is built without a reader and then filled through Assign, so it does not share
       // field state with this object.
-      IPeriod Result = new TPeriod(FAccountsManager, "Periods") as IPeriod;
+      IPeriod Result = new TPeriod(FAccountsManager, "Periods");
       GetInstance(Result).Assign(this);
       return Result;
 		}

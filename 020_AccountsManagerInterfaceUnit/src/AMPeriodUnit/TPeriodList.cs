@@ -39,7 +39,7 @@ namespace AMPeriodUnit
 		
 		internal int GetCount()
 		{
-			int Result = (int) 0;
+			int Result = 0;
 			Result = FList.Count;
 			return Result;
 		}
@@ -56,8 +56,8 @@ namespace AMPeriodUnit
 		internal IPeriod GetPeriodByDate([TDate] TDateTime ADate)
 		{
 			IPeriod Result = default(IPeriod);
-			int I = (int) 0;
-			int Stop = (int) 0;
+			int I = 0;
+			int Stop = 0;
 			Result = null;
 			{
 				Stop = FList.Count - 1;
@@ -89,8 +89,8 @@ namespace AMPeriodUnit
 		internal IPeriod GetPeriodByUniqueId(int AUniqueId)
 		{
 			IPeriod Result = default(IPeriod);
-			int I = (int) 0;
-			int Stop = (int) 0;
+			int I = 0;
+			int Stop = 0;
 			int Index = 0;
 			Result = null;
 			// The binary search is valid only after SetSortedByUniqueId; otherwise a linear scan
@@ -135,8 +135,8 @@ namespace AMPeriodUnit
 		internal IPeriod GetPeriodByNumber(int FinancialYearUniqueId, int PeriodNumber)
 		{
 			IPeriod Result = default(IPeriod);
-			int I = (int) 0;
-			int Stop = (int) 0;
+			int I = 0;
+			int Stop = 0;
 			Result = null;
 			{
 				Stop = FList.Count - 1;
@@ -183,16 +183,16 @@ namespace AMPeriodUnit
 		/// </summary>
 		internal int CompareByUniqueId([IInterface] object CurrentItem, [IInterface] object SearchKey)
 		{
-			int Result = (int) 0;
+			int Result = 0;
 			Result = ((IPeriod) CurrentItem).UniqueId - ((IPeriod) SearchKey).UniqueId;
 			return Result;
 		}
 		
 		internal int GetNumberOfPeriodsInFinancialYear(int FinancialYearUniqueId)
 		{
-			int Result = (int) 0;
-			int I = (int) 0;
-			int Stop = (int) 0;
+			int Result = 0;
+			int I = 0;
+			int Stop = 0;
 			Result = 0;
 			{
 				Stop = FList.Count - 1;
@@ -238,8 +238,8 @@ namespace AMPeriodUnit
 				this(DB.AccountsManager)
 		{
 			OleDbDataReader DataReader = default(OleDbDataReader);
-			int I = (int) 0;
-			int Stop = (int) 0;
+			int I = 0;
+			int Stop = 0;
 			TPeriodQuery PeriodQuery = default(TPeriodQuery);
 			PeriodQuery = TPeriodQuery.GetInstance(Query);
 			// Validate runs before either path, so an invalid query fails before any data is read.
@@ -268,7 +268,7 @@ namespace AMPeriodUnit
 					// not keep any sort order.
 					FList.Compare = new TInterfaceListSortCompare(PeriodQuery.SortCompare);
 					FList.Sort();
-					FList.Compare = (TInterfaceListSortCompare) null;
+					FList.Compare = null;
 				}
 			}
 			else
@@ -287,7 +287,7 @@ namespace AMPeriodUnit
 					// connection busy.
 					DataReader.Close();
 					DataReader.Dispose();
-					DataReader = (OleDbDataReader) null;
+					DataReader = null;
 				}
 			}
 		}
@@ -303,7 +303,7 @@ namespace AMPeriodUnit
 		
 		public void Add(IPeriod Period)
 		{
-			FList.Add(Period as object);
+			FList.Add(Period);
 		}
 		
 		/// <summary>
@@ -377,8 +377,8 @@ namespace AMPeriodUnit
 		public IPeriod GetFirstPeriod(int AFinancialYearUniqueId)
 		{
 			IPeriod Result = default(IPeriod);
-			int I = (int) 0;
-			int Stop = (int) 0;
+			int I = 0;
+			int Stop = 0;
 			Result = null;
 			{
 				Stop = FList.Count - 1;
@@ -409,10 +409,10 @@ namespace AMPeriodUnit
 		public IPeriod GetLastPeriod(int AFinancialYearUniqueId)
 		{
 			IPeriod Result = default(IPeriod);
-			int I = (int) 0;
-			int Stop = (int) 0;
-			int LargestPeriodNumber = (int) 0;
-			int PeriodNumber = (int) 0;
+			int I = 0;
+			int Stop = 0;
+			int LargestPeriodNumber = 0;
+			int PeriodNumber = 0;
 			IPeriod Period = default(IPeriod);
 			Result = null;
 			LargestPeriodNumber = -1;

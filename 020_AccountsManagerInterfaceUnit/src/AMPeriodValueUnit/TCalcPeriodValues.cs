@@ -27,7 +27,7 @@ namespace AMPeriodValueUnit
             Currency _average = 0;
             ushort _prevDay = 0;
             TDateTime _prevDate = 0;
-            IPeriodValues result = new TPeriodValues() as IPeriodValues;
+            IPeriodValues result = new TPeriodValues();
             TAccountsDatabase accountsDb = (TAccountsDatabase)((AMTaDbQueryUnit.ITaDbQuery)AccountsManager).AccountsDatabase;
             using (var reader = accountsDb.InitDataReader(Sql, new object[] { VariantHelper.op_Implicit(StartDate), VariantHelper.op_Implicit(EndDate), Account }))
             {
@@ -137,7 +137,7 @@ namespace AMPeriodValueUnit
             // the sum of the three.
             int _pI;
             bool _first = true;
-            IPeriodValues result= new TPeriodValues() as IPeriodValues;
+            IPeriodValues result= new TPeriodValues();
             TAccountsDatabase accountsDb = (TAccountsDatabase)((AMTaDbQueryUnit.ITaDbQuery)AccountsManager).AccountsDatabase;
             Currency _accumulated = 0;
             using (var reader = accountsDb.InitDataReader(
@@ -193,7 +193,7 @@ namespace AMPeriodValueUnit
         public static IPeriodValues SumPeriodValuesForEachAccount(IAccountsManager AccountsManager, TStringList Accounts, TDateTime StartDate, TDateTime EndDate)
         {
             int _pI;
-            IPeriodValues result= new TPeriodValues() as IPeriodValues;
+            IPeriodValues result= new TPeriodValues();
             AMTaDbQueryUnit.ITaDbQuery accountsManager = (AMTaDbQueryUnit.ITaDbQuery)AccountsManager;
             TAccountsDatabase accountsDb = (TAccountsDatabase)accountsManager.AccountsDatabase;
             // Works on a copy so quoting the names leaves the caller's list unchanged.
@@ -389,7 +389,7 @@ namespace AMPeriodValueUnit
                     {
                         try
                         {
-                            result.Add((Currency)(L1[_pI].Value / DivValue), true);
+                            result.Add((L1[_pI].Value / DivValue), true);
                         }
                         catch (Exception)
                         {

@@ -34,7 +34,7 @@ namespace AMPeriodValueUnit
 				internal IPeriodValue GetItem(int I)
 				{
 						var Result = default(IPeriodValue);
-						Result = (IPeriodValue)(object)FList.get_Items(I);
+						Result = (IPeriodValue)FList.get_Items(I);
 						return Result;
 				} // function TPeriodValues.GetItem
 

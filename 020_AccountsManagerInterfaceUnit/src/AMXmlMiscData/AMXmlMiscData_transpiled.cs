@@ -575,12 +575,12 @@ namespace AccountsDbUnit
 
         public void Free()
         {
-            Borland.Delphi.TObjectHelper.Free(((System.Object)(this)));
+            Borland.Delphi.TObjectHelper.Free(this);
         }
 
         public Borland.Delphi.TClass ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType(((System.Object)(this)));
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         public static string ClassName(TCompactDataBaseClass Self)

@@ -503,60 +503,60 @@ namespace AccountsDBCacheUnit
 			return retval;
 		}
 
-		[TMethod((uint)4u)]
+		[TMethod(4u)]
 		public static string ClassName(MetaTAccountsDBCache Self)
 		{
 			string retval;
-			retval = TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			retval = TObjectHelper.ClassName(Self);
 			return retval;
 		}
 
-		[TMethod((uint)4u)]
+		[TMethod(4u)]
 		public static bool ClassNameIs(MetaTAccountsDBCache Self, [In] string Name)
 		{
 			bool retval;
-			retval = TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			retval = TObjectHelper.ClassNameIs(Self, Name);
 			return retval;
 		}
 
-		[TMethod((uint)4u)]
+		[TMethod(4u)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(MetaTAccountsDBCache Self)
 		{
 			__na21253d601aa31a4612b438b retval;
-			retval = TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			retval = TObjectHelper.ClassParent(Self);
 			return retval;
 		}
 
-		[TMethod((uint)4u)]
+		[TMethod(4u)]
 		public static Type ClassInfo(MetaTAccountsDBCache Self)
 		{
 			Type retval;
-			retval = TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			retval = TObjectHelper.ClassInfo(Self);
 			return retval;
 		}
 
-		[TMethod((uint)4u)]
+		[TMethod(4u)]
 		public static bool InheritsFrom(MetaTAccountsDBCache Self, __na21253d601aa31a4612b438b AClass)
 		{
 			bool retval;
-			retval = TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			retval = TObjectHelper.InheritsFrom(Self, AClass);
 			return retval;
 		}
 
-		[TMethod((uint)4u)]
+		[TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaTAccountsDBCache Self, [In] string AName)
 		{
 			System.Reflection.MemberInfo retval;
-			retval = TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			retval = TObjectHelper.MethodAddress(Self, AName);
 			return retval;
 		}
 
-		[TMethod((uint)4u)]
+		[TMethod(4u)]
 		public static string MethodName(MetaTAccountsDBCache Self, System.Reflection.MemberInfo ACode)
 		{
 			string retval;
-			retval = TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			retval = TObjectHelper.MethodName(Self, ACode);
 			return retval;
 		}
 

@@ -148,7 +148,7 @@ namespace AccountsDbUnit
       TFileStream FileStream;
       OleDbDataReader dr;
 
-      byte[] Data = (byte[])(null);
+      byte[] Data = null;
       if (SysUtils.FileExists(FExtendedDbDescriptionFile))
       {
         dr = InitDataReader("SELECT UniqueId, ExtendedDbDescriptionBlob FROM Miscellaneous;");
@@ -157,7 +157,7 @@ namespace AccountsDbUnit
           while (dr.Read())
           {
             // The file is reopened for each row, so each row gets a full copy read from the start.
-            FileStream = new TFileStream(FExtendedDbDescriptionFile, (ushort)(SysUtils.fmOpenRead | SysUtils.fmShareDenyWrite));
+            FileStream = new TFileStream(FExtendedDbDescriptionFile, (SysUtils.fmOpenRead | SysUtils.fmShareDenyWrite));
             try
             {
               Array.Resize(ref Data, (int)(FileStream.Size));
@@ -362,7 +362,7 @@ namespace AccountsDbUnit
       // showing a login dialog.
       return "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" +
         StrUtils.IfThen(!string.IsNullOrEmpty(ADbPath), ADbPath, FDbPath) + ";" + "Locale Identifier=" +
-        SysUtils.IntToStr((long)(FLocaleId)) + ";" + "Prompt=" +
+        SysUtils.IntToStr(FLocaleId) + ";" + "Prompt=" +
         SysUtils.IntToStr(ADODB_TLB.ADODB_ConnectPromptEnum_adPromptNever()) + ";" + "Jet OLEDB:Engine Type=5;" +
         "Jet OLEDB:Database Password=" + "<database-password>" + ";";
     }
@@ -570,7 +570,7 @@ namespace AccountsDbUnit
     public void ExecuteStoredProc([In] string ProcName, [In] object[] Parameters, IAMExtendedTableInfo ExtendedTableInfo)
     {
       int i, j, k, l;
-      object[] ParameterList = (object[])(null);
+      object[] ParameterList = null;
       if (ExtendedTableInfo.Count != 0)
       {
         l = (Parameters == null ? 0 : Parameters.Length);
@@ -866,7 +866,7 @@ namespace AccountsDbUnit
       string Strn = "INSERT INTO JournalEntryOrigins (UniqueId, ApplicationId, Description) VALUES (?, ?, ?);";
       // The LeftStr lengths (10 and 50) cut the values to the column widths.
       object[] Params = new object[] {
-        VariantHelper.op_Implicit((sbyte)0),
+        VariantHelper.op_Implicit(0),
         VariantHelper.op_Implicit(StrUtils.LeftStr("Unknown", 10)),
         VariantHelper.op_Implicit(StrUtils.LeftStr(AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit.DescriptionForUnknownJournalEntryOrigin, 50))};
       TempRefTo12.ExecuteNonQueryCommand(Strn, Params);

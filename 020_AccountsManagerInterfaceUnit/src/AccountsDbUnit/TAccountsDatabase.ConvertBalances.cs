@@ -470,7 +470,7 @@ namespace AccountsDbUnit
 					// Arguments follow the PARAMETERS order aValue, aAccountId, aYearId. Column 1
 					// is AccountUniqueId and column 3 is FinancialYearUniqueId. Column 2, the
 					// period id, is only used for grouping.
-					ExecuteNonQueryCommand(lSql, new Object[]{(object)(Borland.Delphi.Currency)lDataSet.GetDecimal(0), (object)(int)lDataSet[1], (object)(int)lDataSet[3]});
+					ExecuteNonQueryCommand(lSql, new Object[]{(Borland.Delphi.Currency)lDataSet.GetDecimal(0), (int)lDataSet[1], (int)lDataSet[3]});
 				}
 			}
 			finally
@@ -503,7 +503,7 @@ namespace AccountsDbUnit
 					"Update Balances set Credit" + SysUtils.IntToStr((int)with2[4]+1) + "=aValue" +
 					" WHERE AccountUniqueId=aAccountId AND FinancialYearUniqueId=aYearId" ; // NOTE Information about IsMoms isn't included here.
 				}
-				ExecuteNonQueryCommand(lSql, new Object[]{(object)(Borland.Delphi.Currency)lDataSet.GetDecimal(0), (object)(int)lDataSet[1], (object)(int)lDataSet[3]});
+				ExecuteNonQueryCommand(lSql, new Object[]{(Borland.Delphi.Currency)lDataSet.GetDecimal(0), (int)lDataSet[1], (int)lDataSet[3]});
 			}
 			}
 			finally
@@ -536,7 +536,7 @@ namespace AccountsDbUnit
 				// Parameter order must match the PARAMETERS clause: value, then AccountUniqueId
 				// (column 2), then FinancialYearUniqueId (column 1). In this query those two
 				// columns come in the opposite order from the debit and credit queries.
-				ExecuteNonQueryCommand(lSql, new Object[]{(object)(Borland.Delphi.Currency)lDataSet.GetDecimal(0), (object)(int)lDataSet[2], (object)(int)lDataSet[1]});
+				ExecuteNonQueryCommand(lSql, new Object[]{(Borland.Delphi.Currency)lDataSet.GetDecimal(0), (int)lDataSet[2], (int)lDataSet[1]});
 			}
 			}
 			finally

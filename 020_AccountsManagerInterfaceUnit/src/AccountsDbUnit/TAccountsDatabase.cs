@@ -205,50 +205,50 @@ namespace AccountsDbUnit
 				for (int _ = ParamCounter, _stop = ParameterValuesCount; _ <= _stop; _++)
 				{
 					Param = new System.Data.OleDb.OleDbParameter();
-					if (ParameterValues[(int)ParamCounter] is Borland.Delphi.TDateTime)
+					if (ParameterValues[ParamCounter] is Borland.Delphi.TDateTime)
 					{
-						Param.Value = (System.DateTime)(Borland.Delphi.TDateTime)ParameterValues[(int)ParamCounter];
+						Param.Value = (System.DateTime)(Borland.Delphi.TDateTime)ParameterValues[ParamCounter];
 					}
 					else
 					{
-						if (ParameterValues[(int)ParamCounter] is Borland.Delphi.Currency)
+						if (ParameterValues[ParamCounter] is Borland.Delphi.Currency)
 						{
-							Param.Value = ParameterValues[(int)ParamCounter];
+							Param.Value = ParameterValues[ParamCounter];
 							Param.OleDbType = System.Data.OleDb.OleDbType.Currency;
 						}
 						else
 						{
-							if (ParameterValues[(int)ParamCounter] is double)
+							if (ParameterValues[ParamCounter] is double)
 							{
-								Param.Value = ParameterValues[(int)ParamCounter];
+								Param.Value = ParameterValues[ParamCounter];
 								Param.OleDbType = System.Data.OleDb.OleDbType.Double;
 							}
 							else
 							{
-								if (ParameterValues[(int)ParamCounter] is decimal)
+								if (ParameterValues[ParamCounter] is decimal)
 								{
-									Param.Value = ParameterValues[(int)ParamCounter];
+									Param.Value = ParameterValues[ParamCounter];
 									Param.OleDbType = System.Data.OleDb.OleDbType.Decimal;
 								}
 								else
 								{
-									if (ParameterValues[(int)ParamCounter] is bool /* System.Boolean */)
+									if (ParameterValues[ParamCounter] is bool /* System.Boolean */)
 									{
-										Param.Value = ParameterValues[(int)ParamCounter];
+										Param.Value = ParameterValues[ParamCounter];
 										Param.OleDbType = System.Data.OleDb.OleDbType.Boolean;
 									}
 									else
 									{
-										if (ParameterValues[(int)ParamCounter] is string)
+										if (ParameterValues[ParamCounter] is string)
 										{
-											Param.Value = ParameterValues[(int)ParamCounter];
+											Param.Value = ParameterValues[ParamCounter];
 											// Strings are sent as Variant rather than a fixed text
 											// type.
 											Param.OleDbType = System.Data.OleDb.OleDbType.Variant;
 										}
 										else
 										{
-											Param.Value = ParameterValues[(int)ParamCounter];
+											Param.Value = ParameterValues[ParamCounter];
 										}
 									}
 								}
@@ -294,14 +294,14 @@ namespace AccountsDbUnit
 				RecordCounter = 0;
 				for (int _ = RecordCounter, _stop = QuerySet.Tables[0].Rows.Count - 1; _ <= _stop; _++)
 				{
-					BlobData = QuerySet.Tables[0].Rows[(int)RecordCounter]["MiscellaneousBlob"] as byte[];
+					BlobData = QuerySet.Tables[0].Rows[RecordCounter]["MiscellaneousBlob"] as byte[];
 					BlobStream = new Borland.Vcl.TMemoryStream();
 					try
 					{
 						BlobLength = BlobData != null ? BlobData.Length : 0;
 						if (BlobLength > 0)
 						{
-							BlobStream.WriteBuffer(BlobData, (int)BlobLength);
+							BlobStream.WriteBuffer(BlobData, BlobLength);
 							// The stream is rewound after writing, or the loader would start
 							// reading at its end.
 							BlobStream.Seek(0, Borland.Vcl.TSeekOrigin.soBeginning);
@@ -529,21 +529,21 @@ namespace AccountsDbUnit
 					// One balance query per account is reused across years; only its period list
 					// changes for each year.
 					BalanceQuery = AccountsManager.NewBalanceQuery();
-					BalanceQuery.AccountUniqueId = AccountList[(int)AccountCounter].UniqueId;
+					BalanceQuery.AccountUniqueId = AccountList[AccountCounter].UniqueId;
 					FYearCounter = 0;
 					for (int _1 = FYearCounter, _stop1 = AccountQuery.FinancialYearList.Count - 1; _1 <= _stop1; _1++)
 					{
 						PeriodQuery = AccountsManager.NewPeriodQuery();
-						PeriodQuery.FinancialYearUniqueId = AccountQuery.FinancialYearList[(int)FYearCounter].UniqueId;
+						PeriodQuery.FinancialYearUniqueId = AccountQuery.FinancialYearList[FYearCounter].UniqueId;
 						PeriodQuery.SortOrder = AccountsManagerInterfaceUnit.TPeriodSortOrder.psoOrderNumberWithinFinancialYear;
 						BalanceQuery.PeriodList = AccountsManager.GetPeriodList(PeriodQuery);
 						BalanceList = AccountsManager.GetBalanceList(BalanceQuery);
 						UnknownLedgerEntries = 0;
 						for (int _2 = 0, _stop2 = BalanceList.Count - 1; _2 <= _stop2; _2++)
 						{
-							UnknownLedgerEntries = UnknownLedgerEntries + BalanceList[(int)_2].UnknownLedgerEntries;
+							UnknownLedgerEntries = UnknownLedgerEntries + BalanceList[_2].UnknownLedgerEntries;
 						}
-						FinancialYearBalance = AccountList[(int)AccountCounter][PeriodQuery.FinancialYearUniqueId];
+						FinancialYearBalance = AccountList[AccountCounter][PeriodQuery.FinancialYearUniqueId];
 						if (UnknownLedgerEntries != FinancialYearBalance.UnknownLedgerEntries)
 						{
 							// BalanceList must not be empty here, or the index Count - 1 is -1;

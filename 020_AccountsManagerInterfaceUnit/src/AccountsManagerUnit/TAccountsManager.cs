@@ -161,7 +161,7 @@ namespace AccountsManagerUnit
 
 		internal void Init(DataModelTypes.IMEPModelManagerInitializator ModelManagerInitializator)
 		{
-			ModelManagerInitializator.InitModelManager((object)this);
+			ModelManagerInitializator.InitModelManager(this);
 		}
 
 		void DataModelTypes.IMEPModelManager.Init(DataModelTypes.IMEPModelManagerInitializator ModelManagerInitializator)
@@ -171,7 +171,7 @@ namespace AccountsManagerUnit
 
 		internal DataModelTypes.TFreeState FreeInterface()
 		{
-			return (DataModelTypes.TFreeState)0;
+			return 0;
 		}
 
 		DataModelTypes.TFreeState DataModelTypes.IMEPModelManager.FreeInterface()
@@ -329,7 +329,7 @@ namespace AccountsManagerUnit
 			{
 				FOpenDatabaseInPostWrite = false;
 			}
-			return new Borland.Vcl.TFileStream(FAccountsDatabase.DbPath, (ushort)0);
+			return new Borland.Vcl.TFileStream(FAccountsDatabase.DbPath, 0);
 		}
 
 		Borland.Vcl.TStream StorageTypes.IStorageWriteEntry.WriteFirst(StorageTypes.TWriteSettings aSettings)
@@ -362,7 +362,7 @@ namespace AccountsManagerUnit
 			{
 				// The locale id is stored in the package index so the database can be reopened
 				// with the same locale.
-				aNode.AddChild("LCID", -1).SetNodeValue(SysUtils.IntToStr((long)FAccountsDatabase.LocaleID));
+				aNode.AddChild("LCID", -1).SetNodeValue(SysUtils.IntToStr(FAccountsDatabase.LocaleID));
 			}
 		}
 
@@ -419,7 +419,7 @@ namespace AccountsManagerUnit
 			}
 			// Observers are told about the teardown before the database and notifier are freed.
 			// The path is taken first, because the database object is gone after Free.
-			FAMNotifier.NotifyDestroying((AccountsManagerInterfaceUnit.IAccountsManager)this);
+			FAMNotifier.NotifyDestroying(this);
 			FAccountsDatabase.Free();
 			FAMNotifier.Free();
 			// The file is deleted only when DeleteDBFileOnDestroy is set and a path was known.
@@ -506,7 +506,7 @@ namespace AccountsManagerUnit
 				}
 				// The file at DbPath is replaced in place by the incoming bytes, then reopened and
 				// marked dirty so changes are noticed.
-				Borland.Vcl.TFileStream fileStream = new Borland.Vcl.TFileStream(FAccountsDatabase.DbPath, (ushort)65535);
+				Borland.Vcl.TFileStream fileStream = new Borland.Vcl.TFileStream(FAccountsDatabase.DbPath, 65535);
 				try
 				{
 					fileStream.CopyFrom(Stream, Stream.Size);
@@ -536,7 +536,7 @@ namespace AccountsManagerUnit
 				FAccountsDatabase.CompactDatabase();
 				FAccountsDatabase.CloseDatabase();
 			}
-			Borland.Vcl.TFileStream fileStream = new Borland.Vcl.TFileStream(FAccountsDatabase.DbPath, (ushort)0);
+			Borland.Vcl.TFileStream fileStream = new Borland.Vcl.TFileStream(FAccountsDatabase.DbPath, 0);
 			try
 			{
 				Stream.CopyFrom(fileStream, fileStream.Size);
@@ -943,7 +943,7 @@ namespace AccountsManagerUnit
 				try
 				{
 					DeleteFinancialYear(AFinancialYear);
-					AMUtilitiesUnit.TAMUtilities.AddFinancialYearIfNotExists(ABeginDate, AEndDate, (AccountsManagerInterfaceUnit.IAccountsManager)this);
+					AMUtilitiesUnit.TAMUtilities.AddFinancialYearIfNotExists(ABeginDate, AEndDate, this);
 				}
 				finally
 				{
@@ -1008,7 +1008,7 @@ namespace AccountsManagerUnit
 				string sql = "SELECT UniqueId, EndDate FROM FinancialYears WHERE EndDate < ? ORDER BY EndDate DESC;";
 				object[] parameters = new object[]
 				{
-					SysUtils.EncodeDate((ushort)((uint)AYear), (ushort)1, (ushort)1)
+					SysUtils.EncodeDate((ushort)((uint)AYear), 1, 1)
 				};
 				ds = database.InitDataReader(sql, parameters);
 				try
@@ -1149,7 +1149,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IJournal NewJournal(
 			[In] string AJournalId)
 		{
-			AccountsManagerInterfaceUnit.IJournal Result = new AMJournalUnit.TJournal(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
+			AccountsManagerInterfaceUnit.IJournal Result = new AMJournalUnit.TJournal(FAccountsDatabase, null);
 			Result.JournalId = AJournalId;
 			return Result;
 		}
@@ -1223,12 +1223,12 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IJournalList GetJournalList(
 			AccountsManagerInterfaceUnit.IJournalQuery Query)
 		{
-			return new AMJournalUnit.TJournalList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
+			return new AMJournalUnit.TJournalList(this, Query, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IJournalEntry NewJournalEntry()
 		{
-			return new AMJournalEntryUnit.TJournalEntry(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
+			return new AMJournalEntryUnit.TJournalEntry(FAccountsDatabase, null);
 		}
 
 		public AccountsManagerInterfaceUnit.IJournalEntryQuery NewJournalEntryQuery()
@@ -1293,7 +1293,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IJournalEntryList GetJournalEntryList(
 			AccountsManagerInterfaceUnit.IJournalEntryQuery AJournalEntryQuery)
 		{
-			return new AMJournalEntryUnit.TJournalEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, AJournalEntryQuery, FAccountsDatabase);
+			return new AMJournalEntryUnit.TJournalEntryList(this, AJournalEntryQuery, FAccountsDatabase);
 		}
 
 		public void MakeJournalEntryIdsUniqueWithinJournalsWithinYears(
@@ -1382,7 +1382,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IJournalEntryOriginList GetJournalEntryOriginList(
 			AccountsManagerInterfaceUnit.IJournalEntryOriginQuery Query)
 		{
-			return new AMJournalEntryOriginUnit.TJournalEntryOriginList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
+			return new AMJournalEntryOriginUnit.TJournalEntryOriginList(this, Query, FAccountsDatabase);
 		}
 
 		public bool AnyJournalEntryOriginsExist()
@@ -1422,7 +1422,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.ILedgerEntry NewLedgerEntry(
 			AccountsManagerInterfaceUnit.IJournalEntry AJournalEntry)
 		{
-			AccountsManagerInterfaceUnit.ILedgerEntry Result = new AMLedgerEntryUnit.TLedgerEntry(FAccountsDatabase, (AMLedgerEntryUnit.TLedgerEntry.TFieldIndex)null, (System.Data.OleDb.OleDbDataReader)null);
+			AccountsManagerInterfaceUnit.ILedgerEntry Result = new AMLedgerEntryUnit.TLedgerEntry(FAccountsDatabase, null, null);
 			// The new ledger line is only bound to the journal entry's id. It is not saved until
 			// AddOrModifyLedgerEntry is called.
 			Result.JournalEntryUniqueId = AJournalEntry.UniqueId;
@@ -1449,13 +1449,13 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.ILedgerEntryList GetLedgerEntryList(
 			AccountsManagerInterfaceUnit.ILedgerEntryQuery ALedgerEntryQuery)
 		{
-			return new AMLedgerEntryUnit.TLedgerEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, ALedgerEntryQuery, FAccountsDatabase);
+			return new AMLedgerEntryUnit.TLedgerEntryList(this, ALedgerEntryQuery, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.ILedgerEntryList GetLedgerEntryListForJournal(
 			AccountsManagerInterfaceUnit.IJournal AJournal, int AFinancialYearUniqueId)
 		{
-			return new AMLedgerEntryUnit.TLedgerEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, AJournal, AFinancialYearUniqueId, FAccountsDatabase);
+			return new AMLedgerEntryUnit.TLedgerEntryList(this, AJournal, AFinancialYearUniqueId, FAccountsDatabase);
 		}
 
 		[return: Variant]
@@ -1548,7 +1548,7 @@ namespace AccountsManagerUnit
 							rowIndex,
 							0
 						};
-						VariantHelper.set_Items(Result, firstColumn, (object)(int)row[0]);
+						VariantHelper.set_Items(Result, firstColumn, (int)row[0]);
 						int[] secondColumn = new int[]
 						{
 							rowIndex,
@@ -1558,18 +1558,18 @@ namespace AccountsManagerUnit
 						// values are cast through Currency so the cell always holds a number.
 						if (row[1] is decimal)
 						{
-							VariantHelper.set_Items(Result, secondColumn, (object)(decimal)row[1]);
+							VariantHelper.set_Items(Result, secondColumn, (decimal)row[1]);
 						}
 						else
 						{
-							VariantHelper.set_Items(Result, secondColumn, (object)(Currency)row[1]);
+							VariantHelper.set_Items(Result, secondColumn, (Currency)row[1]);
 						}
 						int[] thirdColumn = new int[]
 						{
 							rowIndex,
 							2
 						};
-						VariantHelper.set_Items(Result, thirdColumn, (object)(int)row[2]);
+						VariantHelper.set_Items(Result, thirdColumn, (int)row[2]);
 						rowIndex++;
 					} while (rowIndex != rowEnd);
 				}
@@ -1586,7 +1586,7 @@ namespace AccountsManagerUnit
 		{
 			int accountIndex, accountEnd;
 			AccountIntervalUnit.TIntervalInfoList intervals;
-			AccountsManagerInterfaceUnit.ILedgerEntryList Result = new AMLedgerEntryUnit.TLedgerEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this);
+			AccountsManagerInterfaceUnit.ILedgerEntryList Result = new AMLedgerEntryUnit.TLedgerEntryList(this);
 			intervals = new AccountIntervalUnit.TIntervalInfoList(true);
 			try
 			{
@@ -1610,7 +1610,7 @@ namespace AccountsManagerUnit
 							// list for the IN clause.
 							if (intervals.ContainsAccount(accounts[accountIndex].AccountId, true))
 							{
-								uniqueIds = uniqueIds + SysUtils.IntToStr((long)accounts[accountIndex].UniqueId) + ",";
+								uniqueIds = uniqueIds + SysUtils.IntToStr(accounts[accountIndex].UniqueId) + ",";
 							}
 							accountIndex++;
 						} while (accountIndex != accountEnd);
@@ -1670,7 +1670,7 @@ namespace AccountsManagerUnit
 					// they lie wholly inside the range: the begin date is at least the from-date
 					// and the end date at most the up-to date.
 					sql = SysUtils.Format(format, parameters);
-					Result = new AMLedgerEntryUnit.TLedgerEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, sql, FAccountsDatabase, JournalMetaModels);
+					Result = new AMLedgerEntryUnit.TLedgerEntryList(this, sql, FAccountsDatabase, JournalMetaModels);
 				}
 			}
 			finally
@@ -1682,7 +1682,7 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IAccount NewAccount()
 		{
-			return new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkUnknown, (AMBalanceUnit.TBalance.TFieldHelper)null, (System.Data.OleDb.OleDbDataReader)null);
+			return new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkUnknown, null, null);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountQuery NewAccountQuery()
@@ -1753,7 +1753,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IAccountList GetAccountList(
 			AccountsManagerInterfaceUnit.IAccountQuery AAccountQuery)
 		{
-			return new AMAccountUnit.TAccountList((AccountsManagerInterfaceUnit.IAccountsManager)this, AAccountQuery, FAccountsDatabase);
+			return new AMAccountUnit.TAccountList(this, AAccountQuery, FAccountsDatabase);
 		}
 
 		public bool AccountExists(
@@ -1908,7 +1908,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IAccountingObjectList GetAccountingObjectList(
 			AccountsManagerInterfaceUnit.IAccountingObjectQuery Query)
 		{
-			return new AMAccountingObjectUnit.TAccountingObjectList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
+			return new AMAccountingObjectUnit.TAccountingObjectList(this, Query, FAccountsDatabase);
 		}
 
 		public bool AnyAccountingObjectsExist()
@@ -2012,7 +2012,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IAccountingObjectTypeList GetAccountingObjectTypeList(
 			AccountsManagerInterfaceUnit.IAccountingObjectTypeQuery Query)
 		{
-			return new AMAccountingObjectTypeUnit.TAccountingObjectTypeList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
+			return new AMAccountingObjectTypeUnit.TAccountingObjectTypeList(this, Query, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountingObjectType GetAccountingObjectTypeByObjectTypeId(
@@ -2542,12 +2542,12 @@ namespace AccountsManagerUnit
 
 		public void StopObservers()
 		{
-			FAMNotifier.StopObservers((AccountsManagerInterfaceUnit.IAccountsManager)this);
+			FAMNotifier.StopObservers(this);
 		}
 
 		public void StartObservers()
 		{
-			FAMNotifier.StartObservers((AccountsManagerInterfaceUnit.IAccountsManager)this);
+			FAMNotifier.StartObservers(this);
 		}
 
 		public void AddObservingInterfaceSet(object aInterface, AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet aAMNotifierInterfaceTypeSet)
@@ -2737,67 +2737,67 @@ namespace AccountsManagerUnit
 
 		public void Free()
 		{
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType()
 		{
-			return TObjectHelper.ClassType((object)this);
+			return TObjectHelper.ClassType(this);
 		}
 
 		[TMethod(4u)]
 		public static string ClassName(TAccountsManager.cl Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool ClassNameIs(TAccountsManager.cl Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(TAccountsManager.cl Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(4u)]
 		public static System.Type ClassInfo(TAccountsManager.cl Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool InheritsFrom(TAccountsManager.cl Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(4u)]
 		public static MemberInfo MethodAddress(TAccountsManager.cl Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(4u)]
 		public static string MethodName(TAccountsManager.cl Self, MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			return TObjectHelper.FieldAddress((object)this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(
 			ref object Message)
 		{
-			TObjectHelper.Dispatch((object)this, ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 	}
 }

@@ -135,7 +135,7 @@ namespace HighestUsedUniqueIdsUnit {
 				}
 			} finally {
 				Reader.Close();
-				((IDisposable)Reader).Dispose();
+				Reader.Dispose();
 				Reader = null;
 			}
 		}

@@ -189,44 +189,44 @@ namespace PreserveAppJournalEntryInfoUnit
     [TMethod(4u)]
     public static string ClassName(dp Self)
     {
-      return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(4u)]
     public static bool ClassNameIs(dp Self, [In] string Name)
     {
-      return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
     [TMethod(4u)]
     public static __na21253d601aa31a4612b438b ClassParent(dp Self)
     {
-      return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(4u)]
     public static Type ClassInfo(dp Self)
     {
-      return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(4u)]
     public static bool InheritsFrom(dp Self, __na21253d601aa31a4612b438b AClass)
     {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(4u)]
     public static MemberInfo MethodAddress(dp Self, [In] string AName)
     {
-      return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(4u)]
     public static string MethodName(dp Self, MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress([In] string AName)
@@ -435,44 +435,44 @@ namespace PreserveAppJournalEntryInfoUnit
     [TMethod(4u)]
     public static string ClassName(dq Self)
     {
-      return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(4u)]
     public static bool ClassNameIs(dq Self, [In] string Name)
     {
-      return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
     [TMethod(4u)]
     public static __na21253d601aa31a4612b438b ClassParent(dq Self)
     {
-      return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(4u)]
     public static Type ClassInfo(dq Self)
     {
-      return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(4u)]
     public static bool InheritsFrom(dq Self, __na21253d601aa31a4612b438b AClass)
     {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(4u)]
     public static MemberInfo MethodAddress(dq Self, [In] string AName)
     {
-      return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(4u)]
     public static string MethodName(dq Self, MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress([In] string AName)
@@ -586,44 +586,44 @@ namespace PreserveAppJournalEntryInfoUnit
     [TMethod(4u)]
     public static string ClassName(ds Self)
     {
-      return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(4u)]
     public static bool ClassNameIs(ds Self, [In] string Name)
     {
-      return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
     [TMethod(4u)]
     public static __na21253d601aa31a4612b438b ClassParent(ds Self)
     {
-      return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(4u)]
     public static Type ClassInfo(ds Self)
     {
-      return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(4u)]
     public static bool InheritsFrom(ds Self, __na21253d601aa31a4612b438b AClass)
     {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(4u)]
     public static MemberInfo MethodAddress(ds Self, [In] string AName)
     {
-      return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(4u)]
     public static string MethodName(ds Self, MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress([In] string AName)

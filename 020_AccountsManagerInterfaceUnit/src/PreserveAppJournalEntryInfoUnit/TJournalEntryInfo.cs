@@ -273,7 +273,7 @@ namespace PreserveAppJournalEntryInfoUnit
 			AccountsManagerInterfaceUnit.IJournalEntry JournalEntry = default;
 			AccountsManagerInterfaceUnit.ILedgerEntry LedgerEntry = default;
 
-			if (((Borland.Vcl.TList)JournalEntryInfoList).Count != 0)
+			if (JournalEntryInfoList.Count != 0)
 			{
 				Journals = AM.GetJournalList(AM.NewJournalQuery());
 				// FYearList always holds all financial years and is used for the date check below.
@@ -289,7 +289,7 @@ namespace PreserveAppJournalEntryInfoUnit
 				}
 				try
 				{
-					LayStop3 = (((Borland.Vcl.TList)JournalEntryInfoList).Count - 1);
+					LayStop3 = (JournalEntryInfoList.Count - 1);
 					iClassListCount = 0;
 					if ((LayStop3 >= iClassListCount))
 					{

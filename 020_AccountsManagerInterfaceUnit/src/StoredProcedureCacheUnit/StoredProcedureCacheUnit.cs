@@ -253,7 +253,7 @@ namespace StoredProcedureCacheUnit
 			{
 				while (CommandEnumerator.MoveNext())
 				{
-					(CommandEnumerator.Current as IDisposable).Dispose();
+					CommandEnumerator.Current.Dispose();
 				}
 			}
 			finally

@@ -33,7 +33,7 @@ namespace AMDbUtilsUnit.Units
             // is written in decimal, so 1033 gives "Locale Identifier=1033;". The password is
             // always included, even when empty.
             string result = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbName + ";"
-            + "Locale Identifier=" + Borland.Vcl.Units.SysUtils.IntToStr((long)(aLCID)) + ";"
+            + "Locale Identifier=" + Borland.Vcl.Units.SysUtils.IntToStr(aLCID) + ";"
             + "Jet OLEDB:Engine Type=5;"
             + "Jet OLEDB:Database Password=" + pwd + ";";
 

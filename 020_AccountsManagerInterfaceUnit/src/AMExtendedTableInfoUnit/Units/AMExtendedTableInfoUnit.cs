@@ -28,7 +28,7 @@ namespace AMExtendedTableInfoUnit.Units
 
     internal static TTableFieldType GetFieldTypeFromText([In] string FieldTypeStr)
     {
-        TTableFieldType Result = (TTableFieldType)(((int)TTableFieldType.ftBit));
+        TTableFieldType Result = ((int)TTableFieldType.ftBit);
         // Match is case-sensitive and ordinal, so "money" fails. Unknown text throws once ftMemo
         // is passed without a match.
         while (System.String.CompareOrdinal(FieldTypeTextArr[(int)(Result)], FieldTypeStr) != 0)

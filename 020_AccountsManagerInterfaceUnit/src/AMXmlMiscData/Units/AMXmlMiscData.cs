@@ -65,7 +65,7 @@ namespace AMXmlMiscData.Units
 		public static IXMLMiscDataType
 			LoadMiscData(TStream Stream)
 		{
-			 Borland.Vcl.IXMLDocument LXmlDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+			 Borland.Vcl.IXMLDocument LXmlDoc = new Borland.Vcl.TXMLDocument(null);
              // Whitespace is kept when parsing, so text content keeps its spacing when the
              // document is read back.
              LXmlDoc.SetParseOptions(Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
