@@ -277,7 +277,7 @@ namespace RalveRio
     {
       base.Assign(Source);
 
-      TDelfFieldNote Obj = (TDelfFieldNote)(object)(Source.GetInstance());
+      TDelfFieldNote Obj = (TDelfFieldNote)Source.GetInstance();
       // Builds a new address from the source's BinPath instead of sharing the source's address
       // object. Source must wrap a TDelfFieldNote or the cast throws.
       FAddress = DelfAddressUnit.TDelfAddressFactory.New(Obj.FAddress.BinPath, true);
@@ -293,7 +293,7 @@ namespace RalveRio
       Clone = new TDelfFieldNote(FFieldNo, DelfAddressUnit.TDelfAddressFactory.New(FAddress));
       // The constructor gives the clone its number and address, then Assign copies the base note
       // state on top of them.
-      Clone.Assign((IFieldNote)(this));
+      Clone.Assign(this);
       return Clone;
     }
 
@@ -313,7 +313,7 @@ namespace RalveRio
         // EncodedString so that any '"' inside it cannot close the quotes early.
         ToString =
           "(" +
-          SysUtils.IntToStr((long)FieldNo) +
+          SysUtils.IntToStr(FieldNo) +
           ",\"" +
           EncodedString(Title) +
           "\",\"" +
@@ -589,7 +589,7 @@ namespace RalveRio
     {
       TDelfFieldNote GetFieldNoteObj = default(TDelfFieldNote);
 
-      GetFieldNoteObj = (TDelfFieldNote)(object)(base[Index].GetInstance());
+      GetFieldNoteObj = (TDelfFieldNote)base[Index].GetInstance();
       return GetFieldNoteObj;
     }
 
@@ -603,7 +603,7 @@ namespace RalveRio
       // A static registry of every live list, used to refresh other lists showing the same form.
       for (I = 0; I <= FExistingFieldNoteLists.Count - 1; I++)
       {
-        FieldNoteList = (TDelfFieldNoteList)(object)(FExistingFieldNoteLists[I]);
+        FieldNoteList = (TDelfFieldNoteList)FExistingFieldNoteLists[I];
 
         // Skips this list and any list without an address, and refreshes only lists whose address
         // is Equal to this one.
@@ -681,7 +681,7 @@ namespace RalveRio
     public override void Remove(IFieldNote FieldNote)
     {
       // Records the field number before the base removal drops the note.
-      FRemovedFieldNotes.Add(new TIntegerObject((int)(((TDelfFieldNote)(object)(FieldNote.GetInstance())).FieldNo)));
+      FRemovedFieldNotes.Add(new TIntegerObject((int)(((TDelfFieldNote)FieldNote.GetInstance()).FieldNo)));
       base.Remove(FieldNote);
     }
 
@@ -743,7 +743,7 @@ namespace RalveRio
 
       Currency Value;
 
-      DelfFieldNote = (TDelfFieldNote)(object)(FieldNote.GetInstance());
+      DelfFieldNote = (TDelfFieldNote)FieldNote.GetInstance();
       // Both switches use the kind read once here. Int and float values are shown as currency and
       // everything else as a string with value 0.
       KindAttr = DelfAttributesUnit.TDelfAttributes.GetKind(DelfFieldNote.Address);
