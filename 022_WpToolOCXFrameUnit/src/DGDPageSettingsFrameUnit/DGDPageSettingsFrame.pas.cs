@@ -45,7 +45,7 @@ namespace DGDPageSettingsFrameUnit
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
 				object __result = null;
-				__result = new global::DGDPageSettingsFrameUnit.TDGDPageSettingsFrame(((Component)(AOwner)));
+				__result = new global::DGDPageSettingsFrameUnit.TDGDPageSettingsFrame(AOwner);
 				return __result;
 			}
 		}

@@ -93,7 +93,7 @@ namespace DGDTextNodeUnit
 		public void Init(TreeNodeWpToolDataUnit.TTreeNodeWpToolData WpToolData, TStrings DocumentKinds, NjXMLStyleManagerUnit.TNjXMLStyleManager StyleManager, NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager FieldFormatManager, DGDStreamUnit.TDGDStream DGDStream)
 		{
 			// No paragraph bookmark: an empty id and option 0 are passed.
-			FFrame.Init(WpToolData, DocumentKinds, StyleManager, FieldFormatManager, DGDStream, "", (DocumentGeneratorTypes.TDgdParagraphOption)0);
+			FFrame.Init(WpToolData, DocumentKinds, StyleManager, FieldFormatManager, DGDStream, "", 0);
 		}
 
 		public void SetFocusHere()

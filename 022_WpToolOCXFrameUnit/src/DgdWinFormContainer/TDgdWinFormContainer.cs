@@ -138,7 +138,7 @@ namespace DgdWinFormContainer
 			}
 			else if (M != D)
 			{
-				double Factor = (double)M / (double)D;
+				double Factor = M / (double)D;
 				if (double.IsInfinity(Factor) || double.IsNaN(Factor))
 				{
 					throw new OverflowException();

@@ -460,7 +460,7 @@ namespace DocGenViewUnit
                 lTreeNodeDocumentInfoData = ((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(Model.DGDStream.RootTreeNodeData));
                 if ((!string.IsNullOrEmpty(Model.SelectedDGDNodeId)))
                 {
-                    lNode = ((TreeNodeDataUnit.TTreeNodeData)(lTreeNodeDocumentInfoData)).FindNodeById(Model.SelectedDGDNodeId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}");
+                    lNode = lTreeNodeDocumentInfoData.FindNodeById(Model.SelectedDGDNodeId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}");
                 }
                 else
                 {
@@ -504,7 +504,7 @@ namespace DocGenViewUnit
                     // The width is stored in 96 DPI units. For example, a 300 pixel panel at 144
                     // DPI is stored as 300 / 1.5 = 200. ViewOpen applies the stored value as it
                     // is, without scaling it back.
-                    FLastTreeViewWidth = ((int)(System.Math.Round((((double)(LeftPanel.Width)) / (Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 96d)))));
+                    FLastTreeViewWidth = ((int)(System.Math.Round((LeftPanel.Width / (Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 96d)))));
                 }
                 else
                 {
@@ -1243,7 +1243,7 @@ namespace DocGenViewUnit
                     int lCount = TreeNodeData.Count;
                     for (int i = 0; i < lCount; i++)
                     {
-                        Fill(ref Context, Self, ((TreeNodeDataUnit.TTreeNodeData)(((Borland.Vcl.TList)(TreeNodeData)).get_Items(i))), CurrentNode);
+                        Fill(ref Context, Self, ((TreeNodeDataUnit.TTreeNodeData)(TreeNodeData.get_Items(i))), CurrentNode);
                     }
                     // Expansion is applied after the children are added, because a node without
                     // children cannot be shown expanded.
@@ -1362,7 +1362,7 @@ namespace DocGenViewUnit
             TWinControl lTmpControl = default(TWinControl);
             lTmpControl = this.FindNextControl(Borland.Vcl.Units.Forms.Screen.ActiveControl, GoForward, false, false);
             while (((lTmpControl != null) 
-                        && ((object)lTmpControl != (object)Borland.Vcl.Units.Forms.Screen.ActiveControl) 
+                        && (lTmpControl != Borland.Vcl.Units.Forms.Screen.ActiveControl) 
                         && ((!lTmpControl.TabStop) 
                         || (!lTmpControl.CanFocus()))))
             {

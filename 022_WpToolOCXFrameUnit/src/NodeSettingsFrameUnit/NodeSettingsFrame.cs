@@ -56,7 +56,7 @@ namespace NodeSettingsFrameUnit
 			// expression dialog.
 			if ((GroupConditionEdit.Text == "") && (FExpression == null))
 			{
-				FExpression = new TCyveviaReportExprEval("", (IDataProvider) null);
+				FExpression = new TCyveviaReportExprEval("", null);
 			}
 			if (FExpression != null)
 			{
@@ -308,7 +308,7 @@ namespace NodeSettingsFrameUnit
 			{
 				// Only a successful clipboard read replaces FExpression, so a failed paste leaves
 				// the old expression as it was.
-				TCyveviaReportExprEval Expression = new TCyveviaReportExprEval("", (IDataProvider) null);
+				TCyveviaReportExprEval Expression = new TCyveviaReportExprEval("", null);
 				if (Expression.SetFromClipBoard())
 				{
 					FExpression.Free();

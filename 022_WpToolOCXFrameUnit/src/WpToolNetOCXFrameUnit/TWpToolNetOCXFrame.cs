@@ -47,8 +47,8 @@ namespace WpToolNetOCXFrameUnit
 			switch (Message.Msg)
 			{
 				case (int)Messages.WM_GETDLGCODE:
-				case (int)Controls.CM_DIALOGKEY:
-				case (int)Controls.CM_WANTSPECIALKEY:
+				case Controls.CM_DIALOGKEY:
+				case Controls.CM_WANTSPECIALKEY:
 					if (FOCX == null)
 					{
 						goto default;

@@ -294,7 +294,7 @@ namespace WpToolOCXFrameUnit
 			Stream = new Borland.Vcl.TStringStream("");
 			Pictures = aWpToolData.GetPictureManager();
 			Pictures.SaveToStream(Stream);
-			((Borland.Vcl.TStrings)Pictures).Free();
+			Pictures.Free();
 			string InPicturesXML = Stream.DataString;
 			Stream.Free();
 			DocumentInfo = (TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)aWpToolData.TopNode;
