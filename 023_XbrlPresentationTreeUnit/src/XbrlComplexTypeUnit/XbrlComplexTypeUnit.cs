@@ -51,20 +51,20 @@ namespace XbrlComplexTypeUnit
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType() {return Borland.Delphi.TObjectHelper.ClassType(this);}
         [TMethod(4u)]
-        public static string ClassName (TSequenceElementList.m Self) { return Borland.Delphi.TObjectHelper.ClassName((TClass)Self); }
+        public static string ClassName (TSequenceElementList.m Self) { return Borland.Delphi.TObjectHelper.ClassName(Self); }
         [TMethod(4u)]
-        public static bool ClassNameIs (TSequenceElementList.m Self, [In] string Name) { return Borland.Delphi.TObjectHelper.ClassNameIs((TClass)Self, Name); }
+        public static bool ClassNameIs (TSequenceElementList.m Self, [In] string Name) { return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name); }
         [TMethod(4u)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent (TSequenceElementList.m Self) { return Borland.Delphi.TObjectHelper.ClassParent((TClass)Self); }
+        public static TClass ClassParent (TSequenceElementList.m Self) { return Borland.Delphi.TObjectHelper.ClassParent(Self); }
         [TMethod(4u)]
-        public static Type ClassInfo (TSequenceElementList.m Self) { return Borland.Delphi.TObjectHelper.ClassInfo((TClass)Self); }
+        public static Type ClassInfo (TSequenceElementList.m Self) { return Borland.Delphi.TObjectHelper.ClassInfo(Self); }
         [TMethod(4u)]
-        public static bool InheritsFrom (TSequenceElementList.m Self, TClass AClass) { return Borland.Delphi.TObjectHelper.InheritsFrom((TClass)Self, AClass); }
+        public static bool InheritsFrom (TSequenceElementList.m Self, TClass AClass) { return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass); }
         [TMethod(4u)]
-        public static System.Reflection.MemberInfo MethodAddress (TSequenceElementList.m Self, [In] string AName) { return Borland.Delphi.TObjectHelper.MethodAddress((TClass)Self, AName); }
+        public static System.Reflection.MemberInfo MethodAddress (TSequenceElementList.m Self, [In] string AName) { return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName); }
         [TMethod(4u)]
-        public static string MethodName (TSequenceElementList.m Self, System.Reflection.MemberInfo ACode) { return Borland.Delphi.TObjectHelper.MethodName((TClass)Self, ACode); }
+        public static string MethodName (TSequenceElementList.m Self, System.Reflection.MemberInfo ACode) { return Borland.Delphi.TObjectHelper.MethodName(Self, ACode); }
         public object FieldAddress(string AName) { return Borland.Delphi.TObjectHelper.FieldAddress(this, AName); }
         public void Dispatch(ref object Message) { Borland.Delphi.TObjectHelper.Dispatch(this, ref Message); }
     }
@@ -310,7 +310,7 @@ namespace XbrlComplexTypeUnit
           int Index = 0;
 
           SearchKey = new TXbrlComplexType(RefName, TXbrlComplexType.SearchKeyTag.Default);
-          if(FList.Search( (object) SearchKey, ref Index)) 
+          if(FList.Search( SearchKey, ref Index)) 
             Result = (TXbrlComplexType) FList.get_Items(Index);
           else
             Result = null;
@@ -335,20 +335,20 @@ namespace XbrlComplexTypeUnit
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType() {return Borland.Delphi.TObjectHelper.ClassType(this);}
         [TMethod(4u)]
-        public static string ClassName (TXbrlComplexTypeList.o Self) { return Borland.Delphi.TObjectHelper.ClassName((TClass)Self); }
+        public static string ClassName (TXbrlComplexTypeList.o Self) { return Borland.Delphi.TObjectHelper.ClassName(Self); }
         [TMethod(4u)]
-        public static bool ClassNameIs (TXbrlComplexTypeList.o Self, [In] string Name) { return Borland.Delphi.TObjectHelper.ClassNameIs((TClass)Self, Name); }
+        public static bool ClassNameIs (TXbrlComplexTypeList.o Self, [In] string Name) { return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name); }
         [TMethod(4u)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent (TXbrlComplexTypeList.o Self) { return Borland.Delphi.TObjectHelper.ClassParent((TClass)Self); }
+        public static TClass ClassParent (TXbrlComplexTypeList.o Self) { return Borland.Delphi.TObjectHelper.ClassParent(Self); }
         [TMethod(4u)]
-        public static Type ClassInfo (TXbrlComplexTypeList.o Self) { return Borland.Delphi.TObjectHelper.ClassInfo((TClass)Self); }
+        public static Type ClassInfo (TXbrlComplexTypeList.o Self) { return Borland.Delphi.TObjectHelper.ClassInfo(Self); }
         [TMethod(4u)]
-        public static bool InheritsFrom (TXbrlComplexTypeList.o Self, TClass AClass) { return Borland.Delphi.TObjectHelper.InheritsFrom((TClass)Self, AClass); }
+        public static bool InheritsFrom (TXbrlComplexTypeList.o Self, TClass AClass) { return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass); }
         [TMethod(4u)]
-        public static System.Reflection.MemberInfo MethodAddress (TXbrlComplexTypeList.o Self, [In] string AName) { return Borland.Delphi.TObjectHelper.MethodAddress((TClass)Self, AName); }
+        public static System.Reflection.MemberInfo MethodAddress (TXbrlComplexTypeList.o Self, [In] string AName) { return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName); }
         [TMethod(4u)]
-        public static string MethodName (TXbrlComplexTypeList.o Self, System.Reflection.MemberInfo ACode) { return Borland.Delphi.TObjectHelper.MethodName((TClass)Self, ACode); }
+        public static string MethodName (TXbrlComplexTypeList.o Self, System.Reflection.MemberInfo ACode) { return Borland.Delphi.TObjectHelper.MethodName(Self, ACode); }
         public object FieldAddress(string AName) { return Borland.Delphi.TObjectHelper.FieldAddress(this, AName); }
         public void Dispatch(ref object Message) { Borland.Delphi.TObjectHelper.Dispatch(this, ref Message); }
     }

@@ -82,7 +82,7 @@ namespace XbrlContextUnit {
 			TXbrlContext FindItem;
 			int nIndex = 0;
 			if (FList.Search(Context, ref nIndex)) {
-				FindItem = (TXbrlContext)(this[nIndex]);
+				FindItem = this[nIndex];
 			} else {
 				FindItem = null;
 			}
@@ -107,7 +107,7 @@ namespace XbrlContextUnit {
 			TXbrlContext FindItem;
 			int nIndex = 0;
 			if (FList.Search(Context, ref nIndex)) {
-				FindItem = (TXbrlContext)(this[nIndex]);
+				FindItem = this[nIndex];
 			} else {
 				FindItem = null;
 			}

@@ -82,7 +82,7 @@ namespace XbrlDefinitionEditFormUnit
 
 			if (XbrlDefinitionView.ValueDefinition != null)
 			{
-				XMLDocument = new Borland.Vcl.TXMLDocument((Component)null);
+				XMLDocument = new Borland.Vcl.TXMLDocument(null);
 				XMLDocument.SetActive(true);
 				// The document must be active before encoding and root can be set.
 				XMLDocument.SetEncoding("ISO-8859-1");
@@ -124,7 +124,7 @@ namespace XbrlDefinitionEditFormUnit
 			{
 				Borland.Vcl.Units.Clipbrd.Clipboard().Close();
 			}
-			XMLDocument = new Borland.Vcl.TXMLDocument((Component)null);
+			XMLDocument = new Borland.Vcl.TXMLDocument(null);
 			// Any non-XML clipboard text makes LoadFromXML throw before FValueDefs is touched.
 			XMLDocument.LoadFromXML(XmlText);
 			ValueDef = new XbrlValueDefinitionUnit.TXbrlValueDefinition(XMLDocument.GetDocumentElement(), default(XbrlValueBaseUnit.TXbrlValueBase.df));

@@ -52,7 +52,7 @@ namespace XbrlElementUnit
           int Index = 0;
 
           SearchKey = new TXbrlElement(ID, default(TXbrlElement.cp));
-          if (FList.Search( (object) SearchKey, ref Index))
+          if (FList.Search( SearchKey, ref Index))
             Result = (TXbrlElement) FList.get_Items(Index);
           else
             Result = null;
@@ -71,7 +71,7 @@ namespace XbrlElementUnit
           int Index = 0;
 
           SearchKey = new TXbrlElement(aRefName, default(TXbrlElement.cq));
-          if(FRefNameList.Search( (object) SearchKey, ref Index)) 
+          if(FRefNameList.Search( SearchKey, ref Index)) 
             Result = (TXbrlElement) FRefNameList.get_Items(Index);
           else
             Result = null;
@@ -107,20 +107,20 @@ namespace XbrlElementUnit
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType() {return Borland.Delphi.TObjectHelper.ClassType(this);}
         [TMethod(4u)]
-        public static string ClassName (TXbrlElementList.p Self) { return Borland.Delphi.TObjectHelper.ClassName((TClass)Self); }
+        public static string ClassName (TXbrlElementList.p Self) { return Borland.Delphi.TObjectHelper.ClassName(Self); }
         [TMethod(4u)]
-        public static bool ClassNameIs (TXbrlElementList.p Self, [In] string Name) { return Borland.Delphi.TObjectHelper.ClassNameIs((TClass)Self, Name); }
+        public static bool ClassNameIs (TXbrlElementList.p Self, [In] string Name) { return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name); }
         [TMethod(4u)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent (TXbrlElementList.p Self) { return Borland.Delphi.TObjectHelper.ClassParent((TClass)Self); }
+        public static TClass ClassParent (TXbrlElementList.p Self) { return Borland.Delphi.TObjectHelper.ClassParent(Self); }
         [TMethod(4u)]
-        public static Type ClassInfo (TXbrlElementList.p Self) { return Borland.Delphi.TObjectHelper.ClassInfo((TClass)Self); }
+        public static Type ClassInfo (TXbrlElementList.p Self) { return Borland.Delphi.TObjectHelper.ClassInfo(Self); }
         [TMethod(4u)]
-        public static bool InheritsFrom (TXbrlElementList.p Self, TClass AClass) { return Borland.Delphi.TObjectHelper.InheritsFrom((TClass)Self, AClass); }
+        public static bool InheritsFrom (TXbrlElementList.p Self, TClass AClass) { return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass); }
         [TMethod(4u)]
-        public static System.Reflection.MemberInfo MethodAddress (TXbrlElementList.p Self, [In] string AName) { return Borland.Delphi.TObjectHelper.MethodAddress((TClass)Self, AName); }
+        public static System.Reflection.MemberInfo MethodAddress (TXbrlElementList.p Self, [In] string AName) { return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName); }
         [TMethod(4u)]
-        public static string MethodName (TXbrlElementList.p Self, System.Reflection.MemberInfo ACode) { return Borland.Delphi.TObjectHelper.MethodName((TClass)Self, ACode); }
+        public static string MethodName (TXbrlElementList.p Self, System.Reflection.MemberInfo ACode) { return Borland.Delphi.TObjectHelper.MethodName(Self, ACode); }
         public object FieldAddress(string AName) { return Borland.Delphi.TObjectHelper.FieldAddress(this, AName); }
         public void Dispatch(ref object Message) { Borland.Delphi.TObjectHelper.Dispatch(this, ref Message); }
     }

@@ -64,7 +64,7 @@ namespace XbrlExportElementSettingUnit {
 		
 		internal XbrlExportElementSettingUnit.TXbrlExportElementSetting GetItems([In] int Index) {
 			XbrlExportElementSettingUnit.TXbrlExportElementSetting __result = default(XbrlExportElementSettingUnit.TXbrlExportElementSetting);
-__result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get_Items(Index)))));
+__result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get_Items(Index)));
 			
 			return __result;
 		}
@@ -86,7 +86,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 					Setting.FChildren.InitUniqueId(ref Number, FByIdList);
 				}
 				
-				FByIdList.Add((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Setting));
+				FByIdList.Add(Setting);
 			}
 		}
 		
@@ -118,7 +118,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		/// </summary>
 		private static void IterateFlat(XbrlExportElementSettingUnit.TXbrlExportElementSettingList Self, XbrlExportElementSettingUnit.TXbrlExportElementSettingList List) {
 			for (int i = 0; i <= List.Count-1; i++) {
-				Self.FByRefList.Add((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(List[i]));
+				Self.FByRefList.Add(List[i]);
 				IterateFlat(Self, List[i].FChildren);
 			}
 		}
@@ -134,7 +134,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		/// </summary>
 		public virtual void Dispose() {
 			if(Disposed_==false) {
-				((Borland.Vcl.TList)(FList)).Free();
+				FList.Free();
 				FByIdList.Free();
 				FByRefList.Free();
 				
@@ -159,7 +159,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 			int Index = default(int);
 			
 			if(FByIdList.Search(Setting, ref Index)) {
-				_Result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(FByIdList.get_Items(Index)));
+				_Result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(FByIdList.get_Items(Index)));
 			} else {
 				_Result = default(XbrlExportElementSettingUnit.TXbrlExportElementSetting);
 			}

@@ -92,7 +92,7 @@ namespace XbrlExportElementSettingsFrameUnit
 						XbrlExportElementSettingUnit.TXbrlExportElementSetting Element = default(XbrlExportElementSettingUnit.TXbrlExportElementSetting);
 						TTreeNode Node = default(TTreeNode);
 						Element = FExportSettings.ElementSettings[I];
-						Node = TreeView.Items.Add((TTreeNode) null, Element.Caption);
+						Node = TreeView.Items.Add(null, Element.Caption);
 						Node.Data = new TNodeData(Element);
 						// Only root nodes get a state image from Kind; AddChildren sets none.
 						Node.StateIndex = (int) Element.Kind;

@@ -208,11 +208,11 @@ namespace XbrlExportSettingsUnit {
 			IXMLNode Node;
 			// Cleared first, so a file with the wrong root still leaves no stale selection.
 			FLastSelectedElement = null;
-			IXMLDocument Doc = new TXMLDocument((Component)null);
+			IXMLDocument Doc = new TXMLDocument(null);
 			Doc.LoadFromFile(FileName);
 			// A file whose root is not export-settings is ignored without raising an error.
 			if (string.CompareOrdinal(Doc.GetDocumentElement().GetNodeName(), "export-settings") == 0) {
-				FSchemaReference = Doc.GetDocumentElement().GetChildNodes().GetNode((object)"schemaRef").GetText();
+				FSchemaReference = Doc.GetDocumentElement().GetChildNodes().GetNode("schemaRef").GetText();
 				// Every section except schemaRef is optional and is skipped when absent. Files
 				// saved without default dimensions rely on this.
 				Node = Doc.GetDocumentElement().GetChildNodes().FindNode("element-settings");
@@ -241,11 +241,11 @@ namespace XbrlExportSettingsUnit {
 		}
 
 		public void SaveToFile(string FileName) {
-			IXMLDocument Doc = new TXMLDocument((Component)null);
+			IXMLDocument Doc = new TXMLDocument(null);
 			Doc.SetActive(true);
 			Doc.SetEncoding("ISO-8859-1");
 			Doc.AddChild("export-settings");
-			Doc.GetDocumentElement().AddChild("schemaRef", -1).SetNodeValue((object)FSchemaReference);
+			Doc.GetDocumentElement().AddChild("schemaRef", -1).SetNodeValue(FSchemaReference);
 			FElementSettings.Save(Doc.GetDocumentElement().AddChild("element-settings", -1));
 			// Default dimensions are written only when there are any. The other sections are
 			// always written, even when empty.
@@ -253,7 +253,7 @@ namespace XbrlExportSettingsUnit {
 				FDefaultDimensions.Save(Doc.GetDocumentElement().AddChild("default-dimensions", -1));
 			}
 			FUnits.Save(Doc.GetDocumentElement().AddChild("units", -1));
-			Doc.GetDocumentElement().AddChild("all-types", -1).SetNodeValue((object)(FAllTypes.CommaText));
+			Doc.GetDocumentElement().AddChild("all-types", -1).SetNodeValue(FAllTypes.CommaText);
 			FNameSpaces.Save(Doc.GetDocumentElement().AddChild("namespaces", -1));
 			Doc.SaveToFile(FileName);
 		}

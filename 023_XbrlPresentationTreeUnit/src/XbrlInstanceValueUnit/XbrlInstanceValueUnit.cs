@@ -340,7 +340,7 @@ namespace XbrlInstanceValueUnit
 				}
 				// Index -1 appends the node after any existing children.
 				IXMLNode ConceptNode = ParentNode.AddChild(ExportElementSetting.RefName, -1);
-				ConceptNode.SetAttribute("contextRef", (OleVariant) (FContextRef));
+				ConceptNode.SetAttribute("contextRef", FContextRef);
 				if (ExportElementSetting.IsNumeric)
 				{
 					// Numeric facts must carry a unit ref; decimals are written from Decimals.
@@ -348,10 +348,10 @@ namespace XbrlInstanceValueUnit
 					{
 						throw (new Exception("TXbrlInstanceValue.Export: No Unit Ref set for element id \"" + ExportElementSetting.RefName + "\"."));
 					}
-					ConceptNode.SetAttribute("unitRef", (OleVariant) (UnitRef));
-					ConceptNode.SetAttribute("decimals", (OleVariant) (TXbrlUtils.DecimalsToStr(Decimals)));
+					ConceptNode.SetAttribute("unitRef", UnitRef);
+					ConceptNode.SetAttribute("decimals", TXbrlUtils.DecimalsToStr(Decimals));
 				}
-				ConceptNode.SetNodeValue((OleVariant) (FValue));
+				ConceptNode.SetNodeValue(FValue);
 			}
 			else
 			{

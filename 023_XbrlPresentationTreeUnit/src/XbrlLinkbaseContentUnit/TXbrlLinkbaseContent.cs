@@ -306,7 +306,7 @@ namespace XbrlLinkbaseContentUnit
         {
             get
             {
-                return (XbrlPackageTypes.IXbrlRoleType)(FRoleType);
+                return FRoleType;
             }
 
         }
@@ -316,7 +316,7 @@ namespace XbrlLinkbaseContentUnit
         {
             get
             {
-                return (XbrlArcUnit.TXbrlArcList)(FArcList);
+                return FArcList;
             }
 
         }

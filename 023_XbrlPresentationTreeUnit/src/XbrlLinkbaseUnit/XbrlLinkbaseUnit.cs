@@ -423,7 +423,7 @@ namespace XbrlLinkbaseUnit
         {
             get
             {
-                return (TXbrlLinkbaseKind)(FKind);
+                return FKind;
             }
 
         }
@@ -433,7 +433,7 @@ namespace XbrlLinkbaseUnit
         {
             get
             {
-                return (string)(FFilename);
+                return FFilename;
             }
 
         }
@@ -443,7 +443,7 @@ namespace XbrlLinkbaseUnit
         {
             get
             {
-                return (string)(FTitle);
+                return FTitle;
             }
 
         }
@@ -453,7 +453,7 @@ namespace XbrlLinkbaseUnit
         {
             get
             {
-                return (XbrlRoleRefUnit.TXbrlRoleRefList)(FRoleRefList);
+                return FRoleRefList;
             }
 
         }
@@ -463,7 +463,7 @@ namespace XbrlLinkbaseUnit
         {
             get
             {
-                return (XbrlArcRoleRefUnit.TXbrlArcRoleRefList)(FArcRoleList);
+                return FArcRoleList;
             }
 
         }
@@ -473,7 +473,7 @@ namespace XbrlLinkbaseUnit
         {
             get
             {
-                return (XbrlLinkbaseContentUnit.TXbrlLinkbaseContentList)(FLinkbaseContentList);
+                return FLinkbaseContentList;
             }
 
         }

@@ -119,7 +119,7 @@ namespace XbrlPresentationTreeUnit
             Stop++;
             do
             {
-               TXbrlArc Arc = (TXbrlArc)LinkbaseContent.Arcs[i];
+               TXbrlArc Arc = LinkbaseContent.Arcs[i];
                if (Arc.FromLink is TXbrlLocator && Arc.ToLink is TXbrlLocator)
                {
                   TXbrlLocator FromLocator = (TXbrlLocator)Arc.FromLink;

@@ -66,8 +66,8 @@ namespace XbrlPresentationTreeUnit
 			GetArcInfo(I);
 			// The list is released only after its text is copied, so the returned string stays
 			// valid.
-			string result = ((TStrings)I).Text;
-			((TStrings)I).Free();
+			string result = I.Text;
+			I.Free();
 			return result;
 		}
 		
@@ -122,7 +122,7 @@ namespace XbrlPresentationTreeUnit
 					do
 					{
 						aRow.UpdateCaption();
-						aRow = ((TPresentationBaseRow)GetNextRow(((TRow)aRow)));
+						aRow = ((TPresentationBaseRow)GetNextRow(aRow));
 					}
 					while (aRow != null);
 				}

@@ -23,7 +23,7 @@ namespace XbrlSchemaUnit
 		{
 			if (!Disposed_)
 			{
-				((TStrings)FSearchedSchemas).Free();
+				FSearchedSchemas.Free();
 				Disposed_ = true;
 			}
 		}
@@ -83,43 +83,43 @@ namespace XbrlSchemaUnit
 		[TMethod(4U)]
 		public static string ClassName(al Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 		
 		[TMethod(4U)]
 		public static bool ClassNameIs(al Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
 		[TMethod(4U)]
 		public static __na21253d601aa31a4612b438b ClassParent(al Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 		
 		[TMethod(4U)]
 		public static Type ClassInfo(al Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 		
 		[TMethod(4U)]
 		public static bool InheritsFrom(al Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		[TMethod(4U)]
 		public static System.Reflection.MemberInfo MethodAddress(al Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		
 		[TMethod(4U)]
 		public static string MethodName(al Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress([In] string AName)

@@ -195,7 +195,7 @@ namespace XbrlTaxonomyUnit
 				FMainSchema = null;
 				FSchemaList.RemoveReferences();
 				FSchemaList.Free();
-				((TStrings)FLanguages).Free();
+				FLanguages.Free();
 				Disposed_ = true;
 			}
 		}
@@ -296,7 +296,7 @@ namespace XbrlTaxonomyUnit
 			{
 				if (!Disposed_)
 				{
-					((TStrings)FLanguages).Free();
+					FLanguages.Free();
 					Disposed_ = true;
 				}
 			}

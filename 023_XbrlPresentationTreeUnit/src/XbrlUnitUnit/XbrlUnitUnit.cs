@@ -299,8 +299,8 @@ public class TXbrlUnit : IDisposable
 	public void Export([In] IXMLNode ParentNode)
 	{ {
 		IXMLNode XMLNode = ParentNode.AddChild("xbrli:unit", -1);
-		XMLNode.SetAttribute("id", (object) FId);
-		XMLNode.AddChild("xbrli:measure", -1).SetNodeValue((object) FMeasure); }
+		XMLNode.SetAttribute("id", FId);
+		XMLNode.AddChild("xbrli:measure", -1).SetNodeValue(FMeasure); }
 	}
 	/// <summary>
 	/// Reads the children by local names "measure", "namespace" and "types", the names Save writes.
@@ -316,10 +316,10 @@ public class TXbrlUnit : IDisposable
 	}
 	public void Save([In] IXMLNode UnitNode)
 	{ {
-		UnitNode.SetAttribute("id", (object) FId);
-		UnitNode.GetChildNodes().GetNode("measure").SetNodeValue((object) FMeasure);
-		UnitNode.GetChildNodes().GetNode("namespace").SetNodeValue((object) FNameSpace);
-		UnitNode.GetChildNodes().GetNode("types").SetNodeValue((object) FForTypes.CommaText); }
+		UnitNode.SetAttribute("id", FId);
+		UnitNode.GetChildNodes().GetNode("measure").SetNodeValue(FMeasure);
+		UnitNode.GetChildNodes().GetNode("namespace").SetNodeValue(FNameSpace);
+		UnitNode.GetChildNodes().GetNode("types").SetNodeValue(FForTypes.CommaText); }
 	}
 	public bool ForType([In] string aType)
 	{ {

@@ -124,7 +124,7 @@ namespace XbrlValueDefinitionUnit {
     /// </summary>
     public override void Assign(XbrlValueBaseUnit.TXbrlValueBase Source) {
       base.Assign(Source);
-      if (Source as object is TXbrlValueDefinition) {
+      if (Source is TXbrlValueDefinition) {
         TXbrlValueDefinition def = ((TXbrlValueDefinition)(Source));
         FTaxonomyUniqueId = def.TaxonomyUniqueId;
         FExportElementSettingUniqueId = def.ExportElementSettingUniqueId;
