@@ -210,7 +210,7 @@ namespace STAMWaitFormUnit
 					// done. Example: 250 of 1000 ledger entries done after 5000 ms gives 750 / 250
 					// * 5000 = 15000 ms left. The checked cast throws if the estimate exceeds
 					// Int32.
-					LMilliSeconds = checked((Int32)Math.Round((System.Double)(FLedgerEntryCount - AHandledLedgerEntryCount) / (System.Double)AHandledLedgerEntryCount * (Windows.GetTickCount() - FStartTime)));
+					LMilliSeconds = checked((Int32)Math.Round((FLedgerEntryCount - AHandledLedgerEntryCount) / (System.Double)AHandledLedgerEntryCount * (Windows.GetTickCount() - FStartTime)));
 					TimeRemainingLabel.Caption = SysUtils.Format(FTimeRemainingOriginalCaption, new object[] { FormatMillisecondsAsText(LMilliSeconds) });
 				}
 				else
@@ -218,7 +218,7 @@ namespace STAMWaitFormUnit
 					PercentageFinishedLabel.Caption = SysUtils.Format(FPercentageFinishedOriginalCaption, new object[] { SysUtils.IntToStr(checked(100 * AHandledJournalEntryCount) / FJournalEntryCount) }) + "%";
 					if (AHandledJournalEntryCount != 0)
 					{
-						LMilliSeconds = checked((Int32)Math.Round((System.Double)(FJournalEntryCount - AHandledJournalEntryCount) / (System.Double)AHandledJournalEntryCount * (Windows.GetTickCount() - FStartTime)));
+						LMilliSeconds = checked((Int32)Math.Round((FJournalEntryCount - AHandledJournalEntryCount) / (System.Double)AHandledJournalEntryCount * (Windows.GetTickCount() - FStartTime)));
 						TimeRemainingLabel.Caption = SysUtils.Format(FTimeRemainingOriginalCaption, new object[] { FormatMillisecondsAsText(LMilliSeconds) });
 					}
 				}

@@ -21,7 +21,7 @@ Borland.Vcl.TCursor oldCursor = Borland.Vcl.Units.Forms.Screen.Cursor;
 Borland.Vcl.Units.Forms.Screen.Cursor = (global::Borland.Vcl.TCursor)(-11);
 // The main form is disabled only when it exists, is enabled and no modal form is open.
 // mainFormDisabled records this so the finally block does not enable a form it never touched.
-if ((object)Borland.Vcl.Units.Forms.Application.MainForm!=null && Borland.Vcl.Units.Forms.Application.MainForm.Enabled && Borland.Vcl.Units.Forms.Application.ModalLevel==0) {
+if (Borland.Vcl.Units.Forms.Application.MainForm!=null && Borland.Vcl.Units.Forms.Application.MainForm.Enabled && Borland.Vcl.Units.Forms.Application.ModalLevel==0) {
 Borland.Vcl.Units.Forms.Application.MainForm.Enabled = false;
 mainFormDisabled = true;
 }
@@ -32,7 +32,7 @@ try {
 state.STAMWaitForm = new global::STAMWaitFormUnit.TSTAMWaitForm(null);
 try {
 state.SMLastFinancialYearIndex = state.ASieModel.FinancialYearCollection.GetLastFinancialYearIndex();
-if ((object)state.STAMWaitForm!=null) {
+if (state.STAMWaitForm!=null) {
 int ledgerEntryCount;
 CountJournalAndLedgerEntries(ref state, out journalEntryCount, out ledgerEntryCount);
 state.STAMWaitForm.Init(journalEntryCount, ledgerEntryCount);
@@ -121,7 +121,7 @@ state.SMLedgerEntryUniqueIdToLedgerEntryUniqueIdArray = null;
 }
 }
 finally {
-if ((object)state.STAMWaitForm!=null) {
+if (state.STAMWaitForm!=null) {
 state.STAMWaitForm.Hide();
 state.STAMWaitForm.Free();
 }
@@ -134,7 +134,7 @@ state.AAccountsManager.StartObservers();
 finally {
 // Re-enable the main form only if this call disabled it, so a form that was already disabled stays
 // disabled.
-if ((object)Borland.Vcl.Units.Forms.Application.MainForm!=null & mainFormDisabled) {
+if (Borland.Vcl.Units.Forms.Application.MainForm!=null & mainFormDisabled) {
 Borland.Vcl.Units.Forms.Application.MainForm.Enabled = true;
 }
 Borland.Vcl.Units.Forms.Screen.Cursor = oldCursor;
@@ -239,7 +239,7 @@ else {
 account = null;
 }
 bool isNewAccount;
-if ((object)account==null) {
+if (account==null) {
 isNewAccount = true;
 account = state.AAccountsManager.NewAccount();
 account.AccountId = sieAccount.AccountId;
@@ -255,7 +255,7 @@ account.SetAccountName(sieAccount.AccountName);
 if (isNewAccount) {
 SieModelPart2Unit.TAccountType sieAccountType = sieAccount.AccountType;
 // A missing type in the model is looked up in the extended type info, if one was supplied.
-if ((object)state.AExtendedTypeInfo!=null && sieAccountType==SieModelPart2Unit.TAccountType.atUnknown) {
+if (state.AExtendedTypeInfo!=null && sieAccountType==SieModelPart2Unit.TAccountType.atUnknown) {
 sieAccountType = state.AExtendedTypeInfo.GetTypeUnvalidated(account.AccountId);
 }
 if (sieAccountType==SieModelPart2Unit.TAccountType.atAsset || sieAccountType==SieModelPart2Unit.TAccountType.atLiability) {
@@ -301,7 +301,7 @@ if (firstDigit=='0' || firstDigit=='9') {
 account.SetInternal(true);
 }
 }
-if ((object)state.AExtendedTypeInfo!=null && sieAccountType!=SieModelPart2Unit.TAccountType.atUnknown) {
+if (state.AExtendedTypeInfo!=null && sieAccountType!=SieModelPart2Unit.TAccountType.atUnknown) {
 state.AExtendedTypeInfo.SetType(account.AccountId, account.GetAccountType(), sieAccountType);
 }
 }
@@ -337,7 +337,7 @@ objectType = state.AAccountsManager.GetAccountingObjectTypeByObjectTypeId(sieObj
 else {
 objectType = null;
 }
-if ((object)objectType==null) {
+if (objectType==null) {
 isNewObjectType[objectTypeIndex] = true;
 objectType = state.AAccountsManager.NewAccountingObjectType();
 objectType.SetObjectTypeId(sieObjectType.ObjectTypeId);
@@ -383,7 +383,7 @@ else {
 accountingObject = null;
 }
 bool isNewObject;
-if ((object)accountingObject==null) {
+if (accountingObject==null) {
 isNewObject = true;
 accountingObject = state.AAccountsManager.NewAccountingObject();
 accountingObject.SetObjectId(sieObject.ObjectId);
@@ -407,7 +407,7 @@ state.AAccountsManager.CommitTrans();
 }
 }
 private static void ShowJournalEntriesStep(ref ImportState state) {
-if ((object)state.STAMWaitForm!=null) {
+if (state.STAMWaitForm!=null) {
 state.STAMWaitForm.ShowStep(STAMWaitFormUnit.TSTAMStep.stamsJournalEntries);
 }
 }
@@ -440,7 +440,7 @@ journalEntry.SetJournalEntrySignature(sieJournalEntry.JournalEntrySignature);
 switch (state.ACountry) {
 case TCountry.cNorway:
 case TCountry.cSweden:
-((AccountsManagerInterfaceUnit.IExtendedTableInfo)journalEntry).GetExtendedField("IsNotVATTransference").SetValue(sieJournalEntry.VATTransference==SieModelJournalEntryUnit.TVATTransference.vtShallBeHandledLikeANonVATTransference);
+journalEntry.GetExtendedField("IsNotVATTransference").SetValue(sieJournalEntry.VATTransference==SieModelJournalEntryUnit.TVATTransference.vtShallBeHandledLikeANonVATTransference);
 break;
 }
 state.AAccountsManager.AddOrModifyJournalEntry(journalEntry);
@@ -464,7 +464,7 @@ ledgerEntry.SetLedgerEntryStatus(AccountsManagerInterfaceUnit.TLedgerEntryStatus
 switch (state.ACountry) {
 case TCountry.cNorway:
 case TCountry.cSweden:
-((AccountsManagerInterfaceUnit.IExtendedTableInfo)ledgerEntry).GetExtendedField("Comment").SetValue(sieLedgerEntry.ExtendedComment);
+ledgerEntry.GetExtendedField("Comment").SetValue(sieLedgerEntry.ExtendedComment);
 break;
 }
 state.AAccountsManager.AddOrModifyLedgerEntry(ledgerEntry, journalEntry.GetPeriodUniqueId());
@@ -474,14 +474,14 @@ transferredJournalEntryCount = checked(transferredJournalEntryCount+1);
 transferredLedgerEntryCount = checked(transferredLedgerEntryCount+sieJournalEntry.LedgerEntryCollection.Count);
 // The progress display refreshes every 40 vouchers to limit repaints. The update after the loop
 // shows the final totals.
-if (transferredJournalEntryCount%40==0 && (object)state.STAMWaitForm!=null) {
+if (transferredJournalEntryCount%40==0 && state.STAMWaitForm!=null) {
 state.STAMWaitForm.UpdateStepJournalEntries(transferredJournalEntryCount, transferredLedgerEntryCount);
 }
 }
 }
 }
 }
-if ((object)state.STAMWaitForm!=null) {
+if (state.STAMWaitForm!=null) {
 state.STAMWaitForm.UpdateStepJournalEntries(transferredJournalEntryCount, transferredLedgerEntryCount);
 }
 }
@@ -509,7 +509,7 @@ state.AAccountsManager.CommitTrans();
 }
 }
 private static void ShowBalancesStep(ref ImportState state) {
-if ((object)state.STAMWaitForm!=null) {
+if (state.STAMWaitForm!=null) {
 state.STAMWaitForm.ShowStep(STAMWaitFormUnit.TSTAMStep.stamsBalances);
 }
 }
@@ -532,10 +532,10 @@ int financialYearUniqueId = AMUtilitiesUnit.TAMUtilities.GetFinancialYearUniqueI
 // Years in the model with no matching database year (-1) get no balance row.
 if (financialYearUniqueId!=-1) {
 AccountsManagerInterfaceUnit.IBalance balance = AMUtilitiesUnit.TAMUtilities.GetFinancialYearBalance(account.GetUniqueId(), financialYearUniqueId, state.AAccountsManager);
-if ((object)sieAccount!=null) {
+if (sieAccount!=null) {
 SieModelPart2Unit.TOpeningBalance sieOpeningBalance = financialYear.OpeningBalanceCollection.FindOpeningBalance(sieAccount.AccountId);
 if (account.GetAccountType()==AccountsManagerInterfaceUnit.TAccountType.atBalance) {
-if ((object)sieOpeningBalance!=null) {
+if (sieOpeningBalance!=null) {
 openingAmount = sieOpeningBalance.Amount;
 }
 else {
@@ -546,13 +546,13 @@ Borland.Delphi.Currency closingAmount;
 // If there is no closing balance, the result-account amount is used. If neither exists, the
 // closing amount is 0.
 SieModelPart2Unit.TClosingBalance sieClosingBalance = financialYear.ClosingBalanceCollection.FindClosingBalance(sieAccount.AccountId);
-if ((object)sieClosingBalance!=null) {
+if (sieClosingBalance!=null) {
 closingAmount = sieClosingBalance.Amount;
 }
 else {
 closingAmount = (Borland.Delphi.Currency)0;
 SieModelPart2Unit.TResultAccount sieResultAccount = financialYear.ResultAccountCollection.FindResultAccount(sieAccount.AccountId);
-if ((object)sieResultAccount!=null) {
+if (sieResultAccount!=null) {
 closingAmount = sieResultAccount.Amount;
 }
 }

@@ -70,7 +70,7 @@ namespace STAMWaitFormUnit.Units
 			// one disables grouping.
 			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.ThousandSeparator, " ") != 0
 				&& Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.ThousandSeparator, "\u00A0") != 0)
-				result = SysUtils.FloatToStrF((double)ANumber, TFloatFormat.ffNumber, 15, 0);
+				result = SysUtils.FloatToStrF(ANumber, TFloatFormat.ffNumber, 15, 0);
 			else
 				result = SysUtils.IntToStr(ANumber);
 			return result;
