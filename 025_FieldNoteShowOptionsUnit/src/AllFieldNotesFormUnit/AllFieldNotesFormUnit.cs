@@ -84,7 +84,7 @@ namespace AllFieldNotesFormUnit
 				}
 				else
 				{
-					Facet = TMEPMessages.AskMsg(3602,Borland.Vcl.Units.SysUtils.Format(FieldNotesStrings.Units.FieldNotesStrings.QuestionToDeleteMultiStr, new object[]{(object)Borland.Vcl.Units.SysUtils.IntToStr(ListBox.SelCount)})) == TAskMsgResult.amrOk;
+					Facet = TMEPMessages.AskMsg(3602,Borland.Vcl.Units.SysUtils.Format(FieldNotesStrings.Units.FieldNotesStrings.QuestionToDeleteMultiStr, new object[]{Borland.Vcl.Units.SysUtils.IntToStr(ListBox.SelCount)})) == TAskMsgResult.amrOk;
 				}
 				if (Facet)
 				{

@@ -274,7 +274,7 @@ namespace FieldNoteUnit
 		/// </summary>
 		public void Show(TPrintFieldNote aPrintFieldNote, FieldNotesTypes.TPrintFieldNoteHeader aOnPrintFieldNoteHeader)
 		{
-			((TFieldNoteList)FOwner).Show((IFieldNote)this,aPrintFieldNote,aOnPrintFieldNoteHeader,false);
+			((TFieldNoteList)FOwner).Show(this,aPrintFieldNote,aOnPrintFieldNoteHeader,false);
 		}
 		
 		[Browsable(false)]

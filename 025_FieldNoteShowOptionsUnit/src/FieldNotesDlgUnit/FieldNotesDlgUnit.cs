@@ -307,7 +307,7 @@ namespace FieldNotesDlgUnit
 		
 		public static bool Execute(IFieldNote aFieldNote, TFieldNoteShowOptions aOptions)
 		{
-			TFieldNotesDlg Dialog = new TFieldNotesDlg((Component)null);
+			TFieldNotesDlg Dialog = new TFieldNotesDlg(null);
 			bool Result = false;
 			try
 			{

@@ -130,7 +130,7 @@ namespace FieldNotesModelManagerUnit
 			{
 				// FreeAndNil needs a ref object, so the field goes through a temporary and comes
 				// back as null.
-				object tmpSettings = (object)(FSettings);
+				object tmpSettings = FSettings;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref tmpSettings);
 				FSettings = tmpSettings as TFieldNotesModelManagerSettings;
 				
