@@ -417,23 +417,23 @@ namespace AptaSelectionQueryFormUnit
 			FJournalEntryIdUiHandler = new JournalEntryIdFormUnit.TJournalEntryIdUiHandler(false, JournalEntryIdLabel, JournalEntryIdOperatorComboBox, JournalEntryIdEdit1, JournalEntryIdToLabel, JournalEntryIdEdit2);
 			FJournalEntryIdUiHandler.Init(Query.JournalEntryIdExpression);
 			FJournalEntryTextUiHandler = new TextFormUnit.TTextUiHandler(false, JournalEntryTextLabel, JournalEntryTextOperatorComboBox, JournalEntryTextEdit, JournalEntryTextInterpretWildCardCharactersCheckBox);
-			FJournalEntryTextUiHandler.Init((TextExpressionUnit.TTextExpression)Query.JournalEntryTextExpression);
+			FJournalEntryTextUiHandler.Init(Query.JournalEntryTextExpression);
 			// The ledger text handler gets LedgerEntryTextComboBox in the operator position,
 			// matching the operator combo that the other handlers take.
 			FLedgerEntryTextUiHandler = new TextFormUnit.TTextUiHandler(false, LedgerEntryTextLabel, LedgerEntryTextComboBox, LedgerEntryTextEdit, LedgerEntryTextInterpretWildCardCharactersCheckBox);
-			FLedgerEntryTextUiHandler.Init((TextExpressionUnit.TTextExpression)Query.LedgerEntryTextExpression);
+			FLedgerEntryTextUiHandler.Init(Query.LedgerEntryTextExpression);
 			FJournalEntryDateUiHandler = new DateFormUnit.TDateUiHandler(FTaQueryManager, false, JournalEntryDatePageControl, JournalEntryChooseDateExpressionTypePanel, JournalEntryDateLabel, JournalEntryDateRadioButton, JournalEntryDayNumberRadioButton, JournalEntryPeriodRadioButton, JournalEntryDateTabSheet, JournalEntryDateLabel, JournalEntryDateOperatorComboBox, JournalEntryDateEdit1, JournalEntryDateToLabel, JournalEntryDateEdit2, JournalEntryDayNumberTabSheet, JournalEntryDayNumberLabel, JournalEntryDayNumberOperatorComboBox, JournalEntryDayNumber1ComboBox, JournalEntryDayNumberToLabel, JournalEntryDayNumber2ComboBox, JournalEntryPeriodTabSheet, JournalEntryPeriodLabel, JournalEntryPeriodOperatorComboBox, JournalEntryPeriod1ComboBox, JournalEntryPeriodToLabel, JournalEntryPeriod2ComboBox);
-			FJournalEntryDateUiHandler.Init((DateExpressionUnit.TDateExpression)Query.JournalEntryDateExpression);
+			FJournalEntryDateUiHandler.Init(Query.JournalEntryDateExpression);
 			// Unlike the journal entry date handler, which is passed JournalEntryDateLabel twice,
 			// this one receives the expression-type label in the third slot.
 			FLedgerEntryDateUiHandler = new DateFormUnit.TDateUiHandler(FTaQueryManager, false, LedgerEntryPageControl, LedgerEntryChooseDateExpressionTypePanel, LedgerEntryDateExpressionTypeLabel, LedgerEntryDateRadioButton, LedgerEntryDayNumberRadioButton, LedgerEntryPeriodRadioButton, LedgerEntryDateTabSheet, LedgerEntryDateLabel, LedgerEntryDateOperatorComboBox, LedgerEntryDateEdit1, LedgerEntryDateToLabel, LedgerEntryDateEdit2, LedgerEntryDayNumberTabSheet, LedgerEntryDayNumberLabel, LedgerEntryDayNumberOperatorComboBox, LedgerEntryDayNumber1ComboBox, LedgerEntryDayNumberToLabel, LedgerEntryDayNumber2ComboBox, LedgerEntryPeriodTabSheet, LedgerEntryPeriodLabel, LedgerEntryPeriodOperatorComboBox, LedgerEntryPeriod1ComboBox, LedgerEntryPeriodToLabel, LedgerEntryPeriod2ComboBox);
-			FLedgerEntryDateUiHandler.Init((DateExpressionUnit.TDateExpression)Query.LedgerEntryDateExpression);
+			FLedgerEntryDateUiHandler.Init(Query.LedgerEntryDateExpression);
 			InitPanel("BaseAccountsNewCOAT", AccountsNewCOATPanel, out BaseAccountsNewCOATFrame, FQuery.AccountsNewCOAT, "Grundkonto (BAS 20XX)");
 			InitPanel("BaseAccountsOldCOAT", AccountsOldCOATPanel, out BaseAccountsOldCOATFrame, FQuery.AccountsOldCOAT, "Grundkonto (BAS 96)");
 			// The combo order is fixed: 0 is debit or credit, 1 is debit, 2 is credit.
 			// DataFromForm maps the indexes back the same way, so both switches must change
 			// together.
-			switch (((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice)
+			switch (FQuery.LedgerEntryAmountExpression.AmountDebitCreditChoice)
 			{
 			case TaExpressionUnit.TAmountDebitCreditChoice.adccDebit:
 				{
@@ -461,9 +461,9 @@ namespace AptaSelectionQueryFormUnit
 			// The dialog can only edit an equality on the amount. An expression with any other
 			// operator is shown as empty, and saving it replaces it with either nothing or an
 			// equality.
-			if (((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Operator == TaExpressionUnit.TOperatorInExpression.oieEqualTo)
+			if (FQuery.LedgerEntryAmountExpression.Operator == TaExpressionUnit.TOperatorInExpression.oieEqualTo)
 			{
-				FTmpLedgerEntryAmount.Assign(((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Amount1);
+				FTmpLedgerEntryAmount.Assign(FQuery.LedgerEntryAmountExpression.Amount1);
 				// Assign may copy an empty state from the source, so the value is forced to count
 				// as set once an equality exists.
 				FTmpLedgerEntryAmount.IsNothing = false;
@@ -498,10 +498,10 @@ namespace AptaSelectionQueryFormUnit
 			Query.Description = DescriptionMemo.Text;
 			FJournalIdUiHandler.GetData(Query.JournalIdExpression);
 			FJournalEntryIdUiHandler.GetData(Query.JournalEntryIdExpression);
-			FJournalEntryDateUiHandler.GetData((DateExpressionUnit.TDateExpression)Query.JournalEntryDateExpression);
-			FLedgerEntryDateUiHandler.GetData((DateExpressionUnit.TDateExpression)Query.LedgerEntryDateExpression);
-			FJournalEntryTextUiHandler.GetData((TextExpressionUnit.TTextExpression)Query.JournalEntryTextExpression);
-			FLedgerEntryTextUiHandler.GetData((TextExpressionUnit.TTextExpression)Query.LedgerEntryTextExpression);
+			FJournalEntryDateUiHandler.GetData(Query.JournalEntryDateExpression);
+			FLedgerEntryDateUiHandler.GetData(Query.LedgerEntryDateExpression);
+			FJournalEntryTextUiHandler.GetData(Query.JournalEntryTextExpression);
+			FLedgerEntryTextUiHandler.GetData(Query.LedgerEntryTextExpression);
 			FQuery.AccountsNewCOAT.Assign(BaseAccountsNewCOATFrame.AccountIdList);
 			FQuery.AccountsOldCOAT.Assign(BaseAccountsOldCOATFrame.AccountIdList);
 			// An empty amount clears the whole expression and resets the side to debit or credit,
@@ -509,7 +509,7 @@ namespace AptaSelectionQueryFormUnit
 			if (FTmpLedgerEntryAmount.IsNothing)
 			{
 				FQuery.LedgerEntryAmountExpression.EmptyExpression();
-				((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccAmount;
+				FQuery.LedgerEntryAmountExpression.AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccAmount;
 			}
 			else
 			{
@@ -517,14 +517,14 @@ namespace AptaSelectionQueryFormUnit
 				{
 				case 1:
 					{
-						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccDebit;
+						FQuery.LedgerEntryAmountExpression.AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccDebit;
 						break;
 					}
 
 					
 				case 2:
 					{
-						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccCredit;
+						FQuery.LedgerEntryAmountExpression.AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccCredit;
 						break;
 					}
 
@@ -532,13 +532,13 @@ namespace AptaSelectionQueryFormUnit
 				
 				default: 
 					{
-						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccAmount;
+						FQuery.LedgerEntryAmountExpression.AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccAmount;
 						break;
 					}
 				
 				}
-				((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Operator = TaExpressionUnit.TOperatorInExpression.oieEqualTo;
-				((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Amount1.Assign(FTmpLedgerEntryAmount);
+				FQuery.LedgerEntryAmountExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieEqualTo;
+				FQuery.LedgerEntryAmountExpression.Amount1.Assign(FTmpLedgerEntryAmount);
 			}
 			// The sampling value is cleared rather than assigned when it is empty.
 			if (FTmpMusAmount.IsNothing)
@@ -559,7 +559,7 @@ namespace AptaSelectionQueryFormUnit
 		{
 			AptaSelectionQueryFormUnit.TAptaSelectionQueryForm Dlg;
 			System.Boolean Result = false;
-			Dlg = new AptaSelectionQueryFormUnit.TAptaSelectionQueryForm((System.ComponentModel.Component)null);
+			Dlg = new AptaSelectionQueryFormUnit.TAptaSelectionQueryForm(null);
 			try
 			{
 				Dlg.DataToForm(TaQueryManager, Query, NewCoatActive, TemplateMode);

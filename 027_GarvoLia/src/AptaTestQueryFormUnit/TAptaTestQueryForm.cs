@@ -430,8 +430,8 @@ namespace AptaTestQueryFormUnit
 			FQuery.SmallestSumDifference.Assign(FTmpSmallestSumDifference);
 			int Period1No = 0, Period2No = 0;
 			IsPeriodOk(out Period1No, out Period2No);
-			FQuery.FromPeriod = (int)Period1No;
-			FQuery.ToPeriod = (int)Period2No;
+			FQuery.FromPeriod = Period1No;
+			FQuery.ToPeriod = Period2No;
 		} //UpdateData
 		
 		

@@ -622,7 +622,7 @@ public partial class TAptaTestQuery : System.IDisposable
             // list empty or half filled, not as it was.
             this.FList.Clear();
             TAptaTestQuery Question;
-            IXMLDocument Document = new TXMLDocument((System.ComponentModel.Component)null);
+            IXMLDocument Document = new TXMLDocument(null);
             Document.SetOptions(0);
             // White space is kept so that text values read back exactly as they were written.
             Document.SetParseOptions(TParseOptions.poPreserveWhiteSpace);

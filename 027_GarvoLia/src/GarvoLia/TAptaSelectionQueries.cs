@@ -128,7 +128,7 @@ namespace GarvoLia
             IXMLNode Node;
             IXMLDocument QueriesDoc;
             // A document with no owner component, built just for this parse.
-            QueriesDoc = new TXMLDocument((System.ComponentModel.Component)null);
+            QueriesDoc = new TXMLDocument(null);
             QueriesDoc.SetOptions(new TXMLDocOptions());
             // Whitespace is preserved, so text nodes can sit between elements; the "query" name
             // check skips them.
@@ -145,7 +145,7 @@ namespace GarvoLia
             TFileStream S;
             // fmCreate truncates an existing file; fmShareExclusive blocks other opens while
             // writing.
-            S = new TFileStream(FileName, (ushort)(Borland.Vcl.Units.Classes.fmCreate | Borland.Vcl.Units.SysUtils.fmShareExclusive));
+            S = new TFileStream(FileName, (Borland.Vcl.Units.Classes.fmCreate | Borland.Vcl.Units.SysUtils.fmShareExclusive));
             try
             {
                 SaveToStream(S);
