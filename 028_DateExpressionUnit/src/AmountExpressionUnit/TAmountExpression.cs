@@ -316,7 +316,7 @@ namespace AmountExpressionUnit
 		public bool ContainsSomething()
 		{
 			bool Result;
-		    Result = (byte)FOperator != (byte)TOperatorInExpression.oieNoExpression;
+		    Result = FOperator != (byte)TOperatorInExpression.oieNoExpression;
 			return Result;
 		}
 		
@@ -346,7 +346,7 @@ namespace AmountExpressionUnit
 				 	    KronaOrKronor = "kronor";
 				    // The operator text is lowercased with the user locale. Decimals are shown
 				    // only when the amount has any.
-				    ExpressionAfterAmountDebitCreditText = string.Concat(new[]{Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(int)(byte)FOperator, 0], Borland.Vcl.TLocaleOptions.loUserLocale), " ", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(Amount, TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.ContainsDecimals(Amount), true), " ", KronaOrKronor, "."});
+				    ExpressionAfterAmountDebitCreditText = string.Concat(new[]{Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(byte)FOperator, 0], Borland.Vcl.TLocaleOptions.loUserLocale), " ", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(Amount, TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.ContainsDecimals(Amount), true), " ", KronaOrKronor, "."});
 					break;
 				case TOperatorInExpression.oieInInterval:
 				case TOperatorInExpression.oieNotInInterval:
@@ -356,7 +356,7 @@ namespace AmountExpressionUnit
 				    // Both interval ends share one decimal setting, so 100 - 250.50 is shown as
 				    // 100.00 - 250.50.
 				    ContainsDecimals =  ((TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.ContainsDecimals(Amount1)) || (TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.ContainsDecimals(Amount2)));
-				    ExpressionAfterAmountDebitCreditText = string.Concat(new[]{Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(int)(byte)FOperator, 0], Borland.Vcl.TLocaleOptions.loUserLocale), " ", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(Amount1, ContainsDecimals, true), " - ", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(Amount2, ContainsDecimals, true), " ", "kronor", "."});
+				    ExpressionAfterAmountDebitCreditText = string.Concat(new[]{Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(byte)FOperator, 0], Borland.Vcl.TLocaleOptions.loUserLocale), " ", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(Amount1, ContainsDecimals, true), " - ", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(Amount2, ContainsDecimals, true), " ", "kronor", "."});
 					break;
 				default:
 				    // With no operator, only the first operator text is returned. It has no
@@ -369,7 +369,7 @@ namespace AmountExpressionUnit
 		    {
 				case TAmountDebitCreditChoice.adccDebit:
 				case TAmountDebitCreditChoice.adccCredit:
-				    AmountDebitCreditText = TaExpressionUnit.Units.TaExpressionUnit.AmountDebitCreditChoiceAsText[(int)(byte)FAmountDebitCreditChoice];
+				    AmountDebitCreditText = TaExpressionUnit.Units.TaExpressionUnit.AmountDebitCreditChoiceAsText[(byte)FAmountDebitCreditChoice];
 					break;
 				// Any choice other than debit or credit uses the first entry of the choice texts.
 				default:

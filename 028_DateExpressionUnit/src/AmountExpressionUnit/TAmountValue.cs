@@ -174,23 +174,23 @@ namespace AmountExpressionUnit
         public ICyveviaAddress AmmountAddress { get { return FAmmountAddress; } set {SetAmmountAddress(value);} }
         [Browsable(false)]
         public Currency Amount { get { return FAmount; } set {SetAmount(value);} }
-        public void Free() { TObjectHelper.Free((object)this); }
-        public __na21253d601aa31a4612b438b ClassType() { return TObjectHelper.ClassType((object)this); }
+        public void Free() { TObjectHelper.Free(this); }
+        public __na21253d601aa31a4612b438b ClassType() { return TObjectHelper.ClassType(this); }
         [TMethod(4)]
-        public static string ClassName(bh Self) { return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self); }
+        public static string ClassName(bh Self) { return TObjectHelper.ClassName(Self); }
         [TMethod(4)]
-        public static bool ClassNameIs(bh Self, [In] string Name) { return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name); }
+        public static bool ClassNameIs(bh Self, [In] string Name) { return TObjectHelper.ClassNameIs(Self, Name); }
         [TMethod(4)]
-        public static __na21253d601aa31a4612b438b ClassParent(bh Self) { return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self); }
+        public static __na21253d601aa31a4612b438b ClassParent(bh Self) { return TObjectHelper.ClassParent(Self); }
         [TMethod(4)]
-        public static Type ClassInfo(bh Self) { return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self); }
+        public static Type ClassInfo(bh Self) { return TObjectHelper.ClassInfo(Self); }
         [TMethod(4)]
-        public static bool InheritsFrom(bh Self, __na21253d601aa31a4612b438b AClass) { return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass); }
+        public static bool InheritsFrom(bh Self, __na21253d601aa31a4612b438b AClass) { return TObjectHelper.InheritsFrom(Self, AClass); }
         [TMethod(4)]
-        public static System.Reflection.MemberInfo MethodAddress(bh Self, [In] string AName) { return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName); }
+        public static System.Reflection.MemberInfo MethodAddress(bh Self, [In] string AName) { return TObjectHelper.MethodAddress(Self, AName); }
         [TMethod(4)]
-        public static string MethodName(bh Self, System.Reflection.MemberInfo ACode) { return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode); }
-        public object FieldAddress([In] string AName) { return TObjectHelper.FieldAddress((object)this, AName); }
-        public void Dispatch(ref object Message) { TObjectHelper.Dispatch((object)this, ref Message); }
+        public static string MethodName(bh Self, System.Reflection.MemberInfo ACode) { return TObjectHelper.MethodName(Self, ACode); }
+        public object FieldAddress([In] string AName) { return TObjectHelper.FieldAddress(this, AName); }
+        public void Dispatch(ref object Message) { TObjectHelper.Dispatch(this, ref Message); }
     }
 }

@@ -744,7 +744,7 @@ namespace AuditSamplingExpressionUnit
                         }
                         else
                         {
-                            Self.FMUSRandomStartWhenLastEvaluated = RanmarUnit.TRanmar.GetInstance().RandomRange(1, (int)Math.Floor((double)Sum));
+                            Self.FMUSRandomStartWhenLastEvaluated = RanmarUnit.TRanmar.GetInstance().RandomRange(1, Math.Floor((double)Sum));
                         }
                         AppData.SetMUSRandomStartWhenLastEvaluated(Self.FMUSRandomStartWhenLastEvaluated);
                     }
@@ -874,7 +874,7 @@ namespace AuditSamplingExpressionUnit
                     // truncated to an integer. The time part is a fraction of a day, so for
                     // example noon, 0.5, adds 500000000 to the day number. This makes seeds drawn
                     // at different moments differ.
-                    Self.FRandomizeSeedWhenLastEvaluated = (int)Borland.Delphi.TDateTime.op_Trunc(SysUtils.Date() + SysUtils.GetTime() * 1000000000);
+                    Self.FRandomizeSeedWhenLastEvaluated = Borland.Delphi.TDateTime.op_Trunc(SysUtils.Date() + SysUtils.GetTime() * 1000000000);
                     AppData.SetRandomizeSeedWhenLastEvaluated(Self.FRandomizeSeedWhenLastEvaluated);
                 }
                 else

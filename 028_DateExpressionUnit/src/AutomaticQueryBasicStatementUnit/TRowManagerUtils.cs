@@ -51,7 +51,7 @@ namespace AutomaticQueryBasicStatementUnit {
         }
 
         public void Free() {
-            TObjectHelper.Free(((object)(this)));
+            TObjectHelper.Free(this);
         }
 
         public object FieldAddress([In] string AName) {

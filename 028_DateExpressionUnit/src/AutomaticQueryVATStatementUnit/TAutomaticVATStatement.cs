@@ -59,7 +59,7 @@ namespace AutomaticQueryVATStatementUnit
             TAutomaticVATReport VATReport;
             Boolean Result;
             CurrentFinancialYear = AppData.GetCurrentFinancialYear();
-            VATReport = new TAutomaticVATReport(AppData, ExecuteOptions, QueryName, AppData.GetQueryData()[AQueryID, (TDateTime)(CurrentFinancialYear.GetBeginDate()), (TDateTime)(CurrentFinancialYear.GetEndDate())]);
+            VATReport = new TAutomaticVATReport(AppData, ExecuteOptions, QueryName, AppData.GetQueryData()[AQueryID, CurrentFinancialYear.GetBeginDate(), CurrentFinancialYear.GetEndDate()]);
             VATReport.ReportName = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStr141;
             VATReport.Headline = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStr141;
             // The contents list is handed to the report, which frees it in its own Destroy.

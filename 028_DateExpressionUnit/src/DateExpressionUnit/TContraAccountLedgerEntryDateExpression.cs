@@ -38,8 +38,8 @@ namespace DateExpressionUnit {
         /// </summary>
         public void EmptyExpression() {
             FOperator = TOperatorInExpression.oieNoExpression;
-            FDate1 = (TDateTime)(SysUtils.Date());
-            FDate2 = (TDateTime)(SysUtils.Date());
+            FDate1 = SysUtils.Date();
+            FDate2 = SysUtils.Date();
             FDayNumber1 = 1;
             FDayNumber2 = 1;
             FPeriod1 = 1;

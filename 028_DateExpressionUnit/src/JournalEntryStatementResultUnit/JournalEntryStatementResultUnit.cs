@@ -173,14 +173,14 @@ using TaQueryMiscellaneousRoutinesUnit;
 		public static string ClassName(MetaClass Self)
 		{
 			string _;
-			_ = TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			_ = TObjectHelper.ClassName(Self);
 			return _;
 		}
 
 		public static bool ClassNameIs(MetaClass Self, [In] string Name)
 		{
 			bool _;
-			_ = TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+			_ = TObjectHelper.ClassNameIs(Self, Name);
 			return _;
 		}
 
@@ -188,35 +188,35 @@ using TaQueryMiscellaneousRoutinesUnit;
 		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
 		{
 			Borland.Delphi.__na21253d601aa31a4612b438b _;
-			_ = TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			_ = TObjectHelper.ClassParent(Self);
 			return _;
 		}
 
 		public static System.Type ClassInfo(MetaClass Self)
 		{
 			System.Type _;
-			_ = TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			_ = TObjectHelper.ClassInfo(Self);
 			return _;
 		}
 
 		public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
 			bool _;
-			_ = TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+			_ = TObjectHelper.InheritsFrom(Self, AClass);
 			return _;
 		}
 
 		public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In] string AName)
 		{
 			System.Reflection.MemberInfo _;
-			_ = TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+			_ = TObjectHelper.MethodAddress(Self, AName);
 			return _;
 		}
 
 		public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
 		{
 			string _;
-			_ = TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+			_ = TObjectHelper.MethodName(Self, ACode);
 			return _;
 		}
 

@@ -35,15 +35,15 @@ namespace JournalEntryTestUnit {
 		}
 		
 		public void Free() {
-			Borland.Delphi.TObjectHelper.Free((object)this);
+			Borland.Delphi.TObjectHelper.Free(this);
 		}
 		
 		public object FieldAddress([In] string AName) {
-			return Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message) {
-			Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
 		}
 	}
 	[Borland.Delphi.TUnitName("JournalEntryTestUnit")]
@@ -128,7 +128,7 @@ namespace JournalEntryTestUnit {
 			TTaAccount result;
 			int Index = 0;
 			try {
-				if (this.FList.Search((object)Key, ref Index)) {
+				if (this.FList.Search(Key, ref Index)) {
 					result = this[Index];
 				}
 				else {
@@ -158,7 +158,7 @@ namespace JournalEntryTestUnit {
 		}
 		
 		public void Add(int UniqueId, [In] string AccountId, [In] string AccountName) {
-			this.FList.Add((object)new TTaAccount(UniqueId, AccountId, AccountName));
+			this.FList.Add(new TTaAccount(UniqueId, AccountId, AccountName));
 		}
 		
 		[System.Runtime.CompilerServices.IndexerName("Accounts")]
@@ -177,15 +177,15 @@ namespace JournalEntryTestUnit {
 		}
 		
 		public void Free() {
-			Borland.Delphi.TObjectHelper.Free((object)this);
+			Borland.Delphi.TObjectHelper.Free(this);
 		}
 		
 		public object FieldAddress([In] string AName) {
-			return Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message) {
-			Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
 		}
 	}
 }

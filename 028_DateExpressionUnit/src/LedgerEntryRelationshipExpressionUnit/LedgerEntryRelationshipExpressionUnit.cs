@@ -150,7 +150,7 @@ if (SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdI
   Scope.AtLeastOneContraAccountIdOccurrenceExists = false;
   // Signs are ignored only when every entered percentage is positive and the correct sign is not
   // required. Any negative or zero bound means the user meant a signed comparison.
-  if ((this.FPercentage1 > (Borland.Delphi.Currency)0) && ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)(sbyte)(this.FOperator)] < 2) || (this.FPercentage2 > (Borland.Delphi.Currency)0)) && !(this.FPercentageSignShallBeCorrect))
+  if ((this.FPercentage1 > (Borland.Delphi.Currency)0) && ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(sbyte)(this.FOperator)] < 2) || (this.FPercentage2 > (Borland.Delphi.Currency)0)) && !(this.FPercentageSignShallBeCorrect))
    Scope.AdjustPercentageSign = true;
   else
    Scope.AdjustPercentageSign = false;
@@ -182,7 +182,7 @@ if (SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdI
            {
             try
              {
-              Scope.CalculatedPercentage = ((Borland.Delphi.Currency)((Scope.LedgerEntryWithContraAccount.Amount / Scope.ALedgerEntry.Amount) * 100));
+              Scope.CalculatedPercentage = ((Scope.LedgerEntryWithContraAccount.Amount / Scope.ALedgerEntry.Amount) * 100);
               if (Scope.AdjustPercentageSign)
                Scope.CalculatedPercentage = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.CalculatedPercentage)));
               Scope.PercentageCanBeCalculated = true;
@@ -198,26 +198,26 @@ if (SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdI
             // Expected contra amount: Percentage1 percent of this entry's amount, rounded to
             // hundredths in two ways and converted back to a percentage. For example, 25 percent
             // of 1000.00 expects 250.00, which is 25 percent.
-            Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant1((Borland.Delphi.Currency)(this.FPercentage1 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, true);
-            Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 / Scope.ALedgerEntry.Amount) * 100));
+            Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant1((this.FPercentage1 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, true);
+            Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1 = ((Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 / Scope.ALedgerEntry.Amount) * 100);
             if (Scope.AdjustPercentageSign)
              Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1)));
-            Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant2((Borland.Delphi.Currency)(this.FPercentage1 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, true);
-            Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 / Scope.ALedgerEntry.Amount) * 100));
+            Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant2((this.FPercentage1 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, true);
+            Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2 = ((Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 / Scope.ALedgerEntry.Amount) * 100);
             if (Scope.AdjustPercentageSign)
              Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2)));
             // The swap keeps Variant1 as the lower bound. It must follow the abs() step, which can
             // reverse the order.
             if (Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1 > Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2)
              TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.SwapValues(ref Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1,  ref Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2);
-            if ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)(sbyte)(this.FOperator)]) > 1)
+            if ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(sbyte)(this.FOperator)]) > 1)
              {
-              Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant1((Borland.Delphi.Currency)(this.FPercentage2 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, true);
-              Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 / Scope.ALedgerEntry.Amount) * 100));
+              Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant1((this.FPercentage2 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, true);
+              Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1 = ((Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 / Scope.ALedgerEntry.Amount) * 100);
               if (Scope.AdjustPercentageSign)
                Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1)));
-              Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant2((Borland.Delphi.Currency)(this.FPercentage2 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, true);
-              Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 / Scope.ALedgerEntry.Amount) * 100));
+              Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant2((this.FPercentage2 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, true);
+              Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2 = ((Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 / Scope.ALedgerEntry.Amount) * 100);
               if (Scope.AdjustPercentageSign)
                Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2)));
               if (Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1 > Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2)
@@ -227,24 +227,24 @@ if (SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdI
             // is also told whether rounding in the wrong direction is accepted.
             if (this.FAcceptContraAccountAmountsRoundedOffToNearestWholeAmount && (System.Math.Abs((double)(Scope.LedgerEntryWithContraAccount.Amount)) >= 0.0))
              {
-              Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestWholeAmountVariant1((Borland.Delphi.Currency)(this.FPercentage1 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, this.FAcceptAlsoContraAccountAmountsRoundedOffInWrongDirection);
-              Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant1 / Scope.ALedgerEntry.Amount) * 100));
+              Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestWholeAmountVariant1((this.FPercentage1 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, this.FAcceptAlsoContraAccountAmountsRoundedOffInWrongDirection);
+              Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1 = ((Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant1 / Scope.ALedgerEntry.Amount) * 100);
               if (Scope.AdjustPercentageSign)
                Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1)));
-              Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestWholeAmountVariant2((Borland.Delphi.Currency)(this.FPercentage1 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, this.FAcceptAlsoContraAccountAmountsRoundedOffInWrongDirection);
-              Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant2 / Scope.ALedgerEntry.Amount) * 100));
+              Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestWholeAmountVariant2((this.FPercentage1 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, this.FAcceptAlsoContraAccountAmountsRoundedOffInWrongDirection);
+              Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2 = ((Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant2 / Scope.ALedgerEntry.Amount) * 100);
               if (Scope.AdjustPercentageSign)
                Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2)));
               if (Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1 > Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2)
                TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.SwapValues(ref Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1,  ref Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2);
-              if ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)(sbyte)(this.FOperator)]) > 1)
+              if ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(sbyte)(this.FOperator)]) > 1)
                {
-                Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestWholeAmountVariant1((Borland.Delphi.Currency)(this.FPercentage2 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, this.FAcceptAlsoContraAccountAmountsRoundedOffInWrongDirection);
-                Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant1 / Scope.ALedgerEntry.Amount) * 100));
+                Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestWholeAmountVariant1((this.FPercentage2 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, this.FAcceptAlsoContraAccountAmountsRoundedOffInWrongDirection);
+                Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1 = ((Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant1 / Scope.ALedgerEntry.Amount) * 100);
                 if (Scope.AdjustPercentageSign)
                  Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1)));
-                Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestWholeAmountVariant2((Borland.Delphi.Currency)(this.FPercentage2 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, this.FAcceptAlsoContraAccountAmountsRoundedOffInWrongDirection);
-                Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant2 / Scope.ALedgerEntry.Amount) * 100));
+                Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestWholeAmountVariant2((this.FPercentage2 / (Borland.Delphi.Currency)100) * Scope.ALedgerEntry.Amount, this.FAcceptAlsoContraAccountAmountsRoundedOffInWrongDirection);
+                Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2 = ((Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant2 / Scope.ALedgerEntry.Amount) * 100);
                 if (Scope.AdjustPercentageSign)
                  Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2)));
                 if (Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1 > Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2)
@@ -537,7 +537,7 @@ return Result;
 /// </summary>
 public Boolean ContainsSomething() {
 Boolean Result = default(Boolean);
-Result = (byte)(this.FOperator) != 0;
+Result = this.FOperator != 0;
 return Result;
 }
 /// <summary>
@@ -546,7 +546,7 @@ return Result;
 /// active chart type's account lists are listed. Account lists appear only when their contra list
 /// is non-empty.
 /// </summary>
-public string ExpressionAsText(Boolean ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, [System.Runtime.InteropServices.DefaultParameterValue(( bool )false)] Boolean AOnlyCurrentChartOfAccountsType, [System.Runtime.InteropServices.DefaultParameterValue(( bool )false)] Boolean AExtensive) {
+public string ExpressionAsText(Boolean ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, [System.Runtime.InteropServices.DefaultParameterValue(false)] Boolean AOnlyCurrentChartOfAccountsType, [System.Runtime.InteropServices.DefaultParameterValue(false)] Boolean AExtensive) {
 string Result = default(string);
 Result = "";
 string CalculatedPercentageMessage = default(string);
@@ -560,11 +560,11 @@ switch (FOperator)
   case TaExpressionUnit.TOperatorInExpression.oieLessThan:
     // The greater/less forms take operator text from column 3 of OperatorAsText, while the "or
     // equal to" forms take it from column 0.
-    CalculatedPercentageMessage = "utgör " + Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(int)(sbyte)(this.FOperator), 3], Borland.Vcl.TLocaleOptions.loUserLocale) + " " + TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(this.FPercentage1,TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.ContainsDecimals(this.FPercentage1),true);
+    CalculatedPercentageMessage = "utgör " + Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(sbyte)(this.FOperator), 3], Borland.Vcl.TLocaleOptions.loUserLocale) + " " + TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(this.FPercentage1,TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.ContainsDecimals(this.FPercentage1),true);
     break;
   case TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo:
   case TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo:
-    CalculatedPercentageMessage = "utgör " + Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(int)(sbyte)(this.FOperator), 0], Borland.Vcl.TLocaleOptions.loUserLocale) + " " + TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(this.FPercentage1,TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.ContainsDecimals(this.FPercentage1),true);
+    CalculatedPercentageMessage = "utgör " + Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(sbyte)(this.FOperator), 0], Borland.Vcl.TLocaleOptions.loUserLocale) + " " + TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(this.FPercentage1,TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.ContainsDecimals(this.FPercentage1),true);
     break;
   case TaExpressionUnit.TOperatorInExpression.oieInInterval:
   case TaExpressionUnit.TOperatorInExpression.oieNotInInterval:
@@ -575,7 +575,7 @@ switch (FOperator)
      ContainsDecimal = true;
     else
      ContainsDecimal = false;
-    CalculatedPercentageMessage = "är " + Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(int)(sbyte)(this.FOperator), 0], Borland.Vcl.TLocaleOptions.loUserLocale) + " " + TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(this.FPercentage1,ContainsDecimal,true) + " - " + TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(this.FPercentage2,ContainsDecimal,true);
+    CalculatedPercentageMessage = "är " + Borland.Vcl.Units.SysUtils.LowerCase(TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(sbyte)(this.FOperator), 0], Borland.Vcl.TLocaleOptions.loUserLocale) + " " + TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(this.FPercentage1,ContainsDecimal,true) + " - " + TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AmountShowFormat(this.FPercentage2,ContainsDecimal,true);
     break;
   case TaExpressionUnit.TOperatorInExpression.oieNoPercentage:
     Result = "Det finns inget procentuellt villkor mellan motkontot och kontot.";
@@ -750,7 +750,7 @@ if (this.FOperator != TaExpressionUnit.TOperatorInExpression.oieNoPercentage)
  {
   if (!(AExtensive))
    {
-    if (TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)(sbyte)(this.FOperator)] != 0)
+    if (TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(sbyte)(this.FOperator)] != 0)
      {
       // The purpose line is shown only where the mismatch setting changes the evaluation. That is
       // always the case in per-entry mode. In summed mode it applies only with whole-amount
@@ -791,7 +791,7 @@ if (this.FOperator != TaExpressionUnit.TOperatorInExpression.oieNoPercentage)
     // The opposite-sign line describes when negative percentages are entered. That means a
     // negative single or lower bound with no positive upper bound, or a zero lower bound with a
     // negative upper bound.
-    if ((this.FPercentage1 < (Borland.Delphi.Currency)0) && ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)(sbyte)(this.FOperator)] < 2) || (this.FPercentage2 <= (Borland.Delphi.Currency)0)) || (this.FPercentage1 == (Borland.Delphi.Currency)0) && ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)(sbyte)(this.FOperator)]) > 1) && (this.FPercentage2 < (Borland.Delphi.Currency)0))
+    if ((this.FPercentage1 < (Borland.Delphi.Currency)0) && ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(sbyte)(this.FOperator)] < 2) || (this.FPercentage2 <= (Borland.Delphi.Currency)0)) || (this.FPercentage1 == (Borland.Delphi.Currency)0) && ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(sbyte)(this.FOperator)]) > 1) && (this.FPercentage2 < (Borland.Delphi.Currency)0))
      Result = Result + "\r\n" + WrongSignWarning;
    }
  }
@@ -1055,7 +1055,7 @@ if ((Scope.AtLeastOneContraAccountIdOccurrenceExists))
        {
         // Worked example: an account sum of 1000.00 and a contra sum of 250.00 give 250 / 1000 *
         // 100 = 25.
-        Scope.CalculatedPercentage = ((Borland.Delphi.Currency)((SummedUpContraAccountIdAmount / SummedUpAccountIdAmount) * 100));
+        Scope.CalculatedPercentage = ((SummedUpContraAccountIdAmount / SummedUpAccountIdAmount) * 100);
         // With AdjustPercentageSign set, a contra side of opposite sign still compares as a
         // positive percentage. For example, -250 against 1000 gives 25 instead of -25.
         if (Scope.AdjustPercentageSign)
@@ -1073,12 +1073,12 @@ if ((Scope.AtLeastOneContraAccountIdOccurrenceExists))
       // The expected contra amount is Percentage1 percent of the account sum, rounded to
       // hundredths in two ways. It is then turned back into a percentage, so the comparison sees
       // what a correctly rounded booking would produce.
-      Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant1((Borland.Delphi.Currency)(Self.FPercentage1 / (Borland.Delphi.Currency)100) * SummedUpAccountIdAmount, true);
-      Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 / SummedUpAccountIdAmount) * 100));
+      Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant1((Self.FPercentage1 / (Borland.Delphi.Currency)100) * SummedUpAccountIdAmount, true);
+      Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1 = ((Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 / SummedUpAccountIdAmount) * 100);
       if (Scope.AdjustPercentageSign)
        Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1)));
-      Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant2((Borland.Delphi.Currency)(Self.FPercentage1 / (Borland.Delphi.Currency)100) * SummedUpAccountIdAmount, true);
-      Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 / SummedUpAccountIdAmount) * 100));
+      Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant2((Self.FPercentage1 / (Borland.Delphi.Currency)100) * SummedUpAccountIdAmount, true);
+      Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2 = ((Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 / SummedUpAccountIdAmount) * 100);
       if (Scope.AdjustPercentageSign)
        Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2)));
       // The swap keeps Variant1 less than or equal to Variant2. Every comparison below treats
@@ -1088,14 +1088,14 @@ if ((Scope.AtLeastOneContraAccountIdOccurrenceExists))
        TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.SwapValues(ref Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant1,  ref Scope.ExpectedPercentage1CaseAmountRoundedToNearestHundredthVariant2);
       // Percentage2 bounds are computed only for operators that take two parameters. For other
       // operators these scope fields keep their zero default and must not be read.
-      if ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)(sbyte)(Self.FOperator)]) > 1)
+      if ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(sbyte)(Self.FOperator)]) > 1)
        {
-        Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant1((Borland.Delphi.Currency)(Self.FPercentage2 / (Borland.Delphi.Currency)100) * SummedUpAccountIdAmount, true);
-        Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 / SummedUpAccountIdAmount) * 100));
+        Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant1((Self.FPercentage2 / (Borland.Delphi.Currency)100) * SummedUpAccountIdAmount, true);
+        Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1 = ((Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 / SummedUpAccountIdAmount) * 100);
         if (Scope.AdjustPercentageSign)
          Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1)));
-        Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant2((Borland.Delphi.Currency)(Self.FPercentage2 / (Borland.Delphi.Currency)100) * SummedUpAccountIdAmount, true);
-        Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 / SummedUpAccountIdAmount) * 100));
+        Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.RoundAmountToNearestHundredthVariant2((Self.FPercentage2 / (Borland.Delphi.Currency)100) * SummedUpAccountIdAmount, true);
+        Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2 = ((Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 / SummedUpAccountIdAmount) * 100);
         if (Scope.AdjustPercentageSign)
          Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2)));
         if (Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant1 > Scope.ExpectedPercentage2CaseAmountRoundedToNearestHundredthVariant2)
@@ -1113,23 +1113,23 @@ if ((Scope.AtLeastOneContraAccountIdOccurrenceExists))
         // bound adds it to the upper one. The band therefore always contains both hundredth
         // roundings.
         Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant1 = Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant1 - AdjustingProduct;
-        Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant1 / SummedUpAccountIdAmount) * 100));
+        Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1 = ((Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant1 / SummedUpAccountIdAmount) * 100);
         if (Scope.AdjustPercentageSign)
          Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1)));
         Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant2 = Scope.ExpectedContraAccountAmount1RoundedToNearestHundredthVariant2 + AdjustingProduct;
-        Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant2 / SummedUpAccountIdAmount) * 100));
+        Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2 = ((Scope.ExpectedContraAccountAmount1RoundedToNearestWholeAmountVariant2 / SummedUpAccountIdAmount) * 100);
         if (Scope.AdjustPercentageSign)
          Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2)));
         if (Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1 > Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2)
          TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.SwapValues(ref Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant1,  ref Scope.ExpectedPercentage1CaseAmountRoundedToNearestWholeAmountVariant2);
-        if ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)(sbyte)(Self.FOperator)]) > 1)
+        if ((TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(sbyte)(Self.FOperator)]) > 1)
          {
           Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant1 = Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant1 - AdjustingProduct;
-          Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant1 / SummedUpAccountIdAmount) * 100));
+          Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1 = ((Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant1 / SummedUpAccountIdAmount) * 100);
           if (Scope.AdjustPercentageSign)
            Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1)));
           Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant2 = Scope.ExpectedContraAccountAmount2RoundedToNearestHundredthVariant2 + AdjustingProduct;
-          Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2 = ((Borland.Delphi.Currency)((Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant2 / SummedUpAccountIdAmount) * 100));
+          Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2 = ((Scope.ExpectedContraAccountAmount2RoundedToNearestWholeAmountVariant2 / SummedUpAccountIdAmount) * 100);
           if (Scope.AdjustPercentageSign)
            Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2 = ((Borland.Delphi.Currency)(System.Math.Abs((double)Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2)));
           if (Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant1 > Scope.ExpectedPercentage2CaseAmountRoundedToNearestWholeAmountVariant2)
@@ -1320,7 +1320,7 @@ if (((MatchingContraAccountAmountsFound) && (LeastAccountSumExists || LeastDevia
     if (Scope.AdjustPercentageSign)
      PercentageDeviationSum = ((Borland.Delphi.Currency)(System.Math.Abs(System.Math.Abs((double)(SummedUpAccountIdAmount * Self.FPercentage1 / (Borland.Delphi.Currency)100)) - System.Math.Abs((double)SummedUpContraAccountIdAmount))));
     else
-     PercentageDeviationSum = ((Borland.Delphi.Currency)(System.Math.Abs((double)((Borland.Delphi.Currency)(SummedUpAccountIdAmount * Self.FPercentage1 / (Borland.Delphi.Currency)100) - SummedUpContraAccountIdAmount))));
+     PercentageDeviationSum = ((Borland.Delphi.Currency)(System.Math.Abs((double)((SummedUpAccountIdAmount * Self.FPercentage1 / (Borland.Delphi.Currency)100) - SummedUpContraAccountIdAmount))));
     MatchingContraAccountAmountsFound = (PercentageDeviationSum >= Self.LeastDeviationSum.AmmountToUseInQuestion(Scope.AppData.GetDataProvider()));
     // For "not in interval", the value must also lie at least the minimum away from the
     // Percentage2 bound.
@@ -1329,7 +1329,7 @@ if (((MatchingContraAccountAmountsFound) && (LeastAccountSumExists || LeastDevia
       if (Scope.AdjustPercentageSign)
        PercentageDeviationSum = ((Borland.Delphi.Currency)(System.Math.Abs(System.Math.Abs((double)(SummedUpAccountIdAmount * Self.FPercentage2 / (Borland.Delphi.Currency)100)) - System.Math.Abs((double)SummedUpContraAccountIdAmount))));
       else
-       PercentageDeviationSum = ((Borland.Delphi.Currency)(System.Math.Abs((double)((Borland.Delphi.Currency)(SummedUpAccountIdAmount * Self.FPercentage2 / (Borland.Delphi.Currency)100) - SummedUpContraAccountIdAmount))));
+       PercentageDeviationSum = ((Borland.Delphi.Currency)(System.Math.Abs((double)((SummedUpAccountIdAmount * Self.FPercentage2 / (Borland.Delphi.Currency)100) - SummedUpContraAccountIdAmount))));
       MatchingContraAccountAmountsFound = (PercentageDeviationSum >= Self.LeastDeviationSum.AmmountToUseInQuestion(Scope.AppData.GetDataProvider()));
      }
    }

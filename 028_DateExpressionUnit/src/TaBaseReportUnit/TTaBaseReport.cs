@@ -104,20 +104,20 @@ namespace TaBaseReportUnit
         {
             // This formatter is created on every call and freed at the end of the method, so it
             // must not be kept beyond this call.
-            FormatListUnit.TFormatFloat frmt = new FormatListUnit.TFormatFloat(((TShowZero)0), ((TShowThousandOptions)2), "", false, ((TDecimalSeparator)0), 0, 0, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)0);
-            this.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0.0D, "NM", ((TTabAlignment)0), false, -1.0D, null);
+            FormatListUnit.TFormatFloat frmt = new FormatListUnit.TFormatFloat(0, ((TShowThousandOptions)2), "", false, 0, 0, 0, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)0);
+            this.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0.0D, "NM", 0, false, -1.0D, null);
             if ((System.__n5c13c701d68c16d38d30a747(this.FExecuteOptions.IndexText, "") != 0))
             {
-                this.TextPrint(this.FExecuteOptions.IndexText, ((double)(this.GlueToRightMargin())), "NM", ((TTabAlignment)2));
+                this.TextPrint(this.FExecuteOptions.IndexText, this.GlueToRightMargin(), "NM", ((TTabAlignment)2));
             }
             else
             {
-                this.PageNumberPrint("%P (%T)", ((double)(this.GlueToRightMargin())), "NM", ((TTabAlignment)2), null);
+                this.PageNumberPrint("%P (%T)", this.GlueToRightMargin(), "NM", ((TTabAlignment)2), null);
             }
             this.NewRow();
-            this.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("ssn"), 0.0D, "NM", ((TTabAlignment)0), false, -1.0D, null);
-            this.TextPrint(this.FHeadline, ((double)((this.GlueToRightMargin() / 2))), "BL", ((TTabAlignment)1));
-            this.TextPrint(TaQueryMiscellaneousRoutinesUnit.DateShowFormatForReports((TDateTime)(SysUtils.Now()), false), ((double)(this.GlueToRightMargin())), "NM", ((TTabAlignment)2));
+            this.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("ssn"), 0.0D, "NM", 0, false, -1.0D, null);
+            this.TextPrint(this.FHeadline, (this.GlueToRightMargin() / 2), "BL", ((TTabAlignment)1));
+            this.TextPrint(TaQueryMiscellaneousRoutinesUnit.DateShowFormatForReports(SysUtils.Now(), false), this.GlueToRightMargin(), "NM", ((TTabAlignment)2));
             this.NewRow();
             // The financial-year row is printed when either a year is selected or the page number
             // was pushed down by IndexText. An empty text keeps the row when only the page number
@@ -126,15 +126,15 @@ namespace TaBaseReportUnit
             {
                 if ((this.FAppData.GetCurrentFinancialYearUniqueId() != -1))
                 {
-                    this.TextPrint(this.FAppData.GetCurrentFinancialYearStr(), 0.0D, "NM", ((TTabAlignment)0));
+                    this.TextPrint(this.FAppData.GetCurrentFinancialYearStr(), 0.0D, "NM", 0);
                 }
                 else
                 {
-                    this.TextPrint("", 0.0D, "NM", ((TTabAlignment)0));
+                    this.TextPrint("", 0.0D, "NM", 0);
                 }
                 if ((System.__n5c13c701d68c16d38d30a747(this.FExecuteOptions.IndexText, "") != 0))
                 {
-                    this.PageNumberPrint("%P (%T)", ((double)(this.GlueToRightMargin())), "NM", ((TTabAlignment)2), null);
+                    this.PageNumberPrint("%P (%T)", this.GlueToRightMargin(), "NM", ((TTabAlignment)2), null);
                 }
                 this.NewRow();
             }
@@ -144,8 +144,8 @@ namespace TaBaseReportUnit
             if (((System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(this.FExecuteOptions.ReportConnectedTo_Caption), "") != 0) 
                         && (System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(this.FExecuteOptions.ReportConnectedTo_Text), "") != 0)))
             {
-                this.TextPrint(this.FExecuteOptions.ReportConnectedTo_Caption, 0.0D, "NM", ((TTabAlignment)0));
-                this.TextPrint(this.FExecuteOptions.ReportConnectedTo_Text, 32.0D, "NM", ((TTabAlignment)0));
+                this.TextPrint(this.FExecuteOptions.ReportConnectedTo_Caption, 0.0D, "NM", 0);
+                this.TextPrint(this.FExecuteOptions.ReportConnectedTo_Text, 32.0D, "NM", 0);
                 this.NewRow();
             }
             // The query summary appears only on page one, and only when there is at least one hit
@@ -161,22 +161,22 @@ namespace TaBaseReportUnit
                     {
                         if ((System.__n5c13c701d68c16d38d30a747(this.QueryName, SysUtils.EmptyStr) != 0))
                         {
-                            this.TextPrint(System.__n1ed976cf218efd4876055e6d(typeof(TransactionAnalysisStrings.Units.TransactionAnalysisStrings), "TransactionAnalysisStrings:cMessageStr275"), 0.0D, "NM", ((TTabAlignment)0));
-                            this.TextPrint(this.QueryName, 32.0D, "NM", ((TTabAlignment)0));
+                            this.TextPrint(System.__n1ed976cf218efd4876055e6d(typeof(TransactionAnalysisStrings.Units.TransactionAnalysisStrings), "TransactionAnalysisStrings:cMessageStr275"), 0.0D, "NM", 0);
+                            this.TextPrint(this.QueryName, 32.0D, "NM", 0);
                             this.NewRow();
                         }
-                        this.TextPrint(this.NumberOfWhat, 0.0D, "NM", ((TTabAlignment)0));
-                        this.NumberPrint(((double)(this.NumberOfHits)), 32.0D, "NM", ((TTabAlignment)0), frmt);
+                        this.TextPrint(this.NumberOfWhat, 0.0D, "NM", 0);
+                        this.NumberPrint(this.NumberOfHits, 32.0D, "NM", 0, frmt);
                         this.NewRow();
                         if (this.ShowSecondNumberOfHits)
                         {
-                            this.TextPrint(this.SecondNumberOfWhat, 0.0D, "NM", ((TTabAlignment)0));
-                            this.NumberPrint(((double)(this.SecondNumberOfHits)), 32.0D, "NM", ((TTabAlignment)0), frmt);
+                            this.TextPrint(this.SecondNumberOfWhat, 0.0D, "NM", 0);
+                            this.NumberPrint(this.SecondNumberOfHits, 32.0D, "NM", 0, frmt);
                             this.NewRow();
                         }
                         // The criteria caption shares its row with the first expression, so the
                         // expressions start at column 32 on that same row.
-                        this.TextPrint(System.__n1ed976cf218efd4876055e6d(typeof(TransactionAnalysisStrings.Units.TransactionAnalysisStrings), "TransactionAnalysisStrings:cMessageStr209"), 0.0D, "NM", ((TTabAlignment)0));
+                        this.TextPrint(System.__n1ed976cf218efd4876055e6d(typeof(TransactionAnalysisStrings.Units.TransactionAnalysisStrings), "TransactionAnalysisStrings:cMessageStr209"), 0.0D, "NM", 0);
                         if ((this.FExpressionList.Count > 0))
                         {
                             int i;
@@ -190,14 +190,14 @@ namespace TaBaseReportUnit
                                     // caption column so that the value still lands at column 32.
                                     if ((i != 0))
                                     {
-                                        this.TextPrint(SysUtils.EmptyStr, 0.0D, "NM", ((TTabAlignment)0));
+                                        this.TextPrint(SysUtils.EmptyStr, 0.0D, "NM", 0);
                                     }
                                     // Entries added through AddToExpressionList never contain
                                     // CRLF, so the split branch below handles only strings placed
                                     // in the list some other way.
                                     if ((System.Pos("\r\n", this.FExpressionList.get_Strings(i)) == 0))
                                     {
-                                        this.TextPrint(this.FExpressionList.get_Strings(i), 32.0D, "NM", ((TTabAlignment)0));
+                                        this.TextPrint(this.FExpressionList.get_Strings(i), 32.0D, "NM", 0);
                                     }
                                     else
                                     {
@@ -207,9 +207,9 @@ namespace TaBaseReportUnit
                                         {
                                             if ((i != 0))
                                             {
-                                                this.TextPrint(SysUtils.EmptyStr, 0.0D, "NM", ((TTabAlignment)0));
+                                                this.TextPrint(SysUtils.EmptyStr, 0.0D, "NM", 0);
                                             }
-                                            this.TextPrint(ExpressionStringList.get_Strings(j), 32.0D, "NM", ((TTabAlignment)0));
+                                            this.TextPrint(ExpressionStringList.get_Strings(j), 32.0D, "NM", 0);
                                         }
                                     }
                                     // One NewRow follows each expression, even when its lines were
@@ -227,7 +227,7 @@ namespace TaBaseReportUnit
                     }
                     else
                     {
-                        this.LongTextPrint(this.FExecuteOptions.AlternativeHeaderText, 0.0D, ((double)(this.GlueToRightMargin())), "NM");
+                        this.LongTextPrint(this.FExecuteOptions.AlternativeHeaderText, 0.0D, this.GlueToRightMargin(), "NM");
                     }
                 }
             }
@@ -244,7 +244,7 @@ namespace TaBaseReportUnit
             {
                 this.NewRow();
                 this.NewRow();
-                this.TextPrint(System.__n1ed976cf218efd4876055e6d(typeof(TransactionAnalysisStrings.Units.TransactionAnalysisStrings), "TransactionAnalysisStrings:cMessageStrReportText"), 0.0D, "BM", ((TTabAlignment)0));
+                this.TextPrint(System.__n1ed976cf218efd4876055e6d(typeof(TransactionAnalysisStrings.Units.TransactionAnalysisStrings), "TransactionAnalysisStrings:cMessageStrReportText"), 0.0D, "BM", 0);
                 this.NewRow();
                 this.LongTextPrint(this.FReportComment, 0.0D, 0.0D, "NM");
                 this.NewRow();

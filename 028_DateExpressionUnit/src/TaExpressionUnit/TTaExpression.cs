@@ -39,19 +39,19 @@ namespace TaExpressionUnit {
 
         public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
 
-        public static string ClassName(MetaTTaExpression Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+        public static string ClassName(MetaTTaExpression Self) => TObjectHelper.ClassName(Self);
 
-        public static bool ClassNameIs(MetaTTaExpression Self, string Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+        public static bool ClassNameIs(MetaTTaExpression Self, string Name) => TObjectHelper.ClassNameIs(Self, Name);
 
-        public static __na21253d601aa31a4612b438b ClassParent(MetaTTaExpression Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+        public static __na21253d601aa31a4612b438b ClassParent(MetaTTaExpression Self) => TObjectHelper.ClassParent(Self);
 
-        public static Type ClassInfo(MetaTTaExpression Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+        public static Type ClassInfo(MetaTTaExpression Self) => TObjectHelper.ClassInfo(Self);
 
-        public static bool InheritsFrom(MetaTTaExpression Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+        public static bool InheritsFrom(MetaTTaExpression Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
 
-        public static MemberInfo MethodAddress(MetaTTaExpression Self, string AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+        public static MemberInfo MethodAddress(MetaTTaExpression Self, string AName) => TObjectHelper.MethodAddress(Self, AName);
 
-        public static string MethodName(MetaTTaExpression Self, MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+        public static string MethodName(MetaTTaExpression Self, MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 
         public object FieldAddress(string AName) => TObjectHelper.FieldAddress(this, AName);
 

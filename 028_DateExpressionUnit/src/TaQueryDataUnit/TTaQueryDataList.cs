@@ -17,12 +17,12 @@ namespace TaQueryDataUnit {
 			_Key.Id = AQueryId;
 			_Key.FinancialStartDate = StartDate;
 			_Key.FinancialEndDate = EndDate;
-			if (this.Search((object)_Key, ref _Index)) {
+			if (this.Search(_Key, ref _Index)) {
 				_Key.Free();
 				result = (TTaQueryData)base[_Index];
 			}
 			else if (AAutoAdd) {
-				base.Add((object)_Key);
+				base.Add(_Key);
 				result = _Key;
 			}
 			else {
@@ -117,7 +117,7 @@ namespace TaQueryDataUnit {
 				do {
 					_QueryData = new TTaQueryData();
 					_QueryData.ReadOldFormat(AStream, AFileVersion);
-					this.Add((object)_QueryData);
+					this.Add(_QueryData);
 				} while (_W1 != I++);
 			}
 			return;
@@ -159,7 +159,7 @@ namespace TaQueryDataUnit {
 			TTaQueryData Item;
 			string FileVersion;
 			IXMLNode Node;
-			IXMLDocument XMLDoc = new TXMLDocument((System.ComponentModel.Component)null);
+			IXMLDocument XMLDoc = new TXMLDocument(null);
 			XMLDoc.SetOptions(default(TXMLDocOptions));
 			XMLDoc.SetParseOptions((TParseOptions)(1 << (int)TParseOption.poPreserveWhiteSpace));
 			this.Clear();
@@ -177,7 +177,7 @@ namespace TaQueryDataUnit {
 					if (Node.GetNodeType() == TNodeType.ntElement && string.CompareOrdinal(Node.GetLocalName(), "data") == 0) {
 						Item = new TTaQueryData();
 						Item.Read(Node, FileVersion);
-						this.Add((object)Item);
+						this.Add(Item);
 					}
 					Node = Node.NextSibling();
 				}
@@ -192,7 +192,7 @@ namespace TaQueryDataUnit {
 		
 		public void Write(TStream AStream) {
 			int I;
-			IXMLDocument XMLDoc = new TXMLDocument((System.ComponentModel.Component)null);
+			IXMLDocument XMLDoc = new TXMLDocument(null);
 			XMLDoc.SetOptions(default(TXMLDocOptions));
 			XMLDoc.SetParseOptions((TParseOptions)(1 << (int)TParseOption.poPreserveWhiteSpace));
 			XMLDoc.SetActive(true);

@@ -151,7 +151,7 @@ namespace TaQueryUnit {
             Borland.Vcl.IXMLNode CopyQueryNode;
             // The copy goes through a temporary XML document, so the duplicate holds its own
             // statement and does not share this one's objects.
-            Borland.Vcl.IXMLDocument Document = new Borland.Vcl.TXMLDocument((Component)null);
+            Borland.Vcl.IXMLDocument Document = new Borland.Vcl.TXMLDocument(null);
             Document.SetOptions(0);
             Document.SetParseOptions(Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
             Document.SetActive(true);

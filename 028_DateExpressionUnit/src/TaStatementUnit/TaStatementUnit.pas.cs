@@ -371,8 +371,8 @@ namespace TaStatementUnit
             Borland.Vcl.IXMLNode Node;
             // The document has no owner component, so its lifetime rests on the interface
             // reference held in Document.
-            Document = new Borland.Vcl.TXMLDocument(((System.ComponentModel.Component)(null)));
-            Document.SetOptions((Borland.Vcl.TXMLDocOptions)0);
+            Document = new Borland.Vcl.TXMLDocument(null);
+            Document.SetOptions(0);
             Document.SetParseOptions((Borland.Vcl.TParseOptions)4);
             // The document must be active before AddChild can build nodes in it.
             Document.SetActive(true);
@@ -458,33 +458,33 @@ namespace TaStatementUnit
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(TTaStatement.cj Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName((TClass)Self);
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(TTaStatement.cj Self,
             [System.Runtime.InteropServices.In] string Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(TClass))]
         public static TClass ClassParent(TTaStatement.cj Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((TClass)Self);
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Type ClassInfo(TTaStatement.cj Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo((TClass)Self);
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(TTaStatement.cj Self, TClass AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((TClass)Self, AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -492,14 +492,14 @@ namespace TaStatementUnit
             TTaStatement.cj Self,
             [System.Runtime.InteropServices.In] string AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress((TClass)Self, AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(TTaStatement.cj Self,
                                         System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName((TClass)Self, ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([System.Runtime.InteropServices.In] string

@@ -165,19 +165,19 @@ namespace XmlUnit {
 
         public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
 
-        public static string ClassName(MetaTXml Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+        public static string ClassName(MetaTXml Self) => TObjectHelper.ClassName(Self);
 
-        public static bool ClassNameIs(MetaTXml Self, string Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+        public static bool ClassNameIs(MetaTXml Self, string Name) => TObjectHelper.ClassNameIs(Self, Name);
 
-        public static __na21253d601aa31a4612b438b ClassParent(MetaTXml Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+        public static __na21253d601aa31a4612b438b ClassParent(MetaTXml Self) => TObjectHelper.ClassParent(Self);
 
-        public static Type ClassInfo(MetaTXml Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+        public static Type ClassInfo(MetaTXml Self) => TObjectHelper.ClassInfo(Self);
 
-        public static bool InheritsFrom(MetaTXml Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+        public static bool InheritsFrom(MetaTXml Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
 
-        public static MemberInfo MethodAddress(MetaTXml Self, string AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+        public static MemberInfo MethodAddress(MetaTXml Self, string AName) => TObjectHelper.MethodAddress(Self, AName);
 
-        public static string MethodName(MetaTXml Self, MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+        public static string MethodName(MetaTXml Self, MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 
         public object FieldAddress(string AName) => TObjectHelper.FieldAddress(this, AName);
 

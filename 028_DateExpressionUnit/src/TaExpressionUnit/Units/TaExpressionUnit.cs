@@ -335,7 +335,7 @@ namespace TaExpressionUnit.Units
             result = SysUtils.EmptyStr;
             for (int Counter = NodeList.GetCount() - 1; Counter >= Index; Counter--)
             {
-                ChildElement = NodeList.GetNode((object) Counter);
+                ChildElement = NodeList.GetNode(Counter);
                 if (ChildElement.GetNodeType() == TNodeType.ntElement && SysUtils.CompareStr(ChildElement.GetLocalName(),
                                                                                              AElement) == 0)
                 {

@@ -507,7 +507,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         {
             int LIndex;
             string result = AMatchPattern;
-            for (LIndex = 1; LIndex <= (int)("+(){}!^#|".Length); LIndex = LIndex + 1)
+            for (LIndex = 1; LIndex <= "+(){}!^#|".Length; LIndex = LIndex + 1)
             {
                 result = Borland.Vcl.Units.SysUtils.StringReplace(result, "+(){}!^#|"[LIndex - 1].ToString(), "[" + "+(){}!^#|"[LIndex - 1] + "]", TReplaceFlags.rfReplaceAll);
             }
@@ -638,7 +638,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
             {
                 // The amount is scaled by 100, for example 1.235 becomes 123.5, floored to 123,
                 // then scaled back to 1.23. The AAlsoInWrongDirection parameter is not passed on.
-                result = (Currency)(RoundAmountToNearestWholeAmountVariant1(AAmount * (Currency)100, false) / (Currency)100);
+                result = (RoundAmountToNearestWholeAmountVariant1(AAmount * (Currency)100, false) / (Currency)100);
             }
             catch (Exception E)
             {
@@ -656,7 +656,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
             try
             {
                 // This works the same way, except halves round up, so 1.235 becomes 1.24.
-                result = (Currency)(RoundAmountToNearestWholeAmountVariant2(AAmount * (Currency)100, false) / (Currency)100);
+                result = (RoundAmountToNearestWholeAmountVariant2(AAmount * (Currency)100, false) / (Currency)100);
             }
             catch (Exception E)
             {

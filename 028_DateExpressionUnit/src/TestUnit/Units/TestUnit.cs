@@ -49,8 +49,8 @@ namespace TestUnit.Units {
             object[] parameters = new object[2];
             // The two parameters bind to the placeholders in order: start date first, end date
             // second.
-            parameters[0] = (object)Borland.Vcl.VariantHelper.op_Implicit(StartDate);
-            parameters[1] = (object)Borland.Vcl.VariantHelper.op_Implicit(EndDate);
+            parameters[0] = Borland.Vcl.VariantHelper.op_Implicit(StartDate);
+            parameters[1] = Borland.Vcl.VariantHelper.op_Implicit(EndDate);
             reader = queryDatabase.InitDataReader(sql, parameters);
             try {
                 while (reader.Read()) {
