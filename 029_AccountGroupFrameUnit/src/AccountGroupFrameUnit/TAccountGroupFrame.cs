@@ -97,7 +97,7 @@ namespace AccountGroupFrameUnit
 				int ActivePeriod = GetActivePeriodIndex(ACol);
 				// Drawing goes through the grid's own canvas, so brush, font and background mode
 				// are saved here and restored at the end.
-				TCanvas C = ((TCustomDrawGrid)(Sender as TStringGrid)).Canvas;
+				TCanvas C = (Sender as TStringGrid).Canvas;
 				if (ARow == 0)
 				{
 					switch (ACol)
@@ -364,12 +364,12 @@ namespace AccountGroupFrameUnit
 		/// </summary>
 		public void AccountGroupStringGridSelectCell(object Sender, int ACol, int ARow, ref bool CanSelect)
 		{
-			TRect Rect = RowRect(ACol, ((TCustomDrawGrid)AccountGroupStringGrid).Row);
-			Windows.InvalidateRect(((TWinControl)AccountGroupStringGrid).Handle, ref Rect, (LongBool)(-1));
-			if (((TCustomDrawGrid)AccountGroupStringGrid).Row != ARow)
+			TRect Rect = RowRect(ACol, AccountGroupStringGrid.Row);
+			Windows.InvalidateRect(AccountGroupStringGrid.Handle, ref Rect, (LongBool)(-1));
+			if (AccountGroupStringGrid.Row != ARow)
 			{
 				Rect = RowRect(ACol, ARow);
-				Windows.InvalidateRect(((TWinControl)AccountGroupStringGrid).Handle, ref Rect, (LongBool)(-1));
+				Windows.InvalidateRect(AccountGroupStringGrid.Handle, ref Rect, (LongBool)(-1));
 			}
 		}
 
@@ -380,17 +380,17 @@ namespace AccountGroupFrameUnit
 		/// </summary>
 		public void AccountGroupStringGridMouseDown(object Sender, TMouseButton Button, TShiftState Shift, int X, int Y)
 		{
-			if (Button == TMouseButton.mbLeft && Y < ((TDrawGrid)AccountGroupStringGrid).DefaultRowHeight)
+			if (Button == TMouseButton.mbLeft && Y < AccountGroupStringGrid.DefaultRowHeight)
 			{
 				int I;
 				int W = 0;
 				I = -1;
 				// The second condition keeps the loop from stepping past the last column. A click
 				// right of all columns ends with X >= W, so the sort is left unchanged.
-				while (X > W && I < ((TDrawGrid)AccountGroupStringGrid).ColCount - 1)
+				while (X > W && I < AccountGroupStringGrid.ColCount - 1)
 				{
 					I++;
-					W += ((TCustomDrawGrid)AccountGroupStringGrid).get_ColWidths(I);
+					W += AccountGroupStringGrid.get_ColWidths(I);
 				}
 				if (X < W && AccountGroupFrameUnit.Units.AccountGroupFrameUnit.SortedByCol != I)
 				{
@@ -408,9 +408,9 @@ namespace AccountGroupFrameUnit
 		protected internal override void Loaded()
 		{
 			base.Loaded();
-			for (int I = 0; I <= ((TDrawGrid)AccountGroupStringGrid).ColCount - 1; I++)
+			for (int I = 0; I <= AccountGroupStringGrid.ColCount - 1; I++)
 			{
-				((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(I, AccountGroupFrameUnit.Units.AccountGroupFrameUnit.AccountGroupGridColumnsWidth[I]);
+				AccountGroupStringGrid.set_ColWidths(I, AccountGroupFrameUnit.Units.AccountGroupFrameUnit.AccountGroupGridColumnsWidth[I]);
 			}
 			ViewModeButton.Visible = FShowViewModeButton;
 		}
@@ -539,32 +539,32 @@ namespace AccountGroupFrameUnit
 			switch (FShowColumnData)
 			{
 				case TAccountGroupColumns.agcFinancialYearDebitCredit :
-					((TDrawGrid)AccountGroupStringGrid).ColCount = 4 + (FShowOpeningBalance ? 1 : 0) + (FShowClosingBalance ? 1 : 0);
+					AccountGroupStringGrid.ColCount = 4 + (FShowOpeningBalance ? 1 : 0) + (FShowClosingBalance ? 1 : 0);
 					break;
 				case TAccountGroupColumns.agcPeriodChange :
 					if (FPeriodList != null)
 					{
-						((TDrawGrid)AccountGroupStringGrid).ColCount = 2 + (FShowOpeningBalance ? 1 : 0) + (FShowClosingBalance ? 1 : 0) + FPeriodList.GetCount();
+						AccountGroupStringGrid.ColCount = 2 + (FShowOpeningBalance ? 1 : 0) + (FShowClosingBalance ? 1 : 0) + FPeriodList.GetCount();
 					}
 					else
 					{
-						((TDrawGrid)AccountGroupStringGrid).ColCount = 2 + (FShowOpeningBalance ? 1 : 0) + (FShowClosingBalance ? 1 : 0);
+						AccountGroupStringGrid.ColCount = 2 + (FShowOpeningBalance ? 1 : 0) + (FShowClosingBalance ? 1 : 0);
 					}
 					break;
 				case TAccountGroupColumns.agcPeriodClosing :
 					if (FPeriodList != null)
 					{
-						((TDrawGrid)AccountGroupStringGrid).ColCount = 2 + (FShowOpeningBalance ? 1 : 0) + FPeriodList.GetCount();
+						AccountGroupStringGrid.ColCount = 2 + (FShowOpeningBalance ? 1 : 0) + FPeriodList.GetCount();
 					}
 					else
 					{
-						((TDrawGrid)AccountGroupStringGrid).ColCount = 3 + (FShowOpeningBalance ? 1 : 0);
+						AccountGroupStringGrid.ColCount = 3 + (FShowOpeningBalance ? 1 : 0);
 					}
 					break;
 			}
 			if (DoRepaint)
 			{
-				((TWinControl)AccountGroupStringGrid).Repaint();
+				AccountGroupStringGrid.Repaint();
 			}
 		}
 
@@ -577,18 +577,18 @@ namespace AccountGroupFrameUnit
 		{
 			GetAccountListData();
 			FAccountGroupDataList.Sort();
-			((TDrawGrid)AccountGroupStringGrid).RowCount = Math.Max(2, FAccountGroupDataList.Count + 1);
+			AccountGroupStringGrid.RowCount = Math.Max(2, FAccountGroupDataList.Count + 1);
 			// When the list is empty, one blank row stays below the header; DrawCell skips it
 			// because ARow exceeds the data count.
 			if (FAccountGroupDataList.Count > 0)
 			{
-				((TDrawGrid)AccountGroupStringGrid).RowCount = FAccountGroupDataList.Count + ((TDrawGrid)AccountGroupStringGrid).FixedRows;
+				AccountGroupStringGrid.RowCount = FAccountGroupDataList.Count + AccountGroupStringGrid.FixedRows;
 			}
 			else
 			{
-				((TDrawGrid)AccountGroupStringGrid).RowCount = ((TDrawGrid)AccountGroupStringGrid).FixedRows + 1;
+				AccountGroupStringGrid.RowCount = AccountGroupStringGrid.FixedRows + 1;
 			}
-			((TWinControl)AccountGroupStringGrid).Repaint();
+			AccountGroupStringGrid.Repaint();
 			// When not in use, the active-account event is raised here. When in use,
 			// GetActiveAccount follows the selected row instead.
 			if (!FInUse)
@@ -651,7 +651,7 @@ namespace AccountGroupFrameUnit
 			int I;
 			if (FInUse)
 			{
-				I = ((TCustomDrawGrid)AccountGroupStringGrid).Row - ((TDrawGrid)AccountGroupStringGrid).FixedRows;
+				I = AccountGroupStringGrid.Row - AccountGroupStringGrid.FixedRows;
 			}
 			else
 			{
@@ -674,7 +674,7 @@ namespace AccountGroupFrameUnit
 		{
 			if (Value == null)
 			{
-				((TCustomDrawGrid)AccountGroupStringGrid).Row = - 1;
+				AccountGroupStringGrid.Row = - 1;
 			}
 			else
 			{
@@ -682,7 +682,7 @@ namespace AccountGroupFrameUnit
 				{
 					if ((FAccountList.get_Items(I) as IAccount).GetUniqueId() == Value.GetUniqueId())
 					{
-						((TCustomDrawGrid)AccountGroupStringGrid).Row = ((TDrawGrid)AccountGroupStringGrid).FixedRows + I;
+						AccountGroupStringGrid.Row = AccountGroupStringGrid.FixedRows + I;
 						break;
 					}
 				}
@@ -698,7 +698,7 @@ namespace AccountGroupFrameUnit
 			{
 				FShowColumnData = Value;
 				UpdateColumns();
-				((TWinControl)AccountGroupStringGrid).Repaint();
+				AccountGroupStringGrid.Repaint();
 				DoPeriodChange();
 			}
 		}
@@ -726,7 +726,7 @@ namespace AccountGroupFrameUnit
 		internal int GetActivePeriodIndex()
 		{
 			int Result;
-			Result = GetActivePeriodIndex(((TCustomDrawGrid)AccountGroupStringGrid).Col);
+			Result = GetActivePeriodIndex(AccountGroupStringGrid.Col);
 			return Result;
 		}
 
@@ -817,7 +817,7 @@ namespace AccountGroupFrameUnit
 			if (FColorOnAccountColumns != Value)
 			{
 				FColorOnAccountColumns = Value;
-				((TWinControl)AccountGroupStringGrid).Invalidate();
+				AccountGroupStringGrid.Invalidate();
 			}
 		}
 
@@ -827,7 +827,7 @@ namespace AccountGroupFrameUnit
 			if (FColorOnClosingBalanceColumn != Value)
 			{
 				FColorOnClosingBalanceColumn = Value;
-				((TWinControl)AccountGroupStringGrid).Invalidate();
+				AccountGroupStringGrid.Invalidate();
 			}
 		}
 
@@ -837,7 +837,7 @@ namespace AccountGroupFrameUnit
 			if (FColorOnNegativePeriodValues != Value)
 			{
 				FColorOnNegativePeriodValues = Value;
-				((TWinControl)AccountGroupStringGrid).Invalidate();
+				AccountGroupStringGrid.Invalidate();
 			}
 		}
 
@@ -847,7 +847,7 @@ namespace AccountGroupFrameUnit
 			if (FColorOnOpeningBalanceColumn != Value)
 			{
 				FColorOnOpeningBalanceColumn = Value;
-				((TWinControl)AccountGroupStringGrid).Invalidate();
+				AccountGroupStringGrid.Invalidate();
 			}
 		}
 
@@ -857,7 +857,7 @@ namespace AccountGroupFrameUnit
 			if (FColorOnPositivePeriodValues != Value)
 			{
 				FColorOnPositivePeriodValues = Value;
-				((TWinControl)AccountGroupStringGrid).Invalidate();
+				AccountGroupStringGrid.Invalidate();
 			}
 		}
 
@@ -899,7 +899,7 @@ namespace AccountGroupFrameUnit
 			if (FDecimals != Value)
 			{
 				FDecimals = Value;
-				((TWinControl)AccountGroupStringGrid).Invalidate();
+				AccountGroupStringGrid.Invalidate();
 			}
 		}
 
@@ -909,7 +909,7 @@ namespace AccountGroupFrameUnit
 			if (FShowInThousands != Value)
 			{
 				FShowInThousands = Value;
-				((TWinControl)AccountGroupStringGrid).Invalidate();
+				AccountGroupStringGrid.Invalidate();
 			}
 		}
 
@@ -920,7 +920,7 @@ namespace AccountGroupFrameUnit
 		/// </summary>
 		internal TColor GetBackgroundColor(int Col, int Row)
 		{
-			TColor Result = ((TDrawGrid)AccountGroupStringGrid).Color;
+			TColor Result = AccountGroupStringGrid.Color;
 			if (Row == 0 && IsOpeningBalanceColumn(Col))
 			{
 				Result = OpeningBalanceCaptionColor;
@@ -939,7 +939,7 @@ namespace AccountGroupFrameUnit
 					}
 					else
 					{
-						if (Row == ((TCustomDrawGrid)AccountGroupStringGrid).Row)
+						if (Row == AccountGroupStringGrid.Row)
 						{
 							if (IsOpeningBalanceColumn(Col))
 							{
@@ -953,7 +953,7 @@ namespace AccountGroupFrameUnit
 								}
 								else
 								{
-									if (Col == ((TCustomDrawGrid)AccountGroupStringGrid).Col && IsPeriodValueColumn(Col))
+									if (Col == AccountGroupStringGrid.Col && IsPeriodValueColumn(Col))
 									{
 										Result = SelectedRowAcitvePeriodsColor;
 									}
@@ -962,7 +962,7 @@ namespace AccountGroupFrameUnit
 										// When the current column is not a period column, every
 										// period cell in the selected row gets the active-period
 										// colour.
-										if (! IsPeriodValueColumn(((TCustomDrawGrid)AccountGroupStringGrid).Col) && IsPeriodValueColumn(Col))
+										if (! IsPeriodValueColumn(AccountGroupStringGrid.Col) && IsPeriodValueColumn(Col))
 										{
 											Result = SelectedRowAcitvePeriodsColor;
 										}
@@ -1004,7 +1004,7 @@ namespace AccountGroupFrameUnit
 		
 		internal TColor GetTextColor(int Col, int Row, bool IsValuePositive)
 		{
-			TColor Result = ((TDrawGrid)AccountGroupStringGrid).Font.Color;
+			TColor Result = AccountGroupStringGrid.Font.Color;
 			// Sign colouring applies only to period-change values in data rows.
 			if (Row > 0 && IsPeriodValueColumn(Col) && FShowColumnData == TAccountGroupColumns.agcPeriodChange)
 			{
@@ -1088,14 +1088,14 @@ namespace AccountGroupFrameUnit
 		internal void SetSelectedRowClosingBalanceColor([In()] TColor Value)
 		{
 			FSelectedRowClosingBalanceColor = Value;
-			((TWinControl)AccountGroupStringGrid).Repaint();
+			AccountGroupStringGrid.Repaint();
 		}
 
 		
 		internal void SetSelectedRowOpeningBalanceColor([In()] TColor Value)
 		{
 			FSelectedRowOpeningBalanceColor = Value;
-			((TWinControl)AccountGroupStringGrid).Repaint();
+			AccountGroupStringGrid.Repaint();
 		}
 
 		
@@ -1108,10 +1108,10 @@ namespace AccountGroupFrameUnit
 		{
 			FScaleRatio = M / (double) D;
 			base.ChangeScale(M, D);
-			((TDrawGrid)AccountGroupStringGrid).DefaultRowHeight = (int) System.Math.Round(16 * FScaleRatio);
-			for (int I = 0; I <= ((TDrawGrid)AccountGroupStringGrid).ColCount - 1; I++)
+			AccountGroupStringGrid.DefaultRowHeight = (int) System.Math.Round(16 * FScaleRatio);
+			for (int I = 0; I <= AccountGroupStringGrid.ColCount - 1; I++)
 			{
-				((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(I, (int) System.Math.Round(FScaleRatio * ((TCustomDrawGrid)AccountGroupStringGrid).get_ColWidths(I)));
+				AccountGroupStringGrid.set_ColWidths(I, (int) System.Math.Round(FScaleRatio * AccountGroupStringGrid.get_ColWidths(I)));
 			}
 		}
 
@@ -1126,7 +1126,7 @@ namespace AccountGroupFrameUnit
 			// Adding an account already present (same AccountId) is silently ignored.
 			FAccountList.Duplicates = TDuplicates.dupIgnore;
 			AccountGroupCaptionLabel.Caption = LoadResString("AccountGroupFrameUnit:AccountGroupHeader");
-			((TDrawGrid)AccountGroupStringGrid).FixedRows = 1;
+			AccountGroupStringGrid.FixedRows = 1;
 			FShowColumnData = TAccountGroupColumns.agcFinancialYearDebitCredit;
 			FShowModeButtonVisible = true;
 			FShowOpeningBalance = true;
@@ -1139,9 +1139,9 @@ namespace AccountGroupFrameUnit
 			FShowViewModeButton = true;
 			FShowInThousands = false;
 			FDecimals = 2;
-			FCaptionColor = ((TDrawGrid)AccountGroupStringGrid).FixedColor;
-			FOpeningBalanceCaptionColor = ((TDrawGrid)AccountGroupStringGrid).FixedColor;
-			FClosingBalanceCaptionColor = ((TDrawGrid)AccountGroupStringGrid).FixedColor;
+			FCaptionColor = AccountGroupStringGrid.FixedColor;
+			FOpeningBalanceCaptionColor = AccountGroupStringGrid.FixedColor;
+			FClosingBalanceCaptionColor = AccountGroupStringGrid.FixedColor;
 			TColor TempColor = (TColor) 0x00D0D0D0;
 			FSelectedRowColor = TempColor;
 			FSelectedRowAcitvePeriodsColor = TempColor;
@@ -1252,7 +1252,7 @@ namespace AccountGroupFrameUnit
 					finally
 					{
 						R.Close();
-						((IDisposable) R).Dispose();
+						R.Dispose();
 						R = null;
 					}
 				}
@@ -1334,20 +1334,20 @@ namespace AccountGroupFrameUnit
 		/// </summary>
 		public void SetDefaultColumnWidth()
 		{
-			((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(0, (int) System.Math.Round(50 * FScaleRatio));
-			((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(1, (int) System.Math.Round(180 * FScaleRatio));
+			AccountGroupStringGrid.set_ColWidths(0, (int) System.Math.Round(50 * FScaleRatio));
+			AccountGroupStringGrid.set_ColWidths(1, (int) System.Math.Round(180 * FScaleRatio));
 			if (FShowOpeningBalance)
 			{
-				((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(2, (int) System.Math.Round(BalanceColumnWidth() * FScaleRatio));
+				AccountGroupStringGrid.set_ColWidths(2, (int) System.Math.Round(BalanceColumnWidth() * FScaleRatio));
 			}
 			switch (FShowColumnData)
 			{
 				case TAccountGroupColumns.agcFinancialYearDebitCredit :
-					((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
-					((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(3 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
+					AccountGroupStringGrid.set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
+					AccountGroupStringGrid.set_ColWidths(3 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
 					if (FShowClosingBalance)
 					{
-						((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(4 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
+						AccountGroupStringGrid.set_ColWidths(4 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
 					}
 					break;
 				case TAccountGroupColumns.agcPeriodChange :
@@ -1355,18 +1355,18 @@ namespace AccountGroupFrameUnit
 					{
 						for (int I = 0; I <= FPeriodList.GetCount() - 1; I++)
 						{
-							((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0) + I, (int) System.Math.Round(PeriodColumnWidth() * FScaleRatio));
+							AccountGroupStringGrid.set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0) + I, (int) System.Math.Round(PeriodColumnWidth() * FScaleRatio));
 						}
 					}
 					if (FShowClosingBalance)
 					{
 						if (FPeriodList != null)
 						{
-							((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0) + FPeriodList.GetCount(), (int) System.Math.Round(BalanceColumnWidth() * FScaleRatio));
+							AccountGroupStringGrid.set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0) + FPeriodList.GetCount(), (int) System.Math.Round(BalanceColumnWidth() * FScaleRatio));
 						}
 						else
 						{
-							((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(BalanceColumnWidth() * FScaleRatio));
+							AccountGroupStringGrid.set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(BalanceColumnWidth() * FScaleRatio));
 						}
 					}
 					break;
@@ -1375,14 +1375,14 @@ namespace AccountGroupFrameUnit
 					{
 						for (int I = 0; I <= FPeriodList.GetCount() - 1; I++)
 						{
-							((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0) + I, (int) System.Math.Round(PeriodColumnWidth() * FScaleRatio));
+							AccountGroupStringGrid.set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0) + I, (int) System.Math.Round(PeriodColumnWidth() * FScaleRatio));
 						}
 					}
 					else
 					{
 						if (FShowClosingBalance)
 						{
-							((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(BalanceColumnWidth() * FScaleRatio));
+							AccountGroupStringGrid.set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(BalanceColumnWidth() * FScaleRatio));
 						}
 					}
 					break;
@@ -1913,10 +1913,10 @@ namespace AccountGroupFrameUnit
 		{
 			string Result;
 			ushort Y = 0, M = 0, D = 0;
-			SysUtils.DecodeDate((TDateTime) Period.GetEndDate(), ref Y, ref M, ref D);
+			SysUtils.DecodeDate(Period.GetEndDate(), ref Y, ref M, ref D);
 			CC = StrUtils.IfThen(Y / 100 < 10, "0", "") + SysUtils.IntToStr(Y / 100);
 			YY = StrUtils.IfThen(Y % 100 < 10, "0", "") + SysUtils.IntToStr(Y % 100);
-			MM = StrUtils.IfThen(M < 10, "0", "") + SysUtils.IntToStr((int) M);
+			MM = StrUtils.IfThen(M < 10, "0", "") + SysUtils.IntToStr(M);
 			Result = YY + MM;
 			return Result;
 		}
@@ -1999,8 +1999,8 @@ namespace AccountGroupFrameUnit
 		/// </summary>
 		private TRect RowRect(int ACol, int Row)
 		{
-			TRect Result = ((TControl) AccountGroupStringGrid).ClientRect;
-			TRect Rect = ((TCustomDrawGrid) AccountGroupStringGrid).CellRect(ACol, Row);
+			TRect Result = AccountGroupStringGrid.ClientRect;
+			TRect Rect = AccountGroupStringGrid.CellRect(ACol, Row);
 			Result.Top = Rect.Top;
 			Result.Bottom = Rect.Bottom;
 			return Result;

@@ -188,7 +188,7 @@ namespace AccountGroupFrameUnit
 					NewRow();
 				}
 			}
-			((TFormatFieldData)numberFormat).Free();
+			numberFormat.Free();
 			shadedRow.Free();
 		}
 
@@ -222,13 +222,13 @@ namespace AccountGroupFrameUnit
 			LongTextPrint(FReportName, 0, GlueToRightMargin(), "H2");
 			NewRow();
 			// Prints the company name, followed by the print date at the right margin.
-			TextFieldPrint((ICyveviaAddress)new NaNorteRen.TNaCyveviaAddress("name"), 0, "BM", TTabAlignment.taLeftJustify, false, -1, (TCyveviaFrame)null);
+			TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0, "BM", TTabAlignment.taLeftJustify, false, -1, null);
 			TCyveviaDate currentDate = new TCyveviaDate();
 			try
 			{
 				currentDate.CurrentDate();
 				// The current date is formatted with date mask 2 of the shared date rules.
-				TextPrint(TDateRules.GetInstance().ConvertDateToMask(currentDate, (byte)2), GlueToRightMargin(), "NM", TTabAlignment.taRightJustify);
+				TextPrint(TDateRules.GetInstance().ConvertDateToMask(currentDate, 2), GlueToRightMargin(), "NM", TTabAlignment.taRightJustify);
 			}
 			finally
 			{
@@ -237,8 +237,8 @@ namespace AccountGroupFrameUnit
 			NewRow();
 			// Prints the registration number, followed by the page number and page total at the
 			// right margin.
-			TextFieldPrint((ICyveviaAddress)new TNaCyveviaAddress("ssn"), 0, "BM", TTabAlignment.taLeftJustify, false, -1, (TCyveviaFrame)null);
-			PageNumberPrint("%P (%T)", GlueToRightMargin(), "NM", TTabAlignment.taRightJustify, (TCyveviaFrame)null);
+			TextFieldPrint(new TNaCyveviaAddress("ssn"), 0, "BM", TTabAlignment.taLeftJustify, false, -1, null);
+			PageNumberPrint("%P (%T)", GlueToRightMargin(), "NM", TTabAlignment.taRightJustify, null);
 			NewRow();
 			NewRow();
 			// The column header is printed on every page, after the company block. Its choice must

@@ -363,7 +363,7 @@ namespace AccountLedgerEntryFrameUnit {
 		internal void SetAccount([In] AccountsManagerInterfaceUnit.IAccount Value) {
 			// Reloading is skipped when the same account object, or another one with the same id,
 			// is assigned.
-			if (FAccount != (object) Value && (FAccount == null || Value == null || FAccount.GetUniqueId() != Value.GetUniqueId())) {
+			if (FAccount != Value && (FAccount == null || Value == null || FAccount.GetUniqueId() != Value.GetUniqueId())) {
 				FAccount = Value;
 				UpdateLedgerEntries();
 			}
@@ -385,7 +385,7 @@ namespace AccountLedgerEntryFrameUnit {
 
 		}
 		internal void SetAccountsManager([In] AccountsManagerInterfaceUnit.IAccountsManager Value) {
-			if (FAccountsManager != (object) Value) {
+			if (FAccountsManager != Value) {
 				FAccountsManager = Value;
 				UpdateLedgerEntries();
 			}
@@ -548,9 +548,9 @@ namespace AccountLedgerEntryFrameUnit {
 				// The editor's left edge is the summed width of columns 0 to 5, which places it
 				// over column 6 (the comment).
 				for (int i = 0; i <= 5; i++) {
-					Editor.Left += (int) ListView.Columns[i].Width;
+					Editor.Left += ListView.Columns[i].Width;
 				}
-				Editor.Width = (int) ListView.Columns[6].Width;
+				Editor.Width = ListView.Columns[6].Width;
 				// This assumes rows 18 pixels high and a 3-pixel top offset, counted from the
 				// first visible item.
 				Editor.Top = ListView.Top + 3 + (ListView.ItemIndex - ListView.TopItem.Index) * 18;
@@ -588,7 +588,7 @@ namespace AccountLedgerEntryFrameUnit {
 					TListView listView = ListView;
 					int loopCount = listView.Columns.Count - 1;
 					for (int i = 0; i <= loopCount; i++) {
-						CYVEVIASettingsUnit.TMEPSettings.GetInstance().WriteInteger(FKeyToRegistry, "LedgersStringGrid" + SysUtils.IntToStr(i), (int) listView.Columns[i].Width, false);
+						CYVEVIASettingsUnit.TMEPSettings.GetInstance().WriteInteger(FKeyToRegistry, "LedgersStringGrid" + SysUtils.IntToStr(i), listView.Columns[i].Width, false);
 					}
 				}
 				// The list is freed before base.Destroy, so no list callbacks may run after this
@@ -613,7 +613,7 @@ namespace AccountLedgerEntryFrameUnit {
 					ledgerEntryQuery.SetLedgerEntryUniqueId(accountLedgerData.LedgerEntryUniqueId);
 					ledgerEntryList = FAccountsManager.GetLedgerEntryList(ledgerEntryQuery);
 					if (ledgerEntryList.GetCount() == 1) {
-						((AccountsManagerInterfaceUnit.IExtendedTableInfo) ledgerEntryList.GetLedgerEntry(0)).GetExtendedField("Comment").SetValue(Editor.Text);
+						ledgerEntryList.GetLedgerEntry(0).GetExtendedField("Comment").SetValue(Editor.Text);
 						FAccountsManager.AddOrModifyLedgerEntry(ledgerEntryList.GetLedgerEntry(0), -1);
 						// The cached row is updated too, so the list shows the new comment without
 						// a reload.
@@ -634,7 +634,7 @@ namespace AccountLedgerEntryFrameUnit {
 				TListView listView = ListView;
 				int loopCount = listView.Columns.Count - 1;
 				for (int i = 0; i <= loopCount; i++) {
-					listView.Columns[i].Width = (Borland.Vcl.TWidth) CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadInteger(FKeyToRegistry, "LedgersStringGrid" + SysUtils.IntToStr(i), (int) listView.Columns[i].Width, false);
+					listView.Columns[i].Width = (Borland.Vcl.TWidth) CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadInteger(FKeyToRegistry, "LedgersStringGrid" + SysUtils.IntToStr(i), listView.Columns[i].Width, false);
 				}
 				// A remembered column is used without any range check. The direction always starts
 				// ascending.

@@ -198,7 +198,7 @@ namespace AccountListReportDataProviderItemUnit {
 				case TAccountListReportAddress.TKind.kLedgerEntryDate:
 					if (AccountListReportAddress.LedgerData != null && AccountListReportAddress.LedgerData.LedgerRow == TAccountListReportAddress.TLedgerRow.lrLedgerEntry
 						&& AccountListReportAddress.LedgerData.JournalEntry != null) {
-					  result = (TDateTime)(AccountListReportAddress.LedgerData.JournalEntry.GetJournalEntryDate());
+					  result = AccountListReportAddress.LedgerData.JournalEntry.GetJournalEntryDate();
 					}
 				break;
 			}

@@ -76,13 +76,13 @@ namespace AccountListReportLoopIteratorUnit
 
       public void Free()
       {
-        Borland.Delphi.TObjectHelper.Free((object)this);
+        Borland.Delphi.TObjectHelper.Free(this);
       }
 
       [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
       public Borland.Delphi.TClass ClassType()
       {
-        return Borland.Delphi.TObjectHelper.ClassType((object)this);
+        return Borland.Delphi.TObjectHelper.ClassType(this);
       }
 
       [Borland.Delphi.TMethod(4u)]
@@ -130,12 +130,12 @@ namespace AccountListReportLoopIteratorUnit
 
       public object FieldAddress([In]string AName)
       {
-        return Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+        return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
       }
 
       public void Dispatch(ref object Message)
       {
-        Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+        Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
       }
     }
 
@@ -440,13 +440,13 @@ namespace AccountListReportLoopIteratorUnit
 
     public void Free()
     {
-      Borland.Delphi.TObjectHelper.Free((object)this);
+      Borland.Delphi.TObjectHelper.Free(this);
     }
 
     [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
     public Borland.Delphi.TClass ClassType()
     {
-      return Borland.Delphi.TObjectHelper.ClassType((object)this);
+      return Borland.Delphi.TObjectHelper.ClassType(this);
     }
 
     [Borland.Delphi.TMethod(4u)]
@@ -494,12 +494,12 @@ namespace AccountListReportLoopIteratorUnit
 
     public object FieldAddress([In]string AName)
     {
-      return Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+      return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref object Message)
     {
-      Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+      Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
     }
 
 

@@ -93,7 +93,7 @@ namespace AccountTypeComboBoxUnit {
         // The loop adds the types 0 and 1, stopping before 2. Each item shows the type's string
         // and keeps the enum value itself in its object slot. The order of the items follows the
         // enum order.
-        AccountsManagerInterfaceUnit.TAccountType I = ((AccountsManagerInterfaceUnit.TAccountType)(0));
+        AccountsManagerInterfaceUnit.TAccountType I = 0;
         for (; (I != ((AccountsManagerInterfaceUnit.TAccountType)(2))); I = ((AccountsManagerInterfaceUnit.TAccountType)(((System.Byte)(I)) + 1))) {
           this.AddItem(TypesToStringsUnit.TTypesToStrings.GetAccountTypeString(I), I);
         }

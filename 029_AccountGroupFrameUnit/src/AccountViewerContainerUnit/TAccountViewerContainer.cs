@@ -262,7 +262,7 @@ public partial class TAccountViewerContainer : TCustomPanel {
     /// </summary>
     protected internal override void Loaded(){
     base.Loaded();
-    this.FAccountGroupViewer.Parent = (TWinControl)this;
+    this.FAccountGroupViewer.Parent = this;
     this.FAccountGroupViewer.AccountsManager = this.FAccountsManager;
     this.FAccountGroupViewer.Top = 0;
     this.FAccountGroupViewer.Height = 133;
@@ -271,14 +271,14 @@ public partial class TAccountViewerContainer : TCustomPanel {
     this.FAccountGroupViewer.set_OnActiveAccountChange(new TAccountGroupChange(this.AccountGroupChanged));
     this.FAccountGroupViewer.set_OnFinancialYearChange(new TAccountGroupChange(this.AccountGroupChanged));
     this.FAccountGroupViewer.set_OnPeriodChange(new TAccountGroupChange(this.AccountGroupChanged));
-    this.FSplitter1.Parent = (TWinControl)this;
+    this.FSplitter1.Parent = this;
     // Top values are set before Align, so the alTop and alBottom controls stack in the intended
     // order; alignment order among same-aligned controls follows their positions.
     this.FSplitter1.Top = this.FAccountGroupViewer.Top+this.FAccountGroupViewer.Height+1;
     this.FSplitter1.Align = TAlign.alTop;
     this.FSplitter1.Height = 6;
     this.FSplitter1.OnMoved = new TNotifyEvent(this.Splitter1Moved);
-    this.FAccountLedgerEntryViewer.Parent = (TWinControl)this;
+    this.FAccountLedgerEntryViewer.Parent = this;
     this.FAccountLedgerEntryViewer.AccountsManager = this.FAccountsManager;
     this.FAccountLedgerEntryViewer.Visible = true;
     this.FAccountLedgerEntryViewer.Top = this.FSplitter1.Top+this.FSplitter1.Height+1;
@@ -289,7 +289,7 @@ public partial class TAccountViewerContainer : TCustomPanel {
     this.FAccountLedgerEntryViewer.Align = TAlign.alNone;
     this.FAccountLedgerEntryViewer.set_OnActiveLedgerEntryChange(new TLedgerEntryChange(this.LedgerEntryChanged));
     this.FAccountLedgerEntryViewer.set_OnFinancialYearChange(new TLedgerEntryChange(this.LedgerEntryChanged));
-    this.FJournalEntriesPanel.Parent = (TWinControl)this;
+    this.FJournalEntriesPanel.Parent = this;
     this.FJournalEntriesPanel.BevelOuter = TBevelCut.bvNone;
     this.FJournalEntriesPanel.Visible = true;
     this.FJournalEntriesPanel.Height = 133;
@@ -298,17 +298,17 @@ public partial class TAccountViewerContainer : TCustomPanel {
     this.FJournalEntriesPanel.Top = this.FSplitter1.Top+this.FSplitter1.Height+1;
     this.FJournalEntriesPanel.Align = TAlign.alBottom;
     this.FJournalEntriesPanel.Constraints.MinHeight = 40;
-    this.FJournalEntriesViewer.Parent = (TWinControl)this.FJournalEntriesPanel;
+    this.FJournalEntriesViewer.Parent = this.FJournalEntriesPanel;
     this.FJournalEntriesViewer.AccountsManager = this.FAccountsManager;
     this.FJournalEntriesViewer.Visible = true;
     this.FJournalEntriesViewer.Align = TAlign.alClient;
     this.FJournalEntriesViewer.Constraints.MinHeight = 20;
-    this.FUnknownLedgerEntriesViewer.Parent = (TWinControl)this.FJournalEntriesPanel;
+    this.FUnknownLedgerEntriesViewer.Parent = this.FJournalEntriesPanel;
     this.FUnknownLedgerEntriesViewer.Align = TAlign.alClient;
     this.FUnknownLedgerEntriesViewer.Visible = false;
     this.FUnknownLedgerEntriesViewer.AccountsManager = this.FAccountsManager;
     this.FUnknownLedgerEntriesViewer.Constraints.MinHeight = 20;
-    this.FSplitter2.Parent = (TWinControl)this;
+    this.FSplitter2.Parent = this;
     // Placing the splitter just above the journal panel before alBottom keeps it above that panel
     // rather than below it.
     this.FSplitter2.Top = this.FJournalEntriesPanel.Top-this.FSplitter2.Height-1;
@@ -338,7 +338,7 @@ public partial class TAccountViewerContainer : TCustomPanel {
     this.FAccountGroupViewer = new TAccountGroupViewer(this);
     this.FSplitter1 = new TSplitter(AOwner: this);
     this.FAccountLedgerEntryViewer = new TAccountLedgerEntryViewer(this);
-    this.FJournalEntriesPanel = new TPanel((Component)this);
+    this.FJournalEntriesPanel = new TPanel(this);
     this.FJournalEntriesViewer = new TJournalEntriesViewer(this);
     this.FUnknownLedgerEntriesViewer = new TUnknownLedgerEntriesViewer(this);
     this.FSplitter2 = new TSplitter(AOwner: this);

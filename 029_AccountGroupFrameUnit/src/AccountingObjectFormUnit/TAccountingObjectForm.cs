@@ -69,7 +69,7 @@ namespace AccountingObjectFormUnit
                     // itself in the list.
                     if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(IdEdit.Text), FAccountingObject.GetObjectId()) != 0)
                     {
-                        int __stop1 = (int)(AOList.GetCount() - 1);
+                        int __stop1 = (AOList.GetCount() - 1);
                         // Matching uses SameText with the user locale, so ids that differ only in
                         // letter case count as duplicates.
                         for (I = 0; I <= __stop1; ++I)
@@ -83,7 +83,7 @@ namespace AccountingObjectFormUnit
                     // the object does not collide with itself.
                     if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(NameEdit.Text), FAccountingObject.GetObjectName()) != 0)
                     {
-                        int __stop2 = (int)(AOList.GetCount() - 1);
+                        int __stop2 = (AOList.GetCount() - 1);
                         for (I = 0; I <= __stop2; ++I)
                             if (Borland.Vcl.Units.SysUtils.SameText(Borland.Vcl.Units.SysUtils.Trim(NameEdit.Text), AOList.GetAccountingObject(I).GetObjectName(), TLocaleOptions.loUserLocale))
                             {
@@ -123,7 +123,7 @@ namespace AccountingObjectFormUnit
                 // Falls back to the first type when the object's type is not found in the list,
                 // for example a new object with no type set yet.
                 ItemIndex = 0;
-                int __stop1 = (int)(FTypeList.GetCount() - 1);
+                int __stop1 = (FTypeList.GetCount() - 1);
                 for (I = 0; I <= __stop1; ++I)
                 {
                     TypeComboBox.Items.Add(FTypeList.GetAccountingObjectType(I).GetObjectTypeName());

@@ -30,7 +30,7 @@ namespace AccountingObjectSettingsFormUnit
         {
             // Key 112 is the virtual key code for F1; help opens only when no shift, ctrl or alt
             // modifier is held.
-            if (((ushort)(Key) == 112) && (Shift == ((Borland.Vcl.TShiftState)(0))))
+            if ((Key == 112) && (Shift == 0))
             {
                 this.HelpButtonClick(Sender);
             }

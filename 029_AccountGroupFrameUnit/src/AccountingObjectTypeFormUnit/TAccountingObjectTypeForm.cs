@@ -55,7 +55,7 @@ namespace AccountingObjectTypeFormUnit
                 // regardless of parent.
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ObjectId, FObjectType.GetObjectTypeId()) != 0)
                 {
-                    int __stop1 = (int)(FAllObjectTypes.GetCount() - 1);
+                    int __stop1 = (FAllObjectTypes.GetCount() - 1);
                     for (I = 0; I <= __stop1; ++I)
                         if (Borland.Vcl.Units.SysUtils.SameText(ObjectId, FAllObjectTypes.GetAccountingObjectType(I).GetObjectTypeId(), TLocaleOptions.loUserLocale))
                         {
@@ -104,7 +104,7 @@ namespace AccountingObjectTypeFormUnit
             FAllObjectTypes = FAM.GetAccountingObjectTypeList(Query);
             ParentTypeNameComboBox.Items.Clear();
             ParentTypeNameComboBox.Items.Add(string.Concat("(", Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerUIStrings.Units.AccountsManagerUIStrings), "AccountsManagerUIStrings:NoneStr"), ")"));
-            int __stop1 = (int)(FAllObjectTypes.GetCount() - 1);
+            int __stop1 = (FAllObjectTypes.GetCount() - 1);
             for (I = 0; I <= __stop1; ++I)
             {
                 {

@@ -83,7 +83,7 @@ namespace AccountingObjectTypeSettingsFormUnit
             if ((StringGrid.Row > 0) && ((StringGrid.Row - 1) < FList.GetCount()))
             {
                 FAOType = FList.GetAccountingObjectType(StringGrid.Row - 1);
-                int __stop1 = (int)(FList.GetCount() - 1);
+                int __stop1 = (FList.GetCount() - 1);
                 for (I = 0; I <= __stop1; ++I)
                 {
                     // A type whose parent is itself is not counted as a child, so such a
@@ -142,7 +142,7 @@ namespace AccountingObjectTypeSettingsFormUnit
             ObjectQuery = FAM.NewAccountingObjectTypeQuery();
             ObjectQuery.SetSortOrder(TAccountingObjectTypeSortOrder.aotsoObjectTypeName);
             FList = FAM.GetAccountingObjectTypeList(ObjectQuery);
-            int __stop1 = (int)(FList.GetCount() - 1);
+            int __stop1 = (FList.GetCount() - 1);
             for (I = 0; I <= __stop1; ++I)
             {
                 StringGrid.RowCount = StringGrid.RowCount + 1;

@@ -135,13 +135,13 @@ namespace AccountsListFrameUnit
 
         protected internal void WriteToRegistry([In] string Section, double ScaleRatio)
         {
-            int num = (int) Math.Round((double) (((double) this.Width) / ScaleRatio));
+            int num = (int) Math.Round((double) (this.Width / ScaleRatio));
             // Snap back to the stored width when the unscaled width is within 1 of it, so rounding
             // through ScaleRatio on each read and write never drifts the saved value. Example:
             // stored 75 at ratio 1.25 reads as 94; 94 / 1.25 = 75.2 rounds to 75, and a result of
             // 76 would also be saved as 75. FReadWidth of -1 means nothing was read, so the
             // computed width is always written.
-            if ((this.FReadWidth != -1) && (Math.Abs((int) (num - this.FReadWidth)) <= 1))
+            if ((this.FReadWidth != -1) && (Math.Abs((num - this.FReadWidth)) <= 1))
             {
                 num = this.FReadWidth;
             }
@@ -393,7 +393,7 @@ namespace AccountsListFrameUnit
                     // Col.Tag holds the index in this collection set by AddToListView, not the
                     // list view position, because hidden columns are skipped and the two indexes
                     // differ.
-                    this[col.Tag].Width = (int) col.Width;
+                    this[col.Tag].Width = col.Width;
                     index++;
                 }
                 while (index != num2);

@@ -1345,7 +1345,7 @@ namespace AccountsListFrameUnit
 		{
 			// Scale ratio as M/D; e.g. a change from 96 to 120 DPI gives 1.25. Column widths are
 			// saved and read with it.
-			this.FScaleRatio = ((double)M) / ((double)D);
+			this.FScaleRatio = M / ((double)D);
 			base.ChangeScale(M, D);
 		}
 		protected internal override void WndProc(ref Borland.Vcl.TMessage WPMessage)

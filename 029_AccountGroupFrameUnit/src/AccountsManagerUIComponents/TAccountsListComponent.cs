@@ -87,7 +87,7 @@ namespace AccountsManagerUIComponents
 			{
 				if (Key == 13)
 					ModifySelectedAccount();
-				else if (Key == 113 && Shift == (TShiftState)0)
+				else if (Key == 113 && Shift == 0)
 					ModifySelectedAccount();
 				else if (Key == 46)
 					DeleteSelectedAccount();
@@ -297,7 +297,7 @@ namespace AccountsManagerUIComponents
 		internal void Changed()
 		{
 			if ((object)FOnChanged != null)
-				FOnChanged((object)this);
+				FOnChanged(this);
 		}
 
 		internal TPopupMenu GetPopupMenu()
@@ -339,8 +339,8 @@ namespace AccountsManagerUIComponents
 			base.WndProc(ref WPMessage);
 			// On a focus message the panel hands focus on to the frame, so that keyboard input
 			// reaches the list view rather than the panel itself.
-			if (WPMessage.Msg == 7 && ((TWinControl)AccountsListFrame).CanFocus())
-				((TWinControl)AccountsListFrame).SetFocus();
+			if (WPMessage.Msg == 7 && AccountsListFrame.CanFocus())
+				AccountsListFrame.SetFocus();
 		}
 
 		/// <summary>
@@ -361,7 +361,7 @@ namespace AccountsManagerUIComponents
 				BalanceQuery.SetFinancialYearUniqueId(FinancialYearList.GetFinancialYear(Index).GetUniqueId());
 				IBalanceList BalanceList = Self.AccountsManager.GetBalanceList(BalanceQuery);
 				IBalance Balance = BalanceList.GetFinancialYearBalance(Account.GetUniqueId(), FinancialYearList.GetFinancialYear(Index).GetUniqueId());
-				if ((object)Balance != null)
+				if (Balance != null)
 				{
 					// Returns on the first non-zero amount found, so later years are only read
 					// when every earlier year is empty.
@@ -406,12 +406,12 @@ namespace AccountsManagerUIComponents
 		{
 			// SelCount of 0 still passes this guard. In that case the null check on the copy below
 			// ends the call.
-			if (!FReadOnly && ((TCustomListView)AccountsListFrame.AccountsListListView).SelCount < 2)
+			if (!FReadOnly && AccountsListFrame.AccountsListListView.SelCount < 2)
 			{
 				bool Result;
 				IAccount CurrAccount = SelectedAccountCopy;
 				Result = true;
-				if ((object)CurrAccount != null)
+				if (CurrAccount != null)
 				{
 					// Cleared before every edit session, so the dialog shows all of its balance
 					// fields and not just the closing balance.
@@ -420,7 +420,7 @@ namespace AccountsManagerUIComponents
 					// returns true. This lets the user walk down the list and edit each account in
 					// turn. The loop stops on a false result, or when the frame has no next
 					// account.
-					while (Result && (object)CurrAccount != null)
+					while (Result && CurrAccount != null)
 					{
 						// The Ex handler takes precedence over the plain one. The plain handler
 						// returns nothing, so it always ends the loop after one account. With
@@ -466,17 +466,17 @@ namespace AccountsManagerUIComponents
 		/// </summary>
 		public void DeleteSelectedAccount()
 		{
-			if (!FReadOnly && ((TCustomListView)AccountsListFrame.AccountsListListView).SelCount < 2)
+			if (!FReadOnly && AccountsListFrame.AccountsListListView.SelCount < 2)
 			{
 				IAccount Account = SelectedAccountCopy;
-				if ((object)Account != null && OkToDeleteAccount(Account.GetUniqueId()))
+				if (Account != null && OkToDeleteAccount(Account.GetUniqueId()))
 				{
 					// An assigned handler takes over the whole deletion, including any
 					// confirmation. Without a handler, the account is deleted only when the user
 					// answers the question with the first result value.
 					if (FOnDeleteSelectedAccount != null)
 						FOnDeleteSelectedAccount(Account);
-					else if (TMEPMessages.AskMsg(2541, SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerUIStrings.Units.AccountsManagerUIStrings), "AccountsManagerUIStrings:DeleteAccountStr"), new object[1] { string.Concat(Account.AccountId, " ", Account.GetAccountName()) }), (TAskMsgBtn)0) == (TAskMsgResult)0)
+					else if (TMEPMessages.AskMsg(2541, SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerUIStrings.Units.AccountsManagerUIStrings), "AccountsManagerUIStrings:DeleteAccountStr"), new object[1] { string.Concat(Account.AccountId, " ", Account.GetAccountName()) }), 0) == 0)
 						FAccountsListFrame.AccountsManager.DeleteAccount(Account);
 				}
 				// Raised whenever the guard passes, whether or not anything was actually deleted.
@@ -495,7 +495,7 @@ namespace AccountsManagerUIComponents
 			IAccountList AccountList = AccountsManager.GetAccountList(AccountQuery);
 			// Any answer other than the first result value cancels the whole operation, and
 			// nothing is deleted. The last argument sets which button is the default.
-			if (TMEPMessages.AskMsg(2557, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerUIStrings.Units.AccountsManagerUIStrings), "AccountsManagerUIStrings:DeleteEmptyAccountsStr"), (TAskMsgBtn)0, "", "", (TAskMsgDefaultBtn)2) != (TAskMsgResult)0)
+			if (TMEPMessages.AskMsg(2557, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerUIStrings.Units.AccountsManagerUIStrings), "AccountsManagerUIStrings:DeleteEmptyAccountsStr"), 0, "", "", (TAskMsgDefaultBtn)2) != 0)
 				return;
 			int Count = AccountList.GetCount();
 			for (int Index = 0; Index < Count; Index++)

@@ -72,7 +72,7 @@ namespace ConvertAccountManagerUnit {
           if (!FAccounts[I].HasValue) {
             // Removed originals are kept so the report can list them and UpdateAccounts can delete
             // them.
-            FRemoveAccounts.Add(((object)(FAccounts[I].Original)));
+            FRemoveAccounts.Add(FAccounts[I].Original);
             FAccounts.Delete(I);
           }
         }
@@ -229,7 +229,7 @@ namespace ConvertAccountManagerUnit {
               }
               ChangeAccountIdOnLedgers(FAccounts[_].Original.GetUniqueId(), OldAccount.Original.GetUniqueId());
               MovePeriodBalances(FAccounts[_].Original.GetUniqueId(), OldAccount.Original.GetUniqueId(), Periods);
-              FRemoveAccounts.Add(((object)(FAccounts[_].Original)));
+              FRemoveAccounts.Add(FAccounts[_].Original);
             }
             FAccounts.Delete(_);
           }

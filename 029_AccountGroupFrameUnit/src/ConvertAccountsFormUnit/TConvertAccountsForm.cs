@@ -83,7 +83,7 @@ HelpSystemUnit.THelpSystem.ShowHelp("ConvertAccountsForm");
 
 public void FormKeyDown (object Sender, ref ushort Key, TShiftState Shift)
 {
-if ((Key == (ushort)VK_F1) && (Shift == 0)) {
+if ((Key == VK_F1) && (Shift == 0)) {
 	HelpButtonClick(Sender);
 }
 }
@@ -141,7 +141,7 @@ void MvModelUnit.IObserver.Changed(MvModelUnit.IObserverMessage Msg)
 internal string GetObserverName()
 {
 string Result;
-Result = Name + " [" + TControl.ClassName(((TConvertAccountsForm)(this)).ClassType()) + "]";
+Result = Name + " [" + TControl.ClassName(this.ClassType()) + "]";
 return Result;
 }
 string MvModelUnit.IObserver.GetObserverName()
@@ -178,32 +178,32 @@ MvModelUnit.TMd M = new MvModelUnit.TMd("base");
 MvModelUnit.TGridMd GridMd = new MvModelUnit.TGridMd("grid");
 M.AddModel(GridMd, true);
 MvModelUnit.TColMd ColMd = new MvModelUnit.TColMd("account", new MvModelUnit.TStrMd(""));
-((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).set_OnVirtualGetData(GetAccountIdEvent);
+((MvModelUnit.TStrMd)(ColMd.DefaultValue)).set_OnVirtualGetData(GetAccountIdEvent);
 GridMd.AddModel(ColMd, true);
 ColMd = new MvModelUnit.TColMd("account-name", new MvModelUnit.TStrMd(""));
-((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).set_OnVirtualGetData(GetAccountNameEvent);
+((MvModelUnit.TStrMd)(ColMd.DefaultValue)).set_OnVirtualGetData(GetAccountNameEvent);
 GridMd.AddModel(ColMd, true);
 MvModelUnit.TColMd NewAccountColMd = new MvModelUnit.TColMd("new-account", new MvModelUnit.TStrMd(""));
 ((MvModelUnit.TStrMd)((NewAccountColMd).DefaultValue)).set_OnVirtualGetData(GetNewAccountIdEvent);
 ((MvModelUnit.TStrMd)((NewAccountColMd).DefaultValue)).set_OnVirtualSetData(SetNewAccountIdEvent);
 GridMd.AddModel(NewAccountColMd, true);
 ColMd = new MvModelUnit.TColMd("new-account-name", new MvModelUnit.TStrMd(""));
-((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).set_OnVirtualGetData(GetNewAccountNameEvent);
-((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).set_OnVirtualSetData(SetNewAccountNameEvent);
+((MvModelUnit.TStrMd)(ColMd.DefaultValue)).set_OnVirtualGetData(GetNewAccountNameEvent);
+((MvModelUnit.TStrMd)(ColMd.DefaultValue)).set_OnVirtualSetData(SetNewAccountNameEvent);
 GridMd.AddModel(ColMd, true);
 int i;
 int M2Index;
 // Cell i of every column is bound to FAccounts[i], so row i+1 on screen is item i.
 for (i = 0; i <= FAccounts.Count - 1; i++) {
 	GridMd.AddRow();
-	for (M2Index = 0; M2Index <= ((MvModelUnit.TMd)(GridMd)).ModelCount() - 1; M2Index++) {
-	  ((MvModelUnit.TFldMd)(((MvModelUnit.TMd)(GridMd)).GetModel(M2Index).GetModel(i))).VirtualData = FAccounts[i];
+	for (M2Index = 0; M2Index <= GridMd.ModelCount() - 1; M2Index++) {
+	  ((MvModelUnit.TFldMd)(GridMd.GetModel(M2Index).GetModel(i))).VirtualData = FAccounts[i];
 	}
 }
 ModelManager.Model = M;
 // Auto-filling the name needs the chart, so the observer is attached only when FCOA exists.
 if (FCOA != null) {
-	ModelManager.RegisterObserverToModel(((MvModelUnit.TMd)(NewAccountColMd)).GetAddress(), this, true);
+	ModelManager.RegisterObserverToModel(NewAccountColMd.GetAddress(), this, true);
 }
 }
 
@@ -238,34 +238,34 @@ return Result;
 internal string GetAccountIdEvent(MvModelUnit.TStrMd Md)
 {
 string Result;
-Result = ((ConvertAccountListUnit.TConvertAccount)(((MvModelUnit.TFldMd)(Md)).VirtualData)).Original.AccountId;
+Result = ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).Original.AccountId;
 return Result;
 }
 internal string GetAccountNameEvent(MvModelUnit.TStrMd Md)
 {
 string Result;
-Result = ((ConvertAccountListUnit.TConvertAccount)(((MvModelUnit.TFldMd)(Md)).VirtualData)).Original.GetAccountName();
+Result = ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).Original.GetAccountName();
 return Result;
 }
 internal string GetNewAccountIdEvent(MvModelUnit.TStrMd Md)
 {
 string Result;
-Result = ((ConvertAccountListUnit.TConvertAccount)(((MvModelUnit.TFldMd)(Md)).VirtualData)).NewId;
+Result = ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).NewId;
 return Result;
 }
 internal void SetNewAccountIdEvent(MvModelUnit.TStrMd Md, string Value)
 {
-((ConvertAccountListUnit.TConvertAccount)(((MvModelUnit.TFldMd)(Md)).VirtualData)).NewId = Value;
+((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).NewId = Value;
 }
 internal string GetNewAccountNameEvent(MvModelUnit.TStrMd Md)
 {
 string Result;
-Result = ((ConvertAccountListUnit.TConvertAccount)(((MvModelUnit.TFldMd)(Md)).VirtualData)).NewName;
+Result = ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).NewName;
 return Result;
 }
 internal void SetNewAccountNameEvent(MvModelUnit.TStrMd Md, string Value)
 {
-((ConvertAccountListUnit.TConvertAccount)(((MvModelUnit.TFldMd)(Md)).VirtualData)).NewName = Value;
+((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).NewName = Value;
 }
 public TConvertAccountsForm(System.ComponentModel.Component AOwner)
 : base(AOwner)

@@ -341,7 +341,7 @@ namespace JournalEntriesAddressSettingsFormUnit
             bool Result;
             TJournalEntriesAddressSettingsForm Form;
 
-            Form = new TJournalEntriesAddressSettingsForm((System.ComponentModel.Component)null);
+            Form = new TJournalEntriesAddressSettingsForm(null);
             try
             {
                 Form.Init(AccountsManager, UsedWidthOfReportMM, Settings, Options);

@@ -78,7 +78,7 @@ namespace JournalEntriesAddressUnit
         public override IxreVo.ICyveviaAddress Duplicate()
         {
             TJournalEntriesAddress dpa = new TJournalEntriesAddress();
-            dpa.Assign((ICyveviaAddress)this);
+            dpa.Assign(this);
             dpa.FKind = FKind;
             dpa.FAccountingObjectTypeVisibleColIndex = FAccountingObjectTypeVisibleColIndex;
 

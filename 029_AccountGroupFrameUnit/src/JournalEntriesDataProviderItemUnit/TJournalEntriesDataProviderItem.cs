@@ -697,7 +697,7 @@ namespace JournalEntriesDataProviderItemUnit
 		{
 			for (int i = PrevLoopIterators.Count - 1; i >= 0; i--)
 			{
-				((ILoopIterator)PrevLoopIterators[i]).UpdateAddress(Address);
+				PrevLoopIterators[i].UpdateAddress(Address);
 			}
 		}
 

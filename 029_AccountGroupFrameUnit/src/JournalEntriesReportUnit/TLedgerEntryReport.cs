@@ -47,14 +47,14 @@ namespace JournalEntriesReportUnit
 			int I;
 			Result = 0;
 			I = 0;
-			for (int _stop = ((TList) (FSettings.AccountingObjectTypeInfoList)).Count - 1; I <= _stop; I++)
+			for (int _stop = FSettings.AccountingObjectTypeInfoList.Count - 1; I <= _stop; I++)
 			{
 				ThisAccountingObjectTypeInfo = (JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem.TAccountingObjectTypeInfo) ((TList) (FSettings.AccountingObjectTypeInfoList))[I];
 				Result += ThisAccountingObjectTypeInfo.WidthMM;
 			}
 			// Keep this gap equal to the step added per column in the three Insert methods, or the
 			// text column will overlap or drift from the last cost-object column.
-			Result += 5 * ((TList) (FSettings.AccountingObjectTypeInfoList)).Count;
+			Result += 5 * FSettings.AccountingObjectTypeInfoList.Count;
 			return Result;
 		}
 		
@@ -70,16 +70,16 @@ namespace JournalEntriesReportUnit
 			int I;
 			PassedColWidth = 0;
 			I = 0;
-			for (int _stop = ((TList) (FSettings.AccountingObjectTypeInfoList)).Count - 1; I <= _stop; I++)
+			for (int _stop = FSettings.AccountingObjectTypeInfoList.Count - 1; I <= _stop; I++)
 			{
 				ThisAccountingObjectTypeInfo = (JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem.TAccountingObjectTypeInfo) ((TList) (FSettings.AccountingObjectTypeInfoList))[I];
 				if (ThisAccountingObjectTypeInfo.LeftAlign)
 				{
-					TextPrint(ThisAccountingObjectTypeInfo.Caption, (double) (FirstColStartPos + PassedColWidth), "BL", ReportTypesUnit.TTabAlignment.taLeft, (double) ThisAccountingObjectTypeInfo.WidthMM);
+					TextPrint(ThisAccountingObjectTypeInfo.Caption, (FirstColStartPos + PassedColWidth), "BL", ReportTypesUnit.TTabAlignment.taLeft, ThisAccountingObjectTypeInfo.WidthMM);
 				}
 				else
 				{
-					TextPrint(ThisAccountingObjectTypeInfo.Caption, (double) (FirstColStartPos + PassedColWidth + ThisAccountingObjectTypeInfo.WidthMM), "BL", ReportTypesUnit.TTabAlignment.taRight, (double) ThisAccountingObjectTypeInfo.WidthMM);
+					TextPrint(ThisAccountingObjectTypeInfo.Caption, (FirstColStartPos + PassedColWidth + ThisAccountingObjectTypeInfo.WidthMM), "BL", ReportTypesUnit.TTabAlignment.taRight, ThisAccountingObjectTypeInfo.WidthMM);
 				}
 				// Same advance as in GetWidthOfExtraColumns, so captions, values and blanks all
 				// line up.
@@ -95,7 +95,7 @@ namespace JournalEntriesReportUnit
 			int I;
 			PassedColWidth = 0;
 			I = 0;
-			for (int _stop = ((TList) (FSettings.AccountingObjectTypeInfoList)).Count - 1; I <= _stop; I++)
+			for (int _stop = FSettings.AccountingObjectTypeInfoList.Count - 1; I <= _stop; I++)
 			{
 				if (FSettings.ShowLongNameForObjects)
 				{
@@ -108,11 +108,11 @@ namespace JournalEntriesReportUnit
 				ThisAccountingObjectTypeInfo = (JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem.TAccountingObjectTypeInfo) ((TList) (FSettings.AccountingObjectTypeInfoList))[I];
 				if (ThisAccountingObjectTypeInfo.LeftAlign)
 				{
-					TextFieldPrint((IxreVo.ICyveviaAddress) ThisAccountingObjectAddr, (double) (FirstColStartPos + PassedColWidth), "NM", ReportTypesUnit.TTabAlignment.taLeft, false, (double) ThisAccountingObjectTypeInfo.WidthMM, (VelriVo.TCyveviaFrame) null);
+					TextFieldPrint(ThisAccountingObjectAddr, (FirstColStartPos + PassedColWidth), "NM", ReportTypesUnit.TTabAlignment.taLeft, false, ThisAccountingObjectTypeInfo.WidthMM, null);
 				}
 				else
 				{
-					TextFieldPrint((IxreVo.ICyveviaAddress) ThisAccountingObjectAddr, (double) (FirstColStartPos + PassedColWidth + ThisAccountingObjectTypeInfo.WidthMM), "NM", ReportTypesUnit.TTabAlignment.taRight, false, (double) ThisAccountingObjectTypeInfo.WidthMM, (VelriVo.TCyveviaFrame) null);
+					TextFieldPrint(ThisAccountingObjectAddr, (FirstColStartPos + PassedColWidth + ThisAccountingObjectTypeInfo.WidthMM), "NM", ReportTypesUnit.TTabAlignment.taRight, false, ThisAccountingObjectTypeInfo.WidthMM, null);
 				}
 				PassedColWidth += ThisAccountingObjectTypeInfo.WidthMM + 5;
 			}
@@ -129,16 +129,16 @@ namespace JournalEntriesReportUnit
 			int I;
 			PassedColWidth = 0;
 			I = 0;
-			for (int _stop = ((TList) (FSettings.AccountingObjectTypeInfoList)).Count - 1; I <= _stop; I++)
+			for (int _stop = FSettings.AccountingObjectTypeInfoList.Count - 1; I <= _stop; I++)
 			{
 				ThisAccountingObjectTypeInfo = (JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem.TAccountingObjectTypeInfo) ((TList) (FSettings.AccountingObjectTypeInfoList))[I];
 				if (ThisAccountingObjectTypeInfo.LeftAlign)
 				{
-					TextPrint("", (double) (FirstColStartPos + PassedColWidth), "BL", ReportTypesUnit.TTabAlignment.taLeft, (double) ThisAccountingObjectTypeInfo.WidthMM);
+					TextPrint("", (FirstColStartPos + PassedColWidth), "BL", ReportTypesUnit.TTabAlignment.taLeft, ThisAccountingObjectTypeInfo.WidthMM);
 				}
 				else
 				{
-					TextPrint("", (double) (FirstColStartPos + PassedColWidth + ThisAccountingObjectTypeInfo.WidthMM), "BL", ReportTypesUnit.TTabAlignment.taRight, (double) ThisAccountingObjectTypeInfo.WidthMM);
+					TextPrint("", (FirstColStartPos + PassedColWidth + ThisAccountingObjectTypeInfo.WidthMM), "BL", ReportTypesUnit.TTabAlignment.taRight, ThisAccountingObjectTypeInfo.WidthMM);
 				}
 				PassedColWidth += ThisAccountingObjectTypeInfo.WidthMM + 5;
 			}
@@ -177,20 +177,20 @@ namespace JournalEntriesReportUnit
 			// The format object is freed in finally, so it is released even when printing throws.
 			try
 			{
-				TextFieldPrint((IxreVo.ICyveviaAddress) new NaNorteRen.TNaCyveviaAddress("name"), 0d, "BM", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, (VelriVo.TCyveviaFrame) null);
-				PageNumberPrint("%P (%T)", (double) GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight, (VelriVo.TCyveviaFrame) null);
+				TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0d, "BM", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, null);
+				PageNumberPrint("%P (%T)", GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight, null);
 				NewRow();
-				TextFieldPrint((IxreVo.ICyveviaAddress) new NaNorteRen.TNaCyveviaAddress("ssn"), 0d, "BM", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, (VelriVo.TCyveviaFrame) null);
-				DateTimePrint((double) GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight, FormatDateTime, (VelriVo.TCyveviaFrame) null);
+				TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("ssn"), 0d, "BM", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, null);
+				DateTimePrint(GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight, FormatDateTime, null);
 				NewRow();
-				TextFieldPrint((IxreVo.ICyveviaAddress) new NaNorteRen.TNaCyveviaAddress("financial-year"), 0d, "NM", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, (VelriVo.TCyveviaFrame) null);
-				TextPrint("Ver. t.o.m. " + FSettings.LastJournalEntryIdInQuery, (double) GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight);
+				TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("financial-year"), 0d, "NM", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, null);
+				TextPrint("Ver. t.o.m. " + FSettings.LastJournalEntryIdInQuery, GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight);
 				NewRow();
-				TextPrint("Mellan datum: " + SysUtils.DateToStr(FSettings.JournalEntryDateAsFrom) + " - " + SysUtils.DateToStr(FSettings.JournalEntryDateUpTo), (double) GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight);
+				TextPrint("Mellan datum: " + SysUtils.DateToStr(FSettings.JournalEntryDateAsFrom) + " - " + SysUtils.DateToStr(FSettings.JournalEntryDateUpTo), GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight);
 				// This prints on the same line as the date range, but at the left margin.
 				TextPrint(GetSearchTermText(this), 0d, "TH", ReportTypesUnit.TTabAlignment.taLeft);
 				NewRow();
-				TextPrint(GetJournalRangeText(this), (double) GlueToRightMargin(), "TH", ReportTypesUnit.TTabAlignment.taRight);
+				TextPrint(GetJournalRangeText(this), GlueToRightMargin(), "TH", ReportTypesUnit.TTabAlignment.taRight);
 				NewRow();
 				NewRow();
 				TextPrint("Verifikationslista", 0d, "H1", ReportTypesUnit.TTabAlignment.taLeft);
@@ -198,11 +198,11 @@ namespace JournalEntriesReportUnit
 				TextPrint("Ver", 0d, "BL", ReportTypesUnit.TTabAlignment.taLeft);
 				TextPrint("Konto", 20d, "BL", ReportTypesUnit.TTabAlignment.taLeft);
 				InsertCaptionFromAccountTypes(35);
-				TextPrint("Text", (double) (35 + FWidthOfExtraColumns), "BL", ReportTypesUnit.TTabAlignment.taLeft);
+				TextPrint("Text", (35 + FWidthOfExtraColumns), "BL", ReportTypesUnit.TTabAlignment.taLeft);
 				// The debit column is right-aligned 25 mm left of the credit column. Body uses the
 				// same offset.
-				TextPrint("Debet", (double) (GlueToRightMargin() - 25), "BL", ReportTypesUnit.TTabAlignment.taRight);
-				TextPrint("Kredit", (double) GlueToRightMargin(), "BL", ReportTypesUnit.TTabAlignment.taRight);
+				TextPrint("Debet", (GlueToRightMargin() - 25), "BL", ReportTypesUnit.TTabAlignment.taRight);
+				TextPrint("Kredit", GlueToRightMargin(), "BL", ReportTypesUnit.TTabAlignment.taRight);
 				NewRow();
 				TextPrint("Datum", 0d, "BL", ReportTypesUnit.TTabAlignment.taLeft);
 				NewRow();
@@ -231,30 +231,30 @@ namespace JournalEntriesReportUnit
 				// Keeps an entry's number, date, text and all its ledger rows on one page. This
 				// only works while NoPgBreakEnd stays after the inner loop's end.
 				NoPgBreakBegin();
-				TextFieldPrint((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdSortKeyPart, -1), 0d, "BL", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, (VelriVo.TCyveviaFrame) null);
+				TextFieldPrint(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdSortKeyPart, -1), 0d, "BL", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, null);
 				NewRow();
-				DateTimeFieldPrint((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdDate, -1), 0d, "BL", ReportTypesUnit.TTabAlignment.taLeft, FormatDate, false, (VelriVo.TCyveviaFrame) null);
+				DateTimeFieldPrint(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdDate, -1), 0d, "BL", ReportTypesUnit.TTabAlignment.taLeft, FormatDate, false, null);
 				TextPrint("", 20d, "NM", ReportTypesUnit.TTabAlignment.taLeft);
 				InsertBlanksInAccountTypesColumns(35);
 				// The entry text wraps between the start of the text column and that start plus
 				// MaxTextWidth.
-				MemoAddrPrint((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdText, -1), (double) (35 + FWidthOfExtraColumns), (double) (35 + FWidthOfExtraColumns + MaxTextWidth()), "BL", ReportTypesUnit.TRowSpacing.rsSingle, 12, true);
+				MemoAddrPrint(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdText, -1), (35 + FWidthOfExtraColumns), (35 + FWidthOfExtraColumns + MaxTextWidth()), "BL", ReportTypesUnit.TRowSpacing.rsSingle, 12, true);
 				LoopSectionBegin();
 				TextPrint("", 0d, "NM", ReportTypesUnit.TTabAlignment.taLeft);
-				TextFieldPrint((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParPlusAccountId, -1), 20d, "NM", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, (VelriVo.TCyveviaFrame) null);
+				TextFieldPrint(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParPlusAccountId, -1), 20d, "NM", ReportTypesUnit.TTabAlignment.taLeft, false, -1d, null);
 				InsertAccountingObjectValues(35);
 				// Plus amounts print in the debit column and minus amounts in the credit column,
 				// with two decimals and thousand separators.
-				NumberFieldPrint((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParPlusAmount, -1), (double) (GlueToRightMargin() - 25), "NM", ReportTypesUnit.TTabAlignment.taRight, FormatNum, false, (VelriVo.TCyveviaFrame) null);
-				NumberFieldPrint((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParMinusAmount, -1), (double) GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight, FormatNum, false, (VelriVo.TCyveviaFrame) null);
-				MemoAddrPrint((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaAccountName, -1), (double) (35 + FWidthOfExtraColumns), (double) (35 + FWidthOfExtraColumns + MaxTextWidth()), "NM", ReportTypesUnit.TRowSpacing.rsSingle, 12, true);
-				LoopSectionEnd((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParPlusRow, -1), (MideRex.TCyveviaReportExprEval) null, DataProviderTypesUnit.TDataProviderSortOrder.soAscending, (MideRex.TCyveviaReportExprEval) null);
+				NumberFieldPrint(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParPlusAmount, -1), (GlueToRightMargin() - 25), "NM", ReportTypesUnit.TTabAlignment.taRight, FormatNum, false, null);
+				NumberFieldPrint(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParMinusAmount, -1), GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.taRight, FormatNum, false, null);
+				MemoAddrPrint(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaAccountName, -1), (35 + FWidthOfExtraColumns), (35 + FWidthOfExtraColumns + MaxTextWidth()), "NM", ReportTypesUnit.TRowSpacing.rsSingle, 12, true);
+				LoopSectionEnd(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParPlusRow, -1), null, DataProviderTypesUnit.TDataProviderSortOrder.soAscending, null);
 				NewRow();
 				NoPgBreakEnd();
 				// These two ends must mirror the first two LoopSectionBegin calls, innermost
 				// first.
-				LoopSectionEnd((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdJournalEntryNo, -1), (MideRex.TCyveviaReportExprEval) null, DataProviderTypesUnit.TDataProviderSortOrder.soAscending, (MideRex.TCyveviaReportExprEval) null);
-				LoopSectionEnd((IxreVo.ICyveviaAddress) new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdJournalSerial, -1), (MideRex.TCyveviaReportExprEval) null, DataProviderTypesUnit.TDataProviderSortOrder.soAscending, (MideRex.TCyveviaReportExprEval) null);
+				LoopSectionEnd(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdJournalEntryNo, -1), null, DataProviderTypesUnit.TDataProviderSortOrder.soAscending, null);
+				LoopSectionEnd(new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.aeaLedgerParIdJournalSerial, -1), null, DataProviderTypesUnit.TDataProviderSortOrder.soAscending, null);
 			}
 			finally
 			{

@@ -77,7 +77,7 @@ public partial class TJournalEntriesViewer : TCustomPanel {
     /// </summary>
     public TJournalEntriesViewer(Component AOwner):base(AOwner) {
     this.FFrame = new TJournalEntriesFrame(this);
-    this.FFrame.Parent = (TWinControl)this;
+    this.FFrame.Parent = this;
     this.FFrame.Align = TAlign.alClient;
     this.BevelOuter = TBevelCut.bvNone;
   }

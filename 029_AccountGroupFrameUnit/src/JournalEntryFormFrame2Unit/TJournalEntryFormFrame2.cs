@@ -60,18 +60,18 @@ namespace JournalEntryFormFrame2Unit
             Borland.Delphi.TDateTime date = this.JournalEntryDateMvEdit.Value;
             // The current date is kept only while it lies inside the last financial year, bounds
             // included.
-            if ((date < (Borland.Delphi.TDateTime)lastXFinancialYearList.GetFinancialYear(0).GetBeginDate()) || (date > (Borland.Delphi.TDateTime)lastXFinancialYearList.GetFinancialYear(0).GetEndDate()))
+            if ((date < lastXFinancialYearList.GetFinancialYear(0).GetBeginDate()) || (date > lastXFinancialYearList.GetFinancialYear(0).GetEndDate()))
             {
                 // Today is used when it lies inside that year; otherwise the year's end date, e.g.
                 // year 1 Jan to 31 Dec and today past year end gives 31 Dec.
                 Borland.Delphi.TDateTime today = SysUtils.Date();
-                if ((today >= (Borland.Delphi.TDateTime)lastXFinancialYearList.GetFinancialYear(0).GetBeginDate()) && (today <= (Borland.Delphi.TDateTime)lastXFinancialYearList.GetFinancialYear(0).GetEndDate()))
+                if ((today >= lastXFinancialYearList.GetFinancialYear(0).GetBeginDate()) && (today <= lastXFinancialYearList.GetFinancialYear(0).GetEndDate()))
                 {
                     this.JournalEntryDateMvEdit.Value = today;
                 }
                 else
                 {
-                    this.JournalEntryDateMvEdit.Value = (Borland.Delphi.TDateTime)lastXFinancialYearList.GetFinancialYear(0).GetEndDate();
+                    this.JournalEntryDateMvEdit.Value = lastXFinancialYearList.GetFinancialYear(0).GetEndDate();
                 }
             }
             // The date is kept between entries but the text is always emptied.
@@ -121,7 +121,7 @@ namespace JournalEntryFormFrame2Unit
         [return: TDate]
         internal Borland.Delphi.TDateTime GetJournalEntryDate()
         {
-            return (Borland.Delphi.TDateTime)this.JournalEntryDateMvEdit.Value;
+            return this.JournalEntryDateMvEdit.Value;
         }
 
         internal string GetJournalEntryId()
@@ -186,7 +186,7 @@ namespace JournalEntryFormFrame2Unit
                     TMEPMessages.ErrMsg(TErrMsgKind.INF_MSG, 0x9db, Borland.Delphi.Units.System._(typeof(AccountsManagerUIStrings), "AccountsManagerUIStrings:JournalEntryDateNotValidStr"), "", "");
                     this.JournalEntryDateMvEdit.SetFocus();
                 }
-                else if (((TJournalEntryFormMainFrame)this.FMainFrame).AccountsManager.GetPeriodUniqueIdByDate((Borland.Delphi.TDateTime)this.JournalEntryDateMvEdit.Value, false) == -1)
+                else if (((TJournalEntryFormMainFrame)this.FMainFrame).AccountsManager.GetPeriodUniqueIdByDate(this.JournalEntryDateMvEdit.Value, false) == -1)
                 {
                     TMEPMessages.ErrMsg(TErrMsgKind.INF_MSG, 0x9de, Borland.Delphi.Units.System._(typeof(AccountsManagerUIStrings), "AccountsManagerUIStrings:JournalEntryDateInNoFinancialYear"), "", "");
                 }
@@ -287,7 +287,7 @@ namespace JournalEntryFormFrame2Unit
                 }
                 // Checks against the main frame's Year, not the last financial year used by Clear;
                 // both bounds are allowed.
-                if (this.FDoValidateDate && ((this.JournalEntryDateMvEdit.Value < (Borland.Delphi.TDateTime)((TJournalEntryFormMainFrame)this.FMainFrame).Year.GetBeginDate()) || (this.JournalEntryDateMvEdit.Value > (Borland.Delphi.TDateTime)((TJournalEntryFormMainFrame)this.FMainFrame).Year.GetEndDate())))
+                if (this.FDoValidateDate && ((this.JournalEntryDateMvEdit.Value < ((TJournalEntryFormMainFrame)this.FMainFrame).Year.GetBeginDate()) || (this.JournalEntryDateMvEdit.Value > ((TJournalEntryFormMainFrame)this.FMainFrame).Year.GetEndDate())))
                 {
                     TMEPMessages.ErrMsg(TErrMsgKind.INF_MSG, 0x9de, Borland.Delphi.Units.System._(typeof(AccountsManagerUIStrings), "AccountsManagerUIStrings:JournalEntryDateNotInLastFinancialYear"), "", "");
                     return false;

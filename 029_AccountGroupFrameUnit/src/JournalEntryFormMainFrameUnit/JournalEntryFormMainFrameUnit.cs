@@ -1886,7 +1886,7 @@ namespace JournalEntryFormMainFrameUnit
                 {
                 LedgerEntries.AddRow();
 
-                LedgerEntry = ((Borland.Vcl.TList)JEFormLedgerEntryList).get_Items(I) as AccountsManagerUITypes.TJEFormLedgerEntry;
+                LedgerEntry = JEFormLedgerEntryList.get_Items(I) as AccountsManagerUITypes.TJEFormLedgerEntry;
 
                 ((MvModelUnit.TStrMd)ModelManager.GetModelWithAddress("/root/ledgers/accountid[" + Borland.Vcl.Units.SysUtils.IntToStr(NextFreeRow) + "]")).Value = LedgerEntry.AccountId;
                 ((MvModelUnit.TStrMd)ModelManager.GetModelWithAddress("/root/ledgers/text[" + Borland.Vcl.Units.SysUtils.IntToStr(NextFreeRow) + "]")).Value = LedgerEntry.LedgerEntryText;
@@ -2265,14 +2265,14 @@ namespace JournalEntryFormMainFrameUnit
                                     // The column control's Tag holds the accounting object type id
                                     // set in AddAccountingObjectTypeColumn; it rebuilds the model
                                     // address, such as object_7[3].
-                                    AOMd = LedgerEntries.GetModelWithAddress(MakeAccountingObjectsAddress((int)(AccountingObjectColumn.Control.Tag)) + "[" + Borland.Vcl.Units.SysUtils.IntToStr(I + 1) + "]");
+                                    AOMd = LedgerEntries.GetModelWithAddress(MakeAccountingObjectsAddress(AccountingObjectColumn.Control.Tag) + "[" + Borland.Vcl.Units.SysUtils.IntToStr(I + 1) + "]");
                                     if (AOMd != null)
                                         {
                                         AccountingObjectId = ((MvModelUnit.TStrMd)AOMd).Value;
 
                                         if (SysUtils.CompareStr(AccountingObjectId, "") != 0)
                                             {
-                                            AccountingObjectUniqueId = GetObjectUniqueIdFromObjectId(AccountingObjectId, (int)(AccountingObjectColumn.Control.Tag));
+                                            AccountingObjectUniqueId = GetObjectUniqueIdFromObjectId(AccountingObjectId, AccountingObjectColumn.Control.Tag);
 
                                             // An object association needs a stored ledger entry
                                             // id, so rows skipped above get no associations, and

@@ -401,7 +401,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 				base.BevelOuter = value;
 			}
 		}
-		[System.ComponentModel.DefaultValue((int)1)]
+		[System.ComponentModel.DefaultValue(1)]
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBevelWidth BevelWidth {
 			get {
@@ -421,7 +421,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 				base.BorderStyle = value;
 			}
 		}
-		[System.ComponentModel.DefaultValue((int)0)]
+		[System.ComponentModel.DefaultValue(0)]
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBorderWidth BorderWidth {
 			get {

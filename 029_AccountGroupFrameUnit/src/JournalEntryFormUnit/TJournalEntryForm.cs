@@ -79,7 +79,7 @@ namespace JournalEntryFormUnit
 			{
 				if (Key == 122 && Shift == 0 && PrevAction.Enabled)
 				{
-					((TCustomAction) PrevAction).Execute();
+					PrevAction.Execute();
 				}
 				else
 				{
@@ -88,7 +88,7 @@ namespace JournalEntryFormUnit
 					{
 						if (Shift == 0 && NextAction.Enabled)
 						{
-							((TCustomAction) NextAction).Execute();
+							NextAction.Execute();
 						}
 					}
 				}
@@ -262,7 +262,7 @@ namespace JournalEntryFormUnit
 			// combo boxes, where the key keeps its own meaning.
 			if (Msg.CharCode == 13 && !(ActiveControl is TButton) && !(ActiveControl is TStrMvComboBox))
 			{
-				Msg.CharCode = (ushort) 9;
+				Msg.CharCode = 9;
 			}
 			base.CMDialogKey(ref Msg);
 		}
@@ -302,7 +302,7 @@ namespace JournalEntryFormUnit
 			JournalEntryForm = new TJournalEntryForm(null);
 			try
 			{
-				((TCustomActionBar) JournalEntryForm.ActionMainMenuBar).get_ActionControls(0).Visible = false;
+				JournalEntryForm.ActionMainMenuBar.get_ActionControls(0).Visible = false;
 				JournalEntryForm.PrintAction.Enabled = false;
 				JournalEntryForm.PrintAction.Visible = false;
 				JournalEntryForm.Separator1ToolButton.Visible = false;

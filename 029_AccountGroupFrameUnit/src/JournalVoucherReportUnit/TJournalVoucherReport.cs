@@ -353,7 +353,7 @@ namespace JournalVoucherReportUnit
                 int i;
                 for (i = 1;
                     i <= NumberOfPrintOuts;
-                    i++ ) TReportGeneratorManager.GetInstance().Print(vReport,(Type)null);
+                    i++ ) TReportGeneratorManager.GetInstance().Print(vReport,null);
             }
 
         }

@@ -181,7 +181,7 @@ namespace SelectAccountsFormUnit
 
       // Focus goes to the list only when it is enabled, meaning accounts mode.
       if (SelectAccountsRadioButton.Checked)
-        ActiveControl = (Borland.Vcl.TWinControl)AccountsListComponent;
+        ActiveControl = AccountsListComponent;
       UpdateUI();
     }
 
@@ -265,7 +265,7 @@ namespace SelectAccountsFormUnit
     internal void UpdateUI()
     {
       IntervalEdit.Enabled = SelectIntervalRadioButton.Checked;
-      ((Borland.Vcl.TControl)AccountsListComponent).Enabled =
+      AccountsListComponent.Enabled =
         SelectAccountsRadioButton.Checked;
       if (SelectIntervalRadioButton.Checked)
       {

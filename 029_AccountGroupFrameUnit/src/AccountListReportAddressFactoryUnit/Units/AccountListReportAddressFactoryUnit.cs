@@ -13,7 +13,7 @@ namespace AccountListReportAddressFactoryUnit.Units {
 			NorvaTor.TCyveviaAddressManager.GetInstance().UnregisterAddressFactory(TAccountListReportAddressFactory.FactoryId());
 		}
 		public static void Initialization() {
-			NorvaTor.TCyveviaAddressManager.GetInstance().RegisterAddressFactory((new TAccountListReportAddressFactory("Account list report") as JalreRix.TCyveviaAddressFactory));
+			NorvaTor.TCyveviaAddressManager.GetInstance().RegisterAddressFactory(new TAccountListReportAddressFactory("Account list report"));
 		}
 	}
 }
