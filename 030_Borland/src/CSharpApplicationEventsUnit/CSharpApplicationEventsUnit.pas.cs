@@ -69,56 +69,56 @@ namespace CSharpApplicationEventsUnit
 
         public void Free()
         {
-            TObjectHelper.Free((object)this);
+            TObjectHelper.Free(this);
         }
 
         [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
-            return TObjectHelper.ClassType((object)this);
+            return TObjectHelper.ClassType(this);
         }
 
         [TMethodAttribute(4u)]
         public static string ClassName(al Self)
         {
-            return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(al Self,[In]string Name)
         {
-            return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethodAttribute(4u)]
         [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(al Self)
         {
-            return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethodAttribute(4u)]
         public static Type ClassInfo(al Self)
         {
-            return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(al Self, __na21253d601aa31a4612b438b AClass)
         {
-            return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(al Self,[In]string AName)
         {
-            return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethodAttribute(4u)]
         public static string MethodName(al Self,System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In]string AName)

@@ -72,7 +72,7 @@ namespace EnterPanel
 	   CurControl=TabList.get_Items(i) as TWinControl;
 	   if (CurControl.CanFocus() && !DontFocus(CurControl))
 		Result=CurControl;
-	  } while ((Object)Result == null && i != StartIndex);
+	  } while (Result == null && i != StartIndex);
 	 }//End of TabList.Count-Test
 	}
 	finally
@@ -122,16 +122,16 @@ namespace EnterPanel
 	// Guards against freeing the lists twice when Destroy is called more than once.
 	if (!Disposed_)
 	{
-	 Object tempLocal_FExcludeClasses=(Object)(this.FExcludeClasses);
+	 Object tempLocal_FExcludeClasses=this.FExcludeClasses;
      	SysUtils.FreeAndNil(ref tempLocal_FExcludeClasses);
 	 this.FExcludeClasses=(TStringList)tempLocal_FExcludeClasses;
-	 Object tempLocal_FDefaultExcludeClasses=(Object)(this.FDefaultExcludeClasses);
+	 Object tempLocal_FDefaultExcludeClasses=this.FDefaultExcludeClasses;
      	SysUtils.FreeAndNil(ref tempLocal_FDefaultExcludeClasses);
 	 this.FDefaultExcludeClasses=(TClassList)tempLocal_FDefaultExcludeClasses;
-	 Object tempLocal_FDontFocusClasses=(Object)(this.FDontFocusClasses);
+	 Object tempLocal_FDontFocusClasses=this.FDontFocusClasses;
      	SysUtils.FreeAndNil(ref tempLocal_FDontFocusClasses);
 	 this.FDontFocusClasses=(TStringList)tempLocal_FDontFocusClasses;
-	 Object tempLocal_FDefaultDontFocusClasses=(Object)(this.FDefaultDontFocusClasses);
+	 Object tempLocal_FDefaultDontFocusClasses=this.FDefaultDontFocusClasses;
      	SysUtils.FreeAndNil(ref tempLocal_FDefaultDontFocusClasses);
 	 this.FDefaultDontFocusClasses=(TClassList)tempLocal_FDefaultDontFocusClasses;
 	 base.Destroy();
@@ -139,7 +139,7 @@ namespace EnterPanel
 	}
   }
 
-  public TClassList get_DefaultExcludeClasses() { return (TClassList)FDefaultExcludeClasses; }
+  public TClassList get_DefaultExcludeClasses() { return FDefaultExcludeClasses; }
 
   public void set_DefaultExcludeClasses(TClassList Value)
   {
@@ -159,7 +159,7 @@ namespace EnterPanel
    [param: In] set { this.SetExcludeClasses(value); }
   }
 
-  public TClassList get_DefaultDontFocusClasses() { return (TClassList)FDefaultDontFocusClasses; }
+  public TClassList get_DefaultDontFocusClasses() { return FDefaultDontFocusClasses; }
 
   public void set_DefaultDontFocusClasses(TClassList Value)
   {

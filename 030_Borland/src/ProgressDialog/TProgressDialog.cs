@@ -295,18 +295,18 @@ namespace ProgressDialog
               FForm.Height = 160;
               FForm.Width = 350;
               FForm.OnDestroy = new Borland.Vcl.TNotifyEvent(FormDestroy);
-              FLabel = new Borland.Vcl.TLabel(FForm as System.ComponentModel.Component);
-              FLabel.Parent = FForm as Borland.Vcl.TWinControl;
+              FLabel = new Borland.Vcl.TLabel(FForm);
+              FLabel.Parent = FForm;
               FLabel.AutoSize = false;
               // The label is one text line high, measured with the form's canvas font. Longer
               // status text is cut off because AutoSize is off.
               FLabel.SetBounds(8, 16, 326, FForm.Canvas.TextHeight("|"));
-              FProgressBar = new Borland.Vcl.TProgressBar(FForm as System.ComponentModel.Component);
-              FProgressBar.Parent = FForm as Borland.Vcl.TWinControl;
+              FProgressBar = new Borland.Vcl.TProgressBar(FForm);
+              FProgressBar.Parent = FForm;
               FProgressBar.Step = 1;
               FProgressBar.SetBounds(8, 54, 326, 20);
-              FCancelButton = new Borland.Vcl.TButton(FForm as System.ComponentModel.Component);
-              FCancelButton.Parent = FForm as Borland.Vcl.TWinControl;
+              FCancelButton = new Borland.Vcl.TButton(FForm);
+              FCancelButton.Parent = FForm;
               // The Cancel button is both Cancel and Default, so Esc and Enter each only request a
               // cancel. They do not close the form directly.
               FCancelButton.Cancel = true;
@@ -314,7 +314,7 @@ namespace ProgressDialog
               FCancelButton.Default = true;
               FCancelButton.OnClick = new Borland.Vcl.TNotifyEvent(CancelClicked);
               FCancelButton.SetBounds(134, 94, 75, 25);
-              FTimer = new Borland.Vcl.TTimer(FForm as System.ComponentModel.Component);
+              FTimer = new Borland.Vcl.TTimer(FForm);
               FTimer.Enabled = false;
               // A 1 ms interval makes the next batch start almost as soon as messages have been
               // handled. The timer stays disabled until Execute starts a run.
@@ -1014,44 +1014,44 @@ namespace ProgressDialog
       [Borland.Delphi.TMethodAttribute(4u)]
       public static string ClassName(TProgressDialog.TProgressDialogMeta Self)
       {
-          return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+          return Borland.Delphi.TObjectHelper.ClassName(Self);
       }
       
       [Borland.Delphi.TMethodAttribute(4u)]
       public static bool ClassNameIs(TProgressDialog.TProgressDialogMeta Self, [System.Runtime.InteropServices.In] string Name)
       {
-          return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+          return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
       }
       
       [Borland.Delphi.TMethodAttribute(4u)]
       [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
       public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TProgressDialog.TProgressDialogMeta Self)
       {
-          return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+          return Borland.Delphi.TObjectHelper.ClassParent(Self);
       }
       
       [Borland.Delphi.TMethodAttribute(4u)]
       public static System.Type ClassInfo(TProgressDialog.TProgressDialogMeta Self)
       {
-          return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+          return Borland.Delphi.TObjectHelper.ClassInfo(Self);
       }
       
       [Borland.Delphi.TMethodAttribute(4u)]
       public static bool InheritsFrom(TProgressDialog.TProgressDialogMeta Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
       {
-          return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+          return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
       }
       
       [Borland.Delphi.TMethodAttribute(4u)]
       public static System.Reflection.MemberInfo MethodAddress(TProgressDialog.TProgressDialogMeta Self, [System.Runtime.InteropServices.In] string AName)
       {
-          return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+          return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
       }
       
       [Borland.Delphi.TMethodAttribute(4u)]
       public static string MethodName(TProgressDialog.TProgressDialogMeta Self, System.Reflection.MemberInfo ACode)
       {
-          return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+          return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
       }
       
       public object FieldAddress([System.Runtime.InteropServices.In] string AName)

@@ -57,7 +57,7 @@ namespace RadioButtonSelectionFormUnit
     {
       // 0x0070 is the F1 virtual key. It opens help only with no modifier held and only when the
       // help button is showing, so F1 does nothing on a dialog that has no help text.
-      if (Key == ((ushort)0x0070u) && Shift == (TShiftState)0 && 
+      if (Key == ((ushort)0x0070u) && Shift == 0 && 
         HelpButton.Visible == true)
         HelpButtonClick(Sender);
     }

@@ -91,7 +91,7 @@ namespace StdDialogUnit
         return false;
       }
       finally {
-        (MyOpenDi as TCommonDialog).Free();
+        MyOpenDi.Free();
       }
     }
 
@@ -171,7 +171,7 @@ namespace StdDialogUnit
         return false;
       }
       finally {
-        (MySaveDi as TCommonDialog).Free();
+        MySaveDi.Free();
       }
     }
     #endregion;

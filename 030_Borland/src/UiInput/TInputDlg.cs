@@ -59,14 +59,14 @@ namespace UiInput
 
 	 {
 	  // Key 112 is F1 and opens help only when no modifier key is held down.
-	  if (Key == 112 && Shift == (Borland.Vcl.TShiftState)0)
+	  if (Key == 112 && Shift == 0)
 	   HelpButtonClick(Sender);
 	 }
 	public TInputDlg(System.ComponentModel.Component AOwner) : base(AOwner) { }
 
 	 [TIdentifierAttribute("CreateNew")]
 	 public TInputDlg(System.ComponentModel.Component AOwner,
-	  [DefaultParameterValue((int)0)] int Dummy,
+	  [DefaultParameterValue(0)] int Dummy,
 	  [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) :
 	 base(AOwner,Dummy,b) { }
 	}//End of TInputDlg.

@@ -42,7 +42,7 @@ namespace WaitFormUnit
 	 try
 	 {
 	  Reg.Access=0x20019;
-	  Reg.RootKey=THandleHelper.op_Implicit((UInt32)0x80000002);
+	  Reg.RootKey=THandleHelper.op_Implicit(0x80000002);
 	  if (Reg.KeyExists(@"\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Excel.exe"))
 	  {
 	   Reg.OpenKeyReadOnly(@"\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Excel.exe");
@@ -80,7 +80,7 @@ namespace WaitFormUnit
 	 case TStandardIcon.siCurrentExcelWorkbook:
 	  //Get the icon of the currently selected excel version from the registry
 	  Result=GetCurrentExcelVersionsWorkbookIcon();
-	  if ((Object)Result == null)
+	  if (Result == null)
 	   Result=TranslateStandardIconToIcon(TStandardIcon.siExcelWorkbook);
 	  break;
 	 case TStandardIcon.siWordDocument:
@@ -102,7 +102,7 @@ namespace WaitFormUnit
 	 int LineBreakPos;
 	 TIcon Icon;
 	 // An own icon without an icon object falls back to the default Excel image.
-	 if ((StandardIcon == TStandardIcon.siOwnIcon) && ((Object)OwnIcon != null))
+	 if ((StandardIcon == TStandardIcon.siOwnIcon) && (OwnIcon != null))
 	 {
 	  WaitImage.Picture.Assign(OwnIcon);
 	 }
@@ -151,7 +151,7 @@ namespace WaitFormUnit
 
 	 [TIdentifierAttribute("CreateNew")]
 	 public TWaitForm(System.ComponentModel.Component AOwner,
-	  [DefaultParameterValue((int)0)] int Dummy,
+	  [DefaultParameterValue(0)] int Dummy,
 	  [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) :
 	 base(AOwner,Dummy,b) { }
 
