@@ -83,10 +83,10 @@ namespace Options.Units
 		{
 			object __tmp1 = TOptions.FInstance;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref __tmp1);
-			TOptions.FInstance = (TOptions)(object)__tmp1;
+			TOptions.FInstance = (TOptions)__tmp1;
 			object __tmp2 = TPrgOptions.FInstance;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref __tmp2);
-			TPrgOptions.FInstance = (TPrgOptions)(object)__tmp2;
+			TPrgOptions.FInstance = (TPrgOptions)__tmp2;
 		}
 	  
 		public static void UnitInitialization()

@@ -680,14 +680,14 @@ namespace Options
         public static string ClassName(TOptions.e Self)
         {
             return TObjectHelper.ClassName(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+                Self);
         }
 
         [TMethodAttribute(4)]
         public static bool ClassNameIs(TOptions.e Self, [In] string Name)
         {
             return TObjectHelper.ClassNameIs(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self,
+                Self,
                 Name);
         }
 
@@ -696,21 +696,21 @@ namespace Options
         public static __na21253d601aa31a4612b438b ClassParent(TOptions.e Self)
         {
             return TObjectHelper.ClassParent(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+                Self);
         }
 
         [TMethodAttribute(4)]
         public static Type ClassInfo(TOptions.e Self)
         {
             return TObjectHelper.ClassInfo(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+                Self);
         }
 
         [TMethodAttribute(4)]
         public static bool InheritsFrom(TOptions.e Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             return TObjectHelper.InheritsFrom(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self,
+                Self,
                 AClass);
         }
 
@@ -718,7 +718,7 @@ namespace Options
         public static System.Reflection.MemberInfo MethodAddress(TOptions.e Self, [In] string AName)
         {
             return TObjectHelper.MethodAddress(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self,
+                Self,
                 AName);
         }
 
@@ -726,7 +726,7 @@ namespace Options
         public static string MethodName(TOptions.e Self, System.Reflection.MemberInfo ACode)
         {
             return TObjectHelper.MethodName(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self,
+                Self,
                 ACode);
         }
 
@@ -921,14 +921,14 @@ namespace Options
         public static string ClassName(TPrgOptions.f Self)
         {
             return TObjectHelper.ClassName(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+                Self);
         }
 
         [TMethodAttribute(4)]
         public static bool ClassNameIs(TPrgOptions.f Self, [In] string Name)
         {
             return TObjectHelper.ClassNameIs(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self,
+                Self,
                 Name);
         }
 
@@ -937,21 +937,21 @@ namespace Options
         public static __na21253d601aa31a4612b438b ClassParent(TPrgOptions.f Self)
         {
             return TObjectHelper.ClassParent(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+                Self);
         }
 
         [TMethodAttribute(4)]
         public static Type ClassInfo(TPrgOptions.f Self)
         {
             return TObjectHelper.ClassInfo(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+                Self);
         }
 
         [TMethodAttribute(4)]
         public static bool InheritsFrom(TPrgOptions.f Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             return TObjectHelper.InheritsFrom(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self,
+                Self,
                 AClass);
         }
 
@@ -959,7 +959,7 @@ namespace Options
         public static System.Reflection.MemberInfo MethodAddress(TPrgOptions.f Self, [In] string AName)
         {
             return TObjectHelper.MethodAddress(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self,
+                Self,
                 AName);
         }
 
@@ -967,7 +967,7 @@ namespace Options
         public static string MethodName(TPrgOptions.f Self, System.Reflection.MemberInfo ACode)
         {
             return TObjectHelper.MethodName(
-                (Borland.Delphi.__na21253d601aa31a4612b438b)Self,
+                Self,
                 ACode);
         }
 

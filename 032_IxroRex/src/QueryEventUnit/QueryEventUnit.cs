@@ -120,7 +120,7 @@ namespace QueryEventUnit
 					int J__ = stop_ + 1;
 					do
 					{
-						(Listeners[(int)(Counter)] as IQueryEventListener).EventReceived(Event, Value);
+						(Listeners[Counter] as IQueryEventListener).EventReceived(Event, Value);
 						Counter++;
 					}
 					while (Counter != J__);
@@ -202,7 +202,7 @@ namespace QueryEventUnit
 				// Pow(2, 1) - 1 is 1, so the loop runs for I = 0 and I = 1 and creates two lists.
 				// These are exactly the two TQueryEvent values; adding an event to the enum
 				// without raising this bound leaves its index without a list.
-				int stop_ = (int)(System.Math.Pow((double)(2), (int)(1))) - 1;
+				int stop_ = (int)(System.Math.Pow(2, 1)) - 1;
 				for (I = 0; I <= stop_; I++)
 				{
 					FEventsList.Add(new TQueryEventList());
@@ -260,7 +260,7 @@ namespace QueryEventUnit
 		/// </param>
 		public void AddListener(TQueryEvent Event, IQueryEventListener Listener)
 		{
-			(FEventsList[(int)((sbyte)(Event))] as TQueryEventList).Add(Listener);
+			(FEventsList[((sbyte)(Event))] as TQueryEventList).Add(Listener);
 		}
 
 		/// <summary>
@@ -336,7 +336,7 @@ namespace QueryEventUnit
 		/// </param>
 		public void RemoveListener(TQueryEvent Event, IQueryEventListener Listener)
 		{
-			(FEventsList[(int)((sbyte)(Event))] as TQueryEventList).Remove(Listener);
+			(FEventsList[((sbyte)(Event))] as TQueryEventList).Remove(Listener);
 		}
 
 		/// <summary>
@@ -367,7 +367,7 @@ namespace QueryEventUnit
 					int J___ = stop_ + 1;
 					do
 					{
-						(this.FEventsList[(int)(J)] as TQueryEventList).Remove(Listener);
+						(this.FEventsList[J] as TQueryEventList).Remove(Listener);
 						J++;
 					}
 					while (J != J___);
@@ -442,7 +442,7 @@ namespace QueryEventUnit
 		/// </example>
 		public void FireEvent(TQueryEvent Event, [DefaultParameterValue(null)] object Value)
 		{
-			(FEventsList[(int)((sbyte)(Event))] as TQueryEventList).FireEvent(Event, Value);
+			(FEventsList[((sbyte)(Event))] as TQueryEventList).FireEvent(Event, Value);
 		}
 		
 		/// <summary>
@@ -580,7 +580,7 @@ namespace QueryEventUnit.Units
 		{
 			object __tmp1 = QueryEventManagerInstance;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref __tmp1);
-			QueryEventManagerInstance = (TQueryEventManager)(object)__tmp1;
+			QueryEventManagerInstance = (TQueryEventManager)__tmp1;
 		}
 	  
 		public static void UnitInitialization()

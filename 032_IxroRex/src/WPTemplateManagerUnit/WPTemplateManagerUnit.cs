@@ -225,7 +225,7 @@ namespace WPTemplateManagerUnit.Units
 		{
 			object __tmp1 = TWPTemplateManager.Instance;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref __tmp1);
-			TWPTemplateManager.Instance = (TWPTemplateManager)(object)__tmp1;
+			TWPTemplateManager.Instance = (TWPTemplateManager)__tmp1;
 		}
 	  
 		public static void UnitInitialization()
