@@ -105,11 +105,11 @@ public partial class TAboutForm : TForm {
     {
       case 0:
       case 16:
-        CreditsLabel.Font.Color = (TColor)clSilver;
+        CreditsLabel.Font.Color = clSilver;
         break;
       case 1:
       case 15:
-        CreditsLabel.Font.Color = (TColor)clGray;
+        CreditsLabel.Font.Color = clGray;
         break;
       case 2:
       case 3:
@@ -124,10 +124,10 @@ public partial class TAboutForm : TForm {
       case 12:
       case 13:
       case 14:
-        CreditsLabel.Font.Color = (TColor)clBlack;
+        CreditsLabel.Font.Color = clBlack;
         break;
       case 17:
-        CreditsLabel.Font.Color = (TColor)clWhite;
+        CreditsLabel.Font.Color = clWhite;
         CreditsLabel.Caption = FCreditText[FCreditNo];
         FCreditColorNo = -1;
         FCreditNo++;
@@ -197,11 +197,11 @@ public partial class TAboutForm : TForm {
       // background.
       if (Graphics.ColorToRGB(Color) != (int)clBlue)
       {
-        ((TLabel)Sender).Font.Color = (TColor)clBlue;
+        ((TLabel)Sender).Font.Color = clBlue;
       }
       else
       {
-        ((TLabel)Sender).Font.Color = (TColor)clYellow;
+        ((TLabel)Sender).Font.Color = clYellow;
       }
     }
   }
@@ -282,15 +282,15 @@ public partial class TAboutForm : TForm {
     FCreditColorNo = 17;
     if (Graphics.ColorToRGB(Color) != (int)clBlue)
     {
-      WebAddressLabel.Font.Color = (TColor)clBlue;
-      ProgSEMailAddressLabel.Font.Color = (TColor)clBlue;
-      TechSEMailAddressLabel.Font.Color = (TColor)clBlue;
+      WebAddressLabel.Font.Color = clBlue;
+      ProgSEMailAddressLabel.Font.Color = clBlue;
+      TechSEMailAddressLabel.Font.Color = clBlue;
     }
     else
     {
-      WebAddressLabel.Font.Color = (TColor)clYellow;
-      ProgSEMailAddressLabel.Font.Color = (TColor)clYellow;
-      TechSEMailAddressLabel.Font.Color = (TColor)clYellow;
+      WebAddressLabel.Font.Color = clYellow;
+      ProgSEMailAddressLabel.Font.Color = clYellow;
+      TechSEMailAddressLabel.Font.Color = clYellow;
     }
     EMailLabel.Enabled = true;
     EMailLabel.Visible = true;
