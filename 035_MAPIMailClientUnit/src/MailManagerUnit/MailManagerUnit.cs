@@ -204,7 +204,7 @@ namespace MailManagerUnit
 			IXMLDocument XMLDocument = default(IXMLDocument);
 			try
 			{
-				XMLDocument = new TXMLDocument((System.ComponentModel.Component)null);
+				XMLDocument = new TXMLDocument(null);
 				XMLDocument.SetActive(true);
 				// Whitespace is kept so client settings that contain spaces or line breaks
 				// round-trip unchanged.
@@ -256,7 +256,7 @@ namespace MailManagerUnit
 				IXMLDocument XMLDocument = null;
 				try
 				{
-					XMLDocument = new TXMLDocument((System.ComponentModel.Component)null);
+					XMLDocument = new TXMLDocument(null);
 					XMLDocument.LoadFromXML(Properties);
 					RootElement = XMLDocument.GetDocumentElement();
 					// Missing metadata, version, active-client or mail-clients elements give null

@@ -25,7 +25,7 @@ namespace SMTP_MailClientUnit
 				// Element names here must match the names LoadXmlProperties looks up; renaming one
 				// drops that setting on the next load.
 				MailManagerUnit.TMailClient_Xml.AddTextElement(MailManagerUnit.TMailClient_Xml.MetaTMailClient_Xml.Instance, PropertiesElement, "server", with_1.Server);
-				MailManagerUnit.TMailClient_Xml.AddTextElement(MailManagerUnit.TMailClient_Xml.MetaTMailClient_Xml.Instance, PropertiesElement, "port", Borland.Vcl.Units.SysUtils.IntToStr((int)with_1.Port));
+				MailManagerUnit.TMailClient_Xml.AddTextElement(MailManagerUnit.TMailClient_Xml.MetaTMailClient_Xml.Instance, PropertiesElement, "port", Borland.Vcl.Units.SysUtils.IntToStr(with_1.Port));
 				MailManagerUnit.TMailClient_Xml.AddTextElement(MailManagerUnit.TMailClient_Xml.MetaTMailClient_Xml.Instance, PropertiesElement, "simple-authorisation",
 					MailManagerUnit.TMailClient_Xml.GetBooleanAsString(MailManagerUnit.TMailClient_Xml.MetaTMailClient_Xml.Instance, with_1.SimpleAuthorisation));
 				MailManagerUnit.TMailClient_Xml.AddTextElement(MailManagerUnit.TMailClient_Xml.MetaTMailClient_Xml.Instance, PropertiesElement, "username", with_1.Username);
@@ -129,8 +129,8 @@ namespace SMTP_MailClientUnit
 		public override bool SendMail(MailManagerUnit.TMail Mail)
 		{
 			bool result = default(bool);
-			IdMessage.TIdMessage Message = new IdMessage.TIdMessage((System.ComponentModel.Component)null);
-			IdSMTP.TIdSMTP SMTP = new IdSMTP.TIdSMTP((System.ComponentModel.Component)null);
+			IdMessage.TIdMessage Message = new IdMessage.TIdMessage(null);
+			IdSMTP.TIdSMTP SMTP = new IdSMTP.TIdSMTP(null);
 			result = true;
 			try
 			{
@@ -152,7 +152,7 @@ namespace SMTP_MailClientUnit
 						with_4.AuthType = IdSMTP.TIdSMTPAuthenticationType.satNone;
 					}
 					with_4.Host = Properties.Server;
-					with_4.Port = (int)Properties.Port;
+					with_4.Port = Properties.Port;
 					// The review form runs after the connection settings are copied onto the SMTP
 					// component, so cancelling it leaves the result true and nothing is sent or
 					// reported; callers cannot tell a cancel from a successful send by the return
@@ -286,7 +286,7 @@ namespace SmtpPropertyFormUnit
 		{
 			bool result = default(bool);
 			// The form is created with no owner, so it stays alive after ShowModal returns.
-			TSmtpSettingsForm SmtpSettingsForm = new TSmtpSettingsForm((System.ComponentModel.Component)null);
+			TSmtpSettingsForm SmtpSettingsForm = new TSmtpSettingsForm(null);
 			{
 				var with_5 = SmtpSettingsForm;
 				var with_6 = with_5.SmtpPropertyFrame;
