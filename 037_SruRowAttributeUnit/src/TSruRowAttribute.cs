@@ -54,7 +54,7 @@ namespace SruRowAttributeUnit
                         throw new Exception("SruRowAttributeKind not implemented in TSruRowAttribute.ReadData");
                     }
             }
-            FValue = Convert.ToInt32(((IXMLNode)XMLNode).GetChildNodes().GetNode(str).GetNodeValue());
+            FValue = Convert.ToInt32(XMLNode.GetChildNodes().GetNode(str).GetNodeValue());
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace SruRowAttributeUnit
                         break;
                     }
             }
-            ((IXMLNode)XMLNode).GetChildNodes().GetNode(str).SetNodeValue(FValue);
+            XMLNode.GetChildNodes().GetNode(str).SetNodeValue(FValue);
         }
 
         /// <summary>
