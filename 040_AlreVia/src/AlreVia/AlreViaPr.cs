@@ -139,7 +139,7 @@ public class TPrnGraphObj : TPrnObj, IDisposable {
             // already created is then not returned.
             imOut?.Free();
         }
-        return (TPicture) (GetPicture_result);
+        return GetPicture_result;
     }
     
     [Extended()]
@@ -158,7 +158,7 @@ public class TPrnGraphObj : TPrnObj, IDisposable {
         get {
             int result;
             result = this.FWidth;
-            return (int) (result);
+            return result;
         }
     }
     
@@ -167,7 +167,7 @@ public class TPrnGraphObj : TPrnObj, IDisposable {
         get {
             int result;
             result = this.FHeight;
-            return (int) (result);
+            return result;
         }
     }
 
@@ -199,13 +199,13 @@ public partial class TMemoLine : IDisposable {
     internal int GetCount () {
         int GetCount_result;
         GetCount_result = this.FItems.Count;
-        return (int) (GetCount_result);
+        return GetCount_result;
     }
     
     internal TLineItem GetItem ( int I ) {
         TLineItem GetItem_result;
         GetItem_result = this.FItems[I] as TLineItem;
-        return (TLineItem) (GetItem_result);
+        return GetItem_result;
     }
 
     public TMemoLine () {
@@ -245,7 +245,7 @@ public partial class TMemoLine : IDisposable {
         get {
             int result;
             result = this.FWidth;
-            return (int) (result);
+            return result;
         }
     }
     
@@ -254,7 +254,7 @@ public partial class TMemoLine : IDisposable {
         get {
             int result;
             result = this.GetCount();
-            return (int) (result);
+            return result;
         }
     }
     
@@ -264,7 +264,7 @@ public partial class TMemoLine : IDisposable {
         get {
             TLineItem result;
             result = this.GetItem(I);
-            return (TLineItem) (result);
+            return result;
         }
     }
     
@@ -289,7 +289,7 @@ public class TLineItem {
     public virtual string ToText () {
         string ToText_result;
         ToText_result = "";
-        return (string) (ToText_result);
+        return ToText_result;
     }
     
     [Browsable(false)]
@@ -297,7 +297,7 @@ public class TLineItem {
         get {
             int result;
             result = this.FWidth;
-            return (int) (result);
+            return result;
         }
     }
     
@@ -322,13 +322,13 @@ public partial class TMemoLines : IDisposable {
     internal int GetCount () {
         int GetCount_result;
         GetCount_result = this.FLines.Count;
-        return (int) (GetCount_result);
+        return GetCount_result;
     }
     
     internal TMemoLine GetItem ( int I ) {
         TMemoLine GetItem_result;
         GetItem_result = this.FLines[I] as TMemoLine;
-        return (TMemoLine) (GetItem_result);
+        return GetItem_result;
     }
     
     internal void NewLine () {
@@ -342,7 +342,7 @@ public partial class TMemoLines : IDisposable {
         TMemoLine LastLine_result;
         // This assumes at least one line. The constructor guarantees that.
         LastLine_result = this[(this.FLines.Count - 1)];
-        return (TMemoLine) (LastLine_result);
+        return LastLine_result;
     }
 
     public TMemoLines () {
@@ -373,7 +373,7 @@ public partial class TMemoLines : IDisposable {
                 }
             }
         }
-        return (bool) (IsEmpty_result);
+        return IsEmpty_result;
     }
     
     public void TextSplit ( TCanvas Canvas, string Txt, int Width, [DefaultParameterValue(false)] bool DeleteTrim ) {
@@ -435,7 +435,7 @@ public partial class TMemoLines : IDisposable {
         get {
             int result;
             result = this.GetCount();
-            return (int) (result);
+            return result;
         }
     }
     
@@ -445,7 +445,7 @@ public partial class TMemoLines : IDisposable {
         get {
             TMemoLine result;
             result = this.GetItem(I);
-            return (TMemoLine) (result);
+            return result;
         }
     }
     
@@ -485,7 +485,7 @@ public partial class TMemoLines : IDisposable {
                 }
             }
         }
-        return (int) (Result);
+        return Result;
     }
     
     private static void PrintText ( [In] ref TSplitState S, [In] TMemoLines Self, ref int PrintedWidth, string Text ) {
@@ -526,7 +526,7 @@ public partial class TMemoLines : IDisposable {
         tagTEXTMETRIC Tm;
         Windows.GetTextMetrics(S.Canvas.Handle, out Tm);
         Result = (ushort) (Tm.tmAveCharWidth);
-        return (ushort) (Result);
+        return Result;
     }
     
     private static void PrintToken ( [In] TMemoLines Self, [In] ref TSplitState S ) {
@@ -564,7 +564,7 @@ public class TMemoText : TLineItem {
     public override string ToText () {
         string ToText_result;
         ToText_result = this.FText;
-        return (string) (ToText_result);
+        return ToText_result;
     }
     
     [Browsable(false)]
@@ -572,7 +572,7 @@ public class TMemoText : TLineItem {
         get {
             string result;
             result = this.FText;
-            return (string) (result);
+            return result;
         }
     }
 
@@ -590,7 +590,7 @@ public class TMemoTab : TLineItem {
     public override string ToText () {
         string ToText_result;
         ToText_result = " ";
-        return (string) (ToText_result);
+        return ToText_result;
     }
 
     static TMemoTab () {
@@ -746,14 +746,14 @@ public class TLoopSectionEndObj : TPrnObj {
         this.FFilterExprEval = null;
         // Each argument that is given is duplicated, so the object keeps its own copy that is
         // independent of the caller's. A null argument stays null.
-        if ( (object) LoopAddress != null ) {
+        if ( LoopAddress != null ) {
             this.FLoopAddress = LoopAddress.Duplicate();
         }
-        if ( (object) SortExprEval != null ) {
+        if ( SortExprEval != null ) {
             this.FSortExprEval = SortExprEval.Duplicate();
         }
         this.FSortOrder = SortOrder;
-        if ( (object) FilterExprEval != null ) {
+        if ( FilterExprEval != null ) {
             this.FFilterExprEval = FilterExprEval.Duplicate();
         }
     }

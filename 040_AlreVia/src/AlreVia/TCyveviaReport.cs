@@ -495,19 +495,19 @@ namespace AlreVia
 						{
 							// The bitmap is A4-sized, with width and height swapped for landscape,
 							// whatever the report's paper size.
-							B.Width = MetricsToPixels((int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdWidth]));
-							B.Height = MetricsToPixels((int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdHeight]));
+							B.Width = MetricsToPixels((int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdWidth]));
+							B.Height = MetricsToPixels((int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdHeight]));
 						}
 						else
 						{
 							B.Width =
 								MetricsToPixels((int)
 								                (long)
-								                System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdHeight]));
+								                System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdHeight]));
 							B.Height =
 								MetricsToPixels((int)
 								                (long)
-								                System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdWidth]));
+								                System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdWidth]));
 						}
 						B.Canvas.Font.Name = "Ariel";
 						// A negative height sets the character height rather than the cell height:
@@ -795,7 +795,7 @@ namespace AlreVia
 					{
 						// Only text pieces are printed. Other pieces of a memo line only move the
 						// X position on by their width.
-						if ((object)MemoLine[J] is MemoTextSplitUnit.TMemoText)
+						if (MemoLine[J] is MemoTextSplitUnit.TMemoText)
 						{
 							AnsiTxtPrint(((MemoTextSplitUnit.TMemoText)(object)MemoLine[J]).Text, aFrXPos + PixelsToMetrics(TotalWidth), aFont, ReportTypesUnit.TTabAlignment.tabLeft, true, -1, null, System.String.Compare(Borland.Vcl.Units.SysUtils.TrimLeft(((MemoTextSplitUnit.TMemoText)
 							                     (object)MemoLine[J]).Text), "") == 0, TTextObjType.totText, ((MemoTextSplitUnit.TMemoText)(object)MemoLine[J]).Text);
@@ -972,8 +972,8 @@ namespace AlreVia
 			if (GetPageOrientation(PageSequenceId, PageIndex) == Borland.Vcl.TPrinterOrientation.poLandscape)
 				PageMargins = TurnMarginsToLandscape(PageMargins);
 			if (FFrame != null)
-				Result = (double)(long)System.Math.Round(PageMargins.Left + PixelsToMetrics(FFrame.LeftWidth()) + 0.5);else
-				Result = (double)(long)System.Math.Round(PageMargins.Left);return Result;
+				Result = (long)System.Math.Round(PageMargins.Left + PixelsToMetrics(FFrame.LeftWidth()) + 0.5);else
+				Result = (long)System.Math.Round(PageMargins.Left);return Result;
 		}
 		[return: Extended]
 		public double TopMargin(string PageSequenceId, int PageIndex)
@@ -984,8 +984,8 @@ namespace AlreVia
 			if (GetPageOrientation(PageSequenceId, PageIndex) == Borland.Vcl.TPrinterOrientation.poLandscape)
 				PageMargins = TurnMarginsToLandscape(PageMargins);
 			if (FFrame != null)
-				Result = (double)(long)System.Math.Round(PageMargins.Top + PixelsToMetrics(FFrame.TopHeight()) + 0.5);else
-				Result = (double)(long)System.Math.Round(PageMargins.Top);return Result;
+				Result = (long)System.Math.Round(PageMargins.Top + PixelsToMetrics(FFrame.TopHeight()) + 0.5);else
+				Result = (long)System.Math.Round(PageMargins.Top);return Result;
 		}
 		[return: Extended]
 		public double RightMargin(string PageSequenceId, int PageIndex)
@@ -996,8 +996,8 @@ namespace AlreVia
 			if (GetPageOrientation(PageSequenceId, PageIndex) == Borland.Vcl.TPrinterOrientation.poLandscape)
 				PageMargins = TurnMarginsToLandscape(PageMargins);
 			if (FFrame != null)
-				Result = (double)(long)System.Math.Round(PageMargins.Right + PixelsToMetrics(FFrame.RightWidth()) + 0.5);else
-				Result = (double)(long)System.Math.Round(PageMargins.Right);return Result;
+				Result = (long)System.Math.Round(PageMargins.Right + PixelsToMetrics(FFrame.RightWidth()) + 0.5);else
+				Result = (long)System.Math.Round(PageMargins.Right);return Result;
 		}
 		[return: Extended]
 		public double BottomMargin(string PageSequenceId, int PageIndex)
@@ -1008,8 +1008,8 @@ namespace AlreVia
 			if (GetPageOrientation(PageSequenceId, PageIndex) == Borland.Vcl.TPrinterOrientation.poLandscape)
 				PageMargins = TurnMarginsToLandscape(PageMargins);
 			if (FFrame != null)
-				Result = (double)(long)System.Math.Round(PageMargins.Bottom + PixelsToMetrics(FFrame.BottomHeight()) + 0.5);else
-				Result = (double)(long)System.Math.Round(PageMargins.Bottom);return Result;
+				Result = (long)System.Math.Round(PageMargins.Bottom + PixelsToMetrics(FFrame.BottomHeight()) + 0.5);else
+				Result = (long)System.Math.Round(PageMargins.Bottom);return Result;
 		}
 		
 		/// <summary>
@@ -1984,8 +1984,8 @@ namespace AlreVia
 			{
 				MF = new Borland.Vcl.TMetafile();
 				MF.Inch = (ushort)GetReportDpi();
-				MF.MMWidth = (int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdWidth] - 50);
-				MF.MMHeight = (int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdHeight] - 50);
+				MF.MMWidth = (int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdWidth] - 50);
+				MF.MMHeight = (int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdHeight] - 50);
 				MF.SetSize((int)(long)System.Math.Round(MF.MMWidth * MF.Inch / 25.4), (int)(long)System.Math.Round(MF.MMHeight * MF.Inch / 25.4));
 				FSplitCanvas = new Borland.Vcl.TMetafileCanvas(MF, System.IntPtr.Zero, "", "Report Engine", default);
 				try
@@ -2539,7 +2539,7 @@ namespace AlreVia
 				}
 			}
 			Result =
-				ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)PageSize, (int)(byte)PageDim];
+				ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)PageSize, (byte)PageDim];
 			return Result;
 		}
 		
@@ -2654,14 +2654,14 @@ namespace AlreVia
 			if (GetPageOrientation("", CurrentPage) == Borland.Vcl.TPrinterOrientation.poPortrait)
 			{
 				X = MetricsToPixels(20);
-				Y = MetricsToPixels((int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdHeight] / 2.0));
-				Angle = (int)(long)System.Math.Round(Borland.Vcl.Units.Math.RadToDeg(Borland.Delphi.Units.System.ArcTan(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdHeight] / ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdWidth]))) - 10;
+				Y = MetricsToPixels((int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdHeight] / 2.0));
+				Angle = (int)(long)System.Math.Round(Borland.Vcl.Units.Math.RadToDeg(Borland.Delphi.Units.System.ArcTan(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdHeight] / ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdWidth]))) - 10;
 			}
 			else
 			{
 				X = MetricsToPixels(50);
-				Y = MetricsToPixels((int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdWidth] / 2.0));
-				Angle = (int)(long)System.Math.Round(Borland.Vcl.Units.Math.RadToDeg(Borland.Delphi.Units.System.ArcTan(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdWidth] / ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(int)(byte)ReportTypesUnit.TPaperSize.psA4, (int)(byte)ReportTypesUnit.TPageDim.pdHeight]))) - 10;
+				Y = MetricsToPixels((int)(long)System.Math.Round(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdWidth] / 2.0));
+				Angle = (int)(long)System.Math.Round(Borland.Vcl.Units.Math.RadToDeg(Borland.Delphi.Units.System.ArcTan(ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdWidth] / ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[(byte)ReportTypesUnit.TPaperSize.psA4, (byte)ReportTypesUnit.TPageDim.pdHeight]))) - 10;
 			}
 		}
 		
@@ -2754,14 +2754,14 @@ namespace AlreVia
 				bool Finished = false;
 				for (i = 0; i <= this.Count - 1; i++)
 				{
-					if (((TPageOrientationObj)(object)this[i]).PageNo == PageNo)
+					if (((TPageOrientationObj)this[i]).PageNo == PageNo)
 					{
 						this.Delete(i);
 						this.Insert(i, new TPageOrientationObj(PageSequenceId, PageNo, PageOrientation));
 						i = this.Count;
 						Finished = true;
 					}
-					else if (((TPageOrientationObj)(object)this[i]).PageNo > PageNo)
+					else if (((TPageOrientationObj)this[i]).PageNo > PageNo)
 					{
 						this.Insert(i, new TPageOrientationObj(PageSequenceId, PageNo, PageOrientation));
 						i = this.Count;
@@ -2782,18 +2782,18 @@ namespace AlreVia
 				int i = 0;
 				Borland.Vcl.TPrinterOrientation Result = default;
 				if (PageNo == 0)
-					Result = ((TPageOrientationObj)(object)this[0]).PageOrientation;
+					Result = ((TPageOrientationObj)this[0]).PageOrientation;
 				else
 				{
 					i = 0;
 					Result =
-						((TPageOrientationObj)(object)this[this.Count - 1]).PageOrientation;
+						((TPageOrientationObj)this[this.Count - 1]).PageOrientation;
 					for (i = 0; i <= this.Count - 1; i++)
 					{
-						if (((TPageOrientationObj)(object)this[i]).PageNo > PageNo)
+						if (((TPageOrientationObj)this[i]).PageNo > PageNo)
 						{
 							Result =
-								((TPageOrientationObj)(object)this[i - 1]).PageOrientation;
+								((TPageOrientationObj)this[i - 1]).PageOrientation;
 							i = this.Count;
 						}
 					}
@@ -2838,14 +2838,14 @@ namespace AlreVia
 				bool Finished = false;
 				for (i = 0; i <= this.Count - 1; i++)
 				{
-					if (((TPageMarginsMMObj)(object)this[i]).PageNo == PageNo)
+					if (((TPageMarginsMMObj)this[i]).PageNo == PageNo)
 					{
 						this.Delete(i);
 						this.Insert(i, new TPageMarginsMMObj(PageSequenceId, PageNo, PageMargins));
 						i = this.Count;
 						Finished = true;
 					}
-					else if (((TPageMarginsMMObj)(object)this[i]).PageNo > PageNo)
+					else if (((TPageMarginsMMObj)this[i]).PageNo > PageNo)
 					{
 						this.Insert(i, new TPageMarginsMMObj(PageSequenceId, PageNo, PageMargins));
 						i = this.Count;
@@ -2861,18 +2861,18 @@ namespace AlreVia
 				int i = 0;
 				ReportTypesUnit.TPageMarginsMM Result = default;
 				if (PageNo == 0)
-					Result = ((TPageMarginsMMObj)(object)this[0]).PageMargins;
+					Result = ((TPageMarginsMMObj)this[0]).PageMargins;
 				else
 				{
 					i = 0;
 					Result =
-						((TPageMarginsMMObj)(object)this[this.Count - 1]).PageMargins;
+						((TPageMarginsMMObj)this[this.Count - 1]).PageMargins;
 					for (i = 0; i <= this.Count - 1; i++)
 					{
-						if (((TPageMarginsMMObj)(object)this[i]).PageNo > PageNo)
+						if (((TPageMarginsMMObj)this[i]).PageNo > PageNo)
 						{
 							Result =
-								((TPageMarginsMMObj)(object)this[i - 1]).PageMargins;
+								((TPageMarginsMMObj)this[i - 1]).PageMargins;
 							i = this.Count;
 						}
 					}

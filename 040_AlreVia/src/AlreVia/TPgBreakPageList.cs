@@ -40,7 +40,7 @@ namespace AlreVia
 
 		public void Add(TSavePos SavePos)
 		{
-			FList.Add((object) SavePos);
+			FList.Add(SavePos);
 		}
 
 		public void Delete(int I)

@@ -173,7 +173,7 @@ namespace AlreVia
 
         public void Dispatch(ref object Message)
         {
-            global::Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+            global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
         }
     }
 }

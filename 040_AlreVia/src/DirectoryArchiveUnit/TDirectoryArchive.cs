@@ -286,7 +286,7 @@ namespace DirectoryArchiveUnit
 					// Exceptions from opening or parsing propagate to the caller; the finally
 					// block only releases the stream.
 					Stream = OpenInputStream(FileDirName, FileName);
-					IXMLDocument Document = new TXMLDocument((System.ComponentModel.Component)null);
+					IXMLDocument Document = new TXMLDocument(null);
 					Document.SetOptions(default(TXMLDocOptions));
 					Document.SetParseOptions((TParseOptions)(1 << (int)TParseOption.poPreserveWhiteSpace));
 					Document.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
@@ -311,7 +311,7 @@ namespace DirectoryArchiveUnit
 			Stream = null;
 			try
 			{
-				IXMLDocument Document = new TXMLDocument((System.ComponentModel.Component)null);
+				IXMLDocument Document = new TXMLDocument(null);
 				Document.SetOptions(default(TXMLDocOptions));
 				Document.SetParseOptions((TParseOptions)(1 << (int)TParseOption.poPreserveWhiteSpace));
 				Document.SetActive(true);

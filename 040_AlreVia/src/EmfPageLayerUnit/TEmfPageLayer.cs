@@ -45,7 +45,7 @@ namespace EmfPageLayerUnit
       // mm. For example, 794 px over 21000 gives 794 * 2540 / 21000, about 96.
       if (Dpi <= 0)
       {
-        Dpi = (int) Math.Round(((Borland.Vcl.TGraphic)FMeta).Width
+        Dpi = (int) Math.Round(FMeta.Width
                                * 25.4 * 100d / FMeta.MMWidth);
       }
       leftRect = Bounds;
@@ -113,7 +113,7 @@ namespace EmfPageLayerUnit
     {
       if (!Disposed_)
       {
-        ((Borland.Vcl.TGraphic)FMeta).Free();
+        FMeta.Free();
         base.Dispose();
         Disposed_ = true;
       }
@@ -140,8 +140,8 @@ namespace EmfPageLayerUnit
           result;
         result.Left = 0;
         result.Top = 0;
-        result.Right = ((Borland.Vcl.TGraphic)FMeta).Width;
-        result.Bottom = ((Borland.Vcl.TGraphic)FMeta).Height;
+        result.Right = FMeta.Width;
+        result.Bottom = FMeta.Height;
         return result;
       }
     }
@@ -221,7 +221,7 @@ namespace EmfPageLayerUnit
       TRect
         leftRect = Bounds;
       double
-        left = mmPerInch * leftRect.Left / (double) Dpi;
+        left = mmPerInch * leftRect.Left / Dpi;
       if (double.IsInfinity(left) || double.IsNaN(left))
       {
         throw new global::System.OverflowException();
@@ -231,7 +231,7 @@ namespace EmfPageLayerUnit
         topRect = Bounds;
       double
         top
-        = mmPerInch * topRect.Top / (double) Dpi;
+        = mmPerInch * topRect.Top / Dpi;
       if (double.IsInfinity(top) || double.IsNaN(top))
       {
         throw new global::System.OverflowException();
@@ -241,7 +241,7 @@ namespace EmfPageLayerUnit
         rightRect = Bounds;
       double
         right
-        = pageWidth - mmPerInch * rightRect.Right / (double) Dpi;
+        = pageWidth - mmPerInch * rightRect.Right / Dpi;
       if (double.IsInfinity(right) || double.IsNaN(right))
       {
         throw new global::System.OverflowException();
@@ -251,7 +251,7 @@ namespace EmfPageLayerUnit
         bottomRect = Bounds;
       double
         bottom
-        = pageHeight - mmPerInch * bottomRect.Bottom / (double) Dpi;
+        = pageHeight - mmPerInch * bottomRect.Bottom / Dpi;
       if (double.IsInfinity(bottom) || double.IsNaN(bottom))
       {
         throw new global::System.OverflowException();
@@ -282,9 +282,9 @@ namespace EmfPageLayerUnit
       TRect pageRect;
       pageRect.Left = (int) Math.Round((-FBounds.Left * Dpi) / (double) this.Dpi);
       pageRect.Top = (int) Math.Round((-FBounds.Top * Dpi) / (double) this.Dpi);
-      pageRect.Right = (int) Math.Round((FScale.X * ((Borland.Vcl.TGraphic)FMeta).Width 
+      pageRect.Right = (int) Math.Round((FScale.X * FMeta.Width 
                                          - FBounds.Left) * Dpi / this.Dpi);
-      pageRect.Bottom = (int) Math.Round((FScale.Y * ((Borland.Vcl.TGraphic)FMeta).Height 
+      pageRect.Bottom = (int) Math.Round((FScale.Y * FMeta.Height 
                                           - FBounds.Top) * Dpi / this.Dpi);
       global::Borland.Vcl.Units.Windows.PlayEnhMetaFile(Canvas.Handle, FMeta.Handle, ref pageRect);
     }

@@ -250,7 +250,7 @@ namespace ExportAsRtfUnit
         private static string GetBMFWidth(Borland.Vcl.TBitmap pict)
         {
             string Result;
-            Result = Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(System.Math.Ceiling(((TGraphic) (pict)).Width / 16.0)));
+            Result = Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(System.Math.Ceiling(pict.Width / 16.0)));
             return Result;
         }
 
@@ -317,10 +317,10 @@ namespace ExportAsRtfUnit
                      + Borland.Vcl.Units.SysUtils.IntToStr(pictHeight) + "\\picwgoal"
                      + Borland.Vcl.Units.SysUtils.IntToStr(
                          System.Convert.ToInt32(
-                             System.Math.Round((double)(Width*1440)/(double)MainRec.CyveviaReport.GetReportDpi())))
+                             System.Math.Round((Width*1440)/(double)MainRec.CyveviaReport.GetReportDpi())))
                      + "\\pichgoal" + Borland.Vcl.Units.SysUtils.IntToStr(
                          System.Convert.ToInt32(
-                             System.Math.Round((double)(Height*1440)/(double)MainRec.CyveviaReport.GetReportDpi()))) + " "
+                             System.Math.Round((Height*1440)/(double)MainRec.CyveviaReport.GetReportDpi()))) + " "
                      + img + "}";
 
             if (FreePict)

@@ -17,7 +17,7 @@ namespace ExportToClipboard_TabSeparated_Unit
 		}
 		public override void Execute(ReportTypesUnit.IRendableReportContainer ReportContainer, object Options)
 		{
-			bool StartJob = (bool)(!this.FExporting);
+			bool StartJob = (!this.FExporting);
 			if (StartJob) // Not (FExporting)
 			{
 				this.StartExportJob(Options);
@@ -32,7 +32,7 @@ namespace ExportToClipboard_TabSeparated_Unit
 		}
 		public override ReportTypesUnit.TExportType GetExportType()
 		{
-			ReportTypesUnit.TExportType dummyResult = (ReportTypesUnit.TExportType)0;
+			ReportTypesUnit.TExportType dummyResult = 0;
 			dummyResult = ReportTypesUnit.TExportType.etExportDataStructure;
 			return dummyResult;
 		}
@@ -73,14 +73,14 @@ namespace ExportToClipboard_TabSeparated_Unit
 		public static void SendAllPagesToTabSeparatedClipboard(ReportTypesUnit.IRendableReportContainer ReportContainer)
 		{
 			AlreVia.TCyveviaReport CyveviaReport = ReportGeneratorExportUnit.TExportMethod.FindFirstCyveviaReport(ReportContainer);
-			if ((bool)(CyveviaReport != (AlreVia.TCyveviaReport)null && ((TList)CyveviaReport.PageColl).Count > 0))
+			if ((CyveviaReport != null && CyveviaReport.PageColl.Count > 0))
 			{
 				TMemoryStream Stream = new TMemoryStream();
 				try
 				{
 					TClipboard Clipboard = null;
 					AnsiString C;
-					C.Data = new byte[] {(byte)(0)};
+					C.Data = new byte[] {0};
 					ExportToFile_TabSeparated_Unit.TExportTabSeparatedFile.SendAllPagesToTabSeparatedStream(ReportContainer, Stream);
 					// A trailing zero byte marks where the text ends. The memory buffer can be
 					// larger than what was written, and the search for the first zero relies on
@@ -108,7 +108,7 @@ namespace ExportToClipboard_TabSeparated_Unit
 				} // finally
 
 			}
-			else if (CyveviaReport == null || !(bool)CyveviaReport.DontWarnEmptyExport)
+			else if (CyveviaReport == null || !CyveviaReport.DontWarnEmptyExport)
 			{
 				CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.msgError, 5000, Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportCyveviaReport_NoDataToExport_ErrMsg), "", "");
 			} // if

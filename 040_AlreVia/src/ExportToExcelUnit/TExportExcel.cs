@@ -18,7 +18,7 @@ namespace ExportToExcelUnit
 		}
 		public override void Execute(ReportTypesUnit.IRendableReportContainer ReportContainer, object Options)
 		{
-			bool StartJob = (bool)(!this.FExporting);
+			bool StartJob = (!this.FExporting);
 			if (StartJob) // Not (FExporting)
 			{
 				this.StartExportJob(Options);
@@ -33,7 +33,7 @@ namespace ExportToExcelUnit
 		}
 		public override ReportTypesUnit.TExportType GetExportType()
 		{
-			ReportTypesUnit.TExportType dummyResult = (ReportTypesUnit.TExportType)0;
+			ReportTypesUnit.TExportType dummyResult = 0;
 			dummyResult = ReportTypesUnit.TExportType.etExportDataStructure;
 			return dummyResult;
 		}
@@ -88,13 +88,13 @@ namespace ExportToExcelUnit
 			Microsoft.Office.Interop.Excel.Workbook XLBook = null;
 			Microsoft.Office.Interop.Excel.Worksheet XLSheet = null;
 			StackFrame.CyveviaReport = ReportGeneratorExportUnit.TExportMethod.FindFirstCyveviaReport(ReportContainer);
-			if ((bool)(StackFrame.CyveviaReport != (AlreVia.TCyveviaReport)null && ((TList)StackFrame.CyveviaReport.PageColl).Count > 0))
+			if ((StackFrame.CyveviaReport != null && StackFrame.CyveviaReport.PageColl.Count > 0))
 			{
 				// A threshold of 0 turns the slow-export question off. Export is abandoned when
 				// the user answers Yes, so the message is expected to ask whether to cancel.
-				if ((long)((TList)StackFrame.CyveviaReport.PageColl).Count >= StackFrame.CyveviaReport.AskUserWhetherToExportIfNumberOfPagesIsAtLeastThisNumberWhenExportExcelOLE && StackFrame.CyveviaReport.AskUserWhetherToExportIfNumberOfPagesIsAtLeastThisNumberWhenExportExcelOLE != 0L)
+				if ((long)StackFrame.CyveviaReport.PageColl.Count >= StackFrame.CyveviaReport.AskUserWhetherToExportIfNumberOfPagesIsAtLeastThisNumberWhenExportExcelOLE && StackFrame.CyveviaReport.AskUserWhetherToExportIfNumberOfPagesIsAtLeastThisNumberWhenExportExcelOLE != 0L)
 				{
-					if (CYVEVIAMessagesUnit.TMEPMessages.AskMsg(10685, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportCyveviaReport_ExcelExportIsSlow_ErrMsg), new object[] { ((TList)StackFrame.CyveviaReport.PageColl).Count }), CYVEVIAMessagesUnit.TAskMsgBtn.mkPlingYesNo, false, "", "", CYVEVIAMessagesUnit.TAskMsgDefaultBtn.mkPlingfirstBtn) == CYVEVIAMessagesUnit.TAskMsgResult.mkPlingYes) // If
+					if (CYVEVIAMessagesUnit.TMEPMessages.AskMsg(10685, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportCyveviaReport_ExcelExportIsSlow_ErrMsg), new object[] { StackFrame.CyveviaReport.PageColl.Count }), CYVEVIAMessagesUnit.TAskMsgBtn.mkPlingYesNo, false, "", "", CYVEVIAMessagesUnit.TAskMsgDefaultBtn.mkPlingfirstBtn) == CYVEVIAMessagesUnit.TAskMsgResult.mkPlingYes) // If
 					{
 						return;
 					} // if
@@ -142,17 +142,17 @@ namespace ExportToExcelUnit
 						// Excel stays hidden while it is filled, and it is always made visible
 						// afterwards so the user gets the workbook even after an error.
 						XLApp.Visible = false;
-						if (((TList)StackFrame.CyveviaReport.PageColl).Count > 0)
+						if (StackFrame.CyveviaReport.PageColl.Count > 0)
 						{
 							// The header and footer come from the first page only and are written
 							// once, around the bodies of all pages. Row carries the next free
 							// sheet row across the calls, starting at 1.
-							SendRowsToExcelSheet(ref StackFrame, (((TList)StackFrame.CyveviaReport.PageColl).get_Items(0) as AlreVia.TPage).Header, XLSheet, ref Row);
-							for (int Idx = 0; Idx <= ((TList)StackFrame.CyveviaReport.PageColl).Count - 1; Idx++)
+							SendRowsToExcelSheet(ref StackFrame, (StackFrame.CyveviaReport.PageColl.get_Items(0) as AlreVia.TPage).Header, XLSheet, ref Row);
+							for (int Idx = 0; Idx <= StackFrame.CyveviaReport.PageColl.Count - 1; Idx++)
 							{
-								SendRowsToExcelSheet(ref StackFrame, (((TList)StackFrame.CyveviaReport.PageColl).get_Items(Idx) as AlreVia.TPage).Body, XLSheet, ref Row);
+								SendRowsToExcelSheet(ref StackFrame, (StackFrame.CyveviaReport.PageColl.get_Items(Idx) as AlreVia.TPage).Body, XLSheet, ref Row);
 							} // Idx
-							SendRowsToExcelSheet(ref StackFrame, (((TList)StackFrame.CyveviaReport.PageColl).get_Items(0) as AlreVia.TPage).Footer, XLSheet, ref Row);
+							SendRowsToExcelSheet(ref StackFrame, (StackFrame.CyveviaReport.PageColl.get_Items(0) as AlreVia.TPage).Footer, XLSheet, ref Row);
 						} // if
 						XLSheet.Columns.AutoFit();
 					}
@@ -169,7 +169,7 @@ namespace ExportToExcelUnit
 					System.GC.Collect();
 				} // finally
 			}
-			else if (StackFrame.CyveviaReport == null || !(bool)StackFrame.CyveviaReport.DontWarnEmptyExport)
+			else if (StackFrame.CyveviaReport == null || !StackFrame.CyveviaReport.DontWarnEmptyExport)
 			{
 				CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.msgError, 5000, Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportCyveviaReport_NoDataToExport_ErrMsg), "", "");
 			} // if
@@ -183,7 +183,7 @@ namespace ExportToExcelUnit
 		{
 			IOfficeExport OfficeExport = null;
 			OfficeExport = (IOfficeExport)DelphiUnityUnit.TDelphiUnity.GetInstance().Resolve(typeof(IOfficeExport));
-			if ((bool)(OfficeExport != (IOfficeExport)null && !OfficeExport.UseOldFunctionVersion()))
+			if ((OfficeExport != null && !OfficeExport.UseOldFunctionVersion()))
 			{
 				OfficeExport.SendAllPagesToExcelFile(ReportContainer);
 			}
@@ -214,7 +214,7 @@ namespace ExportToExcelUnit
 		/// </summary>
 		public static TExcelExists ExcelExists()
 		{
-			TExcelExists dummyResult = (TExcelExists)0;
+			TExcelExists dummyResult = 0;
 			TRegistry Registry = null;
 			string S = null;
 			dummyResult = TExcelExists.eeExcelDoesNotExist;

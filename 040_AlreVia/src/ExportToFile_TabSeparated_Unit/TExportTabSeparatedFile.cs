@@ -20,13 +20,13 @@ namespace ExportToFile_TabSeparated_Unit
 			TSaveDialog OpenFileDlg = null;
 			// Nested calls that arrive while an export job is already running must not start or
 			// end the job themselves; only the outermost call does.
-			bool StartJob = (bool)(!this.FExporting);
+			bool StartJob = (!this.FExporting);
 			if (StartJob) // Not (FExporting)
 			{
 				this.StartExportJob(Options);
 			} // if
 
-			OpenFileDlg = new TSaveDialog((System.ComponentModel.Component)null);
+			OpenFileDlg = new TSaveDialog(null);
 			try
 			{
 				OpenFileDlg.DefaultExt = ".txt";
@@ -52,7 +52,7 @@ namespace ExportToFile_TabSeparated_Unit
 		}
 		public override ReportTypesUnit.TExportType GetExportType()
 		{
-			ReportTypesUnit.TExportType dummyResult = (ReportTypesUnit.TExportType)0;
+			ReportTypesUnit.TExportType dummyResult = 0;
 			dummyResult = ReportTypesUnit.TExportType.etExportDataStructure;
 			return dummyResult;
 		}
@@ -94,14 +94,14 @@ namespace ExportToFile_TabSeparated_Unit
 		public static void SendAllPagesToTabSeparatedStream(ReportTypesUnit.IRendableReportContainer ReportContainer, TStream Stream)
 		{
 			AlreVia.TCyveviaReport CyveviaReport = ReportGeneratorExportUnit.TExportMethod.FindFirstCyveviaReport(ReportContainer);
-			if ((bool)(CyveviaReport != (AlreVia.TCyveviaReport)null && ((TList)CyveviaReport.PageColl).Count > 0))
+			if ((CyveviaReport != null && CyveviaReport.PageColl.Count > 0))
 			{
-				for (int Idx = 0; Idx <= ((TList)CyveviaReport.PageColl).Count - 1; Idx++)
+				for (int Idx = 0; Idx <= CyveviaReport.PageColl.Count - 1; Idx++)
 				{
-					SendRowsToTabSeparatedStream(Stream, (((TList)CyveviaReport.PageColl).get_Items(Idx) as AlreVia.TPage).Body);
+					SendRowsToTabSeparatedStream(Stream, (CyveviaReport.PageColl.get_Items(Idx) as AlreVia.TPage).Body);
 				} // Idx
 			}
-			else if (CyveviaReport == null || !(bool)CyveviaReport.DontWarnEmptyExport)
+			else if (CyveviaReport == null || !CyveviaReport.DontWarnEmptyExport)
 			{
 				CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.msgError, 5000, Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportCyveviaReport_NoDataToExport_ErrMsg), "", "");
 			} // if
@@ -114,7 +114,7 @@ namespace ExportToFile_TabSeparated_Unit
 			{
 				// 0xFFFF is the fmCreate mode, which creates the file or truncates an existing
 				// one.
-				FileStream = new TFileStream(FilePath, (ushort)0xFFFF); // fmCreate
+				FileStream = new TFileStream(FilePath, 0xFFFF); // fmCreate
 				try
 				{
 					SendAllPagesToTabSeparatedStream(ReportContainer, FileStream);
@@ -144,7 +144,7 @@ namespace ExportToFile_TabSeparated_Unit
 			bool OnlyNumbers = (S?.Length ?? 0) > 0 && S[0] != ' ' && S[0].ToString() != Borland.Vcl.Units.SysUtils.DecimalSeparator;
 			bool OnlyOneDecime = false;
 			I = 1;
-			while (OnlyNumbers && I <= (int)(S?.Length ?? 0))
+			while (OnlyNumbers && I <= (S?.Length ?? 0))
 			{
 				// A character is allowed if it is a digit, the first decimal separator, a leading
 				// minus, or a single space followed by a non-space. Two spaces in a row, or a
@@ -187,14 +187,14 @@ namespace ExportToFile_TabSeparated_Unit
 		{
 			int Idx = 0;
 			int Idx2 = 0;
-			for (Idx = 0; Idx < ((TList)P).Count; Idx++)
+			for (Idx = 0; Idx < P.Count; Idx++)
 			{
-				if (!(((TList)P).get_Items(Idx) as AlreVia.TRowObj).EmptyRow())
+				if (!(P.get_Items(Idx) as AlreVia.TRowObj).EmptyRow())
 				{
 					string LineOfData = "";
 					AlreVia.TPsSortedRowItemsList R;
 					bool FirstColumn = true;
-					R = (((TList)P).get_Items(Idx) as AlreVia.TRowObj).ColumnColl;
+					R = (P.get_Items(Idx) as AlreVia.TRowObj).ColumnColl;
 					for (Idx2 = 0; Idx2 <= R.Count - 1; Idx2++)
 					{
 						AlreVia.TPrnObj PrnObj = R.get_Items(Idx2) as AlreVia.TPrnObj;

@@ -240,7 +240,7 @@ namespace FileArchiveInterface
                 // Clearing comes first, so a failed load leaves no stale entries mixed with new
                 // ones.
                 Clear();
-                Borland.Vcl.IXMLDocument document = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+                Borland.Vcl.IXMLDocument document = new Borland.Vcl.TXMLDocument(null);
                 try
                 {
                     document.SetOptions(0);
@@ -297,7 +297,7 @@ namespace FileArchiveInterface
             if (OutputStream != null)
             {
                 Borland.Vcl.IXMLNode node;
-                Borland.Vcl.IXMLDocument document = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+                Borland.Vcl.IXMLDocument document = new Borland.Vcl.TXMLDocument(null);
                 try
                 {
                     document.SetOptions(0);

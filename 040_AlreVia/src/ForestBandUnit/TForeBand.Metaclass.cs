@@ -39,7 +39,7 @@ namespace ForestBandUnit
 			public virtual @ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
 				ReportTypesUnit.TContainedInSet __result;
-				__result = (ReportTypesUnit.TContainedInSet) 0;
+				__result = 0;
 				return __result;
 			}
 			
@@ -59,7 +59,7 @@ namespace ForestBandUnit
 			public virtual @ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
 				ReportTypesUnit.TCompMoveSet __result;
-				__result = (ReportTypesUnit.TCompMoveSet) 0;
+				__result = 0;
 				return __result;
 			}
 		}

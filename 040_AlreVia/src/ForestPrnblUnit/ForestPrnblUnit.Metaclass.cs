@@ -44,7 +44,7 @@ namespace ForestPrnblUnit
 			public virtual @ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
 				ReportTypesUnit.TContainedInSet __result;
-				__result = (ReportTypesUnit.TContainedInSet) 0;
+				__result = 0;
 				return __result;
 			}
 			
@@ -55,7 +55,7 @@ namespace ForestPrnblUnit
 			public virtual @ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
 				ReportTypesUnit.TCompMoveSet __result;
-				__result = (ReportTypesUnit.TCompMoveSet) 0;
+				__result = 0;
 				return __result;
 			}
 			

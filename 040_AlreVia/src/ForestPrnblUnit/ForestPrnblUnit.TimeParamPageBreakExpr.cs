@@ -51,7 +51,7 @@ namespace ForestPrnblUnit
 			string result = default(string);
 			// The cast assumes the owner is a TForeReport; with any other owner this line throws,
 			// since the hint has no owner check like Print.
-			ForestReportUnit.TForestReport FReport = (((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport;
+			ForestReportUnit.TForestReport FReport = ((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport;
 			// Position is shown in millimetres, one property per line, as the designer hint.
 			result = this.GetType().Name + "\n" + "Position   = " + Borland.Vcl.Units.SysUtils.FloatToStr(this.FPosition) + " mm" + "\n" + "TabAlign   = " + this.AlignToString() + "\n" + "Font alias = " + FReport.FontAliasToString(this.FFontAlias) + "\n" + "Format     = " + this.Format;
 			return result;
@@ -64,13 +64,13 @@ namespace ForestPrnblUnit
 			if ((((Borland.Vcl.TComponentHelper.get_Owner(this) as ForestRptUnit.TForeReport)) is ForestRptUnit.TForeReport))
 			{
 				FormatListUnit.TFormatDateTime FDateTime;
-				ForestReportUnit.TForestReport FReport = (((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport;
+				ForestReportUnit.TForestReport FReport = ((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport;
 				// The formatter is built from Format on every print, so a format change takes
 				// effect at the next print.
 				FDateTime = new FormatListUnit.TFormatDateTime(this.Format, default(FormatListUnit.TFormatDateTime.hg));
 				try
 				{
-					(((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport.DateTimePrint(this.Position, FReport.MapFont(this.FontAlias), this.TabAlign, FDateTime, this.FFrame);
+					((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport.DateTimePrint(this.Position, FReport.MapFont(this.FontAlias), this.TabAlign, FDateTime, this.FFrame);
 				}
 				finally
 				{
@@ -203,7 +203,7 @@ namespace ForestPrnblUnit
 			string result = default(string);
 			// Same owner assumption as TForeTime.GetHintText: a non-report owner makes the cast
 			// throw.
-			ForestReportUnit.TForestReport FReport = (((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport;
+			ForestReportUnit.TForestReport FReport = ((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport;
 			result = this.GetType().Name + "\n" + "Position   = " + Borland.Vcl.Units.SysUtils.FloatToStr(this.FPosition) + " mm" + "\n" + "TabAlign   = " + this.AlignToString() + "\n" + "Font alias = " + FReport.FontAliasToString(this.FFontAlias) + "\n" + "Format     = " + this.Format;
 			return result;
 		} // GetHintText
@@ -213,8 +213,8 @@ namespace ForestPrnblUnit
 			// Without a report owner Print does nothing.
 			if ((((Borland.Vcl.TComponentHelper.get_Owner(this) as ForestRptUnit.TForeReport)) is ForestRptUnit.TForeReport))
 			{
-				ForestReportUnit.TForestReport FReport = (((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport;
-				(((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport.ParamPrint(this.Format, this.Position, FReport.MapFont(this.FontAlias), this.TabAlign, this.FFrame);
+				ForestReportUnit.TForestReport FReport = ((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport;
+				((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport.ParamPrint(this.Format, this.Position, FReport.MapFont(this.FontAlias), this.TabAlign, this.FFrame);
 			}
 		} // Print
 		
@@ -322,7 +322,7 @@ namespace ForestPrnblUnit
 			{
 				// Width follows the parent on every paint, so the strip keeps spanning the section
 				// after resizing.
-				this.Width = ((Borland.Vcl.TControl)this.Parent).Width;
+				this.Width = this.Parent.Width;
 				this.Canvas.Brush.Color = TColor.clGray;
 				this.Canvas.Pen.Color = TColor.clBlack;
 				this.Canvas.FillRect(Borland.Vcl.Units.Types.Rect(0, 0, this.Width, this.Height));
@@ -348,7 +348,7 @@ namespace ForestPrnblUnit
 		{
 			if ((((Borland.Vcl.TComponentHelper.get_Owner(this) as ForestRptUnit.TForeReport)) is ForestRptUnit.TForeReport))
 			{
-				(((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport.NewPage();
+				((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport.NewPage();
 			}
 		} // Print
 		
@@ -428,13 +428,13 @@ namespace ForestPrnblUnit
 		{
 			// Starts with an empty expression and no data provider; the provider is attached only
 			// in Print.
-			this.FExprEval = new MideRex.TCyveviaReportExprEval("", (DataProviderInterfaceUnit.IDataProvider) null);
+			this.FExprEval = new MideRex.TCyveviaReportExprEval("", null);
 		} // Create
 		
 		public override string GetHintText()
 		{
 			string result = default(string);
-			ForestReportUnit.TForestReport FReport = (((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport;
+			ForestReportUnit.TForestReport FReport = ((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport;
 			result = this.GetType().Name + "\n" + "Position   = " + Borland.Vcl.Units.SysUtils.FloatToStr(this.FPosition) + " mm" + "\n" + "TabAlign   = " + this.AlignToString() + "\n" + "Font alias = " + FReport.FontAliasToString(this.FFontAlias) + "\n" + "Expr       = " + this.FExprEval.Expr;
 			return result;
 		} // GetHintText
@@ -444,8 +444,8 @@ namespace ForestPrnblUnit
 			if ((((Borland.Vcl.TComponentHelper.get_Owner(this) as ForestRptUnit.TForeReport)) is ForestRptUnit.TForeReport))
 			{
 				FormatListUnit.TFormatFieldData FieldFormat = null;
-				ForestReportUnit.TForestReport FReport = (((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport;
-				DataProviderInterfaceUnit.IDataProvider DataProvider = (((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport.DataProvider;
+				ForestReportUnit.TForestReport FReport = ((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport;
+				DataProviderInterfaceUnit.IDataProvider DataProvider = ((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport.DataProvider;
 				// The report's current data provider is attached before each evaluation, so the
 				// result reflects the current record.
 				this.FExprEval.DataProvider = DataProvider;
@@ -469,7 +469,7 @@ namespace ForestPrnblUnit
 						FieldFormat = new FormatListUnit.TFormatBoolean(this.TrueText, this.FalseText, default(FormatListUnit.TFormatBoolean.hf));
 						break;
 				}
-				(((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport.ExprPrint(this.FExprEval, this.Position, FReport.MapFont(this.FontAlias), this.TabAlign, FieldFormat, this.FMaxWidth, this.FFrame);
+				((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport.ExprPrint(this.FExprEval, this.Position, FReport.MapFont(this.FontAlias), this.TabAlign, FieldFormat, this.FMaxWidth, this.FFrame);
 			}
 		} // Print
 		

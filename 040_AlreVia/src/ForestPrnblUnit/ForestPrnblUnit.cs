@@ -286,7 +286,7 @@ namespace ForestPrnblUnit
       {
         case global::ForestRptUnit.TForeStatus.fsFieldType:
         {
-          i = global::Borland.Vcl.TControl.ClassName((global::Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeMemoField.MetaTForeMemoField));
+          i = global::Borland.Vcl.TControl.ClassName((global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeMemoField.MetaTForeMemoField));
           break;
         }
         
@@ -420,7 +420,7 @@ namespace ForestPrnblUnit
         Container.Brush.Style = global::Borland.Vcl.TBrushStyle.bsSolid;
         Container.Font.Name = "Arial";
         Container.Font.Size = -9;
-        Container.Font.Style = (global::Borland.Vcl.TFontStyles)(0);
+        Container.Font.Style = 0;
         // The owner is cast straight to TForeReport, so this field must be owned by a report.
         Container.TextOut(0, 0, GetStatusStr(((global::ForestRptUnit.TForeReport)(global::Borland.Vcl.TComponentHelper.get_Owner(this))).PaintStatus));
       }
@@ -468,7 +468,7 @@ namespace ForestPrnblUnit
       ForestReportUnit.TForestReport FForestReportRef;
       string Result = default(string);
       FForestReportRef = (global::Borland.Vcl.TComponentHelper.get_Owner(this) as global::ForestRptUnit.TForeReport).ForeReport;
-      Result = global::Borland.Vcl.TControl.ClassName((global::Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeMemoField.MetaTForeMemoField)) + "\n"
+      Result = global::Borland.Vcl.TControl.ClassName((global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeMemoField.MetaTForeMemoField)) + "\n"
         + "StartPosition = " + global::Borland.Vcl.Units.SysUtils.FloatToStr(FStartPosition) + " mm" + "\n"
         + "EndPosition   = " + global::Borland.Vcl.Units.SysUtils.FloatToStr(FEndPosition) + " mm" + "\n"
         + "Font alias    = " + FForestReportRef.FontAliasToString(FFontAlias) + "\n"

@@ -145,7 +145,7 @@ namespace ForestPrnblUnit {
 			if ((FFrame == null) || !(FFrame.Equal(AFrame)))
 			{
 				FFrame.Free();
-				FFrame = (TCyveviaFrame) AFrame.Duplicate();
+				FFrame = AFrame.Duplicate();
 				FFrame.set_OnChange(FrameChanged);
 				if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0)
 				{
@@ -435,7 +435,7 @@ namespace ForestPrnblUnit {
 					MMPos = (Left + Frame.LeftWidth()) / (double)Borland.Vcl.Units.Forms.Screen.PixelsPerInch * 25.4;
 					break;
 				case TTabAlignment.tabCenter: 
-					MMPos = (Left + Frame.LeftWidth() + (Width - Frame.LeftWidth() - Frame.RightWidth()) / 2.0) / (double)Borland.Vcl.Units.Forms.Screen.PixelsPerInch * 25.4;
+					MMPos = (Left + Frame.LeftWidth() + (Width - Frame.LeftWidth() - Frame.RightWidth()) / 2.0) / Borland.Vcl.Units.Forms.Screen.PixelsPerInch * 25.4;
 					break;
 				case TTabAlignment.tabRight: 
 					MMPos = (Left + Width - Frame.RightWidth()) / (double)Borland.Vcl.Units.Forms.Screen.PixelsPerInch * 25.4;

@@ -153,7 +153,7 @@ namespace ForestPrnblUnit
                     // by 10 as an integer before it becomes a double, so FMaxWidth always holds
                     // whole millimetres. For example, Width 100 at 96 PPI gives 100/96*254 =
                     // 264.58, plus 0.5 is 265.08, rounded to 265, and 265/10 = 26.
-                    FMaxWidth = (double)(checked((long)System.Math.Round((double)Width / Borland.Vcl.Units.Forms.Screen.PixelsPerInch * 254 + 0.5)) / 10);
+                    FMaxWidth = (checked((long)System.Math.Round((double)Width / Borland.Vcl.Units.Forms.Screen.PixelsPerInch * 254 + 0.5)) / 10);
                     FIntMaxWidth = (int)checked((long)System.Math.Round(FMaxWidth));
                 }
                 else

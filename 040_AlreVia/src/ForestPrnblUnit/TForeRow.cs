@@ -128,7 +128,7 @@ namespace ForestPrnblUnit {
 			if ((FFrame == null) || !(FFrame.Equal(AFrame)))
 			{
 				FFrame.Free();
-				FFrame = (TCyveviaRowFrame) AFrame.Duplicate();
+				FFrame = AFrame.Duplicate();
 				// The copy needs the handler again, or frame edits would stop resizing the row.
 				FFrame.set_OnChange(FrameChanged);
 				if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0)

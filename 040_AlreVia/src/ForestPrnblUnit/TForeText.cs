@@ -52,7 +52,7 @@ namespace ForestPrnblUnit
       ForestReportUnit.TForestReport FForestReportRef;
       string Result = default(string);
       FForestReportRef = (global::Borland.Vcl.TComponentHelper.get_Owner(this) as global::ForestRptUnit.TForeReport).ForeReport;
-      Result = global::Borland.Vcl.TControl.ClassName((global::Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeText.MetaTForeText)) + "\n"
+      Result = global::Borland.Vcl.TControl.ClassName((global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeText.MetaTForeText)) + "\n"
         + "Position   = " + global::Borland.Vcl.Units.SysUtils.FloatToStr(FPosition) + "mm" + "\n"
         + "TabAlign   = " + AlignToString() + "\n"
         + "Font alias = " + FForestReportRef.FontAliasToString(FFontAlias);

@@ -95,7 +95,7 @@ namespace ForestReportUnit
 				try
 				{
 					zipFile.UnZip(stream, "metadata.xml");
-					document = new TXMLDocument((System.ComponentModel.Component)null);
+					document = new TXMLDocument(null);
 					document.SetOptions(default(TXMLDocOptions));
 					// Whitespace is preserved, so text values are read exactly as stored.
 					document.SetParseOptions((TParseOptions)(1 << (int)TParseOption.poPreserveWhiteSpace));

@@ -79,7 +79,7 @@ namespace ForestSecUnit
 
         protected internal override void Paint()
 		{
-			if (((TComponentState) ComponentState & TComponentState.csDesigning) != (TComponentState) 0)
+			if ((ComponentState & TComponentState.csDesigning) != 0)
 			{
 				base.Paint();
 				Canvas.Pen.Color = TColor.clGray;
@@ -147,8 +147,8 @@ namespace ForestSecUnit
 				FFlags = aSet;
 				if (ReportTypesUnit.TInForest.True && FPropertyPanel != null)
 				{
-					FPropertyPanel.SetQuickFlag((aSet & TForeSectionFlagsSet.sfQuick) != (TForeSectionFlagsSet) 0);
-					FPropertyPanel.SetDetailFlag((aSet & TForeSectionFlagsSet.sfDetail) != (TForeSectionFlagsSet) 0);
+					FPropertyPanel.SetQuickFlag((aSet & TForeSectionFlagsSet.sfQuick) != 0);
+					FPropertyPanel.SetDetailFlag((aSet & TForeSectionFlagsSet.sfDetail) != 0);
 				}
 			}
 		}
@@ -192,7 +192,7 @@ namespace ForestSecUnit
 
         protected internal void SectionResize(object Sender)
 		{
-			if (ReportTypesUnit.TInForest.True && ((TComponentState) ComponentState & TComponentState.csDesigning) != (TComponentState) 0)
+			if (ReportTypesUnit.TInForest.True && (ComponentState & TComponentState.csDesigning) != 0)
 			{
 				ReportTypesUnit.TInForest.DoReportResize();
 			}
@@ -354,7 +354,7 @@ namespace ForestSecUnit
 			TForestReport.BeginLog(TForestReport.fd.so, "Start Section");
 			try
 			{
-				if (((FFlags & TForeSectionFlagsSet.sfDetail) != (TForeSectionFlagsSet) 0 && (Owner as TForeReport).ForeReport.IsDetailed()) || ((FFlags & TForeSectionFlagsSet.sfQuick) != (TForeSectionFlagsSet) 0 && (Owner as TForeReport).ForeReport.IsQuick()))
+				if (((FFlags & TForeSectionFlagsSet.sfDetail) != 0 && (Owner as TForeReport).ForeReport.IsDetailed()) || ((FFlags & TForeSectionFlagsSet.sfQuick) != 0 && (Owner as TForeReport).ForeReport.IsQuick()))
 				{
 					if (FLoopAddress != null && FLoopAddress.Address != null)
 					{

@@ -31,7 +31,7 @@ namespace ForestSecUnit
 			
 			Borland.Vcl.TControl ctrl;
 			
-			(((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport.LineBegin();
+			((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport.LineBegin();
 			// Children print in control order, which sets their order on the line.
 			for (i = (0); i <= (this.ControlCount - 1); i++)
 			{
@@ -50,7 +50,7 @@ namespace ForestSecUnit
 					(((ForestBandUnit.TForeBand) ctrl)).Print();
 				}
 			}
-			(((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)) as ForestRptUnit.TForeReport).ForeReport.LineEnd();
+			((ForestRptUnit.TForeReport) Borland.Vcl.TComponentHelper.get_Owner(this)).ForeReport.LineEnd();
 		} // Print
 		
 		/// <summary>

@@ -43,7 +43,7 @@ namespace ForestSecsUnit
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
 				ReportTypesUnit.TContainedInSet __result;
-				__result = (ReportTypesUnit.TContainedInSet) 0;
+				__result = 0;
 				return __result;
 			}
 			

@@ -424,7 +424,7 @@ namespace LogoSettingsFormUnit
 		{
 			TLogoSettingsForm LogoSettingsForm;
 			bool Result;
-			LogoSettingsForm = new TLogoSettingsForm((System.ComponentModel.Component)null);
+			LogoSettingsForm = new TLogoSettingsForm(null);
 			try
 			{
 				LogoSettingsForm.Init(LogoSettings);

@@ -18,13 +18,13 @@ namespace OffsetListUnit
             /// Marks an offset that has no value set; 9999 fits in a ushort, so any real offset has
             /// to stay below it.
             /// </summary>
-            public const ushort cUndefinedOffset = (ushort)9999;
+            public const ushort cUndefinedOffset = 9999;
 
             /// <summary>
             /// Index result meaning "no entry"; valid indexes start at 0, so -1 never collides with
             /// one.
             /// </summary>
-            public const sbyte cUndefinedOffsetIndex = (sbyte)(-1);
+            public const sbyte cUndefinedOffsetIndex = (-1);
 
             public static void Initialization ()
             {

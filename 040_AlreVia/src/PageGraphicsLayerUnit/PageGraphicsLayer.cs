@@ -103,7 +103,7 @@ namespace PageGraphicsLayerUnit
     {
       this.FXmlElementName = "line";
       this.FObjectType = TPglObjectType.otLine;
-      this.FPenColor = ((Borland.Vcl.TColor)(0x0));
+      this.FPenColor = 0x0;
       this.FPenStyle = TPenStyle.psSolid;
       this.FPenWidth = 0x1;
     }
@@ -135,7 +135,7 @@ namespace PageGraphicsLayerUnit
                   FBounds.Bottom = TXml.IntegerValue(ChildElement, -1);
                 else
                   if (System.String.Compare(ChildElement.GetLocalName(), "pencolor") == 0)
-                    FPenColor = TXml.ColorValue(ChildElement, ((Borland.Vcl.TColor)(0x0)));
+                    FPenColor = TXml.ColorValue(ChildElement, 0x0);
                   else
                     if (System.String.Compare(ChildElement.GetLocalName(), "penstyle") == 0)
                     {
@@ -180,7 +180,7 @@ namespace PageGraphicsLayerUnit
       base.Draw(Canvas, Dpi);
       Canvas.Pen.Color = this.FPenColor;
       Canvas.Pen.Style = this.FPenStyle;
-      Canvas.Pen.Width = ((int)(this.FPenWidth));
+      Canvas.Pen.Width = this.FPenWidth;
       // Bounds are used as raw device coordinates; Dpi is not applied to them.
       Canvas.MoveTo(this.FBounds.Left, this.FBounds.Top);
       Canvas.LineTo(this.FBounds.Right, this.FBounds.Bottom);

@@ -277,7 +277,7 @@ namespace PageGraphicsLayerUnit {
 								if ((FFont == null)) {
 									// An unknown font id stops the whole load, rather than leaving
 									// the text without a font.
-									throw new System.Exception(Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:LoadLayer_TextPglObject_ErrMsg"), new object[] {((object)(S))}));
+									throw new System.Exception(Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:LoadLayer_TextPglObject_ErrMsg"), new object[] {S}));
 								}
 							}
 							else {
@@ -538,7 +538,7 @@ namespace PageGraphicsLayerUnit {
 			// The numbers 2 and 3 passed to the message tell the two load failures apart: a
 			// missing stream or list, or a wrong root element.
 			if (((InputStream == null) || (FPglObjectList == null) || (FFontList == null))) {
-				throw new System.Exception(Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:LoadLayer_ErrMsg"), new object[] {((object)(Href)), ((object)((byte)(2)))}));
+				throw new System.Exception(Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:LoadLayer_ErrMsg"), new object[] {Href, ((byte)(2))}));
 			}
 			// Loading replaces the old content. The TObjectList is created with the default
 			// constructor, and clearing it also frees the old objects.
@@ -551,7 +551,7 @@ namespace PageGraphicsLayerUnit {
 			Doc.LoadFromStream(InputStream, Borland.Vcl.TXMLEncodingType.xetUnknown);
 			RootNode = Doc.GetDocumentElement();
 			if ((String.CompareOrdinal(RootNode.GetLocalName(), "page-graphics-layer") != 0)) {
-				throw new System.Exception(Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:LoadLayer_ErrMsg"), new object[] {((object)(Href)), ((object)((byte)(3)))}));
+				throw new System.Exception(Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:LoadLayer_ErrMsg"), new object[] {Href, ((byte)(3))}));
 			}
 			for (I = 0; I < RootNode.GetChildNodes().GetCount(); I++) {
 				pNode = RootNode.GetChildNodes().GetNode(I);
@@ -594,7 +594,7 @@ namespace PageGraphicsLayerUnit {
 			int I;
 			
 			if ((OutputStream == null)) {
-				throw new System.Exception(Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:SaveLayer_ErrMsg"), new object[] {((object)(Href))}));
+				throw new System.Exception(Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:SaveLayer_ErrMsg"), new object[] {Href}));
 			}
 			Doc = new Borland.Vcl.TXMLDocument(null);
 			Doc.SetOptions(Borland.Vcl.TXMLDocOptions.doNodeAutoIndent);
@@ -611,7 +611,7 @@ namespace PageGraphicsLayerUnit {
 			// fonts when they resolve them.
 			FFontList.SaveToXml(RootNode, "font-list");
 			MetaNode = RootNode.AddChild("object-list", -1);
-			for (I = 0; I < ((Borland.Vcl.TList)FPglObjectList).Count; I++) {
+			for (I = 0; I < FPglObjectList.Count; I++) {
 				(((Borland.Vcl.TList)FPglObjectList)[I] as TPglObject).SaveToXml(MetaNode);
 			}
 			Doc.SaveToStream(OutputStream);
@@ -644,7 +644,7 @@ namespace PageGraphicsLayerUnit {
 			TPglObject Obj;
 			
 			// Objects are drawn in list order, so later objects paint over earlier ones.
-			for (I = 0; I < ((Borland.Vcl.TList)FPglObjectList).Count; I++) {
+			for (I = 0; I < FPglObjectList.Count; I++) {
 				Obj = ((Borland.Vcl.TList)FPglObjectList)[I] as TPglObject;
 				if ((Obj != null)) {
 					Obj.Draw(Canvas, Dpi);
@@ -669,7 +669,7 @@ namespace PageGraphicsLayerUnit {
 			int I;
 			
 			if (((FBounds.Top != aBounds.Top) || (FBounds.Left != aBounds.Left))) {
-				for (I = 0; I < ((Borland.Vcl.TList)FPglObjectList).Count; I++) {
+				for (I = 0; I < FPglObjectList.Count; I++) {
 					(((Borland.Vcl.TList)FPglObjectList)[I] as TPglObject).Adjust((FBounds.Left - aBounds.Left), (FBounds.Top - aBounds.Top));
 				}
 			}

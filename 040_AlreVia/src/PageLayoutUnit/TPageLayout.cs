@@ -66,13 +66,13 @@ namespace PageLayoutUnit
                 }
                 // The description is replaced only when the node exists, so a missing node keeps
                 // the page-number text set in the constructor.
-                if ((object)RootElement.GetChildNodes().FindNode("description") != null)
+                if (RootElement.GetChildNodes().FindNode("description") != null)
                 {
                     FDescription = ReportCommonUnit.TXml.ChildTextValue(RootElement, "description", "");
                 }
                 PageLayerUnit.TPageLayer layer;
                 IXMLNode layerListNode = RootElement.GetChildNodes().FindNode("layer-list");
-                if ((object)layerListNode != null)
+                if (layerListNode != null)
                 {
                     int nodeCount = layerListNode.GetChildNodes().GetCount();
                     for (int i = 0; i < nodeCount; i++)
@@ -181,7 +181,7 @@ namespace PageLayoutUnit
             if (LayerIndex < FLayerList.Count && FLayerList.get_Items(LayerIndex) != null)
             {
                 TObjectHelper.Free(FLayerList.get_Items(LayerIndex));
-                FLayerList.set_Items(LayerIndex, (object)null);
+                FLayerList.set_Items(LayerIndex, null);
                 // Pack removes the emptied slot, so later layers move down by one index.
                 FLayerList.Pack();
             }
@@ -199,7 +199,7 @@ namespace PageLayoutUnit
             for (int i = 0; i < layerCount; i++)
             {
                 PageLayerUnit.TPageLayer layer = FLayerList.get_Items(i) as PageLayerUnit.TPageLayer;
-                if (string.IsNullOrEmpty(LayerGroupRef) || ((TStrings)layer.LayerGroupRefList).Count == 0 || layer.LayerGroupRefList.IndexOf(LayerGroupRef) >= 0)
+                if (string.IsNullOrEmpty(LayerGroupRef) || layer.LayerGroupRefList.Count == 0 || layer.LayerGroupRefList.IndexOf(LayerGroupRef) >= 0)
                 {
                     int index = result.Add(layer.Description);
                     result.set_Objects(index, FLayerList.get_Items(i));

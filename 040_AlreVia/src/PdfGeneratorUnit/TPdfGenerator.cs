@@ -50,16 +50,16 @@ namespace PdfGeneratorUnit
             .GetPageMargins(PageSequenceId, PageNo);
           // Viewport extent in screen pixels: with 96 dpi and a 210 mm width, 96 * 210 / 25.4
           // gives 794.
-          viewPortWidth = (int) Math.Round((double) screenDpi * pageWidthMM / 2.54E1);
-          viewPortHeight = (int) Math.Round((double) screenDpi * pageHeightMM / 2.54E1);
+          viewPortWidth = (int) Math.Round(screenDpi * pageWidthMM / 2.54E1);
+          viewPortHeight = (int) Math.Round(screenDpi * pageHeightMM / 2.54E1);
           pixelsPerMMX = (global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 4) / 2.54E1);
           pixelsPerMMY = (global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 6) / 2.54E1);
           global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 8);
           global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 10);
           // SetSize takes the page in 0.01 mm units; HORZRES/HORZSIZE is pixels per mm, so the
           // product scales the mm width by the device's resolution ratio.
-          metafileWidth = (int) Math.Round(pageWidthMM * (double) global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 8) / (double) global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 4));
-          metafileHeight = (int) Math.Round(pageHeightMM * (double) global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 10) / (double) global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 6));
+          metafileWidth = (int) Math.Round(pageWidthMM * global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 8) / global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 4));
+          metafileHeight = (int) Math.Round(pageHeightMM * global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 10) / global::Borland.Vcl.Units.Windows.GetDeviceCaps(screenDC, 6));
           metafile.SetSize(metafileWidth, metafileHeight);
           metafileCanvas = new TMetafileCanvas(metafile, screenDC);
           try
@@ -74,7 +74,7 @@ namespace PdfGeneratorUnit
               viewportScale.DPI = screenDpi; 
               viewportScale.Scale = 100;
              
-              canvasHandle = ((Borland.Vcl.TCanvas)metafileCanvas).Handle;
+              canvasHandle = metafileCanvas.Handle;
               global::Borland.Vcl.Units.Windows.SetBkMode(canvasHandle, 1);
               // Anisotropic mapping (mode 8) lets the window and viewport extents differ per axis;
               // it must be set before the extents, or SetWindowExtEx and SetViewportExtEx are
@@ -92,7 +92,7 @@ namespace PdfGeneratorUnit
               global::Borland.Vcl.Units.Windows.SetViewportExtEx(canvasHandle, viewportExtX, viewportExtY, IntPtr.Zero);
               // The margins are in mm, but here they are divided by 25.4 as if they were inches,
               // the same as the extents above.
-              global::Borland.Vcl.Units.Windows.SetViewportOrgEx(canvasHandle, (int) Math.Round((double) screenDpi * margins.Left / 2.54E1), (int) Math.Round((double) screenDpi * margins.Top / 2.54E1), IntPtr.Zero); 
+              global::Borland.Vcl.Units.Windows.SetViewportOrgEx(canvasHandle, (int) Math.Round(screenDpi * margins.Left / 2.54E1), (int) Math.Round(screenDpi * margins.Top / 2.54E1), IntPtr.Zero); 
               viewportScale.WndX = windowExtX;
               viewportScale.WndY = windowExtY;
               viewportScale.ViewPortX = viewportExtX;
@@ -107,20 +107,20 @@ namespace PdfGeneratorUnit
               global::Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = caught;
               Exception exception = caught;
               global::Borland.Vcl.Units.Windows.OutputDebugString("##### Exception: " + global::Borland.Delphi.TObjectHelper
-                                                                                 .ClassName(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) exception)));
+                                                                                 .ClassName(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(exception)));
               global::Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
             }
           }
           finally
           {
-            ((Borland.Vcl.TCanvas)metafileCanvas).Font.Name = "";
-            ((Borland.Vcl.TCanvas)metafileCanvas).Free();
+            metafileCanvas.Font.Name = "";
+            metafileCanvas.Free();
           }
           metafile.SaveToFile(tempFileName);
         }
         finally
         {
-          ((Borland.Vcl.TGraphic)metafile).Free();
+          metafile.Free();
         }
         result = tempFileName;
       }
@@ -169,7 +169,7 @@ namespace PdfGeneratorUnit
             {
               do
               {
-                pageSequenceId = (string)report.InitReport();
+                pageSequenceId = report.InitReport();
                 renderOptions.MaxPageNo = report.GetPageCount(pageSequenceId);
                 TReportGeneratorManager.GetInstance().DoPreRenderReportEvent(this, report);
                 renderOptions.SetPageSequence(pageSequenceId);
@@ -221,7 +221,7 @@ namespace PdfGeneratorUnit
                         finally
                         {
                           // The temporary metafile is deleted even when AddPage throws.
-                          global::PdfGeneratorUnit.Units.PdfGeneratorUnit.RunDeleteFileWithCheck((string) pageFileName, "RenderPagesNET");
+                          global::PdfGeneratorUnit.Units.PdfGeneratorUnit.RunDeleteFileWithCheck(pageFileName, "RenderPagesNET");
                         }
                         FCountedPageNo++;
                       }
@@ -472,9 +472,9 @@ namespace PdfGeneratorUnit
     public override bool StartExportJob(object Options)
     {
       bool result = base.StartExportJob(Options);
-      if (result && Options != null && object.Equals((object) Borland.Delphi.TObjectHelper.ClassType(Options), (object) global::PdfGeneratorUnit.TPdfExportOptions.ef.rq))
+      if (result && Options != null && object.Equals(Borland.Delphi.TObjectHelper.ClassType(Options), global::PdfGeneratorUnit.TPdfExportOptions.ef.rq))
       {
-        if (!object.Equals((object) FExportOptions, (object) (Options as global::PdfGeneratorUnit.TPdfExportOptions))
+        if (!object.Equals(FExportOptions, (Options as global::PdfGeneratorUnit.TPdfExportOptions))
             && (Options as global::PdfGeneratorUnit.TPdfExportOptions).ExportSettings != null)
         {
           // The settings are duplicated so that later changes by the caller do not affect this
@@ -485,7 +485,7 @@ namespace PdfGeneratorUnit
         {
           // Both the null and the empty file name count as unset.
           if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FExportOptions.ExportSettings.FileName, 
-                (string) null) == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FExportOptions.ExportSettings.FileName, 
+                null) == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FExportOptions.ExportSettings.FileName, 
                 "") == 0)
           {
             FExportOptions.ExportSettings.FileName = 
@@ -511,7 +511,7 @@ namespace PdfGeneratorUnit
             }
             finally
             {
-              ((Borland.Vcl.TCommonDialog) saveDialog).Free();
+              saveDialog.Free();
             }
           }
         }
@@ -610,7 +610,7 @@ namespace PdfGeneratorUnit
     }
     public override UserControl GetOptionsUserControl()
     {
-      return (UserControl) null;
+      return null;
     }
     public override bool SetFromOptionsUserControl(
       UserControl UserControl, ref string Msg)

@@ -20,7 +20,7 @@ namespace PrintTreeUnit
         public virtual void Dispose()
         {
             // The Disposed_ flag makes repeated Dispose calls free the list only once.
-            if (!Disposed_) { ((Borland.Vcl.TList)FList).Free(); Disposed_ = true; }
+            if (!Disposed_) { FList.Free(); Disposed_ = true; }
         }
         public void Add(TPrintTreeGroupManager GroupManager)
         {
@@ -210,7 +210,7 @@ namespace PrintTreeUnit
                     XMLDocument.LoadFromStream(Mem, Borland.Vcl.TXMLEncodingType.xetUnknown);
                     Borland.Vcl.IXMLNode ParentNode;
                     // Index 0 is taken as the PrintTree element.
-                    Borland.Vcl.IXMLNode RootNode = XMLDocument.GetChildNodes().GetNode(Borland.Vcl.OleVariantHelper.op_Implicit((sbyte)0));
+                    Borland.Vcl.IXMLNode RootNode = XMLDocument.GetChildNodes().GetNode(Borland.Vcl.OleVariantHelper.op_Implicit(0));
                     int ChildCount = RootNode.GetChildNodes().GetCount();
                     for (int ChildIndex = 0; ChildIndex < ChildCount; ChildIndex++) {
                         ParentNode = RootNode.GetChildNodes().GetNode(Borland.Vcl.OleVariantHelper.op_Implicit(ChildIndex));

@@ -276,17 +276,17 @@ namespace PrinterDeviceUnit
 					break;
 				case OPEN_PRINTER_ERROR:
 					msg = SysUtils.Format(_(@"ReportGeneratorStrings:OpeningPrinterErrMsg"), new object[] {
-						(object)Windows.GetLastError()
+						Windows.GetLastError()
 					});
 					break;
 				case CLOSE_PRINTER_ERROR:
 					msg = SysUtils.Format(_(@"ReportGeneratorStrings:ClosingPrinterErrMsg"), new object[] {
-						(object)Windows.GetLastError()
+						Windows.GetLastError()
 					});
 					break;
 				case OPEN_PRINTOUT_ERROR:
 					msg = SysUtils.Format(_(@"ReportGeneratorStrings:OpeningPrintOutErrMsg"), new object[] {
-						(object)Windows.GetLastError()
+						Windows.GetLastError()
 					});
 					break;
 				case NO_PRINTER_ERROR:
@@ -298,7 +298,7 @@ namespace PrinterDeviceUnit
 					if ((Err == CLOSE_PRINTOUT_ERROR) || (Err < 0))
 					{
 						msg = SysUtils.Format(_(@"ReportGeneratorStrings:ClosingPrintOutErrMsg"), new object[] {
-							(object)Windows.GetLastError()
+							Windows.GetLastError()
 						});
 					}
 					break;
@@ -878,13 +878,13 @@ namespace PrinterDeviceUnit
 
 			if (PageOrientation == TPrinterOrientation.poPortrait)
 			{
-				PaperSizeMM.X = cPageSizeMetricsArray[(int)(byte)(PageSize), 0];
-				PaperSizeMM.Y = cPageSizeMetricsArray[(int)(byte)(PageSize), 1];
+				PaperSizeMM.X = cPageSizeMetricsArray[(byte)(PageSize), 0];
+				PaperSizeMM.Y = cPageSizeMetricsArray[(byte)(PageSize), 1];
 			}
 			else
 			{
-				PaperSizeMM.X = cPageSizeMetricsArray[(int)(byte)(PageSize), 1];
-				PaperSizeMM.Y = cPageSizeMetricsArray[(int)(byte)(PageSize), 0];
+				PaperSizeMM.X = cPageSizeMetricsArray[(byte)(PageSize), 1];
+				PaperSizeMM.Y = cPageSizeMetricsArray[(byte)(PageSize), 0];
 			}
 			TRenderOptions options = ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Options;
 			// A generated page that starts in the right half of a landscape A3 sheet is shifted by one page width
@@ -921,13 +921,13 @@ namespace PrinterDeviceUnit
 			double Offset;
 			if (PageOrientation == TPrinterOrientation.poPortrait)
 			{
-				PaperSizeMM.X = cPageSizeMetricsArray[(int)(byte)(PageSize), 0];
-				PaperSizeMM.Y = cPageSizeMetricsArray[(int)(byte)(PageSize), 1];
+				PaperSizeMM.X = cPageSizeMetricsArray[(byte)(PageSize), 0];
+				PaperSizeMM.Y = cPageSizeMetricsArray[(byte)(PageSize), 1];
 			}
 			else
 			{
-				PaperSizeMM.X = cPageSizeMetricsArray[(int)(byte)(PageSize), 1];
-				PaperSizeMM.Y = cPageSizeMetricsArray[(int)(byte)(PageSize), 0];
+				PaperSizeMM.X = cPageSizeMetricsArray[(byte)(PageSize), 1];
+				PaperSizeMM.Y = cPageSizeMetricsArray[(byte)(PageSize), 0];
 			}
 			TRenderOptions options = ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Options;
 			if ((options.PaperOrientation == TPrinterOrientation.poLandscape)
@@ -959,11 +959,11 @@ namespace PrinterDeviceUnit
 			int Result;
 			if (PageOrientation == TPrinterOrientation.poPortrait)
 			{
-				PaperSizeMM.Y = cPageSizeMetricsArray[(int)(byte)(PageSize), 1];
+				PaperSizeMM.Y = cPageSizeMetricsArray[(byte)(PageSize), 1];
 			}
 			else
 			{
-				PaperSizeMM.Y = cPageSizeMetricsArray[(int)(byte)(PageSize), 0];
+				PaperSizeMM.Y = cPageSizeMetricsArray[(byte)(PageSize), 0];
 			}
 			TRenderOptions options = ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Options;
 			Result = (int)checked((long)global::System.Math.Round((-options.GeneratedMarginsMM.Top
@@ -1088,7 +1088,7 @@ namespace PrinterDeviceUnit
 			{
 				for (TPaperSize i = TPaperSize.psA3; (int)i <= (int)TPaperSize.psLetter; ++i)
 				{
-					if (Code == cPaperSizeCodes[(int)(byte)(i)])
+					if (Code == cPaperSizeCodes[(byte)(i)])
 					{
 						PaperSize = i;
 						return Result;
@@ -1113,7 +1113,7 @@ namespace PrinterDeviceUnit
 			{
 				for (TDuplexMode i = TDuplexMode.dmNoDuplex; (int)i <= (int)TDuplexMode.dmHorizontal; ++i)
 				{
-					if (Code == cDuplexModeCodes[(int)(byte)(i)])
+					if (Code == cDuplexModeCodes[(byte)(i)])
 					{
 						Result = true;
 						DuplexMode = i;
@@ -1333,13 +1333,13 @@ namespace PrinterDeviceUnit
 
 		public void Free()
 		{
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(TClass))]
 		public TClass ClassType()
 		{
-			return TObjectHelper.ClassType((object)this);
+			return TObjectHelper.ClassType(this);
 		}
 
 		/// <summary>
@@ -1349,7 +1349,7 @@ namespace PrinterDeviceUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string ClassName(TPrinterDeviceMeta Self)
 		{
-			return TObjectHelper.ClassName((TClass)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		/// <summary>
@@ -1360,7 +1360,7 @@ namespace PrinterDeviceUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool ClassNameIs(TPrinterDeviceMeta Self, [System.Runtime.InteropServices.In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((TClass)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		/// <summary>
@@ -1371,7 +1371,7 @@ namespace PrinterDeviceUnit
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(TClass))]
 		public static TClass ClassParent(TPrinterDeviceMeta Self)
 		{
-			return TObjectHelper.ClassParent((TClass)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		/// <summary>
@@ -1381,7 +1381,7 @@ namespace PrinterDeviceUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static System.Type ClassInfo(TPrinterDeviceMeta Self)
 		{
-			return TObjectHelper.ClassInfo((TClass)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		/// <summary>
@@ -1392,7 +1392,7 @@ namespace PrinterDeviceUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool InheritsFrom(TPrinterDeviceMeta Self, TClass AClass)
 		{
-			return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		/// <summary>
@@ -1403,7 +1403,7 @@ namespace PrinterDeviceUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(TPrinterDeviceMeta Self, [System.Runtime.InteropServices.In] string AName)
 		{
-			return TObjectHelper.MethodAddress((TClass)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		/// <summary>
@@ -1414,7 +1414,7 @@ namespace PrinterDeviceUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string MethodName(TPrinterDeviceMeta Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((TClass)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		/// <summary>
@@ -1423,7 +1423,7 @@ namespace PrinterDeviceUnit
 		/// <param name="AName">Field name</param>
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName)
 		{
-			return TObjectHelper.FieldAddress((object)this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		/// <summary>
@@ -1432,7 +1432,7 @@ namespace PrinterDeviceUnit
 		/// <param name="Message">Message</param>
 		public void Dispatch(ref object Message)
 		{
-			TObjectHelper.Dispatch((object)this, ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 
 		/// <summary>

@@ -359,8 +359,8 @@ namespace PrinterSettingsDialogUnit
 			InitPrinterList();
 			InitPaperTrays( true );
 			TStrings TempList;
-			((TStrings)cbxOrientation.Items).Add( ReportGeneratorStrings.Units.ReportGeneratorStrings.PrinterSetting_Standard_Txt );
-			((TStrings)cbxOrientation.Items).Add( ReportGeneratorStrings.Units.ReportGeneratorStrings.PrinterSetting_Orientation1_Txt );
+			cbxOrientation.Items.Add( ReportGeneratorStrings.Units.ReportGeneratorStrings.PrinterSetting_Standard_Txt );
+			cbxOrientation.Items.Add( ReportGeneratorStrings.Units.ReportGeneratorStrings.PrinterSetting_Orientation1_Txt );
 			TempList = cbxDuplex.Items;
 			TempList.Add( ReportGeneratorStrings.Units.ReportGeneratorStrings.PrinterSetting_Standard_Txt );
 			TempList.Add( ReportGeneratorStrings.Units.ReportGeneratorStrings.PrinterSetting_Duplex1_Txt );

@@ -93,28 +93,28 @@ namespace PrinterSettingsUnit
             /// Default left offset for draft printouts, stored in a byte, so it ranges from 0 to
             /// 255.
             /// </summary>
-            public const byte ciDraftPrintoutLeftDefault = (byte)100;
+            public const byte ciDraftPrintoutLeftDefault = 100;
 
             /// <summary>
             /// 0 selects the default font. The other codes are grouped by family: 20xx and 21xx.
             /// </summary>
-            public const byte ciDefaultFont = (byte)0;
+            public const byte ciDefaultFont = 0;
 
             /// <summary>
             /// Courier codes: the middle digits give the size, 10 or 12, and the last digit the
             /// weight, 0 for normal and 1 for bold. For example, 2121 is Courier 12 bold.
             /// </summary>
-            public const ushort ciCourier10NFont = (ushort)2100;
+            public const ushort ciCourier10NFont = 2100;
 
-            public const ushort ciCourier10BFont = (ushort)2101;
+            public const ushort ciCourier10BFont = 2101;
 
-            public const ushort ciCourier12NFont = (ushort)2120;
+            public const ushort ciCourier12NFont = 2120;
 
-            public const ushort ciCourier12BFont = (ushort)2121;
+            public const ushort ciCourier12BFont = 2121;
 
-            public const ushort ciRalrenorFont = (ushort)2000;
+            public const ushort ciRalrenorFont = 2000;
 
-            public const ushort ciProportionalFont = (ushort)2020;
+            public const ushort ciProportionalFont = 2020;
 
             public static void Initialization ()
             {

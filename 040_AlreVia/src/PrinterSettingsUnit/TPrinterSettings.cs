@@ -371,7 +371,7 @@ namespace PrinterSettingsUnit
                             else
                             {
                                 CyveviaSettings.WriteInteger(FSection, "Tray", 
-                                    unchecked((Int32)__with2.PaperTrays[FPaperTrayIndex - 1]), true);
+                                    unchecked(__with2.PaperTrays[FPaperTrayIndex - 1]), true);
                             }
 
                             // Only A3 is kept as a flag. Any other paper size is stored as false
@@ -384,7 +384,7 @@ namespace PrinterSettingsUnit
                             CyveviaSettings.WriteString(FSection, "DeviceModeData", FDeviceModeData, true);
                             CyveviaSettings.WriteBool(FSection, "DuplexFix", FSwitchDuplexA3, true);
 
-                            CyveviaSettings.WriteInteger(FSection, "RSVFont", unchecked((Int32)FFieldLayerFont), true);
+                            CyveviaSettings.WriteInteger(FSection, "RSVFont", unchecked(FFieldLayerFont), true);
 
                             CyveviaSettings.WriteBool(FSection, "PrintFrames", FPrintFrames, true);
 

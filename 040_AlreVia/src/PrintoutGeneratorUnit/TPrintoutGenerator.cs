@@ -230,15 +230,15 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 						ScaleData.ViewPortType = ReportTypesUnit.TViewPortType.vptPrinter;
 						// Window extent is the page size in report units; a 210 mm page at 300 dpi
 						// gives 2480.
-						ViewPortWndExtentX = (int)Math.Round((double)MaS.PageSizeMM.X / 25.4 * DeviceResolution);
-						ViewPortWndExtentY = (int)Math.Round((double)MaS.PageSizeMM.Y / 25.4 * DeviceResolution);
+						ViewPortWndExtentX = (int)Math.Round(MaS.PageSizeMM.X / 25.4 * DeviceResolution);
+						ViewPortWndExtentY = (int)Math.Round(MaS.PageSizeMM.Y / 25.4 * DeviceResolution);
 						Borland.Vcl.Units.Windows.SetWindowExtEx(MemoryDC,ViewPortWndExtentX,ViewPortWndExtentY,IntPtr.Zero);
-						ViewPortExtentX = (int)Math.Round((double)PrinterPaperSize.X * (double)MaSPrinter.PageScale.X * (double)MaS.PageScale.X);
-						ViewPortExtentY = (int)Math.Round((double)PrinterPaperSize.Y * (double)MaSPrinter.PageScale.Y * (double)MaS.PageScale.Y);
+						ViewPortExtentX = (int)Math.Round(PrinterPaperSize.X * MaSPrinter.PageScale.X * MaS.PageScale.X);
+						ViewPortExtentY = (int)Math.Round(PrinterPaperSize.Y * MaSPrinter.PageScale.Y * MaS.PageScale.Y);
 						Borland.Vcl.Units.Windows.SetViewportExtEx(MemoryDC,ViewPortExtentX,ViewPortExtentY,IntPtr.Zero);
 						// The effective DPI is 300 scaled by the viewport-to-window ratio; 4960
 						// device pixels over 2480 units gives 600.
-						ScaleData.DPI = (int)Math.Round((double)300 * ((double)ViewPortExtentX / (double)ViewPortWndExtentX));
+						ScaleData.DPI = (int)Math.Round(300 * (ViewPortExtentX / (double)ViewPortWndExtentX));
 						ScaleData.Scale = 100;
 						ScaleData.WndX = ViewPortWndExtentX;
 						ScaleData.WndY = ViewPortWndExtentY;

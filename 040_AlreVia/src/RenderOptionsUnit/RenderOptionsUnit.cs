@@ -54,7 +54,7 @@ namespace RenderOptionsUnit
                     // code cManualPaperTrayCode.
                     if (PaperTrayIndex == -2)
                     {
-                        Result = (ushort)(ushort)ReportTypesUnit.Units.ReportTypesUnit.cManualPaperTrayCode;
+                        Result = (ushort)ReportTypesUnit.Units.ReportTypesUnit.cManualPaperTrayCode;
                     }
                         // Default PaperTray
                     else if (PaperTrayIndex == -1)
@@ -75,7 +75,7 @@ namespace RenderOptionsUnit
             var PaperTrayData = new TPaperTrayData();
             PaperTrayData.Name = Name;
             PaperTrayData.Code = Code;
-            this.AddObject(PaperTrayData.Name, (object)PaperTrayData);
+            this.AddObject(PaperTrayData.Name, PaperTrayData);
         }
 
         public int PaperTrayIndexOf(ushort Code)
@@ -122,7 +122,7 @@ namespace RenderOptionsUnit
                         // New TPaperTrayData objects are made from the name and code of each
                         // source entry. The source objects are not shared, so freeing either list
                         // leaves the other intact.
-                        AddPaperTray((string)List.get_Strings(I2), List[I2]);
+                        AddPaperTray(List.get_Strings(I2), List[I2]);
                         I2++;
                     }
                     while (I2 != stop);
@@ -130,8 +130,8 @@ namespace RenderOptionsUnit
 
                 // The selected and default indices are copied as raw numbers and are not checked
                 // against this list's new Count.
-                FPaperTrayIndex = (int)List.PaperTrayIndex;
-                FDefaultPaperTrayIndex = (int)List.DefaultPaperTrayIndex;
+                FPaperTrayIndex = List.PaperTrayIndex;
+                FDefaultPaperTrayIndex = List.DefaultPaperTrayIndex;
             }
         }
 
@@ -169,7 +169,7 @@ namespace RenderOptionsUnit
         /// </summary>
         public void FreeObjects()
         {
-            PageSequenceListUnit.TStringListHelper.FreeObjects((Borland.Vcl.TStringList)this);
+            PageSequenceListUnit.TStringListHelper.FreeObjects(this);
         }
         static TPaperTrayList()
         {

@@ -117,7 +117,7 @@ namespace ReportGeneratorManagerUnit {
         public ReportTypesUnit.IPageRenderer get_Renderer( int I ) {
             // An item that is not an IPageRenderer comes back as null; an index out of range fails
             // in the list.
-            return (ReportTypesUnit.IPageRenderer) ( FRendererList.get_Items( I ) as ReportTypesUnit.IPageRenderer );
+            return ( FRendererList.get_Items( I ) as ReportTypesUnit.IPageRenderer );
         }
 
         [System.ComponentModel.Browsable( false )]
@@ -164,8 +164,8 @@ namespace ReportGeneratorManagerUnit {
                 if( StopIndex >= Index ) {
                     StopIndex++;
                     do {
-                        if( RendererType.IsInstanceOfType( ( (ReportTypesUnit.IPageRenderer) ( FRendererList.get_Items( Index ) as ReportTypesUnit.IPageRenderer ) ).GetAsObject() ) ) {
-                            Result = (ReportTypesUnit.IPageRenderer) ( FRendererList.get_Items( Index ) as ReportTypesUnit.IPageRenderer );
+                        if( RendererType.IsInstanceOfType( ( FRendererList.get_Items( Index ) as ReportTypesUnit.IPageRenderer ).GetAsObject() ) ) {
+                            Result = ( FRendererList.get_Items( Index ) as ReportTypesUnit.IPageRenderer );
                             break;
                         }
                         Index++;
@@ -211,7 +211,7 @@ namespace ReportGeneratorManagerUnit {
 
         public int RegisterRenderer( ReportTypesUnit.IPageRenderer PageRenderer ) {
             // Duplicates are not checked; the returned value is the new entry's index.
-            FRendererList.Add( (object) PageRenderer );
+            FRendererList.Add( PageRenderer );
             return ( FRendererList.Count - 1 );
         }
 
@@ -444,7 +444,7 @@ namespace ReportGeneratorManagerUnit {
         }
 
         public bool Preview( ReportTypesUnit.IRendableReportData RendableReport, int AStartPageIndex ) {
-            return Preview( RendableReport, AStartPageIndex, (System.Type) null );
+            return Preview( RendableReport, AStartPageIndex, null );
         }
 
         public bool Preview( ReportTypesUnit.IRendableReportData RendableReport, int AStartPageIndex, System.Type RendererType ) {
@@ -573,7 +573,7 @@ namespace ReportGeneratorManagerUnit {
 
         public bool AnyPrinterInstalled() {
             // True when the printer device lists at least one printer.
-            return ( (Borland.Vcl.TStrings) FPrinterDevice.Printers ).Count > 0;
+            return FPrinterDevice.Printers.Count > 0;
         }
 
         public bool DoShowPrinterSettingsDialogEvent() {
@@ -592,7 +592,7 @@ namespace ReportGeneratorManagerUnit {
             try {
                 // Any failure reading the selected printer, such as no valid index, gives an empty
                 // string.
-                Result = ( ( (Borland.Vcl.TStrings) FPrinterDevice.Printers ).get_Objects( FPrinterDevice.PrinterIndex ) as PrinterDeviceUnit.TPrinterDeviceData ).Device;
+                Result = ( FPrinterDevice.Printers.get_Objects( FPrinterDevice.PrinterIndex ) as PrinterDeviceUnit.TPrinterDeviceData ).Device;
             } catch( System.Exception ) {
                 Result = Borland.Vcl.Units.SysUtils.EmptyStr;
             }
@@ -630,7 +630,7 @@ namespace ReportGeneratorManagerUnit {
             string Result;
             try {
                 // Any failure reading the selected printer's port gives an empty string.
-                Result = ( ( (Borland.Vcl.TStrings) FPrinterDevice.Printers ).get_Objects( FPrinterDevice.PrinterIndex ) as PrinterDeviceUnit.TPrinterDeviceData ).Port;
+                Result = ( FPrinterDevice.Printers.get_Objects( FPrinterDevice.PrinterIndex ) as PrinterDeviceUnit.TPrinterDeviceData ).Port;
             } catch( System.Exception ) {
                 Result = Borland.Vcl.Units.SysUtils.EmptyStr;
             }
@@ -1221,7 +1221,7 @@ namespace ReportGeneratorManagerUnit {
         public void RegisterExportMethod( ReportTypesUnit.IExportFilter ExportFilter ) {
             // Filters are not checked for duplicate ids; GetExportMethod finds the first one
             // registered.
-            FExportMethodList.Add( (object) ExportFilter );
+            FExportMethodList.Add( ExportFilter );
         }
 
         public ReportTypesUnit.IExportFilter GetExportMethod( string ExportMethodId ) {
@@ -1240,8 +1240,8 @@ namespace ReportGeneratorManagerUnit {
                     do {
                         // Ids are compared case-sensitively and the first registered filter with
                         // that id wins.
-                        if( ExportMethodId == ( (ReportTypesUnit.IExportFilter) ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter ) ).get_Id() ) {
-                            Result = (ReportTypesUnit.IExportFilter) ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter );
+                        if( ExportMethodId == ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter ).get_Id() ) {
+                            Result = ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter );
                             break;
                         }
                         Index++;

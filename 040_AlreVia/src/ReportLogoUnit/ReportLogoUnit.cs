@@ -321,8 +321,8 @@ namespace ReportLogoUnit
             {
                 // FWidth*300 is integer arithmetic and wraps for widths above about 7.1 million
                 // pixels.
-                width = unchecked((int)System.Math.Round(unchecked((double)(FWidth * 300) / (double)FDpi)));
-                int height = unchecked((int)System.Math.Round(unchecked((double)(FHeight * 300) / (double)FDpi)));
+                width = unchecked((int)System.Math.Round(unchecked((FWidth * 300) / (double)FDpi)));
+                int height = unchecked((int)System.Math.Round(unchecked((FHeight * 300) / (double)FDpi)));
                 // Exact always forces the user height; Max applies it only when the natural height
                 // is larger. Height is computed here just for that test and ratio.
                 if (ReportLogoUnit.TReportLogo.UserHeightType == ReportLogoUnit.TLogoHeightType.lhtExact
@@ -332,7 +332,7 @@ namespace ReportLogoUnit
                 {
                     width = unchecked(
                         (int)
-                        System.Math.Round(unchecked((double)ReportLogoUnit.TReportLogo.UserHeight300Dpi / (double)height * width)));
+                        System.Math.Round(unchecked(ReportLogoUnit.TReportLogo.UserHeight300Dpi / (double)height * width)));
                 }
             }
 
@@ -348,7 +348,7 @@ namespace ReportLogoUnit
             int height = 0;
             if (FDpi > 0)
             {
-                height = unchecked((int)System.Math.Round(unchecked((double)(FHeight * 300) / (double)FDpi)));
+                height = unchecked((int)System.Math.Round(unchecked((FHeight * 300) / (double)FDpi)));
                 if (ReportLogoUnit.TReportLogo.UserHeightType == ReportLogoUnit.TLogoHeightType.lhtExact
                     || ReportLogoUnit.TReportLogo.UserHeightType == ReportLogoUnit.TLogoHeightType.lhtMaximum
                     && height > ReportLogoUnit.TReportLogo.UserHeight300Dpi)
@@ -447,7 +447,7 @@ namespace ReportLogoUnit
             Borland.Vcl.TFileStream stream = new Borland.Vcl.TFileStream(FilePath, 0);
             try
             {
-                FImage = new Borland.Vcl.TImage((System.ComponentModel.Component)null);
+                FImage = new Borland.Vcl.TImage(null);
                 FImage.Picture.Bitmap.LoadFromStream(stream);
             }
             finally
@@ -472,9 +472,9 @@ namespace ReportLogoUnit
             rect.Left = X;
             rect.Top = Y;
             rect.Right = unchecked(
-                (int)System.Math.Round(X + unchecked((double)(GetWidth300Dpi() * Dpi) / 300d)));
+                (int)System.Math.Round(X + unchecked((GetWidth300Dpi() * Dpi) / 300d)));
             rect.Bottom = unchecked(
-                (int)System.Math.Round(Y + unchecked((double)(GetHeight300Dpi() * Dpi) / 300d)));
+                (int)System.Math.Round(Y + unchecked((GetHeight300Dpi() * Dpi) / 300d)));
             Canvas.StretchDraw(rect, FImage.Picture.Bitmap);
         }
 

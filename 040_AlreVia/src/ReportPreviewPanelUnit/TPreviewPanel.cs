@@ -148,8 +148,8 @@ public class TPreviewPanel : TCustomPanel
         // paint box gives 800 - 2 - 2 = 796.
         _PaperSizeWidth = _RptPaintBox.Width - (ScrMetricsToPixel(this, ((double)1) / 4) << 1) - ScrMetricsToPixel(this, ((double)1) / 2);
         _PaperSizeHeight = _RptPaintBox.Height - (ScrMetricsToPixel(this, ((double)1) / 4) << 1) - ScrMetricsToPixel(this, ((double)1) / 2);
-        _PageWidthMM = (int)(Math.Round(((double)_PaperSizeWidth / (PageHeight_MM / 25.4))));
-        _PageHeightMM = (int)(Math.Round(((double)_PaperSizeHeight / (PageWidth_MM / 25.4))));
+        _PageWidthMM = (int)(Math.Round((_PaperSizeWidth / (PageHeight_MM / 25.4))));
+        _PageHeightMM = (int)(Math.Round((_PaperSizeHeight / (PageWidth_MM / 25.4))));
         _Manager = ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance();
         // The device offset shifts the margins so the preview places content where the printer
         // would; both the shifted and the original margins are handed to the manager before
@@ -299,11 +299,11 @@ public class TPreviewPanel : TCustomPanel
         Color = Borland.Vcl.TColor.clBtnShadow;
         // Index 1 of the metrics table gives the starting paper size until a page sets its own
         // format.
-        FPaperSizeXInMM = (double)ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[1, 0];
-        FPaperSizeYInMM = (double)ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[1, 1];
+        FPaperSizeXInMM = ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[1, 0];
+        FPaperSizeYInMM = ReportTypesUnit.Units.ReportTypesUnit.cPageSizeMetricsArray[1, 1];
         // Pixels per millimetre on the screen, for example 96 / 25.4 = 3.78.
-        FXFactor = (double)Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4;
-        FYFactor = (double)Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4;
+        FXFactor = Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4;
+        FYFactor = Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4;
 
         FScrollBox = new Borland.Vcl.TScrollBox(this);
         FScrollBox.Parent = this;
@@ -973,8 +973,8 @@ public class TPreviewPanel : TCustomPanel
         int _MetricalPageHeight = (int)(Math.Round(((double)PageWidth_MM * ReportData.GetReportDpi() / 25.4)));
         int _PaperSizeWidth = ViewPortWidth - (ScrMetricsToPixel(null, ((double)1) / 4) << 1) - ScrMetricsToPixel(null, ((double)1) / 2);
         int _PaperSizeHeight = ViewPortHeight - (ScrMetricsToPixel(null, ((double)1) / 4) << 1) - ScrMetricsToPixel(null, ((double)1) / 2);
-        int _PageWidthMM = (int)(Math.Round(((double)_PaperSizeWidth / (PageHeight_MM / 25.4))));
-        int _PageHeightMM = (int)(Math.Round(((double)_PaperSizeHeight / (PageWidth_MM / 25.4))));
+        int _PageWidthMM = (int)(Math.Round((_PaperSizeWidth / (PageHeight_MM / 25.4))));
+        int _PageHeightMM = (int)(Math.Round((_PaperSizeHeight / (PageWidth_MM / 25.4))));
         Manager = ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance();
         ReportTypesUnit.TPageMarginsMM GenMargins = new ReportTypesUnit.TPageMarginsMM
         {

@@ -152,7 +152,7 @@ namespace SelvoLia
 
                 // Borders are filled in black, each as a band inside ARect as wide as the border
                 // width at resolution Res.
-                ACanvas.Brush.Color = unchecked((global::Borland.Vcl.TColor)(0x0));
+                ACanvas.Brush.Color = unchecked(0x0);
                 if((Borders & global::FrameTypesUnit.TBorderSet.bsLeft) != 0)
                 {
                     ACanvas.FillRect(global::Borland.Vcl.Units.Types.Rect(ARect.Left, ARect.Top, ARect.Left + global::VelriVo.Units.VelriVo.PointsToRes(BorderWidthInPoints(), Res), ARect.Bottom));
@@ -277,7 +277,7 @@ namespace SelvoLia
 
         public void Dispatch(ref object Message)
         {
-            global::Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+            global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
         }
     }
 }

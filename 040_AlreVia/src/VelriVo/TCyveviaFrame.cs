@@ -348,7 +348,7 @@ namespace VelriVo
           // bottom edges.
           ACanvas.Brush.Color = (TColor) 16777215;
           ACanvas.FillRect(GrowByOnePixel(ARect));
-          ACanvas.Brush.Color = (TColor) 0;
+          ACanvas.Brush.Color = 0;
 
           if (this.FBorder3D)
           {
@@ -396,8 +396,8 @@ namespace VelriVo
             if ((this.FBorders & TBorderSet.bsBottom) != 0)
               innerRect.Bottom = innerRect.Bottom - lineWidth;
 
-            ACanvas.Pen.Color = (TColor) 0;
-            ACanvas.Brush.Color = (TColor) 0;
+            ACanvas.Pen.Color = 0;
+            ACanvas.Brush.Color = 0;
             if ((this.FBorders & TBorderSet.bsLeft) != 0)
               ACanvas.Rectangle(ARect.Left, ARect.Top, innerRect.Left, ARect.Bottom + 1);
             if ((this.FBorders & TBorderSet.bsTop) != 0)
@@ -416,7 +416,7 @@ namespace VelriVo
             }
           }
 
-          ACanvas.Pen.Color = (TColor) 0;
+          ACanvas.Pen.Color = 0;
           ACanvas.Brush.Color = (TColor) 16777215;
         }
       }
@@ -430,7 +430,7 @@ namespace VelriVo
     public void DrawLineOnVerticalPosition([In] TCanvas ACanvas, [In] TRect ARect, int YposOfLine)
     {
       TColor col = ACanvas.Brush.Color;
-      ACanvas.Brush.Color = (TColor) 0;
+      ACanvas.Brush.Color = 0;
       // The line thickness is the border width converted to print pixels at FRes, so it matches
       // the frame lines.
       int com_width = VelriVo.Units.VelriVo.GetPrintPixels(this.FRes, this.FBorderWidth);
@@ -489,7 +489,7 @@ namespace VelriVo
     public virtual void Changed()
     {
       if (this.FOnChange != null)
-        this.FOnChange((object) this);
+        this.FOnChange(this);
     }
 
     public void Free()
@@ -574,7 +574,7 @@ namespace VelriVo
 
         public virtual object __n44d8890f883820620ec58307()
         {
-          return (object) new TCyveviaFrame();
+          return new TCyveviaFrame();
         }
       }
   }

@@ -35,7 +35,7 @@ namespace ZipArchiveUnit
 			public virtual object Create([In] string RootPath, [In] string ArchiveName, [In] string MetaDataFileName, [In] string PassWord)
 			{
 				object __result;
-				__result = new TZipArchive((string) RootPath, (string) ArchiveName, (string) MetaDataFileName, (string) PassWord
+				__result = new TZipArchive(RootPath, ArchiveName, MetaDataFileName, PassWord
 				);
 				return __result;
 			}

@@ -20,7 +20,7 @@ public sealed class ForestPrnblUnit
   {
     int i = (Name == null) ? 0 : Name.Length;
     while ((i > 0) && (('0' <= Name[i-1]) && (Name[i-1] <= '9')))
-                 i = (int) (i - 1);
+                 i = (i - 1);
     return (Name == null) ? "" : Name.Substring(i);
   }
 
@@ -110,7 +110,7 @@ public sealed class ForestPrnblUnit
       case TTabAlignment.tabCenter : 
         // Centres the text, MaxWidth minus both frame widths, on Position, then moves left by the
         // left frame width.
-        Result = (int) System.Math.Round((Position) / (double) 25.4 * Forms.Screen.PixelsPerInch - (MaxWidth / 25.4 * Forms.Screen.PixelsPerInch - Frame.LeftWidth() - Frame.RightWidth()) / (double) 2 - Frame.LeftWidth());
+        Result = (int) System.Math.Round((Position) / (double) 25.4 * Forms.Screen.PixelsPerInch - (MaxWidth / 25.4 * Forms.Screen.PixelsPerInch - Frame.LeftWidth() - Frame.RightWidth()) / 2 - Frame.LeftWidth());
         break;
       default : 
         throw new System.Exception("Invalid parameter");
@@ -130,11 +130,11 @@ public sealed class ForestPrnblUnit
         Result = Frame.LeftWidth();
         break;
       case TTabAlignment.tabRight : 
-        Result = (int) (ControlWidth - Frame.RightWidth() - Canvas.TextWidth(Caption));
+        Result = (ControlWidth - Frame.RightWidth() - Canvas.TextWidth(Caption));
         break;
       case TTabAlignment.tabCenter : 
         // Integer division drops a leftover odd pixel, e.g. a free width of 9 gives 4.
-        Result = (int) ((ControlWidth - Canvas.TextWidth(Caption) - Frame.LeftWidth() - Frame.RightWidth()) / 2 + Frame.LeftWidth());
+        Result = ((ControlWidth - Canvas.TextWidth(Caption) - Frame.LeftWidth() - Frame.RightWidth()) / 2 + Frame.LeftWidth());
         break;
       default : 
         throw new System.Exception("Invalid parameter");

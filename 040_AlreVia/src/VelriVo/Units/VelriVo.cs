@@ -23,7 +23,7 @@ public sealed class VelriVo
   {
     int num;
     if (Res < 300)
-      num = Borland.Vcl.Units.Math.Max(Borland.Vcl.Units.Math.Ceil(300.0 / (double) Res), PixelsIn300dpi);
+      num = Borland.Vcl.Units.Math.Max(Borland.Vcl.Units.Math.Ceil(300.0 / Res), PixelsIn300dpi);
     else
       num = PixelsIn300dpi;
     return num;
@@ -35,7 +35,7 @@ public sealed class VelriVo
   /// </summary>
   public static int PointsToRes(double Points, int Res)
   {
-    return (int) checked ((long) System.Math.Round(Points / 72.0 * (double) Res));
+    return (int) checked ((long) System.Math.Round(Points / 72.0 * Res));
   }
 
   /// <summary>
@@ -51,7 +51,7 @@ public sealed class VelriVo
   /// </summary>
   public static int MmToPixels([Borland.Delphi.Extended] double mm, int Res)
   {
-    return (int) checked ((long) System.Math.Round(mm * (double) Res / 25.4));
+    return (int) checked ((long) System.Math.Round(mm * Res / 25.4));
   }
 
   /// <summary>
@@ -60,7 +60,7 @@ public sealed class VelriVo
   /// </summary>
   public static int Calc300DpiToScreenPixels(int Pixels)
   {
-    return (int) checked ((long) System.Math.Round(Pixels / 300.0 * (double) Borland.Vcl.Units.Forms.Screen.PixelsPerInch + 0.5));
+    return (int) checked ((long) System.Math.Round(Pixels / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch + 0.5));
   }
 
   public static void XXinitializationXX()

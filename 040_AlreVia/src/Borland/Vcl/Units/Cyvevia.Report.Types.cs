@@ -477,10 +477,10 @@ namespace ReportTypesUnit.Units
 			cDefaultPrintoutOptions = options;
 			// Native codes kept in the same order as the members of the matching enum, so they are
 			// looked up by that order.
-			cPaperSizeCodes = new uint[]{((uint)8), ((uint)9)};
-			cPaperOrientationCodes = new uint[]{((uint)1), ((uint)2)};
-			cDuplexModeCodes = new uint[]{((uint)1), ((uint)2), ((uint)3)};
-			cManualPaperTrayCode = ((uint)4);
+			cPaperSizeCodes = new uint[]{8, 9};
+			cPaperOrientationCodes = new uint[]{1, 2};
+			cDuplexModeCodes = new uint[]{1, 2, 3};
+			cManualPaperTrayCode = 4;
 			// Dependent units are initialized only after this unit's own fields are set. None of
 			// the values above read from those units.
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
