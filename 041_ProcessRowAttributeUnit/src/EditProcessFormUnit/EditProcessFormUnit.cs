@@ -24,22 +24,22 @@ namespace EditProcessFormUnit
 
 		internal string GetCaption([In] string Language)
 		{
-			return ((TStrings)this.FCaptions).get_Values(Language);
+			return this.FCaptions.get_Values(Language);
 		}
 
 		internal void SetCaption([In] string Language, [In] string Value)
 		{
-			((TStrings)this.FCaptions).set_Values(Language, Value);
+			this.FCaptions.set_Values(Language, Value);
 		}
 
 		internal string GetShortName([In] string Language)
 		{
-			return ((TStrings)this.FShortNames).get_Values(Language);
+			return this.FShortNames.get_Values(Language);
 		}
 
 		internal void SetShortName([In] string Language, [In] string Value)
 		{
-			((TStrings)this.FShortNames).set_Values(Language, Value);
+			this.FShortNames.set_Values(Language, Value);
 		}
 
 		internal void SetProcessId([In] string Value)
@@ -53,16 +53,16 @@ namespace EditProcessFormUnit
 		/// </summary>
 		internal void WriteData(IXMLNode aXmlNode)
 		{
-			aXmlNode.SetChildValue((object)OleVariantHelper.op_Implicit("process-id"), (object)OleVariantHelper.op_Implicit(this.FProcessId));
-			aXmlNode.SetChildValue((object)OleVariantHelper.op_Implicit("caption"), (object)OleVariantHelper.op_Implicit(((TStrings)this.FCaptions).CommaText));
-			aXmlNode.SetChildValue((object)OleVariantHelper.op_Implicit("shortname"), (object)OleVariantHelper.op_Implicit(((TStrings)this.FShortNames).CommaText));
+			aXmlNode.SetChildValue(OleVariantHelper.op_Implicit("process-id"), OleVariantHelper.op_Implicit(this.FProcessId));
+			aXmlNode.SetChildValue(OleVariantHelper.op_Implicit("caption"), OleVariantHelper.op_Implicit(this.FCaptions.CommaText));
+			aXmlNode.SetChildValue(OleVariantHelper.op_Implicit("shortname"), OleVariantHelper.op_Implicit(this.FShortNames.CommaText));
 			if (this.FSelectable)
 			{
-				aXmlNode.SetAttribute("sel", (object)OleVariantHelper.op_Implicit("true"));
+				aXmlNode.SetAttribute("sel", OleVariantHelper.op_Implicit("true"));
 			}
 			else
 			{
-				aXmlNode.SetAttribute("sel", (object)OleVariantHelper.op_Implicit("false"));
+				aXmlNode.SetAttribute("sel", OleVariantHelper.op_Implicit("false"));
 			}
 
 		}
@@ -78,8 +78,8 @@ namespace EditProcessFormUnit
 		{
 			if (!this.Disposed_)
 			{
-				((TStrings)this.FCaptions).Free();
-				((TStrings)this.FShortNames).Free();
+				this.FCaptions.Free();
+				this.FShortNames.Free();
 				this.Disposed_ = true;
 			}
 		}
@@ -99,7 +99,7 @@ namespace EditProcessFormUnit
 				{
 					aProcess = new TProcess();
 					aProcess.ReadData(aNode);
-					((TList)aProcesses).Add(aProcess);
+					aProcesses.Add(aProcess);
 				}
 				aIndex++;
 			}
@@ -113,7 +113,7 @@ namespace EditProcessFormUnit
 			IXMLNode xProcess; System.Int32 aIndex;
 
 			aIndex = 0;
-			while (aIndex <= ((TList)aProcesses).Count - 1)
+			while (aIndex <= aProcesses.Count - 1)
 			{
 				xProcess = aParent.AddChild("process", - 1);
 				aProcesses[aIndex].WriteData(xProcess);
@@ -130,13 +130,13 @@ namespace EditProcessFormUnit
 			TProcess aProcess;
 			System.Int32 aIndex;
 
-			((TList)Dest).Clear();
+			Dest.Clear();
 			aIndex = 0;
-			while (aIndex <= ((TList)Source).Count - 1)
+			while (aIndex <= Source.Count - 1)
 			{
 				aProcess = new TProcess();
 				aProcess.Assign(Source[aIndex]);
-				((TList)Dest).Add(aProcess);
+				Dest.Add(aProcess);
 				aIndex++;
 			}
 		}
@@ -148,8 +148,8 @@ namespace EditProcessFormUnit
 		public void Assign(TProcess Source)
 		{
 			FProcessId = Source.ProcessId;
-			((TStrings)FCaptions).Assign((System.MarshalByRefObject)Source.FCaptions);
-			((TStrings)FShortNames).Assign((System.MarshalByRefObject)Source.FShortNames);
+			FCaptions.Assign(Source.FCaptions);
+			FShortNames.Assign(Source.FShortNames);
 			FSelectable = Source.Selectable;
 		}
 
@@ -272,12 +272,12 @@ namespace EditProcessFormUnit
 		/// </summary>
 		internal TProcess GetProcess([In] int Index)
 		{
-			return (TProcess)(System.Object)base.get_Items(Index);
+			return (TProcess)base.get_Items(Index);
 		}
 
 		internal void SetProcess([In] int Index, [In] TProcess Value)
 		{
-			base.set_Items(Index, (System.Object)Value);
+			base.set_Items(Index, Value);
 		}
 
 		/// <summary>

@@ -192,7 +192,7 @@ namespace EditProcessFormUnit {
     
     [Borland.Delphi.TMethod(4u)]
     public static void ShowDlg ( TEditProcessesForm.f Self , TProcessList aProcesses , TStrings Languages ) {
-      TEditProcessesForm EditProcessesForm = new TEditProcessesForm((System.ComponentModel.Component)null) ;
+      TEditProcessesForm EditProcessesForm = new TEditProcessesForm(null) ;
       try {
         // The dialog edits its own copy, so Cancel leaves aProcesses untouched.
         TProcess.Assign ( TProcess.d.x , aProcesses , EditProcessesForm.FProcesses ) ;

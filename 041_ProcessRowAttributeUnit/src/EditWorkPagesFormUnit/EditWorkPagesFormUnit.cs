@@ -26,22 +26,22 @@ namespace EditWorkPagesFormUnit
 
 		internal string GetVisualPost([In] string Language)
 		{
-			return ((TStrings)this.FVisualPosts).get_Values(Language);
+			return this.FVisualPosts.get_Values(Language);
 		}
 
 		internal void SetVisualPost([In] string Language, [In] string Value)
 		{
-			((TStrings)this.FVisualPosts).set_Values(Language, Value);
+			this.FVisualPosts.set_Values(Language, Value);
 		}
 
 		internal string GetCaption([In] string Language)
 		{
-			return ((TStrings)this.FCaptions).get_Values(Language);
+			return this.FCaptions.get_Values(Language);
 		}
 
 		internal void SetCaption([In] string Language, [In] string Value)
 		{
-			((TStrings)this.FCaptions).set_Values(Language, Value);
+			this.FCaptions.set_Values(Language, Value);
 		}
 
 		internal void SetPostId([In] string Value)
@@ -55,9 +55,9 @@ namespace EditWorkPagesFormUnit
 		/// </summary>
 		internal void ReadData(IXMLNode aXmlNode)
 		{
-			this.FPostId = OleVariantHelper.op_Implicit((object)aXmlNode.GetChildValue((object)OleVariantHelper.op_Implicit("post-id")));
-			((TStrings)this.FCaptions).CommaText = OleVariantHelper.op_Implicit((object)aXmlNode.GetChildValue((object)OleVariantHelper.op_Implicit("caption")));
-			((TStrings)this.FVisualPosts).CommaText = OleVariantHelper.op_Implicit((object)aXmlNode.GetChildValue((object)OleVariantHelper.op_Implicit("visual-post")));
+			this.FPostId = OleVariantHelper.op_Implicit(aXmlNode.GetChildValue(OleVariantHelper.op_Implicit("post-id")));
+			this.FCaptions.CommaText = OleVariantHelper.op_Implicit(aXmlNode.GetChildValue(OleVariantHelper.op_Implicit("caption")));
+			this.FVisualPosts.CommaText = OleVariantHelper.op_Implicit(aXmlNode.GetChildValue(OleVariantHelper.op_Implicit("visual-post")));
 		}
 
 		/// <summary>
@@ -65,9 +65,9 @@ namespace EditWorkPagesFormUnit
 		/// </summary>
 		internal void WriteData(IXMLNode aXmlNode)
 		{
-			aXmlNode.SetChildValue((object)OleVariantHelper.op_Implicit("post-id"), (object)OleVariantHelper.op_Implicit(this.FPostId));
-			aXmlNode.SetChildValue((object)OleVariantHelper.op_Implicit("visual-post"), (object)OleVariantHelper.op_Implicit(((TStrings)this.FVisualPosts).CommaText));
-			aXmlNode.SetChildValue((object)OleVariantHelper.op_Implicit("caption"), (object)OleVariantHelper.op_Implicit(((TStrings)this.FCaptions).CommaText));
+			aXmlNode.SetChildValue(OleVariantHelper.op_Implicit("post-id"), OleVariantHelper.op_Implicit(this.FPostId));
+			aXmlNode.SetChildValue(OleVariantHelper.op_Implicit("visual-post"), OleVariantHelper.op_Implicit(this.FVisualPosts.CommaText));
+			aXmlNode.SetChildValue(OleVariantHelper.op_Implicit("caption"), OleVariantHelper.op_Implicit(this.FCaptions.CommaText));
 		}
 
 		public TWorkPage()
@@ -80,8 +80,8 @@ namespace EditWorkPagesFormUnit
 		{
 			if (!this.Disposed_)
 			{
-				((TStrings)this.FVisualPosts).Free();
-				((TStrings)this.FCaptions).Free();
+				this.FVisualPosts.Free();
+				this.FCaptions.Free();
 				this.Disposed_ = true;
 			}
 		}
@@ -104,7 +104,7 @@ namespace EditWorkPagesFormUnit
 				{
 					aWorkPage = new TWorkPage();
 					aWorkPage.ReadData(aNode);
-					((TList)aWorkPages).Add((System.Object)aWorkPage);
+					aWorkPages.Add(aWorkPage);
 				}
 				aIndex++;
 			}
@@ -119,10 +119,10 @@ namespace EditWorkPagesFormUnit
 			IXMLNode xWorkPage;
 			System.Int32 aIndex;
 			aIndex = 0;
-			while (aIndex <= ((TList)aWorkPages).Count - 1)
+			while (aIndex <= aWorkPages.Count - 1)
 			{
 				xWorkPage = aParent.AddChild("workpage", - 1);
-				((TWorkPage)(System.Object)((TList)aWorkPages).get_Items(aIndex)).WriteData(xWorkPage);
+				((TWorkPage)aWorkPages.get_Items(aIndex)).WriteData(xWorkPage);
 				aIndex++;
 			}
 		}
@@ -136,13 +136,13 @@ namespace EditWorkPagesFormUnit
 			TWorkPage aWorkPage;
 			System.Int32 aIndex;
 
-			((TList)Dest).Clear();
+			Dest.Clear();
 			aIndex = 0;
-			while (aIndex <= ((TList)Source).Count - 1)
+			while (aIndex <= Source.Count - 1)
 			{
 				aWorkPage = new TWorkPage();
-				aWorkPage.Assign((TWorkPage)(System.Object)((TList)Source).get_Items(aIndex));
-				((TList)Dest).Add((System.Object)aWorkPage);
+				aWorkPage.Assign((TWorkPage)Source.get_Items(aIndex));
+				Dest.Add(aWorkPage);
 				aIndex++;
 			}
 		}
@@ -154,8 +154,8 @@ namespace EditWorkPagesFormUnit
 		public void Assign(TWorkPage Source)
 		{
 			this.FPostId = Source.PostId;
-			((TStrings)this.FVisualPosts).Assign((System.MarshalByRefObject)Source.FVisualPosts);
-			((TStrings)this.FCaptions).Assign((System.MarshalByRefObject)Source.FCaptions);
+			this.FVisualPosts.Assign(Source.FVisualPosts);
+			this.FCaptions.Assign(Source.FCaptions);
 		}
 
 		/// <summary>
@@ -164,7 +164,7 @@ namespace EditWorkPagesFormUnit
 		/// </summary>
 		public string GetVisualPostCaption([In] string Language)
 		{
-			return (((TStrings)this.FVisualPosts).get_Values(Language)) + (" ") + (((TStrings)this.FCaptions).get_Values(Language));
+			return (this.FVisualPosts.get_Values(Language)) + (" ") + (this.FCaptions.get_Values(Language));
 		}
 
 		[Browsable(false)]
@@ -288,7 +288,7 @@ namespace EditWorkPagesFormUnit
 		/// </summary>
 		public void LanguageComboBoxChange(System.Object Sender)
 		{
-			((TWinControl)this.MvEndless).Invalidate();
+			this.MvEndless.Invalidate();
 		}
 
 		/// <summary>
@@ -326,7 +326,7 @@ namespace EditWorkPagesFormUnit
 			// The loop runs zero times when there are no pages; only the trailing row is then
 			// created.
 			J = 0;
-			var LastIndex = ((TList)this.FWorkPages).Count - 1;
+			var LastIndex = this.FWorkPages.Count - 1;
 			for (I = J; I <= LastIndex; I++)
 			{
 				aGridMd.AddRow();
@@ -345,7 +345,7 @@ namespace EditWorkPagesFormUnit
 			string __result;
 			try
 			{
-				__result = ((TWorkPage)(System.Object)((TList)this.FWorkPages).get_Items(Md.GetAddress().GetRow())).PostId;
+				__result = ((TWorkPage)this.FWorkPages.get_Items(Md.GetAddress().GetRow())).PostId;
 			}
 			catch (System.Exception)
 			{
@@ -363,7 +363,7 @@ namespace EditWorkPagesFormUnit
 		{
 			try
 			{
-				((TWorkPage)(System.Object)((TList)this.FWorkPages).get_Items(Md.GetAddress().GetRow())).PostId = SysUtils.Trim(Value);
+				((TWorkPage)this.FWorkPages.get_Items(Md.GetAddress().GetRow())).PostId = SysUtils.Trim(Value);
 			}
 			catch (System.Exception)
 			{
@@ -378,7 +378,7 @@ namespace EditWorkPagesFormUnit
 			string __result;
 			try
 			{
-				__result = ((TWorkPage)(System.Object)((TList)this.FWorkPages).get_Items(Md.GetAddress().GetRow())).get_Caption(LanguageComboBox.Text);
+				__result = ((TWorkPage)this.FWorkPages.get_Items(Md.GetAddress().GetRow())).get_Caption(LanguageComboBox.Text);
 			}
 			catch (System.Exception)
 			{
@@ -392,7 +392,7 @@ namespace EditWorkPagesFormUnit
 		{
 			try
 			{
-				((TWorkPage)(System.Object)((TList)this.FWorkPages).get_Items(Md.GetAddress().GetRow())).set_Caption(LanguageComboBox.Text, Value);
+				((TWorkPage)this.FWorkPages.get_Items(Md.GetAddress().GetRow())).set_Caption(LanguageComboBox.Text, Value);
 			}
 			catch (System.Exception)
 			{
@@ -409,13 +409,13 @@ namespace EditWorkPagesFormUnit
 			switch (Msg.GetEvent())
 			{
 				case MvModelUnit.TObserverEvent.oeAddRow:
-					((TList)this.FWorkPages).Add(new TWorkPage());
+					this.FWorkPages.Add(new TWorkPage());
 					break;
 				case MvModelUnit.TObserverEvent.oeInsertRow:
-					((TList)this.FWorkPages).Insert(Msg.GetAddress().GetRow(), new TWorkPage());
+					this.FWorkPages.Insert(Msg.GetAddress().GetRow(), new TWorkPage());
 					break;
 				case MvModelUnit.TObserverEvent.oeDeleteRow:
-					((TList)this.FWorkPages).Delete(Msg.GetAddress().GetRow());
+					this.FWorkPages.Delete(Msg.GetAddress().GetRow());
 					break;
 			}
 		}
@@ -445,7 +445,7 @@ namespace EditWorkPagesFormUnit
 		{
 			if (!Disposed_)
 			{
-				((TList)this.FWorkPages).Free();
+				this.FWorkPages.Free();
 				base.Destroy();
 				Disposed_ = true;
 			}
@@ -461,7 +461,7 @@ namespace EditWorkPagesFormUnit
 			try
 			{
 				TWorkPage.Assign(TWorkPage.MetaTWorkPage.Instance, aWorkPages, EditWorkPagesForm.FWorkPages);
-				EditWorkPagesForm.LanguageComboBox.Items.Assign((System.MarshalByRefObject)Languages);
+				EditWorkPagesForm.LanguageComboBox.Items.Assign(Languages);
 				// Selects the first language. This assumes Languages is not empty.
 				EditWorkPagesForm.LanguageComboBox.ItemIndex = 0;
 				EditWorkPagesForm.BuildModel();
@@ -470,13 +470,13 @@ namespace EditWorkPagesFormUnit
 					System.Int32 aIndex;
 					// Runs backwards so that deleting an entry does not shift the indices still to
 					// be visited.
-					for (aIndex = ((TList)EditWorkPagesForm.FWorkPages).Count - 1; aIndex >= 0; aIndex--)
+					for (aIndex = EditWorkPagesForm.FWorkPages.Count - 1; aIndex >= 0; aIndex--)
 					{
 						// A null identifier is treated as empty, so a page that was added but
 						// never given an identifier is discarded too.
-						if (System.String.CompareOrdinal(((TWorkPage)(System.Object)((TList)EditWorkPagesForm.FWorkPages).get_Items(aIndex)).PostId ?? "", "") == 0)
+						if (System.String.CompareOrdinal(((TWorkPage)EditWorkPagesForm.FWorkPages.get_Items(aIndex)).PostId ?? "", "") == 0)
 						{
-							((TList)EditWorkPagesForm.FWorkPages).Delete(aIndex);
+							EditWorkPagesForm.FWorkPages.Delete(aIndex);
 						}
 					}
 

@@ -268,7 +268,7 @@ namespace ProcessRowAttributeUnit
     {
       base.ReadData(XMLAttributeMetaData);
       FProcesses.Clear();
-      TProcess.Read(TProcess.MetaClass.Instance, FProcesses, ((IXMLNode) XMLAttributeMetaData).GetChildNodes());
+      TProcess.Read(TProcess.MetaClass.Instance, FProcesses, XMLAttributeMetaData.GetChildNodes());
       ProcessesUpdated();
     }
     

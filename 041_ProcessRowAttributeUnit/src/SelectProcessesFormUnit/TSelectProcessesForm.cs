@@ -36,7 +36,7 @@ namespace SelectProcessesFormUnit {
               if ( CheckListBox.get_Checked ( i ) ) {
                 // Each list item's object must be a TProcess; only its ProcessId is returned, not
                 // the caption.
-                SelectedProcesses.Add ( ( (EditProcessFormUnit.TProcess)(object)CheckListBox.Items.get_Objects ( i ) ).ProcessId ) ;
+                SelectedProcesses.Add ( ( (EditProcessFormUnit.TProcess)CheckListBox.Items.get_Objects ( i ) ).ProcessId ) ;
               }
             }
             
@@ -51,7 +51,7 @@ namespace SelectProcessesFormUnit {
     // 
     [Borland.Delphi.TMethod(4u)]
     public static void ShowDlg ( TSelectProcessesForm.g Self , string Language , EditProcessFormUnit.TProcessList Processes , TStringList SelectedProcesses , bool ShowCheckBox , ref bool CheckboxValue ) {
-      TSelectProcessesForm SelectProcessesForm = new TSelectProcessesForm((System.ComponentModel.Component)null) ;
+      TSelectProcessesForm SelectProcessesForm = new TSelectProcessesForm(null) ;
       try {
         SelectProcessesForm.Init ( Language , Processes , SelectedProcesses , ShowCheckBox , CheckboxValue ) ;
         if ( SelectProcessesForm.ShowModal () == Borland.Vcl.Units.Controls.mrOk ) {

@@ -224,12 +224,12 @@ namespace WorkPageRowAttributeUnit
     {
       int ind = 0;
       TObjectList WorkPagesList = default(TObjectList);
-      if (((IXMLNode) XMLNode).GetChildNodes().FindNode("list-index") != null)
+      if (XMLNode.GetChildNodes().FindNode("list-index") != null)
       {
         // A non-numeric index becomes -1 and fails the range check, leaving FPostId as it was.
         // WorkPagesList is dereferenced without a null check, so this branch needs metadata to be
         // present.
-        ind = SysUtils.StrToIntDef(((IXMLNode) XMLNode).GetChildNodes().GetNode(OleVariantHelper.op_Implicit("list-index")).GetText(), -1);
+        ind = SysUtils.StrToIntDef(XMLNode.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("list-index")).GetText(), -1);
         WorkPagesList = GetWorkPages();
         if (ind >= 0 && ind < WorkPagesList.Count)
         {
@@ -238,13 +238,13 @@ namespace WorkPageRowAttributeUnit
       }
       else
       {
-        FPostId = ((IXMLNode) XMLNode).GetChildNodes().GetNode(OleVariantHelper.op_Implicit("post-id")).GetText();
+        FPostId = XMLNode.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("post-id")).GetText();
       }
     }
     
     public override void WriteData(IXMLRowAttributeType XMLNode, [InAttribute] TDataRowManagerStates State)
     {
-      ((IXMLNode) XMLNode).GetChildNodes().GetNode(OleVariantHelper.op_Implicit("post-id")).SetText(FPostId);
+      XMLNode.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("post-id")).SetText(FPostId);
     }
     
     public override TRowAttributeDataKind GetDataKind()

@@ -19,7 +19,7 @@ namespace WorkPageRowAttributeUnit {
       RowAttributeUnit.IRowAttributeMetaData MetaData = FTemplateRowManager.RowAttributesMetaData[ "{2E18B8B9-020A-41D6-9B21-E5068E55B934}" ] ;
       if ( MetaData == null ) {
         MetaData = new TWorkPageRowAttributeMetaData() ;
-        FTemplateRowManager.RowAttributesMetaData.AddMetaData ( (RowAttributeUnit.IRowAttributeMetaData)MetaData ) ;
+        FTemplateRowManager.RowAttributesMetaData.AddMetaData ( MetaData ) ;
       }
       
       EditWorkPages ( MetaData , FTemplateRowManager.Languages ) ;
@@ -39,7 +39,7 @@ namespace WorkPageRowAttributeUnit {
       // Answers only for this attribute id; any other id gives null so another constructor can
       // handle it.
       if ( String.Compare( aId , "{2E18B8B9-020A-41D6-9B21-E5068E55B934}" ) == 0 ) {
-        CreateRowAttribute = (RowAttributeUnit.IRowAttribute)new TWorkPageRowAttribute( aKind ,"") ;
+        CreateRowAttribute = new TWorkPageRowAttribute( aKind ,"") ;
       }
       
       return CreateRowAttribute ;
@@ -66,7 +66,7 @@ namespace WorkPageRowAttributeUnit {
     // constructor & destructor
     // 
     public TWorkPageRowAttributeConstructor() {
-      FEditWorkPageAction = new TAction((System.ComponentModel.Component)null) ;
+      FEditWorkPageAction = new TAction(null) ;
       FEditWorkPageAction.Caption = WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings.EditWorkpageActionCaption ;
       FEditWorkPageAction.OnExecute = EditWorkPageExecute ;
       FEditWorkPageAction.OnUpdate = EditWorkPageUpdate ;
@@ -87,7 +87,7 @@ namespace WorkPageRowAttributeUnit {
     // Standard Methods (handling also classrefs)
     // 
     public void Free() {
-      TObjectHelper.Free((object)this);
+      TObjectHelper.Free(this);
     }
     
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
@@ -97,38 +97,38 @@ namespace WorkPageRowAttributeUnit {
     
     [Borland.Delphi.TMethod(4u)]
     public static string ClassName ( TWorkPageRowAttributeConstructor.h Self ) {
-      return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+      return TObjectHelper.ClassName(Self);
     }
     
     [Borland.Delphi.TMethod(4u)]
     public static bool ClassNameIs ( TWorkPageRowAttributeConstructor.h Self , [In] string Name ) {
-      return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self,Name);
+      return TObjectHelper.ClassNameIs(Self,Name);
     }
     
     [Borland.Delphi.TMethod(4u)]
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
     public static __na21253d601aa31a4612b438b ClassParent ( TWorkPageRowAttributeConstructor.h Self ) {
-      return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+      return TObjectHelper.ClassParent(Self);
     }
     
     [Borland.Delphi.TMethod(4u)]
     public static System.Type ClassInfo ( TWorkPageRowAttributeConstructor.h Self ) {
-      return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+      return TObjectHelper.ClassInfo(Self);
     }
     
     [Borland.Delphi.TMethod(4u)]
     public static bool InheritsFrom ( TWorkPageRowAttributeConstructor.h Self , __na21253d601aa31a4612b438b AClass ) {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self,AClass);
+      return TObjectHelper.InheritsFrom(Self,AClass);
     }
     
     [Borland.Delphi.TMethod(4u)]
     public static MemberInfo MethodAddress ( TWorkPageRowAttributeConstructor.h Self , [In] string AName ) {
-      return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self,AName);
+      return TObjectHelper.MethodAddress(Self,AName);
     }
     
     [Borland.Delphi.TMethod(4u)]
     public static string MethodName ( TWorkPageRowAttributeConstructor.h Self , MemberInfo ACode ) {
-      return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self,ACode);
+      return TObjectHelper.MethodName(Self,ACode);
     }
     
     public object FieldAddress ( [In] string AName ) {
@@ -136,7 +136,7 @@ namespace WorkPageRowAttributeUnit {
     }
     
     public void Dispatch ( ref object Message ) {
-      TObjectHelper.Dispatch((object)this,ref Message);
+      TObjectHelper.Dispatch(this,ref Message);
     }
     
     // 
@@ -183,7 +183,7 @@ namespace WorkPageRowAttributeUnit {
       ClearPostCaptionsLists () ;
       if ( get_Notifier() != null ) {
         System.Object Param = null ;
-        get_Notifier() ( (RowAttributeUnit.IRowAttributeMetaData)this , RowAttributeUnit.TRowAttributeMetaDataCommand.ramdcAttributeChanged , ref Param ) ;
+        get_Notifier() ( this , RowAttributeUnit.TRowAttributeMetaDataCommand.ramdcAttributeChanged , ref Param ) ;
       }
     }
     
@@ -197,7 +197,7 @@ namespace WorkPageRowAttributeUnit {
       int stop = 0 ;
       int t = FPostCaptionsLists.IndexOf ( aLanguage ) ;
       if ( t == - 1 ) {
-        GetPostCaptionsList = (TStrings)new TStringList() ;
+        GetPostCaptionsList = new TStringList() ;
         // An empty first entry comes before the pages, so page i is at position i + 1; e.g. with
         // two pages the list has three lines.
         GetPostCaptionsList.Add ( "" ) ;
@@ -208,7 +208,7 @@ namespace WorkPageRowAttributeUnit {
             stop ++ ;
             do {
               {
-                GetPostCaptionsList.Add ( ( (EditWorkPagesFormUnit.TWorkPage)(object)FWorkPages.get_Items ( i ) ).GetVisualPostCaption ( aLanguage ) ) ;
+                GetPostCaptionsList.Add ( ( (EditWorkPagesFormUnit.TWorkPage)FWorkPages.get_Items ( i ) ).GetVisualPostCaption ( aLanguage ) ) ;
               }
               
               i ++ ;
@@ -216,7 +216,7 @@ namespace WorkPageRowAttributeUnit {
           }
         }
         
-        FPostCaptionsLists.AddObject ( aLanguage , (TStrings)GetPostCaptionsList ) ;
+        FPostCaptionsLists.AddObject ( aLanguage , GetPostCaptionsList ) ;
       }
       else {
         GetPostCaptionsList = (TStrings)FPostCaptionsLists.get_Objects ( t ) ;
@@ -274,8 +274,8 @@ namespace WorkPageRowAttributeUnit {
           stop ++ ;
           do {
             {
-              if ( String.Compare( ( (EditWorkPagesFormUnit.TWorkPage)(object)FWorkPages.get_Items ( i ) ).PostId , aPost ) == 0 ) {
-                GetPostCaption = ( (EditWorkPagesFormUnit.TWorkPage)(object)FWorkPages.get_Items ( i ) ).get_Caption ( aLanguage ) ;
+              if ( String.Compare( ( (EditWorkPagesFormUnit.TWorkPage)FWorkPages.get_Items ( i ) ).PostId , aPost ) == 0 ) {
+                GetPostCaption = ( (EditWorkPagesFormUnit.TWorkPage)FWorkPages.get_Items ( i ) ).get_Caption ( aLanguage ) ;
                 break ;
               }
             }
@@ -302,8 +302,8 @@ namespace WorkPageRowAttributeUnit {
           stop ++ ;
           do {
             {
-              if ( String.Compare( ( (EditWorkPagesFormUnit.TWorkPage)(object)FWorkPages.get_Items ( i ) ).PostId , aPost ) == 0 ) {
-                ( (EditWorkPagesFormUnit.TWorkPage)(object)FWorkPages.get_Items ( i ) ).set_Caption ( aLanguage , aNewValue ) ;
+              if ( String.Compare( ( (EditWorkPagesFormUnit.TWorkPage)FWorkPages.get_Items ( i ) ).PostId , aPost ) == 0 ) {
+                ( (EditWorkPagesFormUnit.TWorkPage)FWorkPages.get_Items ( i ) ).set_Caption ( aLanguage , aNewValue ) ;
                 break ;
               }
             }
@@ -321,7 +321,7 @@ namespace WorkPageRowAttributeUnit {
     public TStrings GetPostIdList() {
       int i = 0 ;
       int stop = 0 ;
-      TStrings GetPostIdList = (TStrings)new TStringList() ;
+      TStrings GetPostIdList = new TStringList() ;
       {
         i = 0 ;
         stop = FWorkPages.Count - 1 ;
@@ -329,7 +329,7 @@ namespace WorkPageRowAttributeUnit {
           stop ++ ;
           do {
             {
-              GetPostIdList.Add ( ( (EditWorkPagesFormUnit.TWorkPage)(object)FWorkPages.get_Items ( i ) ).PostId ) ;
+              GetPostIdList.Add ( ( (EditWorkPagesFormUnit.TWorkPage)FWorkPages.get_Items ( i ) ).PostId ) ;
             }
             
             i ++ ;
@@ -352,7 +352,7 @@ namespace WorkPageRowAttributeUnit {
     public EditWorkPagesFormUnit.TWorkPage GetPostItems ( [In] int Index ) {
       EditWorkPagesFormUnit.TWorkPage GetPostItems = default(EditWorkPagesFormUnit.TWorkPage) ;
       if ( Index < FWorkPages.Count && Index >= 0 ) {
-        GetPostItems = (EditWorkPagesFormUnit.TWorkPage)(object)FWorkPages.get_Items ( Index ) ;
+        GetPostItems = (EditWorkPagesFormUnit.TWorkPage)FWorkPages.get_Items ( Index ) ;
       }
       else {
         GetPostItems = null ;
