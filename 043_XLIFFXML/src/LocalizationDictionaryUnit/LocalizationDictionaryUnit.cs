@@ -39,7 +39,7 @@ protected internal bool Disposed_ = false;
 /// </summary>
 internal void Add(TDictionaryElement Element)
 {
-    this.FList.AddObject(Element.Source, ((object)(Element)));
+    this.FList.AddObject(Element.Source, Element);
 }
 
 /// <summary>
@@ -188,7 +188,7 @@ public void AddTranslation(string Source, string TargetLanguage, string Target, 
             {
                 while (Index < this.FList.Count && Borland.Vcl.Units.SysUtils.AnsiSameStr(this.FList.get_Strings(Index), Element.Source))
                 {
-                    DupeList.Add(((object)(this.FList.get_Objects(Index))));
+                    DupeList.Add(this.FList.get_Objects(Index));
                     Index = Index + 1;
                 }
             }
@@ -318,48 +318,48 @@ public TStrings TargetLanguages
 }
 public void Free()
 {
-    Borland.Delphi.TObjectHelper.Free((object)(this));
+    Borland.Delphi.TObjectHelper.Free(this);
 }
 [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
 public Borland.Delphi.TClass ClassType()
 {
-    return Borland.Delphi.TObjectHelper.ClassType((object)(this));
+    return Borland.Delphi.TObjectHelper.ClassType(this);
 }
 [Borland.Delphi.TMethod(4u)]
 public static string ClassName(TLocalizationDictionary.MetaClass Self)
 {
-    return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
+    return Borland.Delphi.TObjectHelper.ClassName(Self);
 }
 [Borland.Delphi.TMethod(4u)]
 public static bool ClassNameIs(TLocalizationDictionary.MetaClass Self, [System.Runtime.InteropServices.In] string Name)
 {
-    return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
+    return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 }
 [Borland.Delphi.TMethod(4u)]
 [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
 public static Borland.Delphi.TClass ClassParent(TLocalizationDictionary.MetaClass Self)
 {
-    return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
+    return Borland.Delphi.TObjectHelper.ClassParent(Self);
 }
 [Borland.Delphi.TMethod(4u)]
 public static System.Type ClassInfo(TLocalizationDictionary.MetaClass Self)
 {
-    return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
+    return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 }
 [Borland.Delphi.TMethod(4u)]
 public static bool InheritsFrom(TLocalizationDictionary.MetaClass Self, Borland.Delphi.TClass AClass)
 {
-    return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
+    return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 }
 [Borland.Delphi.TMethod(4u)]
 public static System.Reflection.MemberInfo MethodAddress(TLocalizationDictionary.MetaClass Self, [System.Runtime.InteropServices.In] string AName)
 {
-    return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
+    return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 }
 [Borland.Delphi.TMethod(4u)]
 public static string MethodName(TLocalizationDictionary.MetaClass Self, System.Reflection.MemberInfo ACode)
 {
-    return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
+    return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 }
 public object FieldAddress([System.Runtime.InteropServices.In] string AName)
 {
@@ -382,7 +382,7 @@ private static void AddSingleOrUndupTranslation([System.Runtime.InteropServices.
     var NewElement = new TDictionaryElement();
     NewElement.Source = Element.Source;
     NewElement.Translations.set_Values(Element.TargetLanguage, Element.Target);
-    Self.FList.AddObject(Element.Source, ((object)(NewElement)));
+    Self.FList.AddObject(Element.Source, NewElement);
 }
 }
 

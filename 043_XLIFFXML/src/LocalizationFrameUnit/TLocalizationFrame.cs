@@ -140,17 +140,17 @@ namespace LocalizationFrameUnit
     {
       // Address, source and target columns hold no data of their own. Their cells read through
       // VirtualData, which BuildModel sets to the row's TLocalizationProperty.
-      return ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Address;
+      return ((LocalizationPropertyUnit.TLocalizationProperty)Md.VirtualData).Address;
     }
 
     internal string GetSourceEvent(MvModelUnit.TStrMd Md)
     {
-      return ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Source;
+      return ((LocalizationPropertyUnit.TLocalizationProperty)Md.VirtualData).Source;
     }
 
     internal string GetTargetEvent(MvModelUnit.TStrMd Md)
     {
-      return ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Target;
+      return ((LocalizationPropertyUnit.TLocalizationProperty)Md.VirtualData).Target;
     }
 
     /// <summary>
@@ -159,7 +159,7 @@ namespace LocalizationFrameUnit
     /// </summary>
     internal void SetTargetEvent(MvModelUnit.TStrMd Md, string Value)
     {
-      LocalizationPropertyUnit.TLocalizationProperty Prop = (LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData;
+      LocalizationPropertyUnit.TLocalizationProperty Prop = (LocalizationPropertyUnit.TLocalizationProperty)Md.VirtualData;
 
       if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Prop.Target, Value) != 0)
       {
@@ -167,13 +167,13 @@ namespace LocalizationFrameUnit
         Prop.Status = LocalizationPropertyUnit.TLocalizationPropertyStatus.lpsTranslated;
 
 
-        ((MvModelUnit.TMd)Md).Changed = true;
+        Md.Changed = true;
       }
     }
 
     internal string GetStatusEvent(MvModelUnit.TStrMd Md)
     {
-      return LocalizationPropertyUnit.Units.LocalizationPropertyUnit.LocalizationPropertyStatusStr[(int)((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Status];
+      return LocalizationPropertyUnit.Units.LocalizationPropertyUnit.LocalizationPropertyStatusStr[(int)((LocalizationPropertyUnit.TLocalizationProperty)Md.VirtualData).Status];
     }
 
     /// <summary>
@@ -184,7 +184,7 @@ namespace LocalizationFrameUnit
     {
       LocalizationPropertyUnit.TLocalizationPropertyStatus Status;
 
-      LocalizationPropertyUnit.TLocalizationProperty Prop = (LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData;
+      LocalizationPropertyUnit.TLocalizationProperty Prop = (LocalizationPropertyUnit.TLocalizationProperty)Md.VirtualData;
 
       // The status is stepped through a byte cast, so this loop assumes the enum values are
       // contiguous and fit in a byte.
@@ -197,7 +197,7 @@ namespace LocalizationFrameUnit
           {
             Prop.Status = Status;
 
-            ((MvModelUnit.TMd)Md).Changed = true;
+            Md.Changed = true;
           }
           break;
         }
@@ -224,11 +224,11 @@ namespace LocalizationFrameUnit
         {
           GridMd = (MvModelUnit.TGridMd)RootMd.AddModel(new MvModelUnit.TGridMd("grid"), true);
           {
-            ((MvModelUnit.TMd)GridMd).AddModel(new MvModelUnit.TColMd("selected", new MvModelUnit.TBoolMd("", false, true)), true);
-            ((MvModelUnit.TMd)GridMd).AddModel(new MvModelUnit.TColMd("address", this.CreateStrMd(new MvModelUnit.TGetStrValueEvent(GetAddressEvent), null)), true);
-            ((MvModelUnit.TMd)GridMd).AddModel(new MvModelUnit.TColMd("source", this.CreateStrMd(new MvModelUnit.TGetStrValueEvent(GetSourceEvent), null)), true);
-            ((MvModelUnit.TMd)GridMd).AddModel(new MvModelUnit.TColMd("target", this.CreateStrMd(new MvModelUnit.TGetStrValueEvent(GetTargetEvent), new MvModelUnit.TSetStrValueEvent(SetTargetEvent))), true);
-            ((MvModelUnit.TMd)GridMd).AddModel(new MvModelUnit.TColMd("status", this.CreateStrMd(new MvModelUnit.TGetStrValueEvent(GetStatusEvent), new MvModelUnit.TSetStrValueEvent(SetStatusEvent))), true);
+            GridMd.AddModel(new MvModelUnit.TColMd("selected", new MvModelUnit.TBoolMd("", false, true)), true);
+            GridMd.AddModel(new MvModelUnit.TColMd("address", this.CreateStrMd(new MvModelUnit.TGetStrValueEvent(GetAddressEvent), null)), true);
+            GridMd.AddModel(new MvModelUnit.TColMd("source", this.CreateStrMd(new MvModelUnit.TGetStrValueEvent(GetSourceEvent), null)), true);
+            GridMd.AddModel(new MvModelUnit.TColMd("target", this.CreateStrMd(new MvModelUnit.TGetStrValueEvent(GetTargetEvent), new MvModelUnit.TSetStrValueEvent(SetTargetEvent))), true);
+            GridMd.AddModel(new MvModelUnit.TColMd("status", this.CreateStrMd(new MvModelUnit.TGetStrValueEvent(GetStatusEvent), new MvModelUnit.TSetStrValueEvent(SetStatusEvent))), true);
 
             if (FList != null)
             {
@@ -239,14 +239,14 @@ namespace LocalizationFrameUnit
               {
                 GridMd.AddRow();
 
-                int LastColumn = ((MvModelUnit.TMd)GridMd).ModelCount() - 1;
+                int LastColumn = GridMd.ModelCount() - 1;
 
 
                 // j starts at 1 so the "selected" column keeps its stored flag. Every other
                 // column's cell is bound to the same property object.
                 for (int j = 1; j <= LastColumn; j++)
                 {
-                  ((MvModelUnit.TFldMd)((MvModelUnit.TMd)GridMd).GetModel(j).GetModel(i)).VirtualData = FList[i];
+                  ((MvModelUnit.TFldMd)GridMd.GetModel(j).GetModel(i)).VirtualData = FList[i];
                 }
               }
             }

@@ -61,7 +61,7 @@ namespace LocalizationPropertyUnit
 
 				default:
 					throw ExceptionHelper.CreateFmt(typeof(System.Exception), "TXliffData.Write: Unkonown Datatype \"%d\"", new object[1] { 
-						(object)(sbyte)(byte)DataType });
+						(sbyte)(byte)DataType });
 			} //switch
 			// The header records how many entries are translated and untranslated, counted from
 			// Data at the moment of writing, so it matches the body written afterwards by Save.
@@ -70,10 +70,10 @@ namespace LocalizationPropertyUnit
 			Prop.Proptype = "Translated";
 			// The count is stored as its decimal string, for example 12 translated entries are
 			// written as "12".
-			Prop.SetNodeValue((object)OleVariantHelper.op_Implicit(SysUtils.IntToStr(Data.GetStatusCount(TLocalizationPropertyStatus.lpsTranslated))));
+			Prop.SetNodeValue(OleVariantHelper.op_Implicit(SysUtils.IntToStr(Data.GetStatusCount(TLocalizationPropertyStatus.lpsTranslated))));
 			Prop = XMLXliff.File_.Header.Propgroup.Add();
 			Prop.Proptype = "UnTranslated";
-			Prop.SetNodeValue((object)OleVariantHelper.op_Implicit(SysUtils.IntToStr(Data.GetStatusCount(TLocalizationPropertyStatus.lpsUntranslated))));
+			Prop.SetNodeValue(OleVariantHelper.op_Implicit(SysUtils.IntToStr(Data.GetStatusCount(TLocalizationPropertyStatus.lpsUntranslated))));
 		}
 		//TXliffData.Write
 
@@ -82,7 +82,7 @@ namespace LocalizationPropertyUnit
 		/// </summary>
 		public void Free()
 		{
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 		//TXliffData.Free
 
@@ -91,7 +91,7 @@ namespace LocalizationPropertyUnit
 		/// </summary>
 		public Type ClassType()
 		{
-			return TObjectHelper.ClassType((object)this);
+			return TObjectHelper.ClassType(this);
 		}
 		//TXliffData.ClassType
 
@@ -170,7 +170,7 @@ namespace LocalizationPropertyUnit
 		/// </summary>
 		public Object FieldAddress([In] string AName)
 		{
-			return TObjectHelper.FieldAddress((object)this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 		//TXliffData.FieldAddress
 
@@ -179,7 +179,7 @@ namespace LocalizationPropertyUnit
 		/// </summary>
 		public void Dispatch(ref object Message)
 		{
-			TObjectHelper.Dispatch((object)this, ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 		//TXliffData.Dispatch
 
@@ -253,7 +253,7 @@ namespace LocalizationPropertyUnit
 
 		public void Add(TLocalizationProperty Item)
 		{
-			FList.AddObject(Item.Address, (object)Item);
+			FList.AddObject(Item.Address, Item);
 		}
 		//TLocalizationPropertyList.Add
 
@@ -261,7 +261,7 @@ namespace LocalizationPropertyUnit
 		{
 			// The entry object is freed before its slot is removed, so the list owns the entries
 			// it holds.
-			TObjectHelper.Free((object)FList.get_Objects(Index));
+			TObjectHelper.Free(FList.get_Objects(Index));
 			FList.Delete(Index);
 		}
 		//TLocalizationPropertyList.Delete
@@ -273,7 +273,7 @@ namespace LocalizationPropertyUnit
 			// stored under that address, which need not be Item itself.
 			if (Search(Item.Address, ref Index))
 			{
-				TObjectHelper.Free((object)FList.get_Objects(Index));
+				TObjectHelper.Free(FList.get_Objects(Index));
 				FList.Delete(Index);
 			} //if
 		}
@@ -287,8 +287,8 @@ namespace LocalizationPropertyUnit
 			if (Cnt >= 0)
 				do
 				{
-					TObjectHelper.Free((object)FList.get_Objects(Cnt));
-					FList.set_Objects(Cnt, (object)null);
+					TObjectHelper.Free(FList.get_Objects(Cnt));
+					FList.set_Objects(Cnt, null);
 					Cnt--;
 				}
 				while (Cnt != -1);
@@ -493,7 +493,7 @@ namespace LocalizationPropertyUnit
 		/// </summary>
 		public void Free()
 		{
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 		//TLocalizationPropertyList.Free
 
@@ -502,7 +502,7 @@ namespace LocalizationPropertyUnit
 		/// </summary>
 		public Type ClassType()
 		{
-			return TObjectHelper.ClassType((object)this);
+			return TObjectHelper.ClassType(this);
 		}
 		//TLocalizationPropertyList.ClassType;
 
@@ -581,7 +581,7 @@ namespace LocalizationPropertyUnit
 		/// </summary>
 		public Object FieldAddress([In] string AName)
 		{
-			return TObjectHelper.FieldAddress((object)this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 		//TLocalizationPropertyList.FieldAddress
 
@@ -590,7 +590,7 @@ namespace LocalizationPropertyUnit
 		/// </summary>
 		public void Dispatch(ref object Message)
 		{
-			TObjectHelper.Dispatch((object)this, ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 		//TLocalizationPropertyList.Dispatch
 

@@ -57,8 +57,8 @@ protected internal virtual void Write(IXMLTransUnitType TransUnit)
     TransUnit.Propgroup.Name = "ITEFieldProp";
     var NodeProp = TransUnit.Propgroup.Add();
     NodeProp.Proptype = "Status";
-    NodeProp.SetNodeValue((object)(Borland.Vcl.Units.SysUtils.IntToStr(MapToCodeGearNumber((object)this.ClassType() as TLocalizationProperty.MetaClass, 
-      this.Status))));
+    NodeProp.SetNodeValue(Borland.Vcl.Units.SysUtils.IntToStr(MapToCodeGearNumber((object)this.ClassType() as TLocalizationProperty.MetaClass, 
+      this.Status)));
 }
 
 protected internal virtual bool Equal(TLocalizationProperty aProperty)
@@ -268,48 +268,48 @@ public bool Used
 }
 public void Free()
 {
-    Borland.Delphi.TObjectHelper.Free((object)(this));
+    Borland.Delphi.TObjectHelper.Free(this);
 }
 [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
 public Borland.Delphi.TClass ClassType()
 {
-    return Borland.Delphi.TObjectHelper.ClassType((object)(this));
+    return Borland.Delphi.TObjectHelper.ClassType(this);
 }
 [Borland.Delphi.TMethod(4u)]
 public static string ClassName(TLocalizationProperty.MetaClass Self)
 {
-    return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
+    return Borland.Delphi.TObjectHelper.ClassName(Self);
 }
 [Borland.Delphi.TMethod(4u)]
 public static bool ClassNameIs(TLocalizationProperty.MetaClass Self, [System.Runtime.InteropServices.In] string Name)
 {
-    return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
+    return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 }
 [Borland.Delphi.TMethod(4u)]
 [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
 public static Borland.Delphi.TClass ClassParent(TLocalizationProperty.MetaClass Self)
 {
-    return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
+    return Borland.Delphi.TObjectHelper.ClassParent(Self);
 }
 [Borland.Delphi.TMethod(4u)]
 public static System.Type ClassInfo(TLocalizationProperty.MetaClass Self)
 {
-    return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
+    return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 }
 [Borland.Delphi.TMethod(4u)]
 public static bool InheritsFrom(TLocalizationProperty.MetaClass Self, Borland.Delphi.TClass AClass)
 {
-    return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
+    return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 }
 [Borland.Delphi.TMethod(4u)]
 public static System.Reflection.MemberInfo MethodAddress(TLocalizationProperty.MetaClass Self, [System.Runtime.InteropServices.In] string AName)
 {
-    return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
+    return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 }
 [Borland.Delphi.TMethod(4u)]
 public static string MethodName(TLocalizationProperty.MetaClass Self, System.Reflection.MemberInfo ACode)
 {
-    return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
+    return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 }
 public object FieldAddress([System.Runtime.InteropServices.In] string AName)
 {

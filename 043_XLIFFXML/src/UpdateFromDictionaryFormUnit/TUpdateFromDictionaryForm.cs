@@ -37,7 +37,7 @@ public static bool Execute(TUpdateFromDictionaryForm.MetaClass Self,
                     string Source, TStringList Targets, 
                     ref string SelectedTarget)
 {
-    var Form = new TUpdateFromDictionaryForm(((System.ComponentModel.Component)(null)));
+    var Form = new TUpdateFromDictionaryForm(null);
     bool Result;
     try 
     {

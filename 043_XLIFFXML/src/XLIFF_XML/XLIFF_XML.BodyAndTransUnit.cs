@@ -15,7 +15,7 @@ namespace XLIFF_XML
             {
                 // The int index is turned into an OleVariant before it goes to GetNode, because
                 // the node list looks items up by variant key (a number or a name).
-                return (IXMLTransUnitType)(System.Object)this.@List.GetNode((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit(Index));
+                return (IXMLTransUnitType)(System.Object)this.@List.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit(Index));
             }
         }
         /// <summary>
@@ -50,13 +50,13 @@ namespace XLIFF_XML
             // The trans-unit element is registered with its node class before ItemTag and
             // ItemInterface are set, and all three are set before base.AfterConstruction, so that
             // entries the base collection builds are typed and can be cast to IXMLTransUnitType.
-            RegisterChildNode("trans-unit", (Borland.Vcl.TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLTransunitType.@MetaTXMLTransunitType.@Instance, "");
+            RegisterChildNode("trans-unit", TXMLTransunitType.@MetaTXMLTransunitType.@Instance, "");
             // ItemTag decides which child elements count as items of this collection; only
             // trans-unit children are indexed, counted, added and inserted.
             ItemTag = "trans-unit";
             // ItemInterface is taken from the same class that was registered for trans-unit, so
             // that items created by AddItem support the interface that Add and Insert cast to.
-            ItemInterface = Borland.Vcl.TXMLNode.ClassInfo((Borland.Vcl.TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLTransunitType.@MetaTXMLTransunitType.@Instance);
+            ItemInterface = Borland.Vcl.TXMLNode.ClassInfo(TXMLTransunitType.@MetaTXMLTransunitType.@Instance);
             base.AfterConstruction();
         }
         
@@ -430,7 +430,7 @@ namespace XLIFF_XML
             }
             set
             {
-                SetAttribute("id", (System.Object)Borland.Vcl.OleVariantHelper.op_Implicit(value));
+                SetAttribute("id", Borland.Vcl.OleVariantHelper.op_Implicit(value));
             }
         }
         
@@ -444,7 +444,7 @@ namespace XLIFF_XML
             }
             set
             {
-                SetAttribute("resname", (System.Object)Borland.Vcl.OleVariantHelper.op_Implicit(value));
+                SetAttribute("resname", Borland.Vcl.OleVariantHelper.op_Implicit(value));
             }
         }
         
@@ -463,7 +463,7 @@ namespace XLIFF_XML
                 // the getter, so a value set here and read back comes out as it went in. Writing
                 // through SetNodeValue without this step would store unescaped text that the
                 // getter would then try to restore.
-                this.@ChildNodes.GetNode((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit("source")).SetNodeValue((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit(LocalizationUtilsUnit.TLocalizationUtils.ModifyLowerAnsi(value)));
+                this.@ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("source")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(LocalizationUtilsUnit.TLocalizationUtils.ModifyLowerAnsi(value)));
             }
         }
         
@@ -474,7 +474,7 @@ namespace XLIFF_XML
                 // The prop-group child is cast to IXMLPropGroupType, which relies on the
                 // registration made in AfterConstruction so the node list builds that element as a
                 // TXMLPropgroupType.
-                return (IXMLPropGroupType)(System.Object)this.@ChildNodes.GetNode((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit("prop-group"));
+                return (IXMLPropGroupType)(System.Object)this.@ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("prop-group"));
             }
         }
         
@@ -490,7 +490,7 @@ namespace XLIFF_XML
             {
                 // Target is escaped with ModifyLowerAnsi on the way in, matching the restore in
                 // the getter; the two sides have to stay paired or text will not round-trip.
-                this.@ChildNodes.GetNode((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit("target")).SetNodeValue((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit(LocalizationUtilsUnit.TLocalizationUtils.ModifyLowerAnsi(value)));
+                this.@ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("target")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(LocalizationUtilsUnit.TLocalizationUtils.ModifyLowerAnsi(value)));
             }
         }
         
@@ -499,7 +499,7 @@ namespace XLIFF_XML
             // The prop-group child must be registered before base.AfterConstruction runs, so any
             // prop-group node the base class creates already gets the typed class that the
             // Propgroup cast in this class needs.
-            RegisterChildNode("prop-group", (Borland.Vcl.TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLPropgroupType.@MetaTXMLPropgroupType.@Instance, "");
+            RegisterChildNode("prop-group", TXMLPropgroupType.@MetaTXMLPropgroupType.@Instance, "");
             base.AfterConstruction();
         }
         

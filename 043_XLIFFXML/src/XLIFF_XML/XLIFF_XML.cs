@@ -138,8 +138,8 @@ namespace XLIFF_XML
             // The tag string must match the element name exactly, since lookups by name are
             // case-sensitive in XML. The empty third argument registers the child with no
             // namespace URI, the same as the attribute lookups above.
-            base.RegisterChildNode("header", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLHeaderType.MetaTXMLHeaderType.Instance, "");
-            base.RegisterChildNode("body", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLBodyType.MetaTXMLBodyType.Instance, "");
+            base.RegisterChildNode("header", TXMLHeaderType.MetaTXMLHeaderType.Instance, "");
+            base.RegisterChildNode("body", TXMLBodyType.MetaTXMLBodyType.Instance, "");
             base.AfterConstruction();
         }
 
@@ -605,7 +605,7 @@ namespace XLIFF_XML
         /// </summary>
         public override void AfterConstruction()
         {
-            base.RegisterChildNode("prop-group", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLPropgroupType.MetaTXMLPropgroupType.Instance, "");
+            base.RegisterChildNode("prop-group", TXMLPropgroupType.MetaTXMLPropgroupType.Instance, "");
             base.AfterConstruction();
         }
 

@@ -27,7 +27,7 @@ namespace TMX_XML.Units
 		public static IXMLTmxType GetTmx(Borland.Vcl.IXMLDocument Doc)
 		{
 			IXMLTmxType Result;
-			Result = ((IXMLTmxType)(((IXMLDocument)(Doc)).GetDocBinding("tmx", typeof(TXMLTmxType), TargetNamespace)));
+			Result = ((IXMLTmxType)(Doc.GetDocBinding("tmx", typeof(TXMLTmxType), TargetNamespace)));
 			return Result;
 		}
 		
@@ -39,7 +39,7 @@ namespace TMX_XML.Units
 		{
 			IXMLTmxType Result;
 			Borland.Vcl.IXMLDocument LDoc;
-			LDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+			LDoc = new Borland.Vcl.TXMLDocument(null);
 			LDoc.SetParseOptions(Borland.Vcl.TParseOptions.@poPreserveWhiteSpace);
 			LDoc.LoadFromFile(FileName);
 			Result = ((IXMLTmxType)(LDoc.GetDocBinding("tmx", typeof(TXMLTmxType), TargetNamespace)));

@@ -27,7 +27,7 @@ namespace XLIFF_XML.Units
 		public static IXMLXliffType GetXliff(Borland.Vcl.IXMLDocument Doc)
 		{
 			IXMLXliffType Result;
-			Result = ((IXMLXliffType)(((IXMLDocument)(Doc)).GetDocBinding("xliff", typeof(TXMLXliffType), TargetNamespace)));
+			Result = ((IXMLXliffType)(Doc.GetDocBinding("xliff", typeof(TXMLXliffType), TargetNamespace)));
 			return Result;
 		}
 		
@@ -39,7 +39,7 @@ namespace XLIFF_XML.Units
 		{
 			IXMLXliffType Result;
 			Borland.Vcl.IXMLDocument LDoc;
-			LDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+			LDoc = new Borland.Vcl.TXMLDocument(null);
 			LDoc.SetActive(true);
 			// Whitespace is preserved both in the VCL parse options and on the DOM itself; both
 			// are set before the load so the parser sees them.
@@ -75,7 +75,7 @@ namespace XLIFF_XML.Units
 			string Result;
 			try
 			{
-				Result = ((IXMLNode)(ChildNodes.GetNode((object)ElementName))).GetText();
+				Result = ChildNodes.GetNode(ElementName).GetText();
 			}
 			catch (System.Exception E)
 			{
