@@ -72,20 +72,20 @@ namespace GradientMeterUnit {
       Borland.Vcl.TBitmap B;
       B = new Borland.Vcl.TBitmap();
       B.PixelFormat = Borland.Vcl.TPixelFormat.pf24bit;
-      ((Borland.Vcl.TGraphic)((Borland.Vcl.TBitmap)B)).Width = System.Convert.ToInt32(((long)(System.Math.Round(System.Convert.ToDouble(unchecked(this.Width * PictureResolution)) / System.Convert.ToDouble(Borland.Vcl.Units.Forms.Screen.PixelsPerInch)))));
-      ((Borland.Vcl.TGraphic)((Borland.Vcl.TBitmap)B)).Height = System.Convert.ToInt32(((long)(System.Math.Round(System.Convert.ToDouble(unchecked(this.Height * PictureResolution)) / System.Convert.ToDouble(Borland.Vcl.Units.Forms.Screen.PixelsPerInch)))));
-      TBMPUtils.SetBmpDPI(TBMPUtils.ClassRef.Instance, ((Borland.Vcl.TBitmap)B), PictureResolution);
+      B.Width = System.Convert.ToInt32(((long)(System.Math.Round(System.Convert.ToDouble(unchecked(this.Width * PictureResolution)) / System.Convert.ToDouble(Borland.Vcl.Units.Forms.Screen.PixelsPerInch)))));
+      B.Height = System.Convert.ToInt32(((long)(System.Math.Round(System.Convert.ToDouble(unchecked(this.Height * PictureResolution)) / System.Convert.ToDouble(Borland.Vcl.Units.Forms.Screen.PixelsPerInch)))));
+      TBMPUtils.SetBmpDPI(TBMPUtils.ClassRef.Instance, B, PictureResolution);
       Borland.Vcl.TPicture P;
       P = new Borland.Vcl.TPicture();
       // The default graphic is freed before assignment because the picture takes a copy of B,
       // which is then freed on its own below.
       P.Graphic.Free();
-      P.Graphic = ((Borland.Vcl.TGraphic)((Borland.Vcl.TBitmap)B));
+      P.Graphic = B;
       // The rectangle is inclusive of the last pixel, so Right and Bottom are one less than the
       // bitmap size, unlike the ClientRect used by Paint.
-      this.DrawOnCanvas(P.Bitmap.Canvas, PictureResolution, ((Borland.Vcl.TRect)(Borland.Vcl.Units.Types.Rect(0, 0, ((Borland.Vcl.TGraphic)((Borland.Vcl.TBitmap)B)).Width - 1, ((Borland.Vcl.TGraphic)((Borland.Vcl.TBitmap)B)).Height - 1))));
-      ((Borland.Vcl.TGraphic)((Borland.Vcl.TBitmap)B)).Free();
-      Result = ((Borland.Vcl.TPicture)(P));
+      this.DrawOnCanvas(P.Bitmap.Canvas, PictureResolution, Borland.Vcl.Units.Types.Rect(0, 0, B.Width - 1, B.Height - 1));
+      B.Free();
+      Result = P;
       return Result;
     }
 
@@ -131,7 +131,7 @@ namespace GradientMeterUnit {
     protected internal override void Paint() {
       base.Paint();
       Borland.Vcl.TRect R;
-      R = ((Borland.Vcl.TRect)(this.ClientRect));
+      R = this.ClientRect;
       this.DrawOnCanvas(this.Canvas, Borland.Vcl.Units.Forms.Screen.PixelsPerInch, R);
     }
 
@@ -161,10 +161,10 @@ namespace GradientMeterUnit {
               int W;
               // Green to yellow fills the left half and yellow to red the right half, both inset
               // by BW from the outer edges.
-              RR = ((Borland.Vcl.TRect)(Borland.Vcl.Units.Types.Rect(R.Left + BW, R.Top + BW, (R.Left + R.Right) / 2, R.Bottom - BW)));
-              GradHorizontal(ClassRef.Instance, C, ((Borland.Vcl.TRect)(RR)), TColor.clGreen, TColor.clYellow);
-              RR = ((Borland.Vcl.TRect)(Borland.Vcl.Units.Types.Rect((R.Left + R.Right) / 2, R.Top + BW, R.Right - BW, R.Bottom - BW)));
-              GradHorizontal(ClassRef.Instance, C, ((Borland.Vcl.TRect)(RR)), TColor.clYellow, TColor.clRed);
+              RR = Borland.Vcl.Units.Types.Rect(R.Left + BW, R.Top + BW, (R.Left + R.Right) / 2, R.Bottom - BW);
+              GradHorizontal(ClassRef.Instance, C, RR, TColor.clGreen, TColor.clYellow);
+              RR = Borland.Vcl.Units.Types.Rect((R.Left + R.Right) / 2, R.Top + BW, R.Right - BW, R.Bottom - BW);
+              GradHorizontal(ClassRef.Instance, C, RR, TColor.clYellow, TColor.clRed);
               W = (R.Right - R.Left) + 1;
               // Maps 0..100 onto the span between the two BW insets; integer division truncates,
               // e.g. W=201, BW=4 and value 50 give X=Left+96+4.
@@ -186,10 +186,10 @@ namespace GradientMeterUnit {
               Borland.Vcl.TRect RR;
               int Y;
               int H;
-              RR = ((Borland.Vcl.TRect)(Borland.Vcl.Units.Types.Rect(R.Left + BW, R.Top + BW, R.Right - BW, (R.Top + R.Bottom) / 2)));
-              GradVertical(ClassRef.Instance, C, ((Borland.Vcl.TRect)(RR)), TColor.clGreen, TColor.clYellow);
-              RR = ((Borland.Vcl.TRect)(Borland.Vcl.Units.Types.Rect(R.Left + BW, (R.Top + R.Bottom) / 2, R.Right - BW, R.Bottom - BW)));
-              GradVertical(ClassRef.Instance, C, ((Borland.Vcl.TRect)(RR)), TColor.clYellow, TColor.clRed);
+              RR = Borland.Vcl.Units.Types.Rect(R.Left + BW, R.Top + BW, R.Right - BW, (R.Top + R.Bottom) / 2);
+              GradVertical(ClassRef.Instance, C, RR, TColor.clGreen, TColor.clYellow);
+              RR = Borland.Vcl.Units.Types.Rect(R.Left + BW, (R.Top + R.Bottom) / 2, R.Right - BW, R.Bottom - BW);
+              GradVertical(ClassRef.Instance, C, RR, TColor.clYellow, TColor.clRed);
               H = (R.Bottom - R.Top) + 1;
               // Same mapping as the horizontal case, so value 0 sits at the top next to green and
               // 100 at the bottom next to red.

@@ -1283,11 +1283,11 @@ namespace KeyRatioCalculatedValueModelUnit
             }
             
             FNames = null;
-            if (((IXMLNodeCollection)Node).GetCount() > 0)
+            if (Node.GetCount() > 0)
             {
                 FNames = new TStringList();
                 FNames.StrictDelimiter = true;
-                for (I = 0; I < ((IXMLNodeCollection)Node).GetCount(); I++)
+                for (I = 0; I < Node.GetCount(); I++)
                 {
                     FNames.set_Values(Node[I].Id, Node[I].Value);
                 }
@@ -1315,11 +1315,11 @@ namespace KeyRatioCalculatedValueModelUnit
             }
             
             FDefinitions = null;
-            if (((IXMLNodeCollection)Node).GetCount() > 0)
+            if (Node.GetCount() > 0)
             {
                 FDefinitions = new TStringList();
                 FDefinitions.StrictDelimiter = true;
-                for (I = 0; I < ((IXMLNodeCollection)Node).GetCount(); I++)
+                for (I = 0; I < Node.GetCount(); I++)
                 {
                     FDefinitions.set_Values(Node[I].Id, Node[I].Value);
                 }

@@ -110,7 +110,7 @@ namespace KeyRatioComparativeValueAddYearDlgUnit
         {
             TComparativeValuesAddYearForm Form = null;
             bool ShowDlgRet = false;
-            Form = new TComparativeValuesAddYearForm((System.ComponentModel.Component)null);
+            Form = new TComparativeValuesAddYearForm(null);
             ShowDlgRet = Form.ShowModal() == TModalResult.mrOk;
             if (ShowDlgRet)
             {

@@ -206,7 +206,7 @@ namespace KeyRatioComparativeValueModelUnit
                 // The child model is looked up by its address "term" once and cached; later calls
                 // reuse the field. If the lookup returns null, the field stays null and the lookup
                 // is repeated on the next call.
-                this.FTermMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "term", default(TAddress.ce))));
+                this.FTermMd = (TStrMd)base.GetModelWithAddress(new TAddress("", "term", default(TAddress.ce)));
             }
             return this.FTermMd;
         }
@@ -215,7 +215,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FNameMd == null)
             {
-                this.FNameMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "name", default(TAddress.ce))));
+                this.FNameMd = (TStrMd)base.GetModelWithAddress(new TAddress("", "name", default(TAddress.ce)));
             }
             return this.FNameMd;
         }
@@ -224,7 +224,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FValueMd == null)
             {
-                this.FValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value", default(TAddress.ce))));
+                this.FValueMd = (TFloatMd)base.GetModelWithAddress(new TAddress("", "value", default(TAddress.ce)));
             }
             return this.FValueMd;
         }
@@ -233,7 +233,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FHigherValueMd == null)
             {
-                this.FHigherValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value", default(TAddress.ce))));
+                this.FHigherValueMd = (TFloatMd)base.GetModelWithAddress(new TAddress("", "hi-value", default(TAddress.ce)));
             }
             return this.FHigherValueMd;
         }
@@ -242,7 +242,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FLowerValueMd == null)
             {
-                this.FLowerValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value", default(TAddress.ce))));
+                this.FLowerValueMd = (TFloatMd)base.GetModelWithAddress(new TAddress("", "lo-value", default(TAddress.ce)));
             }
             return this.FLowerValueMd;
         }
@@ -251,7 +251,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FValueExistsMd == null)
             {
-                this.FValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value-exist", default(TAddress.ce))));
+                this.FValueExistsMd = (TBoolMd)base.GetModelWithAddress(new TAddress("", "value-exist", default(TAddress.ce)));
             }
             return this.FValueExistsMd;
         }
@@ -260,7 +260,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FHigherValueExistsMd == null)
             {
-                this.FHigherValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value-exist", default(TAddress.ce))));
+                this.FHigherValueExistsMd = (TBoolMd)base.GetModelWithAddress(new TAddress("", "hi-value-exist", default(TAddress.ce)));
             }
             return this.FHigherValueExistsMd;
         }
@@ -269,7 +269,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FLowerValueExistsMd == null)
             {
-                this.FLowerValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value-exist", default(TAddress.ce))));
+                this.FLowerValueExistsMd = (TBoolMd)base.GetModelWithAddress(new TAddress("", "lo-value-exist", default(TAddress.ce)));
             }
             return this.FLowerValueExistsMd;
         }
@@ -278,7 +278,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FUnitsMd == null)
             {
-                this.FUnitsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "units", default(TAddress.ce))));
+                this.FUnitsMd = (TStrMd)base.GetModelWithAddress(new TAddress("", "units", default(TAddress.ce)));
             }
             return this.FUnitsMd;
         }
@@ -287,7 +287,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FUserCommentsMd == null)
             {
-                this.FUserCommentsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "user-comts", default(TAddress.ce))));
+                this.FUserCommentsMd = (TStrMd)base.GetModelWithAddress(new TAddress("", "user-comts", default(TAddress.ce)));
             }
             return this.FUserCommentsMd;
         }
@@ -296,7 +296,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FPrintUserCommentsMd == null)
             {
-                this.FPrintUserCommentsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "prt-user-comts", default(TAddress.ce))));
+                this.FPrintUserCommentsMd = (TBoolMd)base.GetModelWithAddress(new TAddress("", "prt-user-comts", default(TAddress.ce)));
             }
             return this.FPrintUserCommentsMd;
         }
@@ -305,7 +305,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FSelectedMd == null)
             {
-                this.FSelectedMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "sel", default(TAddress.ce))));
+                this.FSelectedMd = (TBoolMd)base.GetModelWithAddress(new TAddress("", "sel", default(TAddress.ce)));
             }
             return this.FSelectedMd;
         }
@@ -524,7 +524,7 @@ namespace KeyRatioComparativeValueModelUnit
             }
             // Only the value setter notifies observers, and it notifies even when the child model
             // is missing and nothing was stored; the bounds, flags and strings change silently.
-            base.NotifyObservers((IObserverMessage)(new TObserverMessage(default(TObserverEvent), base.GetAddress(), "")));
+            base.NotifyObservers(new TObserverMessage(default(TObserverEvent), base.GetAddress(), ""));
         }
 
         internal void SetPrintUserComments([In] bool Value)
@@ -592,34 +592,34 @@ namespace KeyRatioComparativeValueModelUnit
             this.FTermMd = new TStrMd("term", aTerm);
             // Each child is registered under this model with the model manager, which is what lets
             // GetModelWithAddress find it by address later.
-            aModelManager.AddModel((TMd)this, (TMd)this.FTermMd);
+            aModelManager.AddModel(this, this.FTermMd);
             this.FNameMd = new TStrMd("name", aName);
-            aModelManager.AddModel((TMd)this, (TMd)this.FNameMd);
+            aModelManager.AddModel(this, this.FNameMd);
             this.FValueMd = new TFloatMd("value", aValue);
-            aModelManager.AddModel((TMd)this, (TMd)this.FValueMd);
+            aModelManager.AddModel(this, this.FValueMd);
             this.FLowerValueMd = new TFloatMd("lo-value", aLowerValue);
-            aModelManager.AddModel((TMd)this, (TMd)this.FLowerValueMd);
+            aModelManager.AddModel(this, this.FLowerValueMd);
             this.FHigherValueMd = new TFloatMd("hi-value", aHigherValue);
-            aModelManager.AddModel((TMd)this, (TMd)this.FHigherValueMd);
+            aModelManager.AddModel(this, this.FHigherValueMd);
             // The three existence flags are kept separately from their values, so a value of 0.0
             // can be told apart from a value that is absent.
             this.FValueExistsMd = new TBoolMd("value-exist", aValueExists, true);
-            aModelManager.AddModel((TMd)this, (TMd)this.FValueExistsMd);
+            aModelManager.AddModel(this, this.FValueExistsMd);
             this.FLowerValueExistsMd = new TBoolMd("lo-value-exist", aLowerValueExists, true);
-            aModelManager.AddModel((TMd)this, (TMd)this.FLowerValueExistsMd);
+            aModelManager.AddModel(this, this.FLowerValueExistsMd);
             this.FHigherValueExistsMd = new TBoolMd("hi-value-exist", aHigherValueExists, true);
-            aModelManager.AddModel((TMd)this, (TMd)this.FHigherValueExistsMd);
+            aModelManager.AddModel(this, this.FHigherValueExistsMd);
             this.FUnitsMd = new TStrMd("units", aUnits);
-            aModelManager.AddModel((TMd)this, (TMd)this.FUnitsMd);
+            aModelManager.AddModel(this, this.FUnitsMd);
             // User comments always start empty and are not taken from a constructor argument.
             this.FUserCommentsMd = new TStrMd("user-comts", "");
-            aModelManager.AddModel((TMd)this, (TMd)this.FUserCommentsMd);
+            aModelManager.AddModel(this, this.FUserCommentsMd);
             // Printing of user comments starts switched on, and the selection starts off, whatever
             // the caller passes.
             this.FPrintUserCommentsMd = new TBoolMd("prt-user-comts", true, true);
-            aModelManager.AddModel((TMd)this, (TMd)this.FPrintUserCommentsMd);
+            aModelManager.AddModel(this, this.FPrintUserCommentsMd);
             this.FSelectedMd = new TBoolMd("sel", false, true);
-            aModelManager.AddModel((TMd)this, (TMd)this.FSelectedMd);
+            aModelManager.AddModel(this, this.FSelectedMd);
         }
         public override void Dispose()
         {

@@ -108,14 +108,14 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
 
         public void GoToSelectedActionUpdate(object Sender)
         {
-            GoToSelectedAction.Enabled = ((ListView.Items.Count > 0) && (((TCustomListView)ListView).Selected != null)) && (FGoToSelectedValues != null);
+            GoToSelectedAction.Enabled = ((ListView.Items.Count > 0) && (ListView.Selected != null)) && (FGoToSelectedValues != null);
         }
 
         public void GoToSelectedActionExecute(object Sender)
         {
             // Relies on the Update handler to ensure a selection and a callback exist.
             // Double-click goes through Execute, so it is gated the same way.
-            FGoToSelectedValues((((TCustomListView)ListView).Selected.Data as TKeyRatioComparativeFileModel).Year, (((TCustomListView)ListView).Selected.Data as TKeyRatioComparativeFileModel).TypeOfComparativeValues);
+            FGoToSelectedValues((ListView.Selected.Data as TKeyRatioComparativeFileModel).Year, (ListView.Selected.Data as TKeyRatioComparativeFileModel).TypeOfComparativeValues);
         }
 
         public void AddYearActionExecute(object Sender)
@@ -138,21 +138,21 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
             TStringList FileNames = null;
             int ix = 0;
             int iy = 0;
-            ((TWinControl)ListView).SetFocus();
+            ListView.SetFocus();
             FileNames = FGetFileNamesToImport();
             if ((FileNames != null) && (FKeyRatioEngineModel != null))
             {
                 {
                     // Imports each returned name in order. An empty list adds nothing but still
                     // rebuilds the view.
-                    iy = ((TStrings)FileNames).Count - 1;
+                    iy = FileNames.Count - 1;
                     int _temp2 = ix;
                     if (iy >= _temp2)
                     {
                         iy++;
                         do
                         {
-                            FKeyRatioEngineModel.ComparativeFiles.AddComparativeFile(((TStrings)FileNames).get_Strings(ix));
+                            FKeyRatioEngineModel.ComparativeFiles.AddComparativeFile(FileNames.get_Strings(ix));
                             ix++;
                         } while (ix != iy);
                     }
@@ -173,7 +173,7 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
 
         public void FetchSNIActionExecute(object Sender)
         {
-            ((TCustomEdit)SNIStrMvEdit).Text = FGetSNICode(((TCustomEdit)SNIStrMvEdit).Text);
+            SNIStrMvEdit.Text = FGetSNICode(SNIStrMvEdit.Text);
         }
 
         public void FetchSNIActionUpdate(object Sender)
@@ -184,7 +184,7 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
 
         public void DeleteFileActionUpdate(object Sender)
         {
-            DeleteFileAction.Enabled = (ListView.Items.Count > 0) && (((TCustomListView)ListView).Selected != null);
+            DeleteFileAction.Enabled = (ListView.Items.Count > 0) && (ListView.Selected != null);
         }
 
         public void DeleteFileActionExecute(object Sender)
@@ -194,10 +194,10 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
             {
                 // Selected is not null-checked here. That relies on DeleteFileActionUpdate
                 // enabling the action only when a row is selected.
-                ComparativeFile = ((TCustomListView)ListView).Selected.Data as TKeyRatioComparativeFileModel;
+                ComparativeFile = ListView.Selected.Data as TKeyRatioComparativeFileModel;
                 if ((ComparativeFile != null) && FKeyRatioEngineModel.ComparativeFiles.DeleteComparativeFile(ComparativeFile.Year, ComparativeFile.TypeOfComparativeValues))
                 {
-                    ((TCustomListView)ListView).DeleteSelected();
+                    ListView.DeleteSelected();
                 }
             }
         }
@@ -234,7 +234,7 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
             TListItem ListItem = null;
             int ix = 0;
             int iy = 0;
-            ((TCustomListView)ListView).Clear();
+            ListView.Clear();
             if (FKeyRatioEngineModel != null)
             {
                 ComparativeFiles = FKeyRatioEngineModel.ComparativeFiles;
@@ -290,7 +290,7 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
                         } while (ix != iy);
                     }
                 }
-                ((TCustomEdit)SNIStrMvEdit).Text = FKeyRatioEngineModel.SNICode;
+                SNIStrMvEdit.Text = FKeyRatioEngineModel.SNICode;
             }
             SNISpeedButton.Caption = "";
             GenerateFileSpeedButton.Enabled = FGenerateStaFiles != null;
@@ -304,7 +304,7 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
             {
                 // The typed code is written to the model first, so every row below is compared
                 // against the new value.
-                FKeyRatioEngineModel.SNICode = ((TCustomEdit)SNIStrMvEdit).Text;
+                FKeyRatioEngineModel.SNICode = SNIStrMvEdit.Text;
                 {
                     iy = ListView.Items.Count - 1;
                     int _temp3 = ix;
@@ -358,7 +358,7 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
             int NoOfColumn = 0;
             int ix = 0;
             string XMLString = "";
-            IXMLDocument XMLDocument = new TXMLDocument((System.ComponentModel.Component)null);
+            IXMLDocument XMLDocument = new TXMLDocument(null);
             IXMLNode SubNode = null;
             XMLDocument.AddChild("ComparativeValuesBasicSettings");
             // The stored SortColumn is the shifted index, not the raw column index.
@@ -376,7 +376,7 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
                         // One node per column, named ColumnWidth0, ColumnWidth1, and so on.
                         // SetSettingsWithXML looks them up by the same names.
                         SubNode = XMLDocument.GetDocumentElement().AddChild("ColumnWidth" + SysUtils.IntToStr(NoOfColumn), -1);
-                        SubNode.SetNodeValue(SysUtils.IntToStr((int)ListView.Columns.get_Items(NoOfColumn).Width));
+                        SubNode.SetNodeValue(SysUtils.IntToStr(ListView.Columns.get_Items(NoOfColumn).Width));
                         NoOfColumn++;
                     } while (NoOfColumn != _temp5);
                 }
@@ -404,7 +404,7 @@ namespace KeyRatioComparativeValuesBasicFrameUnit
             int iy = 0;
             if (!string.IsNullOrEmpty(aXMLString))
             {
-                XMLDocument = new TXMLDocument((System.ComponentModel.Component)null);
+                XMLDocument = new TXMLDocument(null);
                 XMLDocument.GetXML().Text = aXMLString;
                 XMLDocument.SetActive(true);
                 Node = XMLDocument.GetDocumentElement().GetChildNodes().FindNode("SortColumn");

@@ -52,7 +52,7 @@ namespace KeyRatioEngineModelUnit
             internal MvModelUnit.TStrMd GetSNICodeMd()
             {
                 MvModelUnit.TStrMd Result;
-                if (((MvModelUnit.TStrMd)(FSNICode)) == (null))
+                if (FSNICode == (null))
                 {
                     FSNICode = ((MvModelUnit.TStrMd)(base.GetModelWithAddress("SNI-code")));
                 }
@@ -68,11 +68,11 @@ namespace KeyRatioEngineModelUnit
             internal MvModelUnit.TBoolMd GetFuncSplitMd()
             {
                 MvModelUnit.TBoolMd Result;
-                if (((MvModelUnit.TBoolMd)(FFuncSplit)) == (null))
+                if (FFuncSplit == (null))
                 {
                     FFuncSplit = ((MvModelUnit.TBoolMd)(base.GetModelWithAddress("func-split")));
                 }
-                if (((MvModelUnit.TBoolMd)(FFuncSplit)) == (null))
+                if (FFuncSplit == (null))
                 {
                     FFuncSplit = ((MvModelUnit.TBoolMd)(AddModel(new MvModelUnit.TBoolMd("func-split", false, true), true)));
                 }
@@ -87,11 +87,11 @@ namespace KeyRatioEngineModelUnit
             internal MvModelUnit.TBoolMd GetUseAverageFormulaMd()
             {
                 MvModelUnit.TBoolMd Result;
-                if (((MvModelUnit.TBoolMd)(FUseAverageFormula)) == (null))
+                if (FUseAverageFormula == (null))
                 {
                     FUseAverageFormula = ((MvModelUnit.TBoolMd)(base.GetModelWithAddress("use-average")));
                 }
-                if (((MvModelUnit.TBoolMd)(FUseAverageFormula)) == (null))
+                if (FUseAverageFormula == (null))
                 {
                     FUseAverageFormula = ((MvModelUnit.TBoolMd)(AddModel(new MvModelUnit.TBoolMd("use-average", true, true), true)));
                 }
@@ -102,7 +102,7 @@ namespace KeyRatioEngineModelUnit
             internal TKeyRatioTermsModel GetTermsMd()
             {
                 TKeyRatioTermsModel Result;
-                if (((TKeyRatioTermsModel)(FTerms)) == (null))
+                if (FTerms == (null))
                 {
                     FTerms = ((TKeyRatioTermsModel)(base.GetModelWithAddress("term-list")));
                 }
@@ -113,7 +113,7 @@ namespace KeyRatioEngineModelUnit
             internal TKeyRatioYearsModel GetYearsMd()
             {
                 TKeyRatioYearsModel Result;
-                if (((TKeyRatioYearsModel)(FYears)) == (null))
+                if (FYears == (null))
                 {
                     FYears = ((TKeyRatioYearsModel)(base.GetModelWithAddress("year-list")));
                 }
@@ -124,7 +124,7 @@ namespace KeyRatioEngineModelUnit
             internal KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModels GetComparativeFilesMd()
             {
                 KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModels Result;
-                if (((KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModels)(FComparativeFiles)) == (null))
+                if (FComparativeFiles == (null))
                 {
                     FComparativeFiles = ((KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModels)(base.GetModelWithAddress("comp-file-list")));
                 }
@@ -153,7 +153,7 @@ namespace KeyRatioEngineModelUnit
             {
                 // Recalculates only on a real change. Setting the same value again does not
                 // trigger UpdateAll over every term and year.
-                if ((bool)(GetUseAverageFormulaMd().Value != Value))
+                if ((GetUseAverageFormulaMd().Value != Value))
                 {
                     GetUseAverageFormulaMd().Value = Value;
                     // Every term is recomputed across all years, because the averaging choice
@@ -176,7 +176,7 @@ namespace KeyRatioEngineModelUnit
                 if (Borland.Delphi.Units.System.Pos("%", Result) == 0)
                 {
                     Result = KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsPercentageUnit;
-                    if ((bool)(Borland.Delphi.Units.System.Abs(aDifference) != 1))
+                    if ((Borland.Delphi.Units.System.Abs(aDifference) != 1))
                     {
                         Result += KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsPercentageUnitPlural;
                     }
@@ -194,13 +194,13 @@ namespace KeyRatioEngineModelUnit
             {
                 Boolean tempboolean;
                 tempboolean = true;
-                if ((bool)(Value))
+                if (Value)
                 {
                     // This is always true inside this branch, because Value is already known to be
                     // true here.
-                    if ((bool)(Value == tempboolean))
+                    if ((Value == tempboolean))
                     {
-                        if ((bool)(!FCalculateOn))
+                        if ((!FCalculateOn))
                         {
                             FCalculateOn = Value;
                             if (FCalculateOn_UpdateNeeded)
@@ -234,7 +234,7 @@ namespace KeyRatioEngineModelUnit
             internal KeyRatioTemplateModelUnit.TKeyRatioTemplateMd GetTemplateMd()
             {
                 KeyRatioTemplateModelUnit.TKeyRatioTemplateMd Result;
-                if (((KeyRatioTemplateModelUnit.TKeyRatioTemplateMd)(FTemplateMd)) == (null))
+                if (FTemplateMd == (null))
                 {
                     FTemplateMd = ((KeyRatioTemplateModelUnit.TKeyRatioTemplateMd)(base.GetModelWithAddress("sel-template")));
                 }
@@ -296,7 +296,7 @@ namespace KeyRatioEngineModelUnit
             ) : 
                     base(ModelElement, FileVersion, b)
             {
-                if (((MvModelUnit.TMd)(base.FindModel("sel-template", false))) == (null))
+                if (base.FindModel("sel-template", false) == (null))
                 {
                     AddModel(new KeyRatioTemplateModelUnit.TKeyRatioTemplateMd(), true);
                 }
@@ -328,11 +328,11 @@ namespace KeyRatioEngineModelUnit
                 Int32 i;
                 bool Result = FindIndexFromFinancialYear(aStartDate, aEndDate) == -1;
                 YearIndex = -1;
-                if ((bool)(Result))
+                if (Result)
                 {
                     for (i = 0; i <= Years.ModelCount() - 1; i++)
                     {
-                        if ((bool)(aStartDate > ((TKeyRatioFinancialYearMd)((Years.GetModel(i)))).StartDate))
+                        if ((aStartDate > ((TKeyRatioFinancialYearMd)((Years.GetModel(i)))).StartDate))
                         {
                             Years.InsertModel(i, new TKeyRatioFinancialYearMd(aStartDate, aEndDate), true);
                             YearIndex = i;
@@ -342,7 +342,7 @@ namespace KeyRatioEngineModelUnit
                             i = Years.ModelCount();
                         }
                     }
-                    if ((bool)(YearIndex == -1))
+                    if ((YearIndex == -1))
                     {
                         Years.AddModel(new TKeyRatioFinancialYearMd(aStartDate, aEndDate), true);
                         YearIndex = Years.ModelCount() - 1;
@@ -363,7 +363,7 @@ namespace KeyRatioEngineModelUnit
                 bool Result;
                 YearIndex = FindIndexFromFinancialYear(aStartDate, aEndDate);
                 Result = !(YearIndex == -1);
-                if ((bool)(Result))
+                if (Result)
                 {
                     DeleteFinancialYearByIndex(YearIndex);
                 }
@@ -383,7 +383,7 @@ namespace KeyRatioEngineModelUnit
                 Int32 YearIndex;
                 bool Result = false;
                 YearIndex = FindIndexFromFinancialYear(aOldStartDate, aOldEndDate);
-                if ((bool)(YearIndex != -1) && (bool)(FindIndexFromFinancialYear(aNewStartDate, aNewEndDate) == -1))
+                if ((YearIndex != -1) && (FindIndexFromFinancialYear(aNewStartDate, aNewEndDate) == -1))
                 {
                     Result = true;
                     ((TKeyRatioFinancialYearMd)((Years.GetModel(YearIndex)))).StartDate = aNewStartDate;
@@ -422,7 +422,7 @@ namespace KeyRatioEngineModelUnit
             public Borland.Delphi.TDateTime FindFinancialYearStartFromIndex(Int32 Index)
             {
                 Borland.Delphi.TDateTime Result;
-                if ((bool)(Years.ModelCount() > Index))
+                if ((Years.ModelCount() > Index))
                 {
                     Result = ((TKeyRatioFinancialYearMd)((Years.GetModel(Index)))).StartDate;
                 }
@@ -436,7 +436,7 @@ namespace KeyRatioEngineModelUnit
             public Borland.Delphi.TDateTime FindFinancialYearEndFromIndex(Int32 Index)
             {
                 Borland.Delphi.TDateTime Result;
-                if ((bool)(Years.ModelCount() > Index))
+                if ((Years.ModelCount() > Index))
                 {
                     Result = ((TKeyRatioFinancialYearMd)((Years.GetModel(Index)))).EndDate;
                 }
@@ -521,10 +521,10 @@ namespace KeyRatioEngineModelUnit
                 try
                 {
                     i = 0;
-                    while ((bool)(i < Years.ModelCount()))
+                    while ((i < Years.ModelCount()))
                     {
                         actDate.DelphiDateFactor = ((TKeyRatioFinancialYearMd)((Years.GetModel(i)))).StartDate;
-                        if ((bool)(actDate.Year == aYear))
+                        if ((actDate.Year == aYear))
                         {
                             Result = i;
                             i = Years.ModelCount();
@@ -611,11 +611,11 @@ namespace KeyRatioEngineModelUnit
                         // The neutral threshold is a fixed 0.01 whatever aNumberOfDecimals is. A
                         // difference of 0.004 is reported as neutral even though three decimals
                         // would show it as 0.004.
-                        if ((bool)(Borland.Delphi.Units.System.Abs(difference) < 0.01))
+                        if ((Borland.Delphi.Units.System.Abs(difference) < 0.01))
                         {
                             Result = KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsTrendIsNeutral;
                         }
-                        else if ((bool)(difference > 0) && LActValue.IncreasePositive || (bool)(difference < 0) && !LActValue.IncreasePositive)
+                        else if ((difference > 0) && LActValue.IncreasePositive || (difference < 0) && !LActValue.IncreasePositive)
                         {
                             Result = Borland.Vcl.Units.SysUtils.Format(KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsTrendIsPositive, differenceString, GetUnitString(LActValue.Units, difference));
                         }
@@ -652,7 +652,7 @@ namespace KeyRatioEngineModelUnit
             out Int32 FileIndex)
             {
                 KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModel Result;
-                if (((KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModels)(GetComparativeFilesMd())) != (null))
+                if (GetComparativeFilesMd() != (null))
                 {
                     Result = GetComparativeFilesMd().FindBestMatchOfComparativeFile(aYear, aTypeOfComparativeValues, out FileIndex);
                 }
@@ -702,12 +702,12 @@ namespace KeyRatioEngineModelUnit
                             ActKeyRatioCalculatedValueModel = ((KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel)(Terms.GetModel(i)));
                             Term = ActKeyRatioCalculatedValueModel.Term;
                             ActKeyRatioCalculatedValueModel.Selected = IsTermInList(Term, TermList);
-                            if (((KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModel)(dummyKeyRatioComparativeFileModel)) != (null))
+                            if (dummyKeyRatioComparativeFileModel != (null))
                             {
                                 // A term left unselected can still be turned on when the template
                                 // asks for high-risk terms. This is decided from a gradient meter
                                 // built against the matched comparative file.
-                                if ((bool)(!ActKeyRatioCalculatedValueModel.Selected) && TemplateMd.AddHighRiskTermsMd.Value)
+                                if ((!ActKeyRatioCalculatedValueModel.Selected) && TemplateMd.AddHighRiskTermsMd.Value)
                                 {
                                     // The meter is built only to read its Value. A fixed 100 by
                                     // 100 rectangle is passed for that purpose, and the meter is
@@ -738,7 +738,7 @@ namespace KeyRatioEngineModelUnit
                 for (i = 0; i <= ComparativeFiles.ModelCount() - 1; i++)
                 {
                     aFileModel = ((KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModel)(ComparativeFiles.GetModel(i)));
-                    if ((bool)(aFileModel.Year == aYear))
+                    if ((aFileModel.Year == aYear))
                     {
                         Result = aFileModel.TypeOfComparativeValues;
                         break;
@@ -758,12 +758,12 @@ namespace KeyRatioEngineModelUnit
             Int32 aNumberOfDecimals)
             {
                 String Result = "";
-                if ((bool)(KeyRatioCalculatedValueModel != null) && (bool)(KeyRatioComparativeValueModel != null))
+                if ((KeyRatioCalculatedValueModel != null) && (KeyRatioComparativeValueModel != null))
                 {
                     Double difference = KeyRatioCalculatedValueModel.get_Value(YearIndex) - KeyRatioComparativeValueModel.Value;
                     // Uses 15 significant digits here, while GetTrendText uses 12.
                     String differenceString = Borland.Vcl.Units.SysUtils.FloatToStrF(difference, Borland.Vcl.TFloatFormat.ffNumber, 15, aNumberOfDecimals);
-                    if ((bool)(Borland.Delphi.Units.System.Abs(difference) < 0.01))
+                    if ((Borland.Delphi.Units.System.Abs(difference) < 0.01))
                     {
                         // A neutral comparison still shows the difference, using the raw
                         // comparative unit without the percentage substitution.
@@ -773,7 +773,7 @@ namespace KeyRatioEngineModelUnit
                     {
                         String TrendLabel;
                         String BetterWorstLabel;
-                        if ((bool)(difference > 0))
+                        if ((difference > 0))
                         {
                             TrendLabel = KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsOver;
                         }
@@ -784,7 +784,7 @@ namespace KeyRatioEngineModelUnit
                         // HigherThanMedianPositive decides whether being above the comparative
                         // value is better. This is independent of the over or under wording, so
                         // "under" can still be labelled "better".
-                        if ((bool)(difference > 0) && KeyRatioCalculatedValueModel.HigherThanMedianPositive || (bool)(difference < 0) && !KeyRatioCalculatedValueModel.HigherThanMedianPositive)
+                        if ((difference > 0) && KeyRatioCalculatedValueModel.HigherThanMedianPositive || (difference < 0) && !KeyRatioCalculatedValueModel.HigherThanMedianPositive)
                         {
                             BetterWorstLabel = KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsBetter;
                         }

@@ -21,7 +21,7 @@ namespace KeyRatioListOfKeyRatioGroupsUnitSVE
       this.FinancialYearsManager = aFinancialYearsManager;
       // This is the cut-off for the 22 percent rate. A year whose end date is on or after this
       // date gets 22.
-      FDate2012_12_31 = Borland.Vcl.Units.SysUtils.EncodeDate(((System.UInt16)(2012)), ((System.UInt16)(12)), ((System.UInt16)(31)));
+      FDate2012_12_31 = Borland.Vcl.Units.SysUtils.EncodeDate(2012, 12, 31);
     }
     
     public void LSFuncExtCalc(string aTerm, int aYear, SimpleObjects.TDoubleObject aValue, SimpleObjects.TBooleanObject aResult) {

@@ -13,7 +13,7 @@ namespace KeyRatioModelManagerClassUnit
 		public IMEPModelManager CreateModelManager()
 		{
 			IMEPModelManager result = default(IMEPModelManager);
-			result = (IMEPModelManager)(new TKeyRatioModelManager());
+			result = new TKeyRatioModelManager();
 			return result;
 		}
 	}
@@ -28,7 +28,7 @@ namespace KeyRatioModelManagerClassUnit
 			TKeyRatioModelManager KeyRatioModelManager1 = default(TKeyRatioModelManager);
 			// aInfo must be a TMEPStorageUnit, or the cast throws. A new manager is inserted into
 			// that unit first and then filled from the stream.
-			KeyRatioModelManager1 = (TKeyRatioModelManager)(object)((TMEPStorageUnit)(aInfo)).InsertModelManager(TKeyRatioModelManager.ai.fb);
+			KeyRatioModelManager1 = (TKeyRatioModelManager)((TMEPStorageUnit)(aInfo)).InsertModelManager(TKeyRatioModelManager.ai.fb);
 			KeyRatioModelManager1.LoadFromStream(aStream);
 		}
 	}

@@ -518,7 +518,7 @@ namespace KeyRatioModelManagerClassUnit
         /// </summary>
         public bool SaveToStream(global::Borland.Vcl.TStream S)
         {
-            this.ModelManager.SaveToStream("1", S, (global::MvModelUnit.TWriteXmlParam)null);
+            this.ModelManager.SaveToStream("1", S, null);
             return true;
         }
 
@@ -1103,10 +1103,10 @@ namespace KeyRatioModelManagerClassUnit
         /// </summary>
         public void DumpKeyRatioModelToFile(string ProgramPath)
         {
-            global::Borland.Vcl.TFileStream S = new global::Borland.Vcl.TFileStream(ProgramPath + "KeyRatioModelManagerDebugfile.xml", (global::System.UInt16)(65535));
+            global::Borland.Vcl.TFileStream S = new global::Borland.Vcl.TFileStream(ProgramPath + "KeyRatioModelManagerDebugfile.xml", 65535);
             try
             {
-                this.ModelManager.SaveToStream(global::Borland.Vcl.Units.SysUtils.DateToStr(global::Borland.Vcl.Units.SysUtils.Date()) + "  " + global::Borland.Vcl.Units.SysUtils.TimeToStr(global::Borland.Vcl.Units.SysUtils.Time()), S, (global::MvModelUnit.TWriteXmlParam)null);
+                this.ModelManager.SaveToStream(global::Borland.Vcl.Units.SysUtils.DateToStr(global::Borland.Vcl.Units.SysUtils.Date()) + "  " + global::Borland.Vcl.Units.SysUtils.TimeToStr(global::Borland.Vcl.Units.SysUtils.Time()), S, null);
             }
             finally
             {
@@ -1444,44 +1444,44 @@ namespace KeyRatioModelManagerClassUnit
         [global::Borland.Delphi.TMethod(4u)]
         public static string ClassName(TKeyRatioModelManager.TKeyRatioModelManagerMeta Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [global::Borland.Delphi.TMethod(4u)]
         public static bool ClassNameIs(TKeyRatioModelManager.TKeyRatioModelManagerMeta Self, [global::System.Runtime.InteropServices.InAttribute] string Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [global::Borland.Delphi.TMethod(4u)]
         [return: global::Borland.Delphi.TAliasType(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TKeyRatioModelManager.TKeyRatioModelManagerMeta Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [global::Borland.Delphi.TMethod(4u)]
         public static global::System.Type ClassInfo(TKeyRatioModelManager.TKeyRatioModelManagerMeta Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [global::Borland.Delphi.TMethod(4u)]
         public static bool InheritsFrom(TKeyRatioModelManager.TKeyRatioModelManagerMeta Self, global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [global::Borland.Delphi.TMethod(4u)]
         public static global::System.Reflection.MemberInfo MethodAddress(TKeyRatioModelManager.TKeyRatioModelManagerMeta Self, [global::System.Runtime.InteropServices.InAttribute] string AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [global::Borland.Delphi.TMethod(4u)]
         public static string MethodName(TKeyRatioModelManager.TKeyRatioModelManagerMeta Self, global::System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([global::System.Runtime.InteropServices.InAttribute] string AName)

@@ -70,7 +70,7 @@ namespace KeyRatioPrintSettingsDetailedDlgUnit
     {
       bool Result;
       KeyRatioPrintSettingsDetailedDlgUnit.TKeyRatioPrintSettingsDetailed KeyRatioPrintSettingsDetailed;
-      KeyRatioPrintSettingsDetailed = new KeyRatioPrintSettingsDetailedDlgUnit.TKeyRatioPrintSettingsDetailed(((System.ComponentModel.Component) (null)));
+      KeyRatioPrintSettingsDetailed = new KeyRatioPrintSettingsDetailedDlgUnit.TKeyRatioPrintSettingsDetailed(null);
       try
       {
         KeyRatioPrintSettingsDetailed.Init(KeyRatioVisualOptions);

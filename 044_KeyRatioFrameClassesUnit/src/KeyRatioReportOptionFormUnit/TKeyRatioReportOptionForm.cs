@@ -166,7 +166,7 @@ namespace KeyRatioReportOptionFormUnit
     {
       bool Result;
       KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm KeyRatioReportOptionForm;
-      KeyRatioReportOptionForm = new KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm(((System.ComponentModel.Component) (null)));
+      KeyRatioReportOptionForm = new KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm(null);
       try
       {
         KeyRatioReportOptionForm.Init(Options, ref aKeyRatioReportType, Options.DetailedReportAvaliable, UseRegistrySetting);
@@ -192,7 +192,7 @@ namespace KeyRatioReportOptionFormUnit
       bool Result;
       KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm KeyRatioReportOptionForm;
       KeyRatioUtilityClassesUnit.TKeyRatioReportType Dummy = default(KeyRatioUtilityClassesUnit.TKeyRatioReportType);
-      KeyRatioReportOptionForm = new KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm(((System.ComponentModel.Component) (null)));
+      KeyRatioReportOptionForm = new KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm(null);
       try
       {
         KeyRatioReportOptionForm.Init(Options, ref Dummy, false, UseRegistrySetting);

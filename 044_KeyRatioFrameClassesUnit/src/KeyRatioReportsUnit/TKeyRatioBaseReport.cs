@@ -66,7 +66,7 @@ namespace KeyRatioReportsUnit
     public override void Destroy() {
       // The Disposed_ flag makes repeated Destroy calls free the formatter only once.
       if (!this.Disposed_) {
-        ((FormatListUnit.TFormatFieldData)(this.FFormatData)).Free();
+        this.FFormatData.Free();
         // The formatter is freed before the base teardown. The flag is set only after both steps
         // finish.
         base.Destroy();

@@ -90,7 +90,7 @@ namespace KeyRatioReportsUnit
       // With no files, only the empty row below is printed.
       File = FEngineModel.ComparativeFiles.FindComparativeFileFromIndex(StringCounter);
       NewRow();
-      if (!((object) File == null))
+      if (!(File == null))
       {
         do
         {
@@ -156,13 +156,13 @@ namespace KeyRatioReportsUnit
           File = FEngineModel.ComparativeFiles.FindComparativeFileFromIndex(StringCounter);
           // The separator is drawn only when another file follows, so no line appears after the
           // last block.
-          if (!((object) File == null))
+          if (!(File == null))
           {
             LinePrint(5, 0, GlueToRightMargin(), 0, 1, true);
             NewRow(ReportTypesUnit.TRowSpacing.rsSingle);
           }
         }
-        while (!((object) File == null));
+        while (!(File == null));
       }
     }
 

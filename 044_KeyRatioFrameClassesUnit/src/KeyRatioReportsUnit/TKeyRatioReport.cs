@@ -82,7 +82,7 @@ namespace KeyRatioReportsUnit
 				// Width is the larger of 1.33 times the height and 60 plus 100 per X value, capped
 				// at 600. With height 400 the first term is 532; with 5 values the second is 560,
 				// so the width is 560.
-				Result.GraphWidth = (int)Borland.Vcl.Units.Math.Min(Borland.Vcl.Units.Math.Max(checked((long)((long)Math.Round((double)(Result.GraphHeight * 1.33)))), 60 + (100 * Result.NoOfXValues)), 600);
+				Result.GraphWidth = (int)Borland.Vcl.Units.Math.Min(Borland.Vcl.Units.Math.Max(checked(((long)Math.Round((double)(Result.GraphHeight * 1.33)))), 60 + (100 * Result.NoOfXValues)), 600);
 				Result.GraphIn3D = false;
 				Result.GetDataCarrier().XAxisValues = DateStrings;
 				Result.GetDataCarrier().SetDataSerie(aTerm + "  " + aCalculatedValueModel.Name, "", Values);
@@ -129,12 +129,12 @@ namespace KeyRatioReportsUnit
 			// caller's value is saved above and restored in the finally block so the options
 			// object is left as it was.
 			KeyRatioVisualOptions.PrintOnlySelectedRows = true;
-			MoneyFormat = new FormatListUnit.TFormatFloat((CyveviaFormattingUnit.TShowZero)(0), (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, (CyveviaFormattingUnit.TDecimalSeparator)(0), KeyRatioVisualOptions.NumberOfDecimalsMoney, KeyRatioVisualOptions.NumberOfDecimalsMoney, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
-			PercentFormat = new FormatListUnit.TFormatFloat((CyveviaFormattingUnit.TShowZero)(0), (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, (CyveviaFormattingUnit.TDecimalSeparator)(0), KeyRatioVisualOptions.NumberOfDecimalsPercent, KeyRatioVisualOptions.NumberOfDecimalsPercent, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
-			OtherFormat = new FormatListUnit.TFormatFloat((CyveviaFormattingUnit.TShowZero)(0), (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, (CyveviaFormattingUnit.TDecimalSeparator)(0), KeyRatioVisualOptions.NumberOfDecimalsOthers, KeyRatioVisualOptions.NumberOfDecimalsOthers, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
+			MoneyFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsMoney, KeyRatioVisualOptions.NumberOfDecimalsMoney, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
+			PercentFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsPercent, KeyRatioVisualOptions.NumberOfDecimalsPercent, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
+			OtherFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsOthers, KeyRatioVisualOptions.NumberOfDecimalsOthers, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
 			try{
 				th = "";
-				LastGroupIndex = ((KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList).Count - 1);
+				LastGroupIndex = (KeyRatioVisualOptions.GetListOfKeyRatioGroups().Count - 1);
 				for (i = 0; i <= LastGroupIndex; i++)
 				{
 					aKeyRatioGroup = (KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList)[i] as KeyRatioUtilityClassesUnit.TKeyRatioGroup;
@@ -158,18 +158,18 @@ namespace KeyRatioReportsUnit
 						TargetReport.NoPgBreakBegin();
 						if (!string.IsNullOrEmpty(th))
 						{
-							TargetReport.TextPrint(th, 0, FontMainHeadline(), (ReportTypesUnit.TTabAlignment)0);
+							TargetReport.TextPrint(th, 0, FontMainHeadline(), 0);
 							TargetReport.NewRow();
 							NewRowSpaceHeadline(TargetReport);
 							th = "";
 						}
-						TargetReport.TextPrint(aKeyRatioGroup.Caption, 0, FontSubHeadline(), (ReportTypesUnit.TTabAlignment)0);
+						TargetReport.TextPrint(aKeyRatioGroup.Caption, 0, FontSubHeadline(), 0);
 						TargetReport.NewRow();
 						NewRowSpaceHeadline(TargetReport);
 						// Long texts are wrapped from column 3 up to 3 units short of the right
 						// margin.
 						FKeyWidth = TargetReport.GlueToRightMargin() - 3 - TargetReport.LeftMargin("", TargetReport.CurrentPage);
-						LastSettingIndex = ((aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList).Count - 1);
+						LastSettingIndex = (aKeyRatioGroup.KeyRatioList.Count - 1);
 						for (k = 0; k <= LastSettingIndex; k++)
 						{
 							aKeyRatioSetting = (KeyRatioUtilityClassesUnit.TKeyRatioSetting)(aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList)[k];
@@ -181,11 +181,11 @@ namespace KeyRatioReportsUnit
 								TargetReport.NoPgBreakBegin();
 								if (KeyRatioVisualOptions.PrintKeyRatioTermGlobal)
 								{
-									TargetReport.TextPrint(aCalculatedValueModel.Term + "  " + aCalculatedValueModel.Name, 0, FontSmallHeadline(), (ReportTypesUnit.TTabAlignment)0);
+									TargetReport.TextPrint(aCalculatedValueModel.Term + "  " + aCalculatedValueModel.Name, 0, FontSmallHeadline(), 0);
 								}
 								else
 								{
-									TargetReport.TextPrint(aCalculatedValueModel.Name, 0, FontSmallHeadline(), (ReportTypesUnit.TTabAlignment)0);
+									TargetReport.TextPrint(aCalculatedValueModel.Name, 0, FontSmallHeadline(), 0);
 								}
 								TargetReport.NewRow();
 								if (KeyRatioVisualOptions.PrintDefinitionGlobal
@@ -253,7 +253,7 @@ namespace KeyRatioReportsUnit
 										try{
 											StartDate.DelphiDateFactor = y;
 											EndDate.DelphiDateFactor = x;
-											TargetReport.TextPrint(StartDate.ToString() + " - " + EndDate.ToString(), 6, FontText(), (ReportTypesUnit.TTabAlignment)0);
+											TargetReport.TextPrint(StartDate.ToString() + " - " + EndDate.ToString(), 6, FontText(), 0);
 										}finally{StartDate.Free();
 EndDate.Free();
 }
@@ -273,7 +273,7 @@ EndDate.Free();
 										{
 											TargetReport.NumberPrint(Value, 75, FontText(), (ReportTypesUnit.TTabAlignment)2, OtherFormat);
 										}
-										TargetReport.TextPrint(aCalculatedValueModel.Units, 78, FontText(), (ReportTypesUnit.TTabAlignment)0);
+										TargetReport.TextPrint(aCalculatedValueModel.Units, 78, FontText(), 0);
 										TargetReport.NewRow();
 									}
 								}
@@ -312,9 +312,9 @@ EndDate.Free();
 					}
 				}
 			}finally{KeyRatioVisualOptions.PrintOnlySelectedRows = PrintOnlySelectedRows;
-((FormatListUnit.TFormatFieldData)MoneyFormat).Free();
-((FormatListUnit.TFormatFieldData)PercentFormat).Free();
-((FormatListUnit.TFormatFieldData)OtherFormat).Free();}
+MoneyFormat.Free();
+PercentFormat.Free();
+OtherFormat.Free();}
 		}
 		
 		internal static void BodyStandard(MvModelUnit.TModelManager ModelManager, KeyRatioEngineModelUnit.TKeyRatioEngineModel EngineModel, KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions KeyRatioVisualOptions, AlreVia.TCyveviaReport TargetReport)
@@ -337,7 +337,7 @@ EndDate.Free();
 			bool CommentHeaderIsPrinted;
 			bool UserCommentHeaderIsPrinted;
 			bool GroupHasRows;
-			FormatListUnit.TFormatFloat NumberFormat = new FormatListUnit.TFormatFloat((CyveviaFormattingUnit.TShowZero)(0), (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, (CyveviaFormattingUnit.TDecimalSeparator)(0), KeyRatioVisualOptions.NumberOfDecimals, KeyRatioVisualOptions.NumberOfDecimals, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
+			FormatListUnit.TFormatFloat NumberFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimals, KeyRatioVisualOptions.NumberOfDecimals, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
 			try{
 				FPeriodList = new Borland.Vcl.TStringList() ;
 				i = 0;
@@ -374,9 +374,9 @@ EndDate.Free();}
 					}
 					// Blank cells at 0, 10 and 60 hold the term, name and unit columns before the
 					// year headings.
-					TargetReport.TextPrint(" ", 0, FontText(), (ReportTypesUnit.TTabAlignment)0);
-					TargetReport.TextPrint(" ", 10, FontText(), (ReportTypesUnit.TTabAlignment)0);
-					TargetReport.TextPrint(" ", 60, FontText(), (ReportTypesUnit.TTabAlignment)0);
+					TargetReport.TextPrint(" ", 0, FontText(), 0);
+					TargetReport.TextPrint(" ", 10, FontText(), 0);
+					TargetReport.TextPrint(" ", 60, FontText(), 0);
 					h = 108;
 					for (k = 0; k < FPeriodList.Count; k++)
 					{
@@ -388,9 +388,9 @@ EndDate.Free();}
 						h = h + 25;
 					}
 					TargetReport.NewRow();
-					TargetReport.TextPrint(" ", 0, FontText(), (ReportTypesUnit.TTabAlignment)0);
-					TargetReport.TextPrint(" ", 10, FontText(), (ReportTypesUnit.TTabAlignment)0);
-					TargetReport.TextPrint(" ", 60, FontText(), (ReportTypesUnit.TTabAlignment)0);
+					TargetReport.TextPrint(" ", 0, FontText(), 0);
+					TargetReport.TextPrint(" ", 10, FontText(), 0);
+					TargetReport.TextPrint(" ", 60, FontText(), 0);
 					h = 108;
 					for (k = 0; k < FPeriodList.Count; k++)
 					{
@@ -401,7 +401,7 @@ EndDate.Free();}
 						h = h + 25;
 					}
 					TargetReport.NewRow((ReportTypesUnit.TRowSpacing)(3), 2);
-					LastGroupIndex = ((KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList).Count - 1);
+					LastGroupIndex = (KeyRatioVisualOptions.GetListOfKeyRatioGroups().Count - 1);
 					for (x = 0; x <= LastGroupIndex; x++)
 					{
 						// Each group is kept on one page. A group with no settings prints its
@@ -426,7 +426,7 @@ EndDate.Free();}
 						// plain values.
 						if (aKeyRatioGroup.KeyRatioList != null & GroupHasRows)
 						{
-							LastSettingIndex = ((aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList).Count - 1);
+							LastSettingIndex = (aKeyRatioGroup.KeyRatioList.Count - 1);
 							for (z = 0; z <= LastSettingIndex; z++)
 							{
 								h = 108;
@@ -436,12 +436,12 @@ EndDate.Free();}
 								{
 									if (ShouldBeIncluded(TKeyRatioReportMeta.Instance, aCalculatedValueModel, KeyRatioVisualOptions))
 									{
-										TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), (ReportTypesUnit.TTabAlignment)0);
-										TargetReport.TextPrint(aCalculatedValueModel.Name, 9, FontText(), (ReportTypesUnit.TTabAlignment)0, 68);
-										TargetReport.TextPrint(aCalculatedValueModel.Units, 82, FontText(), (ReportTypesUnit.TTabAlignment)0);
+										TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), 0);
+										TargetReport.TextPrint(aCalculatedValueModel.Name, 9, FontText(), 0, 68);
+										TargetReport.TextPrint(aCalculatedValueModel.Units, 82, FontText(), 0);
 										if (KeyRatioVisualOptions.PrintAsCalculation && CalcSignIsEqual(aCalculatedValueModel.Term, aKeyRatioGroup.KeyRatioList))
 										{
-											TargetReport.TextPrint("=", 89, FontText(), (ReportTypesUnit.TTabAlignment)0);
+											TargetReport.TextPrint("=", 89, FontText(), 0);
 										}
 										// Must mirror the heading loop: same start year, same 108
 										// start, 25 step and margin check, so each value lands
@@ -479,13 +479,13 @@ EndDate.Free();}
 					// band, after its tables, and each heading appears only before its first
 					// entry. They ignore the row filters and the global print switches.
 					DefinitionHeaderIsPrinted = false;
-					LastGroupIndex = ((KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList).Count - 1);
+					LastGroupIndex = (KeyRatioVisualOptions.GetListOfKeyRatioGroups().Count - 1);
 					for (x = 0; x <= LastGroupIndex; x++)
 					{
 						aKeyRatioGroup = (KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList)[x] as KeyRatioUtilityClassesUnit.TKeyRatioGroup;
 						if (aKeyRatioGroup.KeyRatioList != null)
 						{
-							LastSettingIndex = ((aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList).Count - 1);
+							LastSettingIndex = (aKeyRatioGroup.KeyRatioList.Count - 1);
 							for (z = 0; z <= LastSettingIndex; z++)
 							{
 								iKeyRatioSetting = (aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList)[z] as KeyRatioUtilityClassesUnit.TKeyRatioSetting;
@@ -502,20 +502,20 @@ EndDate.Free();}
 										PrintUnderlinedHeader(TargetReport, KeyRatioReportsUnit.Units.KeyRatioReportsUnit.rsDefinitionHeadline, FontSubHeadline(), TargetReport.GlueToRightMargin());
 									}
 									DefinitionHeaderIsPrinted = true;
-									TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), (ReportTypesUnit.TTabAlignment)0);
+									TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), 0);
 									TargetReport.LongTextPrint(aCalculatedValueModel.Definition, 9, TargetReport.GlueToRightMargin() - 9, FontText());
 								}
 							}
 						}
 					}
 					MeaningHeaderIsPrinted = false;
-					LastGroupIndex = ((KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList).Count - 1);
+					LastGroupIndex = (KeyRatioVisualOptions.GetListOfKeyRatioGroups().Count - 1);
 					for (x = 0; x <= LastGroupIndex; x++)
 					{
 						aKeyRatioGroup = (KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList)[x] as KeyRatioUtilityClassesUnit.TKeyRatioGroup;
 						if (aKeyRatioGroup.KeyRatioList != null)
 						{
-							LastSettingIndex = ((aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList).Count - 1);
+							LastSettingIndex = (aKeyRatioGroup.KeyRatioList.Count - 1);
 							for (z = 0; z <= LastSettingIndex; z++)
 							{
 								iKeyRatioSetting = (aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList)[z] as KeyRatioUtilityClassesUnit.TKeyRatioSetting;
@@ -532,20 +532,20 @@ EndDate.Free();}
 										PrintUnderlinedHeader(TargetReport, KeyRatioReportsUnit.Units.KeyRatioReportsUnit.rsMeaningHeadline, FontSubHeadline(), TargetReport.GlueToRightMargin());
 									}
 									MeaningHeaderIsPrinted = true;
-									TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), (ReportTypesUnit.TTabAlignment)0);
+									TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), 0);
 									TargetReport.LongTextPrint(aCalculatedValueModel.Meaning, 9, TargetReport.GlueToRightMargin() - 9, FontText());
 								}
 							}
 						}
 					}
 					CommentHeaderIsPrinted = false;
-					LastGroupIndex = ((KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList).Count - 1);
+					LastGroupIndex = (KeyRatioVisualOptions.GetListOfKeyRatioGroups().Count - 1);
 					for (x = 0; x <= LastGroupIndex; x++)
 					{
 						aKeyRatioGroup = (KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList)[x] as KeyRatioUtilityClassesUnit.TKeyRatioGroup;
 						if (aKeyRatioGroup.KeyRatioList != null)
 						{
-							LastSettingIndex = ((aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList).Count - 1);
+							LastSettingIndex = (aKeyRatioGroup.KeyRatioList.Count - 1);
 							for (z = 0; z <= LastSettingIndex; z++)
 							{
 								iKeyRatioSetting = (aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList)[z] as KeyRatioUtilityClassesUnit.TKeyRatioSetting;
@@ -562,20 +562,20 @@ EndDate.Free();}
 										PrintUnderlinedHeader(TargetReport, KeyRatioReportsUnit.Units.KeyRatioReportsUnit.rsNotesHeadline, FontSubHeadline(), TargetReport.GlueToRightMargin());
 									}
 									CommentHeaderIsPrinted = true;
-									TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), (ReportTypesUnit.TTabAlignment)0);
+									TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), 0);
 									TargetReport.LongTextPrint(aCalculatedValueModel.Comments, 9, TargetReport.GlueToRightMargin() - 9, FontText());
 								}
 							}
 						}
 					}
 					UserCommentHeaderIsPrinted = false;
-					LastGroupIndex = ((KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList).Count - 1);
+					LastGroupIndex = (KeyRatioVisualOptions.GetListOfKeyRatioGroups().Count - 1);
 					for (x = 0; x <= LastGroupIndex; x++)
 					{
 						aKeyRatioGroup = (KeyRatioVisualOptions.GetListOfKeyRatioGroups() as Borland.Vcl.TList)[x] as KeyRatioUtilityClassesUnit.TKeyRatioGroup;
 						if (aKeyRatioGroup.KeyRatioList != null)
 						{
-							LastSettingIndex = ((aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList).Count - 1);
+							LastSettingIndex = (aKeyRatioGroup.KeyRatioList.Count - 1);
 							for (z = 0; z <= LastSettingIndex; z++)
 							{
 								iKeyRatioSetting = (aKeyRatioGroup.KeyRatioList as Borland.Vcl.TList)[z] as KeyRatioUtilityClassesUnit.TKeyRatioSetting;
@@ -588,7 +588,7 @@ EndDate.Free();}
 										PrintUnderlinedHeader(TargetReport, KeyRatioReportsUnit.Units.KeyRatioReportsUnit.rsUserNotesHeadline, FontSubHeadline(), TargetReport.GlueToRightMargin());
 									}
 									UserCommentHeaderIsPrinted = true;
-									TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), (ReportTypesUnit.TTabAlignment)0);
+									TargetReport.TextPrint(aCalculatedValueModel.Term, 0, FontText(), 0);
 									// The user-note text is prefixed with the fixed marker "XABCX
 									// ".
 									TargetReport.LongTextPrint("XABCX " + aCalculatedValueModel.get_UserComments(0), 9, TargetReport.GlueToRightMargin() - 9, FontText());
@@ -599,8 +599,8 @@ EndDate.Free();}
 					// Every band ends with a page break, including the last.
 					TargetReport.NewPage();
 				}
-				((FPeriodList as Borland.Vcl.TStrings)).Free();
-			}finally{((FormatListUnit.TFormatFieldData)NumberFormat).Free();
+				(FPeriodList).Free();
+			}finally{NumberFormat.Free();
 }
 		}
 		
@@ -608,7 +608,7 @@ EndDate.Free();}
 		{
 			if (!string.IsNullOrEmpty(aCaption))
 			{
-				TargetReport.TextPrint(aCaption, 0, FontSize, (ReportTypesUnit.TTabAlignment)0);
+				TargetReport.TextPrint(aCaption, 0, FontSize, 0);
 				TargetReport.NewRow();
 				TargetReport.LinePrint(0, 0, LineLength, 0, 1, true);
 			}
@@ -616,7 +616,7 @@ EndDate.Free();}
 			// spacing 2. This runs even when the caption is empty.
 			if (FontSize != FontMainHeadline())
 			{
-				TargetReport.NewRow((ReportTypesUnit.TRowSpacing)(0), 2);
+				TargetReport.NewRow(0, 2);
 			}
 		}
 		
@@ -677,15 +677,15 @@ EndDate.Free();}
 			base.Header(aPage);
 			// The name and ssn fields are filled by the data provider through these addresses.
 			IxreVo.ICyveviaAddress NameAddress = new NaNorteRen.TNaCyveviaAddress("name") ;
-			TextFieldPrint(NameAddress, 0, FontSmallHeadline(), (ReportTypesUnit.TTabAlignment)0, false, -1, null);
+			TextFieldPrint(NameAddress, 0, FontSmallHeadline(), 0, false, -1, null);
 			TextPrint(KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsPrintOut + ": " + Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.Now()), GlueToRightMargin(), FontText(), (ReportTypesUnit.TTabAlignment)2);
 			NewRow();
 			IxreVo.ICyveviaAddress SsnAddress = new NaNorteRen.TNaCyveviaAddress("ssn") ;
-			TextFieldPrint(SsnAddress, 0, FontSmallHeadline(), (ReportTypesUnit.TTabAlignment)0, false, -1, null);
+			TextFieldPrint(SsnAddress, 0, FontSmallHeadline(), 0, false, -1, null);
 			// %P and %T are the page placeholders used by PageNumberPrint.
 			PageNumberPrint("%P (%T)", GlueToRightMargin(), FontText(), (ReportTypesUnit.TTabAlignment)2, null);
 			NewRow();
-			NewRow((ReportTypesUnit.TRowSpacing)(0), 8);
+			NewRow(0, 8);
 			PrintUnderlinedHeader(this, FKeyRatioVisualOptions.ReportName, FontMainHeadline(), GlueToRightMargin());
 			NewRowSpaceParagraph(this);
 		}

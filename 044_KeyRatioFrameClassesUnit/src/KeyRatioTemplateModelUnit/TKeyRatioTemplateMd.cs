@@ -68,16 +68,16 @@ public partial class TKeyRatioTemplateMd : TMd
 	{
 		// Children are registered under these addresses; the getters find them by the same
 		// strings, so renaming one here needs the matching getter changed too.
-		AddModel((TMd)(new TStrMd("description", "")), true);
-		AddModel((TMd)(new TStrMd("guid", "")), true);
+		AddModel(new TStrMd("description", ""), true);
+		AddModel(new TStrMd("guid", ""), true);
 		// A zero date means no template has been loaded yet.
 		TMd TempMd = new TDateMd("load-date", (TDateTime)(0.0));
-		AddModel((TMd)(TempMd), true);
+		AddModel(TempMd, true);
 		// A new template starts with own choices on and high-risk items left out.
-		AddModel((TMd)(new TBoolMd("own-choices", true, true)), true);
-		AddModel((TMd)(new TBoolMd("add-high-risk-terms", false, true)), true);
+		AddModel(new TBoolMd("own-choices", true, true), true);
+		AddModel(new TBoolMd("add-high-risk-terms", false, true), true);
 		// The chosen item list is held as a single string, empty until items are chosen.
-		AddModel((TMd)(new TStrMd("terms-list", "")), true);
+		AddModel(new TStrMd("terms-list", ""), true);
 	} /* TKeyRatioTemplateMd.Create */
 
 	/* TKeyRatioTemplateMd.AutoSelectTerm */

@@ -389,7 +389,7 @@ namespace KeyRatioXml
 		/// <summary>
 		/// Index -1 appends the new child at the end.
 		/// </summary>
-		protected internal IXMLNode AddChild([In]string TagName, [DefaultParameterValue((int)-1)]int Index)
+		protected internal IXMLNode AddChild([In]string TagName, [DefaultParameterValue(-1)]int Index)
 		{
 			return base.AddChild(TagName, Index);
 		}
@@ -401,7 +401,7 @@ namespace KeyRatioXml
 		/// Calls base directly rather than through a protected wrapper, because only the interface
 		/// exposes this overload.
 		/// </summary>
-		IXMLNode IXMLNode.AddChild([In]string TagName, [In]string NamespaceURI, [DefaultParameterValue(false)]bool GenPrefix, [DefaultParameterValue((int)-1)]int Index)
+		IXMLNode IXMLNode.AddChild([In]string TagName, [In]string NamespaceURI, [DefaultParameterValue(false)]bool GenPrefix, [DefaultParameterValue(-1)]int Index)
 		{
 			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}

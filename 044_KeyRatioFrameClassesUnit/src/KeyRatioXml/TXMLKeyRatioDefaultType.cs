@@ -71,7 +71,7 @@ namespace KeyRatioXml {
     /// </summary>
     string IXMLKeyRatioDefaultType.Version {
       get {
-        return ((string)(((Borland.Vcl.TXMLNode)this).AttributeNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("version")).GetText()));
+        return this.AttributeNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("version")).GetText();
       }
       set {
         this.SetAttribute("version", OleVariantHelper.op_Implicit(value));

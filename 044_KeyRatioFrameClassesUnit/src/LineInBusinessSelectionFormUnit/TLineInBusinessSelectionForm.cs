@@ -71,8 +71,8 @@ namespace LineInBusinessSelectionFormUnit
 			Text1 = RegionCodeComboBox.Text;
 			if (TLkForm.ShowDlg(TLkForm.h.eb, ref Text1))
 			{
-				RegionCodeComboBox.Text = (string)TLkForm.GetNumber(TLkForm.h.eb, Text1);
-				RegionCaptionEdit.Text = (string)TLkForm.GetText(TLkForm.h.eb, Text1);
+				RegionCodeComboBox.Text = TLkForm.GetNumber(TLkForm.h.eb, Text1);
+				RegionCaptionEdit.Text = TLkForm.GetText(TLkForm.h.eb, Text1);
 			}
 		}
 
@@ -92,8 +92,8 @@ namespace LineInBusinessSelectionFormUnit
 			Folder1 = SysUtils.IncludeTrailingPathDelimiter(SysUtils.ExtractFilePath(Forms.Application.ExeName)) + YearComboBox.Text + ".sni";
 			if (TBasSniForm.ShowDlg(TBasSniForm.i.ec, Folder1, ref Text1))
 			{
-				SniCodeEdit.Text = (string)TBasSniForm.GetNumber(TBasSniForm.i.ec, Text1);
-				SniCaptionEdit.Text = (string)TBasSniForm.GetText(TBasSniForm.i.ec, Text1);
+				SniCodeEdit.Text = TBasSniForm.GetNumber(TBasSniForm.i.ec, Text1);
+				SniCaptionEdit.Text = TBasSniForm.GetText(TBasSniForm.i.ec, Text1);
 			}
 		}
 
@@ -125,8 +125,8 @@ namespace LineInBusinessSelectionFormUnit
 			{
 				if (TLkForm.FindRegion(TLkForm.h.eb, CodeText1, out TheLine1))
 				{
-					RegionCodeComboBox.Text = (string)TLkForm.GetNumber(TLkForm.h.eb, TheLine1);
-					RegionCaptionEdit.Text = (string)TLkForm.GetText(TLkForm.h.eb, TheLine1);
+					RegionCodeComboBox.Text = TLkForm.GetNumber(TLkForm.h.eb, TheLine1);
+					RegionCaptionEdit.Text = TLkForm.GetText(TLkForm.h.eb, TheLine1);
 				}
 				
 				else
@@ -150,8 +150,8 @@ namespace LineInBusinessSelectionFormUnit
 				Filename1 = SysUtils.IncludeTrailingPathDelimiter(SysUtils.ExtractFilePath(Forms.Application.ExeName)) + YearComboBox.Text + ".sni";
 				if (TBasSniForm.FindSni(TBasSniForm.i.ec, Filename1, Code1, out TheLine1))
 				{
-					SniCodeEdit.Text = (string)TBasSniForm.GetNumber(TBasSniForm.i.ec, TheLine1);
-					SniCaptionEdit.Text = (string)TBasSniForm.GetText(TBasSniForm.i.ec, TheLine1);
+					SniCodeEdit.Text = TBasSniForm.GetNumber(TBasSniForm.i.ec, TheLine1);
+					SniCaptionEdit.Text = TBasSniForm.GetText(TBasSniForm.i.ec, TheLine1);
 				}
 				
 				else

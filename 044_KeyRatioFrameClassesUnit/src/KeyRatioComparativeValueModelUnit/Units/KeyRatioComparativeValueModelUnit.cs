@@ -41,7 +41,7 @@ Initialize();}
         /// </summary>
         public static void Initialize()
         {
-            MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)TKeyRatioComparativeValueModel.be.fw);
+            MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel(TKeyRatioComparativeValueModel.be.fw);
         }
     }
 }

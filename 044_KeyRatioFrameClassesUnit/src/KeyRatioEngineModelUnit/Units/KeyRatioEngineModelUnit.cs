@@ -29,10 +29,10 @@ namespace KeyRatioEngineModelUnit.Units
         {
             // Each line fetches the registry singleton again, so each registration goes to the
             // same shared instance.
-            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.TMd.MetaClass) TKeyRatioEngineModel.Meta.Instance);
-            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.TMd.MetaClass) TKeyRatioYearsModel.Meta.Instance);
-            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.TMd.MetaClass) TKeyRatioTermsModel.Meta.Instance);
-            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.TMd.MetaClass) TKeyRatioFinancialYearMd.Meta.Instance);
+            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel(TKeyRatioEngineModel.Meta.Instance);
+            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel(TKeyRatioYearsModel.Meta.Instance);
+            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel(TKeyRatioTermsModel.Meta.Instance);
+            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel(TKeyRatioFinancialYearMd.Meta.Instance);
         }
 
         /// <summary>

@@ -108,7 +108,7 @@ namespace KeyRatioModelManagerClassUnit.Units
         {
             // The creator object builds managers on demand; registering it here does not construct
             // a manager.
-            global::NorteTo.TMEPModelManagerFactory.RegisterModelManager(typeof(TKeyRatioModelManager), (global::NorteTo.IMEPModelManagerCreator) new TKeyRatioModelManagerCreator());
+            global::NorteTo.TMEPModelManagerFactory.RegisterModelManager(typeof(TKeyRatioModelManager), new TKeyRatioModelManagerCreator());
             // Links the stored-package key to the reader type, so packages saved under this key
             // can be read back. Renaming the key here means Finalization must use the same new
             // key.

@@ -28,7 +28,7 @@ Initialize();}
         /// </summary>
         public static void Initialize()
         {
-            MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)TKeyRatioTemplateMd.ad.ew);
+            MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel(TKeyRatioTemplateMd.ad.ew);
         }
     }
 }
