@@ -46,7 +46,7 @@ namespace Cyvevia.Engines.Delf.Base
             }
             // Always replies with command 401 and a Nothing parameter, whatever the incoming
             // command was.
-            return new BArg(401, (Section) DomKnow.droot, new Env(), new BParam((Value) ValueNothing.valueNothing, (Type)null));
+            return new BArg(401, DomKnow.droot, new Env(), new BParam(ValueNothing.valueNothing, null));
         }
         
         /// <summary>
@@ -216,7 +216,7 @@ namespace Cyvevia.Engines.Delf.Base
         /// <param name="val">The new value.</param>
 		public void setData(Path path, int val)
 		{
-			setData(path, (Value) ValueInt.New(val));
+			setData(path, ValueInt.New(val));
 		}
 		
         /// <summary>
@@ -226,7 +226,7 @@ namespace Cyvevia.Engines.Delf.Base
         /// <param name="val">The new value.</param>
 		public void setData(Path path, double val)
 		{
-			setData(path, (Value) ValueDouble.New(val));
+			setData(path, ValueDouble.New(val));
 		}
 		
         /// <summary>
@@ -236,7 +236,7 @@ namespace Cyvevia.Engines.Delf.Base
         /// <param name="val">The new value.</param>
 		public void setData(Path path, bool val)
 		{
-			setData(path, (Value) ValueInt.New(val ? 1 : 0));
+			setData(path, ValueInt.New(val ? 1 : 0));
 		}
 		
         /// <summary>
@@ -246,7 +246,7 @@ namespace Cyvevia.Engines.Delf.Base
         /// <param name="val">The new value.</param>
 		public void setData(Path path, string val)
 		{
-			setData(path, (Value) ValueString.New(val));
+			setData(path, ValueString.New(val));
 		}
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace Cyvevia.Engines.Delf.Base
 			// Command 317 carries the new value; the true flag in the parameter is passed on as it
 			// is.
 			BArg a = new BArg(317, path.meta());
-			a.appendParam(new BParam(val, true, (Type)null));
+			a.appendParam(new BParam(val, true, null));
 			if (verbose)
 			{
 				Console.Out.WriteLine(path.ToString() + " := " + val);

@@ -373,7 +373,7 @@ namespace Cyvevia.Engines.Delf.Base
 		{
 			writer.Write(_meta.tag);
 			writer.Write(getTypeNo(this));
-			writer.Write((int)0); // length
+			writer.Write(0); // length
 			writer.Write(this.Meta.root);
 			writer.Write(this.Meta.form);
 			writer.Write(this.Meta.attr);
@@ -461,7 +461,7 @@ namespace Cyvevia.Engines.Delf.Base
 			}
 			else
 			{
-				writer.Write((int)0);
+				writer.Write(0);
 			}
 
 			// write value

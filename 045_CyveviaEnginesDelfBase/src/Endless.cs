@@ -193,7 +193,7 @@ namespace Cyvevia.Engines.Delf.Base {
         /// Compares references, not values.
         /// </summary>
         public bool toMyself(Attr myself) {
-            return (object)myself == (object)a;
+            return myself == a;
         }
     }
 }

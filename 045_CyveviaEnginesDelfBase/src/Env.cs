@@ -113,7 +113,7 @@ namespace Cyvevia.Engines.Delf.Base {
             this.inst = inst;
         }
 
-        public Env(int root) : this((Env)null) {
+        public Env(int root) : this(null) {
             this.root = root;
         }
 

@@ -54,7 +54,7 @@ namespace Cyvevia.Engines.Delf.Base {
                         if (v.Int != 0) {
                             Value rv = mapFun.eval(env);
                             if (rv.Undefined) { env.pop(2); return rv; }
-                            result = ((ExprBinOp)add).subClassEval(result, rv);
+                            result = add.subClassEval(result, rv);
                         }
                         env.pop(2);
                     }
@@ -72,7 +72,7 @@ namespace Cyvevia.Engines.Delf.Base {
                         if (v.Int != 0) {
                             Value rv = mapFun.eval(env);
                             if (rv.Undefined) { env.pop(); return rv; }
-                            result = ((ExprBinOp)add).subClassEval(result, rv);
+                            result = add.subClassEval(result, rv);
                         }
                         env.pop();
                     }

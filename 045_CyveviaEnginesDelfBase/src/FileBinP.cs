@@ -244,7 +244,7 @@ namespace Cyvevia.Engines.Delf.Base
 				if (!isread)
 				{
 					// When writing.
-					((System.IO.BinaryWriter)outf).Write((byte) FB_EndMarker);
+					outf.Write((byte) FB_EndMarker);
 					// The pool starts at the -1 escape. getCpool seeks here and takes -1 to mean a
 					// UTF pool.
 					int cpoolpos = (int) outf.BaseStream.Length;
@@ -425,7 +425,7 @@ namespace Cyvevia.Engines.Delf.Base
 			{
 				if (o is Field)
 				{
-					((System.IO.BinaryWriter) outf).Write((byte) FB_field);
+					outf.Write((byte) FB_field);
 					// End markers are the section's tag followed by -1, and they reset the
 					// matching part of pos.
 					outf.Write((short) (pos.field = - 1));
@@ -433,18 +433,18 @@ namespace Cyvevia.Engines.Delf.Base
 				else if (o is Group)
 				{
 					pos.group = null;
-					((System.IO.BinaryWriter) outf).Write((byte) FB_group);
+					outf.Write((byte) FB_group);
 					outf.Write((short) - 1);
 				}
 				else if (o is Endless)
 				{
-					((System.IO.BinaryWriter) outf).Write((byte) FB_endless);
+					outf.Write((byte) FB_endless);
 					pos.endless = null;
 					outf.Write((short) - 1);
 				}
 				else if (o is Page)
 				{
-					((System.IO.BinaryWriter) outf).Write((byte) FB_page);
+					outf.Write((byte) FB_page);
 					outf.Write((short) (pos.page = - 1));
 				}
 			}
@@ -458,7 +458,7 @@ namespace Cyvevia.Engines.Delf.Base
 		{
 			try
 			{
-				((System.IO.BinaryWriter) outf).Write((byte) FB_rootNo);
+				outf.Write((byte) FB_rootNo);
 				outf.Write((short) no);
 			}
 			catch (System.IO.IOException)
@@ -476,7 +476,7 @@ namespace Cyvevia.Engines.Delf.Base
 				// The TOC offset points at the FB_instNo tag, so after seekTo the reader's getNo
 				// sees that tag first.
 				toc.Add(new FileTOCEntry(s, no, (int) outf.BaseStream.Length));
-				((System.IO.BinaryWriter) outf).Write((byte) FB_instNo);
+				outf.Write((byte) FB_instNo);
 				outf.writeUTF(s);
 				outf.Write((short) no);
 			}
@@ -509,20 +509,20 @@ namespace Cyvevia.Engines.Delf.Base
 					if (n != pos.field)
 					{
 						pos.field = n;
-						((System.IO.BinaryWriter) outf).Write((byte) FB_field);
+						outf.Write((byte) FB_field);
 						outf.Write((short) pos.field);
 					}
 				}
 				else if (o is Group)
 				{
 					pos.group = s;
-					((System.IO.BinaryWriter) outf).Write((byte) FB_group);
+					outf.Write((byte) FB_group);
 					outf.Write((short) addString(s));
 				}
 				else if (o is Endless)
 				{
 					pos.endless = s;
-					((System.IO.BinaryWriter) outf).Write((byte) FB_endless);
+					outf.Write((byte) FB_endless);
 					outf.Write((short) addString(s));
 				}
 				else if (o is Page)
@@ -544,7 +544,7 @@ namespace Cyvevia.Engines.Delf.Base
 								cnt++;
 						}
 					}
-					((System.IO.BinaryWriter) outf).Write((byte) FB_page);
+					outf.Write((byte) FB_page);
 					outf.Write((short) pos.page);
 				}
 			}
@@ -565,7 +565,7 @@ namespace Cyvevia.Engines.Delf.Base
 				if (rowno != pos.row)
 				{
 					pos.row = rowno;
-					((System.IO.BinaryWriter) outf).Write((byte) FB_row);
+					outf.Write((byte) FB_row);
 					outf.Write((short) pos.row);
 				}
 
@@ -573,7 +573,7 @@ namespace Cyvevia.Engines.Delf.Base
 				int n;
 
 				// Signals that it is a value that should be bound to form (ie. it represents a function call with 1 output arg).
-				if ((object) tag == (object) BArg.valueName)
+				if (tag == (object) BArg.valueName)
 					man |= FB_IsValue;
 				else
 				{
@@ -582,12 +582,12 @@ namespace Cyvevia.Engines.Delf.Base
 					// Larger ones take a short.
 					if (n < 256)
 					{
-						((System.IO.BinaryWriter) outf).Write((byte) FB_attr_name1);
-						((System.IO.BinaryWriter) outf).Write((byte) n);
+						outf.Write((byte) FB_attr_name1);
+						outf.Write((byte) n);
 					}
 					else
 					{
-						((System.IO.BinaryWriter) outf).Write((byte) FB_attr_name2);
+						outf.Write((byte) FB_attr_name2);
 						outf.Write((short) n);
 					}
 				}
@@ -596,7 +596,7 @@ namespace Cyvevia.Engines.Delf.Base
 				// returns null with no value.
 				if (def && man == 0)
 				{
-					((System.IO.BinaryWriter) outf).Write((byte) FB_Default);
+					outf.Write((byte) FB_Default);
 					return ;
 				}
 
@@ -613,13 +613,13 @@ namespace Cyvevia.Engines.Delf.Base
 			// Undefined and Nothing are recorded by tag alone, before the type is considered.
 			if (v.Undefined)
 			{
-				((System.IO.BinaryWriter) outf).Write((byte) (FB_Undefined | man));
+				outf.Write((byte) (FB_Undefined | man));
 				return ;
 			}
 
 			if (v.Nothing)
 			{
-				((System.IO.BinaryWriter) outf).Write((byte) (FB_Nothing | man));
+				outf.Write((byte) (FB_Nothing | man));
 				return ;
 			}
 
@@ -634,7 +634,7 @@ namespace Cyvevia.Engines.Delf.Base
 				case 3:
 				case 15:
 				{
-					((System.IO.BinaryWriter) outf).Write((byte) (FB_Int | man));
+					outf.Write((byte) (FB_Int | man));
 					outf.Write(v.Int);
 					break;
 				}
@@ -643,9 +643,9 @@ namespace Cyvevia.Engines.Delf.Base
 				{
 					// A boolean's value lives entirely in the tag. No payload follows.
 					if (v.Int != 0)
-						((System.IO.BinaryWriter) outf).Write((byte) (FB_Bool_True | man));
+						outf.Write((byte) (FB_Bool_True | man));
 					else
-						((System.IO.BinaryWriter) outf).Write((byte) (FB_Bool_False | man));
+						outf.Write((byte) (FB_Bool_False | man));
 					break;
 				}
 
@@ -661,12 +661,12 @@ namespace Cyvevia.Engines.Delf.Base
 					int iIntegerValue = (int) dvalue;
 					if (dvalue == iIntegerValue)
 					{
-						((System.IO.BinaryWriter) outf).Write((byte) (FB_Int | man));
+						outf.Write((byte) (FB_Int | man));
 						outf.Write(iIntegerValue);
 					}
 					else
 					{
-						((System.IO.BinaryWriter) outf).Write((byte) (FB_Double | man));
+						outf.Write((byte) (FB_Double | man));
 						outf.Write(dvalue);
 					}
 					break;
@@ -675,7 +675,7 @@ namespace Cyvevia.Engines.Delf.Base
 				case 9:
 				{
 					string s = v.String;
-					((System.IO.BinaryWriter) outf).Write((byte) (FB_UnicodeString | man));
+					outf.Write((byte) (FB_UnicodeString | man));
 					writeUnicodeString(s);
 					break;
 				}
@@ -683,7 +683,7 @@ namespace Cyvevia.Engines.Delf.Base
 				case 10:
 				{
 					ValueDate d = (ValueDate) v;
-					((System.IO.BinaryWriter) outf).Write((byte) (FB_Date | man));
+					outf.Write((byte) (FB_Date | man));
 					outf.Write(d.year);
 					outf.Write(d.month);
 					outf.Write(d.day);
@@ -693,7 +693,7 @@ namespace Cyvevia.Engines.Delf.Base
 				case 11:
 				{
 					ValueSsn d = (ValueSsn) v;
-					((System.IO.BinaryWriter) outf).Write((byte) (FB_UnicodeSsn | man));
+					outf.Write((byte) (FB_UnicodeSsn | man));
 					outf.Write(d.country);
 					writeUnicodeString(d.ssn);
 					break;
@@ -703,7 +703,7 @@ namespace Cyvevia.Engines.Delf.Base
 				{
 					Value[] a = v.getValueList();
 					Type baseT = ((TypeList) t).Type;
-					((System.IO.BinaryWriter) outf).Write((byte) (FB_List | man));
+					outf.Write((byte) (FB_List | man));
 					// Count, then each element with its own tag. Elements never carry the manual
 					// or value flags.
 					outf.Write(a.Length);
@@ -720,7 +720,7 @@ namespace Cyvevia.Engines.Delf.Base
 					// Tuples share the FB_List tag, so the file does not distinguish them from
 					// lists.
 					Type[] baseTs = ((TypeTuple) t).TypeList;
-					((System.IO.BinaryWriter) outf).Write((byte) (FB_List | man));
+					outf.Write((byte) (FB_List | man));
 					outf.Write(a.Length);
 					for (int i = 0; i < a.Length; i++)
 					{
@@ -735,7 +735,7 @@ namespace Cyvevia.Engines.Delf.Base
 					// The value is still written as encoded text, then the throw makes the caller
 					// set ioError.
 					string s = t.toString(v);
-					((System.IO.BinaryWriter) outf).Write((byte) (FB_UnicodeEncoded | man));
+					outf.Write((byte) (FB_UnicodeEncoded | man));
 					writeUnicodeString(s);
 					throw new System.IO.IOException();
 				}

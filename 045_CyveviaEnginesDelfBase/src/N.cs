@@ -89,7 +89,7 @@ namespace Cyvevia.Engines.Delf.Base
 				}
 				else
 				{
-					return String.Concat((Double) x);
+					return String.Concat(x);
 				}
 		}
 		public static Cyvevia.Engines.Delf.Base.Value toValue(double x)

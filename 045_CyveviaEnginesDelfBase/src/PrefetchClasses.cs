@@ -42,12 +42,12 @@ namespace Cyvevia.Engines.Delf.Base
 			new Cyvevia.Engines.Delf.Base.ExprEqqInt(null, null);
 			new Cyvevia.Engines.Delf.Base.ExprExtFun(null, null, null, null);
 			new Cyvevia.Engines.Delf.Base.ExprFilter(null, null);
-			new Cyvevia.Engines.Delf.Base.ExprFun((Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr[]) null);
-			new Cyvevia.Engines.Delf.Base.ExprFun0((Cyvevia.Engines.Delf.Base.Expr) null);
-			new Cyvevia.Engines.Delf.Base.ExprFun1((Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null);
-			new Cyvevia.Engines.Delf.Base.ExprFun2((Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null);
-			new Cyvevia.Engines.Delf.Base.ExprFun3((Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null);
-			new Cyvevia.Engines.Delf.Base.ExprFun4((Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr) null);
+			new Cyvevia.Engines.Delf.Base.ExprFun(null, null);
+			new Cyvevia.Engines.Delf.Base.ExprFun0(null);
+			new Cyvevia.Engines.Delf.Base.ExprFun1(null, null);
+			new Cyvevia.Engines.Delf.Base.ExprFun2(null, null, null);
+			new Cyvevia.Engines.Delf.Base.ExprFun3(null, null, null, null);
+			new Cyvevia.Engines.Delf.Base.ExprFun4(null, null, null, null, null);
 			new Cyvevia.Engines.Delf.Base.ExprGeDate(null, null);
 			new Cyvevia.Engines.Delf.Base.ExprGeDouble(null, null);
 			new Cyvevia.Engines.Delf.Base.ExprGeInt(null, null);
@@ -63,7 +63,7 @@ namespace Cyvevia.Engines.Delf.Base
 			new Cyvevia.Engines.Delf.Base.ExprLeDouble(null, null);
 			new Cyvevia.Engines.Delf.Base.ExprLeInt(null, null);
 			new Cyvevia.Engines.Delf.Base.ExprList(null);
-			new Cyvevia.Engines.Delf.Base.ExprLocBind((Cyvevia.Engines.Delf.Base.LocBind[]) null, (Cyvevia.Engines.Delf.Base.Expr) null);
+			new Cyvevia.Engines.Delf.Base.ExprLocBind((Cyvevia.Engines.Delf.Base.LocBind[]) null, null);
 			new Cyvevia.Engines.Delf.Base.ExprLowerCase(null);
 			new Cyvevia.Engines.Delf.Base.ExprLtDate(null, null);
 			new Cyvevia.Engines.Delf.Base.ExprLtDouble(null, null);
@@ -120,7 +120,7 @@ namespace Cyvevia.Engines.Delf.Base
 			new Cyvevia.Engines.Delf.Base.ValueDate(0, 0, 0);
 			new Cyvevia.Engines.Delf.Base.ValueDouble(0);
 			new Cyvevia.Engines.Delf.Base.ValueInt(0);
-			new Cyvevia.Engines.Delf.Base.ValueList((Cyvevia.Engines.Delf.Base.Value[]) null);
+			new Cyvevia.Engines.Delf.Base.ValueList(null);
 			new Cyvevia.Engines.Delf.Base.ValueNothing();
 			new Cyvevia.Engines.Delf.Base.ValueSsn("");
 			new Cyvevia.Engines.Delf.Base.ValueString("");
@@ -134,13 +134,13 @@ namespace Cyvevia.Engines.Delf.Base
 			new Cyvevia.Engines.Delf.Base.ActionAssignMulti(null,null);
 			new Cyvevia.Engines.Delf.Base.ActionIf(null,null,null);
 			new Cyvevia.Engines.Delf.Base.ActionList(null);
-			new Cyvevia.Engines.Delf.Base.ActionSend((Cyvevia.Engines.Delf.Base.Section) null, (System.String) null, (Cyvevia.Engines.Delf.Base.Expr[]) null);
+			new Cyvevia.Engines.Delf.Base.ActionSend((Cyvevia.Engines.Delf.Base.Section) null, null, null);
 			new Cyvevia.Engines.Delf.Base.ActionUndo();
-			new Cyvevia.Engines.Delf.Base.Restriction((Cyvevia.Engines.Delf.Base.Expr) null, (Cyvevia.Engines.Delf.Base.Expr[]) null);
+			new Cyvevia.Engines.Delf.Base.Restriction(null, (Cyvevia.Engines.Delf.Base.Expr[]) null);
 
 			new Cyvevia.Engines.Delf.Base.Attr();
 			new Cyvevia.Engines.Delf.Base.AttrInt(null, null, "", 0, null, 0);
-			new Cyvevia.Engines.Delf.Base.AttrRefWithIndex( - 1, 0, 0, (Cyvevia.Engines.Delf.Base.Expr) null);
+			new Cyvevia.Engines.Delf.Base.AttrRefWithIndex( - 1, 0, 0, null);
 			new Cyvevia.Engines.Delf.Base.AttrRefWithSelection("", 0, 0, 0);
 			new Cyvevia.Engines.Delf.Base.AttrRefWithoutSelection("", 0);
 			new Cyvevia.Engines.Delf.Base.AttrValueDefault();
@@ -151,12 +151,12 @@ namespace Cyvevia.Engines.Delf.Base
 			new Cyvevia.Engines.Delf.Base.EventDef("",null);
 			new Cyvevia.Engines.Delf.Base.EventHandler("",null,0,null);
 			new Cyvevia.Engines.Delf.Base.HashRootInst(0,0);
-			new Cyvevia.Engines.Delf.Base.LocBind((Cyvevia.Engines.Delf.Base.Expr)null);
+			new Cyvevia.Engines.Delf.Base.LocBind(null);
 			new Cyvevia.Engines.Delf.Base.SectionEnv(null,null);
 			new Cyvevia.Engines.Delf.Base.Env();
-			new Cyvevia.Engines.Delf.Base.TimeValue((Cyvevia.Engines.Delf.Base.Value)null,false);
-			new Cyvevia.Engines.Delf.Base.TimeValueArray((Cyvevia.Engines.Delf.Base.Value[])null,(bool[])null);
-			new Cyvevia.Engines.Delf.Base.VariableAttr((Cyvevia.Engines.Delf.Base.AttrRef)null);
+			new Cyvevia.Engines.Delf.Base.TimeValue(null,false);
+			new Cyvevia.Engines.Delf.Base.TimeValueArray(null,null);
+			new Cyvevia.Engines.Delf.Base.VariableAttr(null);
 			new Cyvevia.Engines.Delf.Base.VariableLocal(0);
 			if (Dbg.time) Console.Out.WriteLine("PrefetchClasses dT = "+((DateTime.Now.Ticks - 621355968000000000L) / 10000-st));
 		}

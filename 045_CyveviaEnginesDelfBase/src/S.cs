@@ -16,75 +16,75 @@ namespace Cyvevia.Engines.Delf.Base
 		}
 		public static System.String UpperCase(System.String x)
 		{
-			if ((object) x == (object) S.undefined)
+			if (x == (object) S.undefined)
 				return S.undefined;
 			else
-				if ((object) x == (object) S.nothing)
+				if (x == (object) S.nothing)
 					return S.nothing;
 				else
 					return x.ToUpper();
 		}
 		public  virtual System.String LowerCase(System.String x)
 		{
-			if ((object) x == (object) S.undefined)
+			if (x == (object) S.undefined)
 				return S.undefined;
 			else
-				if ((object) x == (object) S.nothing)
+				if (x == (object) S.nothing)
 					return S.nothing;
 				else
 					return x.ToLower();
 		}
 		public static double AnythingIn(System.String x)
 		{
-			return (object) x != (object) S.undefined && (object) x != (object) S.nothing?1.0:0.0;
+			return x != (object) S.undefined && x != (object) S.nothing?1.0:0.0;
 		}
 		public static double Notempty(System.String x)
 		{
-			return (object) x != (object) S.undefined && (object) x != (object) S.nothing?1.0:0.0;
+			return x != (object) S.undefined && x != (object) S.nothing?1.0:0.0;
 		}
 		public static System.String MakeDefined(System.String x)
 		{
-			if ((object) x == (object) S.undefined)
+			if (x == (object) S.undefined)
 				return S.nothing;
 			else
 				return x;
 		}
 		public static double Eqq(System.String x, System.String y)
 		{
-			if ((object) x == (object) S.undefined || (object) y == (object) S.undefined)
+			if (x == (object) S.undefined || y == (object) S.undefined)
 				return System.Double.NaN;
 			else
-				return ((object) x == (object) S.nothing?"":x).Equals((object) y == (object) S.nothing?"":y)?1.0:0.0;
+				return (x == (object) S.nothing?"":x).Equals(y == (object) S.nothing?"":y)?1.0:0.0;
 		}
 		public static System.String AddString(System.String x, System.String y)
 		{
-			if ((object) x == (object) S.undefined || (object) y == (object) S.undefined)
+			if (x == (object) S.undefined || y == (object) S.undefined)
 				return S.undefined;
 			else
-				if ((object) x == (object) S.nothing)
+				if (x == (object) S.nothing)
 					return y;
 				else
-					if ((object) y == (object) S.nothing)
+					if (y == (object) S.nothing)
 						return x;
 					else
 						return x + y;
 		}
 		public static System.String toS(System.String x)
 		{
-			if ((object) x == (object) S.undefined)
+			if (x == (object) S.undefined)
 				return "UNDEFINED";
 			else
-				if ((object) x == (object) S.nothing)
+				if (x == (object) S.nothing)
 					return "NOTHING";
 				else
 					return "\"" + x.ToString() + "\"";
 		}
 		public static Cyvevia.Engines.Delf.Base.Value toValue(System.String s)
 		{
-			if ((object) s == (object) S.undefined)
+			if (s == (object) S.undefined)
 				return Cyvevia.Engines.Delf.Base.ValueUndefined.valueUndefined;
 			else
-				if ((object) s == (object) S.nothing)
+				if (s == (object) S.nothing)
 					return Cyvevia.Engines.Delf.Base.ValueNothing.valueNothing;
 				else
 					return Cyvevia.Engines.Delf.Base.ValueString.New(s);

@@ -153,7 +153,7 @@ namespace Cyvevia.Engines.Delf.Base
 				{
 					formRoot.node[nodeNo] = this;
 					// Attr nodes are also entered in the attr table under the same number.
-					if ((System.Object) this is Attr)
+					if (this is Attr)
 						formRoot.attr[nodeNo] = (Attr) this;
 				}
 			}
@@ -188,7 +188,7 @@ namespace Cyvevia.Engines.Delf.Base
 				if (formRoot.node != null && nodeNo >= 0)
 				{
 					formRoot.node[nodeNo] = this;
-					if ((System.Object) this is Attr)
+					if (this is Attr)
 						formRoot.attr[nodeNo] = (Attr) this;
 				}
 			}
@@ -568,7 +568,7 @@ namespace Cyvevia.Engines.Delf.Base
 			// Only pages and endless nodes read a row selector: "?" clears the row number, so the
 			// current row applies, and an integer such as "3" fixes row 3. A token that does not
 			// parse as an integer falls through and is looked up as a sub node name.
-			if ((System.Object) this is Page || (System.Object) this is Endless)
+			if (this is Page || this is Endless)
 			{
 				/* If page or endless */
 				/* Check for current row */
@@ -637,7 +637,7 @@ namespace Cyvevia.Engines.Delf.Base
 						/* hash union for form of table subnodes */
 						if (subNodeHash != null)
 						{
-							subNodeHash[(System.Object) subNode[i].basename()] = subNode[i];
+							subNodeHash[subNode[i].basename()] = subNode[i];
 						}
 						return sectionEnv;
 					}
@@ -654,7 +654,7 @@ namespace Cyvevia.Engines.Delf.Base
 		{
 			if (subNode != null)
 			{
-				if ((System.Object) this is Page)
+				if (this is Page)
 				{
 					// Only pages get a cache; other nodes keep subNodeHash null and always scan
 					// their sub nodes.
@@ -670,7 +670,7 @@ namespace Cyvevia.Engines.Delf.Base
 			// Fields below a group are also registered in the nearest page's cache, under their
 			// base name and under every category form, so page-level lookups skip the group
 			// levels. Fields sitting directly under a page are left out here.
-			if ((System.Object) this is Field && parent != null && !((System.Object) parent is Page))
+			if (this is Field && parent != null && !(parent is Page))
 			{
 				Section page = findParentPage();
 				if (page != null)
@@ -683,13 +683,13 @@ namespace Cyvevia.Engines.Delf.Base
 					
 					if (page.subNodeHash != null)
 					{
-						page.subNodeHash[(System.Object) basename()] = this;
+						page.subNodeHash[basename()] = this;
 						if (Dbg.nodeNo)
 							System.Console.Out.WriteLine("subNodeHash.put( " + path(new Env()) + ")");
 						for (int i = 0; i < DomKnow.nameCategories.Length; i++)
 						{
 							System.String str = catName(i) + "!" + DomKnow.nameCategories[i];
-							page.subNodeHash[(System.Object) str] = this;
+							page.subNodeHash[str] = this;
 						}
 					}
 				}
@@ -703,7 +703,7 @@ namespace Cyvevia.Engines.Delf.Base
 		{
 			if (parent == null)
 				return null;
-			else if ((System.Object) parent is Page)
+			else if (parent is Page)
 				return parent;
 			else
 				return parent.findParentPage();
@@ -842,7 +842,7 @@ namespace Cyvevia.Engines.Delf.Base
 			if (Dbg.action)
 				System.Console.Out.WriteLine(Dbg.TimerStr + "Section::injectEvent(" + env + ", " + eventName + ") path=" + path(env) + " evH.length = " + (eventHandler == null?"null":System.Convert.ToString(eventHandler.Length)));
 			
-			if (parent != null && (System.Object) parent is Endless)
+			if (parent != null && parent is Endless)
 			{
 				env = new Env(env);
 				env.row = ((Attr) parent.subNode[CURRROW]).getValue(env).Int;

@@ -260,7 +260,7 @@ public sealed class BArg {
   public System.IO.BinaryWriter ToBin() {
     try {
       System.IO.MemoryStream baos = new System.IO.MemoryStream();
-      System.IO.BinaryWriter dos = new System.IO.BinaryWriter((System.IO.Stream)baos);
+      System.IO.BinaryWriter dos = new System.IO.BinaryWriter(baos);
       dos.Write(0);  // Overall tag
       dos.Write(command);
       // The command text is always written as length 0, so FromBin skips no characters.
@@ -364,7 +364,7 @@ public sealed class BArg {
 
   public void appendParam(Value v, bool l, Type t) {
   
-    if (params_Renamed == null && (Object)this == (Object)theBArg) {	// TheBArg must never be passed around in the agent system, may cause fatal sincronization errors
+    if (params_Renamed == null && this == theBArg) {	// TheBArg must never be passed around in the agent system, may cause fatal sincronization errors
       params_Renamed = theBParamArr;
       theMeta.Type = t;
       theBParam.setIt(v, l, theMeta);
@@ -407,8 +407,8 @@ public sealed class BArg {
   public static Arg barg2arg(BArg barg) {
     if (barg == null) return null;
     else
-      if ((Object)barg == (Object)BArg.FAIL) return Arg.FAIL;
-      else if ((Object)barg == (Object)BArg.OK) return Arg.OK;
+      if (barg == BArg.FAIL) return Arg.FAIL;
+      else if (barg == BArg.OK) return Arg.OK;
       else {
 	// The section is looked up before the switch because several cases cast it to Attr to format
 	// values using its type.
@@ -473,8 +473,8 @@ public sealed class BArg {
   public static BArg arg2barg(Arg arg) {
     if (arg == null) return null;
     else
-      if ((Object)arg == (Object)Arg.FAIL) return FAIL;
-      else if ((Object)arg == (Object)Arg.OK) return OK;
+      if (arg == Arg.FAIL) return FAIL;
+      else if (arg == Arg.OK) return OK;
       else {
 	if (DomKnow.dbg) {
 	  System.Console.Out.WriteLine("arg2barg arg = " + arg.ToString());
