@@ -53,7 +53,7 @@ namespace AlneTor
         {
             CYVEVIASettingsUnit.TMEPSettings Settings = CYVEVIASettingsUnit.TMEPSettings.GetInstance();
             Settings.WriteString(@"SMTP", @"Server", Rec.Server, false);
-            Settings.WriteInteger(@"SMTP", @"Port", (int)(Rec.Port), false);
+            Settings.WriteInteger(@"SMTP", @"Port", Rec.Port, false);
             Settings.WriteBool(@"SMTP", @"SimpleAuthorisation", Rec.SimpleAuthorisation, false);
             Settings.WriteString(@"SMTP", @"Username", Rec.Username, false);
             Settings.WriteString(@"SMTP", @"Password", Rec.Password, false);

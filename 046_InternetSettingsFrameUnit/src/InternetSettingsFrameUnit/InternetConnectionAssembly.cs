@@ -26,7 +26,7 @@ using CYVEVIASettingsUnit;
   [Borland.Delphi.TUnitNameAttribute("InternetSettingsFrameUnit")]
   public partial class TInternetSettingsFrame: Borland.Vcl.TFrame
     {
-    public TInternetSettingsFrame(System.ComponentModel.Component AOwner) : base(((System.ComponentModel.Component)(AOwner)))
+    public TInternetSettingsFrame(System.ComponentModel.Component AOwner) : base(AOwner)
     {
       }
 
@@ -136,7 +136,7 @@ using CYVEVIASettingsUnit;
           {
             // The value is cast to sbyte and then to int, so the stored integer is the enum
             // ordinal (0, 1 or 2).
-            Reg.WriteInteger("ConnectionType", (int)(sbyte)ConnectionType);
+            Reg.WriteInteger("ConnectionType", (sbyte)ConnectionType);
           }
           finally
           {
@@ -205,7 +205,7 @@ using Borland.Delphi;
   [Borland.Delphi.TUnitNameAttribute("InternetSettingsFormUnit")]
   public partial class TInternetSettingsForm: Borland.Vcl.TForm
     {
-    public TInternetSettingsForm(System.ComponentModel.Component AOwner) : base(((System.ComponentModel.Component)(AOwner)))
+    public TInternetSettingsForm(System.ComponentModel.Component AOwner) : base(AOwner)
     {
       }
 
@@ -218,7 +218,7 @@ using Borland.Delphi;
 
     public static void OpenDialog()
     {
-        TInternetSettingsForm InternetSettingsForm = new TInternetSettingsForm((System.ComponentModel.Component)null);
+        TInternetSettingsForm InternetSettingsForm = new TInternetSettingsForm(null);
         try
         {
             // The frame is loaded before ShowModal so the dialog opens showing the stored choice.
@@ -470,7 +470,7 @@ using Borland.Delphi;
       fTerminated = false;
         fDispatchToCaller = false;
         fOnProgress = null;
-        fHttp = new TIdHTTP((System.ComponentModel.Component)null);
+        fHttp = new TIdHTTP(null);
         // Redirects are followed automatically, so progress can restart when the work events fire
         // again for the redirected request.
         fHttp.HandleRedirects = true;

@@ -273,7 +273,7 @@ namespace jalmeRio
 			int result;
 			// The content length is cast to int, so a length above int.MaxValue does not fit the
 			// result.
-			result = (int) ((IdHTTPHeaderInfo.TIdEntityHeaderInfo) this.fController.fHttp.Response).ContentLength;
+			result = (int) this.fController.fHttp.Response.ContentLength;
 			return result;
 		}
 		
