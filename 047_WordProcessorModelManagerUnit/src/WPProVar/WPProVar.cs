@@ -304,9 +304,9 @@ namespace WPProVar {
             Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref FRows[3].Data, Buffer3, 50);
             // The stored integer is narrowed to a byte before the enum cast. For example, a stored
             // 258 gives ordinal 2, and the result is not validated against TPagePos.
-            FPosition = ((TPagePos)(((byte)(Settings.ReadInteger("WpTextLogo", "TLITopPosition", ((int)(sbyte)(byte)FPosition), false))
+            FPosition = ((TPagePos)(((byte)(Settings.ReadInteger("WpTextLogo", "TLITopPosition", ((sbyte)(byte)FPosition), false))
                         )));
-            FAlignment = ((TAlignTab)(((byte)(Settings.ReadInteger("WpTextLogo", "TLIAlignment", ((int)(sbyte)(byte)FAlignment), false))
+            FAlignment = ((TAlignTab)(((byte)(Settings.ReadInteger("WpTextLogo", "TLIAlignment", ((sbyte)(byte)FAlignment), false))
                         )));
             // Narrowed to short, so a stored 65537 becomes 1.
             FTabPos = ((short)(Settings.ReadInteger("WpTextLogo", "TLITabPos", FTabPos, false)));
@@ -589,9 +589,9 @@ namespace WPProVar {
             byte[] Buffer = new byte[256];
             Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref Buffer, 255, Settings.ReadString("WpTextLogo", "TITitleText", Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FText.Data), false));
             Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref FText.Data, Buffer, 40);
-            FPosition = ((TPagePos)(((byte)(Settings.ReadInteger("WpTextLogo", "TITopPosition", ((int)(sbyte)(byte)FPosition), false))
+            FPosition = ((TPagePos)(((byte)(Settings.ReadInteger("WpTextLogo", "TITopPosition", ((sbyte)(byte)FPosition), false))
                         )));
-            FAlignment = ((TAlignTab)(((byte)(Settings.ReadInteger("WpTextLogo", "TIAlignment", ((int)(sbyte)(byte)FAlignment), false))
+            FAlignment = ((TAlignTab)(((byte)(Settings.ReadInteger("WpTextLogo", "TIAlignment", ((sbyte)(byte)FAlignment), false))
                         )));
             FTabPos = ((short)(Settings.ReadInteger("WpTextLogo", "TITabPos", FTabPos, false)));
         }
@@ -624,8 +624,8 @@ namespace WPProVar {
             Settings.WriteString("WpTextLogo", "TITitleText", Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Text.Data), false);
             // The enum ordinal goes through an sbyte, so an ordinal above 127 would be stored as a
             // negative integer.
-            Settings.WriteInteger("WpTextLogo", "TITopPosition", ((int)(sbyte)(byte)Position), false);
-            Settings.WriteInteger("WpTextLogo", "TIAlignment", ((int)(sbyte)(byte)Alignment), false);
+            Settings.WriteInteger("WpTextLogo", "TITopPosition", ((sbyte)(byte)Position), false);
+            Settings.WriteInteger("WpTextLogo", "TIAlignment", ((sbyte)(byte)Alignment), false);
             Settings.WriteInteger("WpTextLogo", "TITabPos", TabPos, false);
         }
         

@@ -61,7 +61,7 @@ namespace WPWatermark
     /// </summary>
     internal void SetFont([In] TFont Value)
     {
-      FFont.Assign((MarshalByRefObject)Value);
+      FFont.Assign(Value);
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ namespace WPWatermark
     /// </summary>
     public void Assign(TWPWatermark Source)
     {
-      FFont.Assign((MarshalByRefObject)Source.Font);
+      FFont.Assign(Source.Font);
       FLightnessFactor = Source.LightnessFactor;
       FText = Source.Text;
       FOffset = Source.Offset;

@@ -538,44 +538,44 @@ namespace WordProcessorModelManagerSettingsUnit
 		[TMethod(TMethodImplementationFlags.__fastcall)]
 		public static string ClassName(TWordProcessorModelManagerSettings.u Self)
 		{
-			return TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			return TObjectHelper.ClassName(Self);
 		}
 		
 		[TMethod(TMethodImplementationFlags.__fastcall)]
 		public static bool ClassNameIs(TWordProcessorModelManagerSettings.u Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
 		[TMethod(TMethodImplementationFlags.__fastcall)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TWordProcessorModelManagerSettings.u Self)
 		{
-			return TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 		
 		[TMethod(TMethodImplementationFlags.__fastcall)]
 		public static System.Type ClassInfo(TWordProcessorModelManagerSettings.u Self)
 		{
-			return TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 		
 		[TMethod(TMethodImplementationFlags.__fastcall)]
 		public static bool InheritsFrom(TWordProcessorModelManagerSettings.u Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		[TMethod(TMethodImplementationFlags.__fastcall)]
 		public static MemberInfo MethodAddress(TWordProcessorModelManagerSettings.u Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		
 		[TMethod(TMethodImplementationFlags.__fastcall)]
 		public static string MethodName(TWordProcessorModelManagerSettings.u Self, MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress([In] string AName)

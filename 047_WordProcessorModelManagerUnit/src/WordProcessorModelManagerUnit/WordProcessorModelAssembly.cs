@@ -576,8 +576,8 @@ namespace WPProVar.Units
 			RuntimeHelpers.RunClassConstructor(typeof(WPProVar).TypeHandle);
 			// These marker characters are set in the static constructor, which runs before any
 			// code of this unit uses them.
-			TgEndData = (char) '*';
-			TgEmptyData = (char) '@';
+			TgEndData = '*';
+			TgEmptyData = '@';
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(CYVEVIASettingsUnit.Units.CYVEVIASettingsUnit).TypeHandle);

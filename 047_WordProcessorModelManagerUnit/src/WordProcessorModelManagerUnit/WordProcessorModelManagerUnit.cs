@@ -21,7 +21,7 @@ namespace WordProcessorModelManagerUnit
 
         internal WordProcessorModelUnit.TWordProcessorModel Get_WordProcessorModel(int Index)
         {
-            return (WordProcessorModelUnit.TWordProcessorModel)(object)base[Index];
+            return (WordProcessorModelUnit.TWordProcessorModel)base[Index];
         }
 
         internal WordProcessorModelManagerSettingsUnit.TWordProcessorModelManagerSettings FSettings;
@@ -238,7 +238,7 @@ namespace WordProcessorModelManagerUnit
             if (result == null)
             {
                 result = new WordProcessorModelUnit.TWordProcessorModel(this, aIdentifier);
-                AddModel(result as DataModelTypes.IMEPModel);
+                AddModel(result);
                 FSettings.DoOnModelCreated(result);
             }
             return result;
@@ -257,7 +257,7 @@ namespace WordProcessorModelManagerUnit
             if (!(tempModel == null))
             {
                 CloseView(tempModel);
-                base.DeleteModel((object)tempModel);  
+                base.DeleteModel(tempModel);  
                 FSettings.DoOnModelDeleted(base.StorageUnit.Id, aIdentifier);
             }
         }

@@ -79,14 +79,14 @@ public sealed class Wplogo {
 		if ((WpModel != null) && (WpModel.GraphicLogoHeaderObj != null)) {
 			// The header and footer objects are cast to the shared graphic logo base type for the
 			// copying constructor.
-			WpDlg._GraphHead = new WPProVar.TCyveviaGraphicLogoHeader((WPProVar.TCyveviaGraphicLogo)WpModel.GraphicLogoHeaderObj, WPProVar.TCyveviaGraphicLogo.CyveviaObjectsChanges.linkvalue);
+			WpDlg._GraphHead = new WPProVar.TCyveviaGraphicLogoHeader(WpModel.GraphicLogoHeaderObj, WPProVar.TCyveviaGraphicLogo.CyveviaObjectsChanges.linkvalue);
 		}
 		else {
 			WpDlg._GraphHead = new WPProVar.TCyveviaGraphicLogoHeader();
 			WpDlg._GraphHead.Init(WpDlg.FSettings.GraphicLogoHeader);
 		}
 		if ((WpModel != null) && (WpModel.GraphicLogoFooterObj != null)) {
-			WpDlg._GraphFoot = new WPProVar.TCyveviaGraphicLogoFooter((WPProVar.TCyveviaGraphicLogo)WpModel.GraphicLogoFooterObj, WPProVar.TCyveviaGraphicLogo.CyveviaObjectsChanges.linkvalue);
+			WpDlg._GraphFoot = new WPProVar.TCyveviaGraphicLogoFooter(WpModel.GraphicLogoFooterObj, WPProVar.TCyveviaGraphicLogo.CyveviaObjectsChanges.linkvalue);
 		}
 		else {
 			WpDlg._GraphFoot = new WPProVar.TCyveviaGraphicLogoFooter();
