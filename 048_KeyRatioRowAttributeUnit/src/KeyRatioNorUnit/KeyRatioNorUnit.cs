@@ -65,49 +65,49 @@ namespace KeyRatioNorUnit
 		public static string ClassName(NorTermBufferFactory Self)
 		{
 			string Result = default(string);
-			Result = TObjectHelper.ClassName((ClassReference) Self);
+			Result = TObjectHelper.ClassName(Self);
 			return Result;
 		}
 
 		public static bool ClassNameIs(NorTermBufferFactory Self, string Name)
 		{
 			bool Result = default(bool);
-			Result = TObjectHelper.ClassNameIs((ClassReference) Self, Name);
+			Result = TObjectHelper.ClassNameIs(Self, Name);
 			return Result;
 		}
 
 		public static ClassReference ClassParent(NorTermBufferFactory Self)
 		{
 			ClassReference Result = default(ClassReference);
-			Result = TObjectHelper.ClassParent((ClassReference) Self);
+			Result = TObjectHelper.ClassParent(Self);
 			return Result;
 		}
 
 		public static System.Type ClassInfo(NorTermBufferFactory Self)
 		{
 			System.Type Result = default(System.Type);
-			Result = TObjectHelper.ClassInfo((ClassReference) Self);
+			Result = TObjectHelper.ClassInfo(Self);
 			return Result;
 		}
 
 		public static bool InheritsFrom(NorTermBufferFactory Self, ClassReference AClass)
 		{
 			bool Result = default(bool);
-			Result = TObjectHelper.InheritsFrom((ClassReference) Self, AClass);
+			Result = TObjectHelper.InheritsFrom(Self, AClass);
 			return Result;
 		}
 
 		public static System.Reflection.MemberInfo MethodAddress(NorTermBufferFactory Self, string AName)
 		{
 			System.Reflection.MemberInfo Result = default(System.Reflection.MemberInfo);
-			Result = TObjectHelper.MethodAddress((ClassReference) Self, AName);
+			Result = TObjectHelper.MethodAddress(Self, AName);
 			return Result;
 		}
 
 		public static string MethodName(NorTermBufferFactory Self, System.Reflection.MemberInfo ACode)
 		{
 			string Result = default(string);
-			Result = TObjectHelper.MethodName((ClassReference) Self, ACode);
+			Result = TObjectHelper.MethodName(Self, ACode);
 			return Result;
 		}
 
@@ -232,7 +232,7 @@ namespace KeyRatioNorUnit
 						PeriodValues = TCalcPeriodValues.SumPeriodValuesForEachAccount(AccountsManager, AccountsIds, StartDate, EndDate);
 						// The balance-sheet sign flip applies only to the balance-sheet part,
 						// before the two parts are added.
-						if (((TCustomVisualRowManager) State.BalanceSheetVisualRowManager).ChangeSign) {
+						if (State.BalanceSheetVisualRowManager.ChangeSign) {
 							BalanceSheetValues = TCalcPeriodValues.ChangeSignEachItemInPeriodValues(PeriodValues);
 							PeriodValues = null;
 							PeriodValues = BalanceSheetValues;
@@ -248,7 +248,7 @@ namespace KeyRatioNorUnit
 					try
 					{
 						BalanceSheetValues = TCalcPeriodValues.SumPeriodValuesForEachAccount(AccountsManager, AccountsIds, StartDate, EndDate);
-						if (((TCustomVisualRowManager) IncomeStatementVisualRowManager).ChangeSign) {
+						if (IncomeStatementVisualRowManager.ChangeSign) {
 							IPeriodValues TempIPeriodValues = TCalcPeriodValues.ChangeSignEachItemInPeriodValues(BalanceSheetValues);
 							BalanceSheetValues = null;
 							BalanceSheetValues = TempIPeriodValues;
@@ -267,11 +267,11 @@ namespace KeyRatioNorUnit
 					// statement only when the balance sheet has none.
 					if (HasKeyRatioMetaData(ref State, State.BalanceSheetVisualRowManager))
 					{
-						KeyRatioRowAttributeMetaData = (TKeyRatioRowAttributeMetaData) ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) State.BalanceSheetVisualRowManager).DataRowManager).RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"].GetInstance();
+						KeyRatioRowAttributeMetaData = (TKeyRatioRowAttributeMetaData) State.BalanceSheetVisualRowManager.DataRowManager.RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"].GetInstance();
 					} else
 						if (HasKeyRatioMetaData(ref State, IncomeStatementVisualRowManager))
 					{
-						KeyRatioRowAttributeMetaData = (TKeyRatioRowAttributeMetaData) ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) IncomeStatementVisualRowManager).DataRowManager).RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"].GetInstance();
+						KeyRatioRowAttributeMetaData = (TKeyRatioRowAttributeMetaData) IncomeStatementVisualRowManager.DataRowManager.RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"].GetInstance();
 					}
 					if (KeyRatioRowAttributeMetaData != null)
 					{
@@ -322,7 +322,7 @@ namespace KeyRatioNorUnit
 						// Only account rows add ids; matching group rows just mark their subtree
 						// as inherited.
 						if (Row is TVisualAccountRow) {
-							List.Add(((TRuntimeAccountRow) (Row as TVisualAccountRow)).RowAccount.AccountId);
+							List.Add((Row as TVisualAccountRow).RowAccount.AccountId);
 						}
 					} else {
 						// A non-matching tag cuts off inheritance for the whole subtree below it.
@@ -358,7 +358,7 @@ namespace KeyRatioNorUnit
 		private static bool HasKeyRatioMetaData(ref BalanceSheetRowState State, TVisualRowManager RowManager)
 		{
 			bool Result = default(bool);
-			Result = (RowManager != null && ((TCustomRuntimeVisualRowManager) RowManager).DataRowManager != null) && ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) RowManager).DataRowManager).RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"] != null;
+			Result = (RowManager != null && RowManager.DataRowManager != null) && RowManager.DataRowManager.RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"] != null;
 			return Result;
 		}
 		static TKeyRatioNorUtils()
@@ -368,13 +368,13 @@ namespace KeyRatioNorUnit
 		//Ancestor Methods
 		public void Free() {TObjectHelper.Free(this);}
 		public ClassReference ClassType() {return TObjectHelper.ClassType(this);}
-		public static string ClassName(KeyRatioNorUtilsSelf Self) { return TObjectHelper.ClassName((ClassReference) Self); }
-		public static bool ClassNameIs(KeyRatioNorUtilsSelf Self,string Name) { return TObjectHelper.ClassNameIs((ClassReference) Self, Name); }
-		public static ClassReference ClassParent(KeyRatioNorUtilsSelf Self) { return TObjectHelper.ClassParent((ClassReference) Self); }
-		public static System.Type ClassInfo(KeyRatioNorUtilsSelf Self) { return TObjectHelper.ClassInfo((ClassReference) Self); }
-		public static bool InheritsFrom(KeyRatioNorUtilsSelf Self,ClassReference AClass) { return TObjectHelper.InheritsFrom((ClassReference) Self, AClass); }
-		public static System.Reflection.MemberInfo MethodAddress(KeyRatioNorUtilsSelf Self,string AName) { return TObjectHelper.MethodAddress((ClassReference) Self, AName); }
-		public static string MethodName(KeyRatioNorUtilsSelf Self,System.Reflection.MemberInfo ACode) { return TObjectHelper.MethodName((ClassReference) Self, ACode); }
+		public static string ClassName(KeyRatioNorUtilsSelf Self) { return TObjectHelper.ClassName(Self); }
+		public static bool ClassNameIs(KeyRatioNorUtilsSelf Self,string Name) { return TObjectHelper.ClassNameIs(Self, Name); }
+		public static ClassReference ClassParent(KeyRatioNorUtilsSelf Self) { return TObjectHelper.ClassParent(Self); }
+		public static System.Type ClassInfo(KeyRatioNorUtilsSelf Self) { return TObjectHelper.ClassInfo(Self); }
+		public static bool InheritsFrom(KeyRatioNorUtilsSelf Self,ClassReference AClass) { return TObjectHelper.InheritsFrom(Self, AClass); }
+		public static System.Reflection.MemberInfo MethodAddress(KeyRatioNorUtilsSelf Self,string AName) { return TObjectHelper.MethodAddress(Self, AName); }
+		public static string MethodName(KeyRatioNorUtilsSelf Self,System.Reflection.MemberInfo ACode) { return TObjectHelper.MethodName(Self, ACode); }
 		public object FieldAddress(String AName) {return TObjectHelper.FieldAddress(this, AName);}
 		public void Dispatch(ref object Message) {TObjectHelper.Dispatch(this, ref Message);}
 	}

@@ -67,10 +67,10 @@ public partial class TKeyRatioRowAttributeSetting: TCustomRowAttributeSetting, S
     if (aRAMD != null)
     {
       aMD = (KeyRatioRowAttributeMetaData)aRAMD.GetInstance();
-      for (iI = ((IndexType)0), iTemp1 = ((IndexType)(aMD.FKeyRatioItems.Count - 1)); iI <= iTemp1; iI++)
+      for (iI = 0, iTemp1 = (aMD.FKeyRatioItems.Count - 1); iI <= iTemp1; iI++)
       {
         aItem = (KeyRatioItem)aMD.FKeyRatioItems.get_Items(iI);
-        FValues.Add((System.Object)(new KeyRatioValue(aItem.Term, aItem.FChangeSign, this)));
+        FValues.Add(new KeyRatioValue(aItem.Term, aItem.FChangeSign, this));
       }
     // The finally block restores the count even if a refresh observer throws; otherwise
     // calculation would stay switched off.
@@ -394,7 +394,7 @@ public partial class TKeyRatioValue: System.IDisposable
     {
       IndexType iI;
       IndexType iTemp1;
-      for (iI = ((IndexType)0), iTemp1 = ((IndexType)(NewValues.MaxYears - 1)); iI <= iTemp1; iI++)
+      for (iI = 0, iTemp1 = (NewValues.MaxYears - 1); iI <= iTemp1; iI++)
       {
         if (OldValues[iI] != NewValues[iI])
         {

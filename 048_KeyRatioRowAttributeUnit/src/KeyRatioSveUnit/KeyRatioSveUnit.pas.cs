@@ -171,56 +171,56 @@ namespace KeyRatioSveUnit
 
         public void Free()
         {
-            global::Borland.Delphi.TObjectHelper.Free((object)this);
+            global::Borland.Delphi.TObjectHelper.Free(this);
         }
 
         [return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
         public global::Borland.Delphi.ClassReference ClassType()
         {
-            return global::Borland.Delphi.TObjectHelper.ClassType((object)this);
+            return global::Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(TKeyRatioSveUtils.SveUtilsFactory Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.ClassReference)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(TKeyRatioSveUtils.SveUtilsFactory Self, [global::System.Runtime.InteropServices.In] string Name)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.ClassReference)Self, Name);
+            return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         [return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
         public static global::Borland.Delphi.ClassReference ClassParent(TKeyRatioSveUtils.SveUtilsFactory Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.ClassReference)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static global::System.Type ClassInfo(TKeyRatioSveUtils.SveUtilsFactory Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.ClassReference)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(TKeyRatioSveUtils.SveUtilsFactory Self, global::Borland.Delphi.ClassReference AClass)
         {
-            return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.ClassReference)Self, AClass);
+            return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static global::System.Reflection.MemberInfo MethodAddress(TKeyRatioSveUtils.SveUtilsFactory Self, [global::System.Runtime.InteropServices.In] string AName)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.ClassReference)Self, AName);
+            return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(TKeyRatioSveUtils.SveUtilsFactory Self, global::System.Reflection.MemberInfo ACode)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.ClassReference)Self, ACode);
+            return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([global::System.Runtime.InteropServices.In] string AName)
@@ -260,7 +260,7 @@ namespace KeyRatioSveUnit
                         // Only account rows contribute ids; other matching rows just pass the
                         // match down to their children.
                         if (Row is global::AccountVisualRows.TVisualAccountRow) {
-                            List.Add(((global::CustomRuntimeVisualRows.TRuntimeAccountRow)(Row as global::AccountVisualRows.TVisualAccountRow)).RowAccount.AccountId);
+                            List.Add((Row as global::AccountVisualRows.TVisualAccountRow).RowAccount.AccountId);
                         };
                     } else {
                         LocalTermInheritedFromParent = false;
@@ -350,56 +350,56 @@ namespace KeyRatioSveUnit
 
         public void Free()
         {
-            global::Borland.Delphi.TObjectHelper.Free((object)this);
+            global::Borland.Delphi.TObjectHelper.Free(this);
         }
 
         [return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
         public global::Borland.Delphi.ClassReference ClassType()
         {
-            return global::Borland.Delphi.TObjectHelper.ClassType((object)this);
+            return global::Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(TTermBuffer.SveTermBufferFactory Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.ClassReference)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(TTermBuffer.SveTermBufferFactory Self, [global::System.Runtime.InteropServices.In] string Name)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.ClassReference)Self, Name);
+            return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         [return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
         public static global::Borland.Delphi.ClassReference ClassParent(TTermBuffer.SveTermBufferFactory Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.ClassReference)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static global::System.Type ClassInfo(TTermBuffer.SveTermBufferFactory Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.ClassReference)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(TTermBuffer.SveTermBufferFactory Self, global::Borland.Delphi.ClassReference AClass)
         {
-            return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.ClassReference)Self, AClass);
+            return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static global::System.Reflection.MemberInfo MethodAddress(TTermBuffer.SveTermBufferFactory Self, [global::System.Runtime.InteropServices.In] string AName)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.ClassReference)Self, AName);
+            return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [global::Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(TTermBuffer.SveTermBufferFactory Self, global::System.Reflection.MemberInfo ACode)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.ClassReference)Self, ACode);
+            return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([global::System.Runtime.InteropServices.In] string AName)
