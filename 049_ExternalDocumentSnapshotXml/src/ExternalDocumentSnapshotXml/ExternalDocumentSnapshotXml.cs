@@ -22,11 +22,11 @@ namespace ExternalDocumentSnapshotXml
 			{
 				// The path is read as the text of the "TempPath" child element rather than from an
 				// attribute, so the getter and setter both work through that element.
-				return ((IXMLNode)ChildNodes.GetNode("TempPath")).GetText();
+				return ChildNodes.GetNode("TempPath").GetText();
 			}
 			set
 			{
-				((IXMLNode)ChildNodes.GetNode("TempPath")).SetNodeValue(OleVariantHelper.op_Implicit(value));
+				ChildNodes.GetNode("TempPath").SetNodeValue(OleVariantHelper.op_Implicit(value));
 			}
 		}
 

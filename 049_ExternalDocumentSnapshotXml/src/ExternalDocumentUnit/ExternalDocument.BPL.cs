@@ -54,38 +54,38 @@ namespace ExternalDocumentUnit {
         
         [TMethod(4)]
         public static string ClassName(MetaClass Self) {
-            return TObjectHelper.ClassName(((__na21253d601aa31a4612b438b)(Self)));
+            return TObjectHelper.ClassName(Self);
         }
         
         [TMethod(4)]
         public static bool ClassNameIs(MetaClass Self, string Name) {
-            return TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b)(Self)), Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [TMethod(4)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self) {
-            return TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b)(Self)));
+            return TObjectHelper.ClassParent(Self);
         }
         
         [TMethod(4)]
         public static Type ClassInfo(MetaClass Self) {
-            return TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b)(Self)));
+            return TObjectHelper.ClassInfo(Self);
         }
         
         [TMethod(4)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass) {
-            return TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b)(Self)), ((__na21253d601aa31a4612b438b)(AClass)));
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [TMethod(4)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, string AName) {
-            return TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b)(Self)), AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         
         [TMethod(4)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode) {
-            return TObjectHelper.MethodName(((__na21253d601aa31a4612b438b)(Self)), ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
         
         public object FieldAddress(string AName) {

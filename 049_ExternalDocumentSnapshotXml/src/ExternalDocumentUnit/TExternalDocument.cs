@@ -149,7 +149,7 @@ namespace ExternalDocumentUnit
             // created in the temp folder so that the shell hands back the icon registered for web
             // pages, and the file is deleted again once the handle has been obtained.
             string htmfilename = CyveviaSystemUtils.TFileUtils.GetTempPath() + "~temphtm.htm";
-            fs = new TFileStream(htmfilename, (ushort)0xFFFF);
+            fs = new TFileStream(htmfilename, 0xFFFF);
             fs.Free();
             result = TExternalDocumentManager.GetIconHandle(TExternalDocumentManager.f.au, htmfilename, aSmall);
             SysUtils.DeleteFile(htmfilename);
@@ -230,7 +230,7 @@ namespace ExternalDocumentUnit
             IXMLNode Entry = EntryElement.GetChildNodes().FindNode("metadata");
             if ((Entry != null))
             {
-                this.FMetaData = new TXMLDocument((Component)null);
+                this.FMetaData = new TXMLDocument(null);
                 this.FMetaData.SetActive(true);
                 // Only the first child of the stored metadata node is cloned into a new document.
                 // Without a metadata node, the empty document created by the base constructor is
@@ -345,11 +345,11 @@ namespace ExternalDocumentUnit
                     // opened with fmShareDenyNone to be able to read it anyway.
                     if ((aSettings.AutoSaveInProgress))
                     {
-                        result = new TFileStream(this.TempFile, (ushort)(SysUtils.fmOpenRead | SysUtils.fmShareDenyNone));
+                        result = new TFileStream(this.TempFile, (SysUtils.fmOpenRead | SysUtils.fmShareDenyNone));
                     }
                     else
                     {
-                        result = new TFileStream(this.TempFile, (ushort)(SysUtils.fmOpenRead));
+                        result = new TFileStream(this.TempFile, SysUtils.fmOpenRead);
                     }
                 }
                 catch (Exception E)
@@ -429,7 +429,7 @@ namespace ExternalDocumentUnit
             this.FGroupName = "";
             this.FTempFile = "";
             this.FExtension = "";
-            this.FMetaData = new TXMLDocument((Component)null);
+            this.FMetaData = new TXMLDocument(null);
             this.FMetaData.SetActive(true);
         }
 

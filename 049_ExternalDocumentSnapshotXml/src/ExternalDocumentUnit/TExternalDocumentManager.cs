@@ -24,7 +24,7 @@ namespace ExternalDocumentUnit
 		#region Methods
 		internal int Add(TExternalDocument Document)
 		{
-			int index = ((Borland.Vcl.TList)DocumentList).Add(Document);
+			int index = DocumentList.Add(Document);
 			// The document's manager back-reference is set so the document belongs to this
 			// manager.
 			Document.FExternalDocumentManager = this;
@@ -34,12 +34,12 @@ namespace ExternalDocumentUnit
 		
 		internal TExternalDocument GetDocument(int Index)
 		{
-			return ((Borland.Vcl.TList)DocumentList).get_Items(Index) as TExternalDocument;
+			return DocumentList.get_Items(Index) as TExternalDocument;
 		}
 		
 		internal int GetCount()
 		{
-			return ((Borland.Vcl.TList)DocumentList).Count;
+			return DocumentList.Count;
 		}
 		
 		/// <summary>
@@ -90,7 +90,7 @@ namespace ExternalDocumentUnit
 			// stream and no index data.
 			for (int i = 0; i < Count; i++)
 			{
-				aWriteManager.AddEntry((StorageTypes.IStorageWriteEntry)this[i], aParentEntry);
+				aWriteManager.AddEntry(this[i], aParentEntry);
 			}
 		}
 
@@ -274,7 +274,7 @@ namespace ExternalDocumentUnit
 		{
 			FIsTemporary = isTemporary;
 			DocumentList = new TExternalDocumentList();
-			FApplicationEvents = new Borland.Vcl.TApplicationEvents((System.ComponentModel.Component)null);
+			FApplicationEvents = new Borland.Vcl.TApplicationEvents(null);
 			// The idle hook is installed at construction, but file-change checks run only when
 			// CheckForFileChangesInIdle is enabled.
 			FApplicationEvents.OnIdle = new Borland.Vcl.TIdleEvent(OnIdle);
@@ -288,8 +288,8 @@ namespace ExternalDocumentUnit
 			// so no idle callback can reach a freed document list.
 			if (!Disposed_)
 			{
-				((Borland.Vcl.TCustomApplicationEvents)FApplicationEvents).Free();
-				((Borland.Vcl.TList)DocumentList).Free();
+				FApplicationEvents.Free();
+				DocumentList.Free();
 				object observer = fExternalDocumentEventObserver;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref observer);
 				fExternalDocumentEventObserver = observer as TExternalDocumentManager.TExternalDocumentEventObserver;
@@ -309,7 +309,7 @@ namespace ExternalDocumentUnit
 
 		public TExternalDocument AddEmbedded([In] string EmbeddedFilename, [In] string GroupName, [DefaultParameterValue(false)] bool SetFileDateToNow, [DefaultParameterValue("")] [In] string Description)
 		{
-			return AddEmbedded(EmbeddedFilename, GroupName, (Borland.Vcl.IXMLDocument)null, SetFileDateToNow, Description);
+			return AddEmbedded(EmbeddedFilename, GroupName, null, SetFileDateToNow, Description);
 		}
 
 		public TExternalDocument AddEmbedded([In] string EmbeddedFilename, [In] string GroupName, Borland.Vcl.IXMLDocument MetaData, [DefaultParameterValue(false)] bool SetFileDateToNow, [DefaultParameterValue("")] [In] string Description)
@@ -323,7 +323,7 @@ namespace ExternalDocumentUnit
 			TExternalDocument document = new TExternalDocument(EmbeddedFilename, this, MetaData, SetFileDateToNow, default(TExternalDocument.TCreateEmbeddedKind));
 			document.Description = Description;
 			document.GroupName = GroupName;
-			((Borland.Vcl.TList)DocumentList).Add(document);
+			DocumentList.Add(document);
 			SetAnythingChanged();
 			return document;
 		}
@@ -339,7 +339,7 @@ namespace ExternalDocumentUnit
 			TExternalDocument document = new TExternalDocument(PathToFile, this, MetaData, default(TExternalDocument.TCreateLinkedKind));
 			document.Description = Description;
 			document.GroupName = GroupName;
-			((Borland.Vcl.TList)DocumentList).Add(document);
+			DocumentList.Add(document);
 			SetAnythingChanged();
 			return document;
 		}
@@ -354,7 +354,7 @@ namespace ExternalDocumentUnit
 			TExternalDocument document = new TExternalDocument(Url, this, default(TExternalDocument.TCreateUrlKind));
 			document.Description = Description;
 			document.GroupName = GroupName;
-			((Borland.Vcl.TList)DocumentList).Add(document);
+			DocumentList.Add(document);
 			SetAnythingChanged();
 			return document;
 		}
@@ -375,7 +375,7 @@ namespace ExternalDocumentUnit
 				args[1] = Document;
 				fExternalDocumentEventObserver.DoEvent(args);
 			}
-			((Borland.Vcl.TList)DocumentList).Remove(Document);
+			DocumentList.Remove(Document);
 			SetAnythingChanged();
 		}
 
@@ -383,7 +383,7 @@ namespace ExternalDocumentUnit
 		{
 			// Unlike Delete, Extract sends no notification and does not mark the project changed.
 			// The manager reference is cleared, so the document no longer belongs to this manager.
-			TExternalDocument extracted = ((Borland.Vcl.TList)DocumentList).Extract(Document) as TExternalDocument;
+			TExternalDocument extracted = DocumentList.Extract(Document) as TExternalDocument;
 			if (extracted != null)
 			{
 				extracted.FExternalDocumentManager = null;
@@ -657,7 +657,7 @@ namespace ExternalDocumentUnit
 			// The temp path is stored with the snapshot so LoadSnapshot can tell whether item temp
 			// files live in the same folder.
 			snapshot.TempPath = FTempFilePath;
-			for (int i = 0; i < ((Borland.Vcl.TList)DocumentList).Count; i++)
+			for (int i = 0; i < DocumentList.Count; i++)
 			{
 				DocumentList[i].CreateSnapshot(snapshot.Childlist.Add());
 			}
@@ -671,23 +671,23 @@ namespace ExternalDocumentUnit
 			// release, because the snapshot items refer to those same files.
 			if (Borland.Vcl.Units.SysUtils.SameText(Borland.Vcl.Units.SysUtils.ExtractShortPathName(FTempFilePath), Borland.Vcl.Units.SysUtils.ExtractShortPathName(Snapshot.TempPath), Borland.Vcl.TLocaleOptions.loUserLocale))
 			{
-				for (int i = 0; i < ((Borland.Vcl.TList)DocumentList).Count; i++)
+				for (int i = 0; i < DocumentList.Count; i++)
 				{
 					DocumentList[i].FDontDeleteTempfile = true;
 				}
 			}
-			((Borland.Vcl.TList)DocumentList).Clear();
-			int itemCount = ((Borland.Vcl.IXMLNodeCollection)Snapshot.Childlist).GetCount();
+			DocumentList.Clear();
+			int itemCount = Snapshot.Childlist.GetCount();
 			for (int i = 0; i < itemCount; i++)
 			{
 				ExternalDocumentSnapshotXml.IXMLItemType item = Snapshot.Childlist[i];
-				((Borland.Vcl.TList)DocumentList).Add(new TExternalDocument(item._tempfile, this, (Borland.Vcl.IXMLNode)item));
+				DocumentList.Add(new TExternalDocument(item._tempfile, this, item));
 			}
 			// A temporary manager never deletes temp files of the documents it restored, since
 			// those files are still shared with the manager the snapshot came from.
 			if (FIsTemporary)
 			{
-				for (int i = 0; i < ((Borland.Vcl.TList)DocumentList).Count; i++)
+				for (int i = 0; i < DocumentList.Count; i++)
 				{
 					DocumentList[i].FDontDeleteTempfile = true;
 				}
@@ -898,44 +898,44 @@ namespace ExternalDocumentUnit
 		[TMethodAttribute(4u)]
 		public static string ClassName(TExternalDocumentManager.f Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethodAttribute(4u)]
 		public static bool ClassNameIs(TExternalDocumentManager.f Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethodAttribute(4u)]
 		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(TExternalDocumentManager.f Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethodAttribute(4u)]
 		public static System.Type ClassInfo(TExternalDocumentManager.f Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethodAttribute(4u)]
 		public static bool InheritsFrom(TExternalDocumentManager.f Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethodAttribute(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(TExternalDocumentManager.f Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 	
 		[TMethodAttribute(4u)]
 		public static string MethodName(TExternalDocumentManager.f Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 	
 		public object FieldAddress([In] string AName)
@@ -976,12 +976,12 @@ namespace ExternalDocumentUnit
 		{
 			public void Add([In] TExternalDocumentObserverEvent aMethod)
 			{
-				base.Add_((TMethod)(Delegate)aMethod);
+				base.Add_((TMethod)aMethod);
 			}
 
 			public void Remove([In] TExternalDocumentObserverEvent aMethod)
 			{
-				base.Remove_((TMethod)(Delegate)aMethod);
+				base.Remove_((TMethod)aMethod);
 			}
 
 			static TExternalDocumentEventObserver()

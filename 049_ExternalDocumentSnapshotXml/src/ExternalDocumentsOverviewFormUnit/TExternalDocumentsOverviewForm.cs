@@ -75,8 +75,8 @@ namespace ExternalDocumentsOverviewFormUnit
         public void FormShow(object Sender)
         {
             TMEPSettings settings = TMEPSettings.GetInstance();
-            Width = settings.ReadInteger("ExternalDocuments" + FrameNameInReg, "DlgVidth", (int)Constraints.MinWidth, false);
-            Height = settings.ReadInteger("ExternalDocuments" + FrameNameInReg, "DlgHeight", (int)Constraints.MinHeight, false);
+            Width = settings.ReadInteger("ExternalDocuments" + FrameNameInReg, "DlgVidth", Constraints.MinWidth, false);
+            Height = settings.ReadInteger("ExternalDocuments" + FrameNameInReg, "DlgHeight", Constraints.MinHeight, false);
             // SetFocus on a control that is not showing raises an error in VCL, so focus is only
             // moved when the tree is visible.
             if (ExternalDocumentViewFrame.TreeView.Showing)

@@ -28,7 +28,7 @@ namespace WordHandlerUnit {
         /// Only fetches the temp file name of the document; nothing is opened here.
         /// </summary>
         public void Open(IExternalDocument ExternalDocument) {
-            object InFileName = ((object)(ExternalDocument.GetTempFile()));
+            object InFileName = ExternalDocument.GetTempFile();
         }
 
         static TWordHandler() {
