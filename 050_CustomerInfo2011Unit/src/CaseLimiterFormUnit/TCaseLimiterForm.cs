@@ -33,7 +33,7 @@ namespace CaseLimiterFormUnit
 
             // The selected row must also exist in FCases, because the list view and the collection
             // are separate and could differ in length.
-            if (ListView.ItemIndex != -1 && ListView.ItemIndex < ((IXMLNodeCollection)FCases).GetCount())
+            if (ListView.ItemIndex != -1 && ListView.ItemIndex < FCases.GetCount())
             {
                 #region Begin...End;
                 // With file-based keys the key is the path of the case file itself.
@@ -66,7 +66,7 @@ namespace CaseLimiterFormUnit
                     {
                         #region Begin...End;
                         FCaseLimiter.DeleteKey(Item);
-                        ((IXMLNodeCollection)FCases).Delete(ListView.ItemIndex);
+                        FCases.Delete(ListView.ItemIndex);
                         FillList();
                         #endregion
                     }
@@ -156,7 +156,7 @@ namespace CaseLimiterFormUnit
             ListView.Items.Clear();
 
             int First = 0;
-            int Count = ((IXMLNodeCollection)FCases).GetCount() - 1;
+            int Count = FCases.GetCount() - 1;
             i = First;
 
             if (Count >= i)
@@ -172,11 +172,11 @@ namespace CaseLimiterFormUnit
             }
             CasesUsedLabel.Caption = SysUtils.IntToStr(FCases.UsedCases);
             CasesFreeLabel.Caption = SysUtils.IntToStr(FCases.MaxCases -
-                ((IXMLNodeCollection)FCases).GetCount());
+                FCases.GetCount());
             // Reusable is the number of slots consumed by cases that are no longer listed. For
             // example, 4 used and 3 listed gives 1.
             ReusableCasesLabel.Caption = SysUtils.IntToStr(FCases.UsedCases -
-                ((IXMLNodeCollection)FCases).GetCount());
+                FCases.GetCount());
         }
 
         // class procedure  TCaseLimiterForm.ShowDlg(aCaseLimiter: TCaseLimiter; aCases: IXMLCasesType; const aColumnHeader1, aColumnHeader2, aHelpTopic: String; FileBasedKeys: Boolean = False);
@@ -184,7 +184,7 @@ namespace CaseLimiterFormUnit
             CaseLimiterXmlUnit.IXMLCasesType aCases, string aColumnHeader1, string aColumnHeader2,
             string aHelpTopic, [DefaultParameterValue(false)] bool FileBasedKeys)
         {
-            TCaseLimiterForm Form = new TCaseLimiterForm((Component)null);
+            TCaseLimiterForm Form = new TCaseLimiterForm(null);
             try
             {
                 Form.Init(aCaseLimiter, aCases, aColumnHeader1, aColumnHeader2, aHelpTopic, FileBasedKeys);

@@ -39,7 +39,7 @@ namespace CaseLimiterUnit
                 TMemoryStream Stream = new TMemoryStream();
                 try
                 {
-                    ((IXMLNode)Cases).GetOwnerDocument().
+                    Cases.GetOwnerDocument().
                         SaveToStream(Stream);
                     Zip.Zip(Stream, "cases.xml");
                 }
@@ -99,7 +99,7 @@ namespace CaseLimiterUnit
             int i, Count;
             int Found = -1;
             int First = 0;
-            Count = ((IXMLNodeCollection)Cases).GetCount() - 1;
+            Count = Cases.GetCount() - 1;
             i = First;
             if (Count >= i)
             {
@@ -150,7 +150,7 @@ namespace CaseLimiterUnit
 
                 // Free slots are counted from the number of listed cases, not from UsedCases. For
                 // example, with 5 allowed and 3 listed there are 2 free.
-                if (Cases.MaxCases - ((IXMLNodeCollection)Cases).GetCount() > 0)
+                if (Cases.MaxCases - Cases.GetCount() > 0)
                 {
                     #region Begin...End;
                     // A forced decrease also needs UsedCases below the maximum. This lets cases
@@ -178,7 +178,7 @@ namespace CaseLimiterUnit
                                 // never drops. With the same numbers, adding gives 4 listed and 4
                                 // used, so a previously freed slot is reused.
                                 Cases.UsedCases = Borland.Vcl.Units.Math.Max(Cases.
-                                    UsedCases, ((IXMLNodeCollection)Cases).GetCount());
+                                    UsedCases, Cases.GetCount());
                             }
                             WriteData(Cases);
                             #endregion
@@ -257,26 +257,26 @@ namespace CaseLimiterUnit
                 CaseLimiterXmlUnit.IXMLCasesType Cases = ReadData();
                 try
                 {
-                    if (((IXMLNodeCollection)Cases).GetCount() == 1)
+                    if (Cases.GetCount() == 1)
                     {
                         Message += Licensestrings.Units.Licensestrings.sCaseLimitMessage1;
                     }
                     else
                     {
                         Message = Message + SysUtils.Format(Licensestrings.Units.Licensestrings.
-                            sCaseLimitMessage2, new object[] { ((IXMLNodeCollection)Cases).GetCount() });
+                            sCaseLimitMessage2, new object[] { Cases.GetCount() });
                     }
 
                     // The singular text is used when exactly one slot remains; otherwise the
                     // remaining number is formatted in.
-                    if (Cases.MaxCases - ((IXMLNodeCollection)Cases).GetCount() == 1)
+                    if (Cases.MaxCases - Cases.GetCount() == 1)
                     {
                         Message = Message + " " + Licensestrings.Units.Licensestrings.sCaseLimitMessage3;
                     }
                     else
                     {
                         Message = Message + " " + SysUtils.Format(Licensestrings.Units.Licensestrings.
-                            sCaseLimitMessage4, new object[] { Cases.MaxCases - ((IXMLNodeCollection)Cases).GetCount() });
+                            sCaseLimitMessage4, new object[] { Cases.MaxCases - Cases.GetCount() });
                     }
 
                     CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.ekInfo, 1502, 
@@ -302,7 +302,7 @@ namespace CaseLimiterUnit
                 i = FindKey(Cases, aKey);
                 if (i != -1)
                 {
-                    ((IXMLNodeCollection)Cases).Delete(i);
+                    Cases.Delete(i);
                     WriteData(Cases);
                 }
             }
@@ -340,7 +340,7 @@ namespace CaseLimiterUnit
         // procedure TCaseLimiter.PurgeCase(aCases: IXMLCasesType; aIndex: Integer);
         public void PurgeCase(CaseLimiterXmlUnit.IXMLCasesType aCases, int aIndex)
         {
-            ((IXMLNodeCollection)aCases).Delete(aIndex);
+            aCases.Delete(aIndex);
             aCases.UsedCases = aCases.UsedCases - 1;
             WriteData(aCases);
         }
@@ -357,67 +357,67 @@ namespace CaseLimiterUnit
 
         public void Free()
         {
-            TObjectHelper.Free((object)this);
+            TObjectHelper.Free(this);
         }
 
         // function TCaseLimiter.ClassType: Borland.Delphi.TClass;
         public TClass ClassType()
         {
-            return TObjectHelper.ClassType((object)this);
+            return TObjectHelper.ClassType(this);
         }
 
         // class function  TCaseLimiter.ClassName(Self: TClass): String;
         public static string ClassName(MetaClass Self)
         {
-            return TObjectHelper.ClassName((TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         // class function  TCaseLimiter.ClassNameIs(Self: TClass; const Name: String): Boolean;
         public static bool ClassNameIs(MetaClass Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         // class function  TCaseLimiter.ClassParent(Self: TClass): TClass;
         public static TClass ClassParent(MetaClass Self)
         {
-            return TObjectHelper.ClassParent((TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         // class function  TCaseLimiter.ClassInfo(Self: TClass): Pointer;
         public static Type ClassInfo(MetaClass Self)
         {
-            return TObjectHelper.ClassInfo((TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         // class function  TCaseLimiter.InheritsFrom(Self: TClass; AClass: TClass): Boolean;
         public static bool InheritsFrom(MetaClass Self, TClass AClass)
         {
-            return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         // class function  TCaseLimiter.MethodAddress(Self: TClass; const AName: String): Pointer;
         public static MemberInfo MethodAddress(MetaClass Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((TClass)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         // class function  TCaseLimiter.MethodName(Self: TClass; Address: Pointer): String;
         public static string MethodName(MetaClass Self, MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((TClass)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         // function TCaseLimiter.FieldAddress(const AName: String): Pointer;
         public object FieldAddress([In] string AName)
         {
-            return TObjectHelper.FieldAddress((object)this, AName);
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         // procedure TCaseLimiter.Dispatch(var Message);
         public void Dispatch(ref object Message)
         {
-            TObjectHelper.Dispatch((object)this, ref Message);
+            TObjectHelper.Dispatch(this, ref Message);
         }
 
         /// <summary>

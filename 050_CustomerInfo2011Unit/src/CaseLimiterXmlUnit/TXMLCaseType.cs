@@ -367,7 +367,7 @@ namespace CaseLimiterXmlUnit {
             }
 
             set {
-                SetAttribute("state", (object) OleVariantHelper.op_Implicit(value));
+                SetAttribute("state", OleVariantHelper.op_Implicit(value));
             }
         }
 

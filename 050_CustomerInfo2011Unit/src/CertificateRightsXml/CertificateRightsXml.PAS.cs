@@ -17,7 +17,7 @@ namespace CertificateRightsXml
 		{
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CertificateRightsXml.Units.CertificateRightsXml).TypeHandle);
 		}
-		bool IXMLAppRestrictionsType.AllowNetwork { get { return System.Convert.ToBoolean(((Borland.Vcl.IXMLNodeList)(this.ChildNodes)).GetNode("allowNetwork").GetNodeValue()); } }
+		bool IXMLAppRestrictionsType.AllowNetwork { get { return System.Convert.ToBoolean(this.ChildNodes.GetNode("allowNetwork").GetNodeValue()); } }
 
 		/// <summary>
 		/// Type: TDateTime
@@ -32,7 +32,7 @@ namespace CertificateRightsXml
 				Borland.Delphi.TDateTime ReturnValue = default(Borland.Delphi.TDateTime);
 				// Convert.ToString turns a null node value into an empty string, so
 				// ISO8601StrToDateTime decides how an absent value is treated.
-				ReturnValue = CertificateRightsXml.Units.CertificateRightsXml.ISO8601StrToDateTime(System.Convert.ToString(((Borland.Vcl.IXMLNodeList)(this.ChildNodes)).GetNode("expiryDate").GetNodeValue()));
+				ReturnValue = CertificateRightsXml.Units.CertificateRightsXml.ISO8601StrToDateTime(System.Convert.ToString(this.ChildNodes.GetNode("expiryDate").GetNodeValue()));
 				return ReturnValue;
 			}
 		}
@@ -52,7 +52,7 @@ namespace CertificateRightsXml
 					// Convert.ToInt32 gives "250" as 250, throws FormatException for "abc" and
 					// OverflowException for "3000000000". Both exceptions end as -1. A plain null
 					// converts to 0, not -1.
-					ReturnValue = System.Convert.ToInt32(((Borland.Vcl.IXMLNodeList)(this.ChildNodes)).GetNode("maxUserCount").GetNodeValue());
+					ReturnValue = System.Convert.ToInt32(this.ChildNodes.GetNode("maxUserCount").GetNodeValue());
 				}
 				catch (System.Exception E)
 				{
@@ -64,7 +64,7 @@ namespace CertificateRightsXml
 					// again before the getter returns.
 					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ExceptionObject;
 					// Evaluates to -1, the failure value for this property.
-					ReturnValue = -((int)(1));
+					ReturnValue = -1;
 					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
 				}
 				return ReturnValue;
@@ -85,7 +85,7 @@ namespace CertificateRightsXml
 				{
 					// "12" gives 12. Non-numeric text or a value outside the int range throws and
 					// becomes -1.
-					ReturnValue = System.Convert.ToInt32(((Borland.Vcl.IXMLNodeList)(this.ChildNodes)).GetNode("maxCasesCount").GetNodeValue());
+					ReturnValue = System.Convert.ToInt32(this.ChildNodes.GetNode("maxCasesCount").GetNodeValue());
 				}
 				catch (System.Exception E)
 				{
@@ -94,7 +94,7 @@ namespace CertificateRightsXml
 					object ExceptionObject = E is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)E).WrappedException : E;
 					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ExceptionObject;
 					// Failure value: -1.
-					ReturnValue = -((int)(1));
+					ReturnValue = -1;
 					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
 				}
 				return ReturnValue;
@@ -113,7 +113,7 @@ namespace CertificateRightsXml
 		/// Hosted form. Options defaults to 0, meaning no flags are passed to the base constructor.
 		/// </summary>
 		[Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-		public TXMLAppRestrictionsType(Borland.Vcl.TXMLNode HostNode, TXMLNode.__n067d0dea821bcc8cf9e4e63a Options = (TXMLNode.__n067d0dea821bcc8cf9e4e63a)(0)) : 
+		public TXMLAppRestrictionsType(Borland.Vcl.TXMLNode HostNode, TXMLNode.__n067d0dea821bcc8cf9e4e63a Options = 0) : 
 				base(HostNode, Options)
 		{
 		}
@@ -420,13 +420,13 @@ namespace CertificateRightsXml
 		/// <summary>
 		/// Index -1 is passed through as the default for the insertion position.
 		/// </summary>
-		protected internal IXMLNode AddChild(string TagName, int Index = (int)(-1))
+		protected internal IXMLNode AddChild(string TagName, int Index = (-1))
 		{
 			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
 			ReturnValue = base.AddChild(TagName, Index);
 			return ReturnValue;
 		}
-		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, int Index = (int)(-1))
+		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, int Index = (-1))
 		{
 			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
 			ReturnValue = this.AddChild(TagName, Index);
@@ -436,7 +436,7 @@ namespace CertificateRightsXml
 		/// This overload and the namespaced HasAttribute and document-target TransformNode below
 		/// call base directly. They have no protected internal counterpart to go through.
 		/// </summary>
-		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, string NamespaceURI, bool GenPrefix = (bool)(false), int Index = (int)(-1))
+		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, string NamespaceURI, bool GenPrefix = false, int Index = (-1))
 		{
 			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
 			ReturnValue = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);

@@ -29,7 +29,7 @@ namespace CertificateRightsXml
 				Borland.Delphi.TDateTime ReturnValue = default(Borland.Delphi.TDateTime);
 				// A null node value becomes an empty string before parsing, so
 				// ISO8601StrToDateTime governs that case.
-				ReturnValue = CertificateRightsXml.Units.CertificateRightsXml.ISO8601StrToDateTime(System.Convert.ToString(((Borland.Vcl.IXMLNodeList)(this.ChildNodes)).GetNode("expiryDate").GetNodeValue()));
+				ReturnValue = CertificateRightsXml.Units.CertificateRightsXml.ISO8601StrToDateTime(System.Convert.ToString(this.ChildNodes.GetNode("expiryDate").GetNodeValue()));
 				return ReturnValue;
 			}
 		}
@@ -48,7 +48,7 @@ namespace CertificateRightsXml
 				{
 					// "40" gives 40. "x" (FormatException) and "9999999999" (OverflowException)
 					// both become -1. A plain null converts to 0.
-					ReturnValue = System.Convert.ToInt32(((Borland.Vcl.IXMLNodeList)(this.ChildNodes)).GetNode("maxUserCount").GetNodeValue());
+					ReturnValue = System.Convert.ToInt32(this.ChildNodes.GetNode("maxUserCount").GetNodeValue());
 				}
 				catch (System.Exception E)
 				{
@@ -57,7 +57,7 @@ namespace CertificateRightsXml
 					// Holds the exception only while the handler runs and is reset to null before
 					// returning.
 					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ExceptionObject;
-					ReturnValue = -((int)(1));
+					ReturnValue = -1;
 					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
 				}
 				return ReturnValue;
@@ -76,14 +76,14 @@ namespace CertificateRightsXml
 				try
 				{
 					// Out-of-range or non-numeric text throws and is reported as -1.
-					ReturnValue = System.Convert.ToInt32(((Borland.Vcl.IXMLNodeList)(this.ChildNodes)).GetNode("maxCasesCount").GetNodeValue());
+					ReturnValue = System.Convert.ToInt32(this.ChildNodes.GetNode("maxCasesCount").GetNodeValue());
 				}
 				catch (System.Exception E)
 				{
 					// Unwraps non-System.Exception throwables before storing them.
 					object ExceptionObject = E is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)E).WrappedException : E;
 					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ExceptionObject;
-					ReturnValue = -((int)(1));
+					ReturnValue = -1;
 					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
 				}
 				return ReturnValue;
@@ -102,7 +102,7 @@ namespace CertificateRightsXml
 		/// Hosted form. The Options default of 0 passes no flags.
 		/// </summary>
 		[Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-		public TXMLModuleRestrictionsType(Borland.Vcl.TXMLNode HostNode, TXMLNode.__n067d0dea821bcc8cf9e4e63a Options = (TXMLNode.__n067d0dea821bcc8cf9e4e63a)(0)) : 
+		public TXMLModuleRestrictionsType(Borland.Vcl.TXMLNode HostNode, TXMLNode.__n067d0dea821bcc8cf9e4e63a Options = 0) : 
 				base(HostNode, Options)
 		{
 		}
@@ -409,13 +409,13 @@ namespace CertificateRightsXml
 		/// <summary>
 		/// The default Index of -1 is handed to the base unchanged.
 		/// </summary>
-		protected internal IXMLNode AddChild(string TagName, int Index = (int)(-1))
+		protected internal IXMLNode AddChild(string TagName, int Index = (-1))
 		{
 			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
 			ReturnValue = base.AddChild(TagName, Index);
 			return ReturnValue;
 		}
-		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, int Index = (int)(-1))
+		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, int Index = (-1))
 		{
 			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
 			ReturnValue = this.AddChild(TagName, Index);
@@ -425,7 +425,7 @@ namespace CertificateRightsXml
 		/// Calls base directly, as do the namespaced HasAttribute and document-target TransformNode
 		/// overloads.
 		/// </summary>
-		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, string NamespaceURI, bool GenPrefix = (bool)(false), int Index = (int)(-1))
+		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, string NamespaceURI, bool GenPrefix = false, int Index = (-1))
 		{
 			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
 			ReturnValue = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);

@@ -140,7 +140,7 @@ namespace CustomerInfo2011Unit
 				}
 			}
 			finally {
-				((TCustomIniFile)Ini).Free();
+				Ini.Free();
 			}
 
 			// This registry key is consulted only when the master ini has no Licence/Path. If
@@ -186,7 +186,7 @@ namespace CustomerInfo2011Unit
 				}
 			}
 			finally {
-				((TCustomIniFile)Master).Free();
+				Master.Free();
 			}
 
 			return Result;
@@ -246,7 +246,7 @@ string sValue;
 
 			// Start reading the file
 
-			Doc = new TXMLDocument((Component)null);
+			Doc = new TXMLDocument(null);
 			// The temporary file is loaded only on a zero exit code. Any other code sets
 			// FActivated to false and throws, so the clean-up further down is not reached.
 			if (ExitCode == 0) {
@@ -289,7 +289,7 @@ string sValue;
 							// Only modules are relevant to us for the time being
 							if (string.Compare(Parent.GetChildNodes().GetNode(i).GetLocalName(), "module") == 0) {
 								Child = Parent.GetChildNodes().GetNode(i);
-								((TList)FModuleInfo).Add(new CertificateModuleInfoUnit.TCertificateModuleInfo(OleVariantHelper.op_Implicit(Child.GetAttribute("moduleCode")), OleVariantHelper.op_Implicit(Child.GetAttribute("moduleName")), OleVariantHelper.op_Implicit(Child.GetAttribute("experiationDate")), SysUtils.StrToInt(OleVariantHelper.op_Implicit(Child.GetAttribute("maxUserCount"))), SysUtils.StrToInt(OleVariantHelper.op_Implicit(Child.GetAttribute("maxCasesCount")))));
+								FModuleInfo.Add(new CertificateModuleInfoUnit.TCertificateModuleInfo(OleVariantHelper.op_Implicit(Child.GetAttribute("moduleCode")), OleVariantHelper.op_Implicit(Child.GetAttribute("moduleName")), OleVariantHelper.op_Implicit(Child.GetAttribute("experiationDate")), SysUtils.StrToInt(OleVariantHelper.op_Implicit(Child.GetAttribute("maxUserCount"))), SysUtils.StrToInt(OleVariantHelper.op_Implicit(Child.GetAttribute("maxCasesCount")))));
 							}
 						}
 					}
@@ -314,7 +314,7 @@ string sValue;
 			if (SysUtils.FileExists(TempFileName)) {
 				SysUtils.DeleteFile(TempFileName);
 			}
-			((TStrings)ModuleCodes).Free();
+			ModuleCodes.Free();
 
 			if (FActivated) {
 				exDate = new TCyveviaDate();
@@ -337,7 +337,7 @@ string sValue;
 					// The date is written only when the stored start date equals today. A start
 					// date saved on an earlier run is never overwritten, so later runs keep
 					// counting from the first day.
-					if (FExceptionPeriodStartDate == (TDateTime)DateUtils.Today()) {
+					if (FExceptionPeriodStartDate == DateUtils.Today()) {
 						// Save the first day in warning period
 						CYVEVIASettingsUnit.TMEPAppSettings.Write("FirstTime", exDate.ToStringRule(2), false);
 					}
@@ -397,7 +397,7 @@ string sValue;
 				return (Master.ReadBool("Licence", "ASP", false));
 			}
 			finally {
-				((TCustomIniFile)Master).Free();
+				Master.Free();
 			}
 		}
 		protected internal override void SetInfo(int Index, [In] string Value)
@@ -413,7 +413,7 @@ string sValue;
 		}
 		protected internal override int GetModulesCount()
 		{
-			return ((TList)FModuleInfo).Count;
+			return FModuleInfo.Count;
 		}
 		protected internal override object GetModule(int Index)
 		{
@@ -444,7 +444,7 @@ string sValue;
 				return Master.ReadBool("Licence", "LMLinks", true);
 			}
 			finally {
-				((TCustomIniFile)Master).Free();
+				Master.Free();
 			}
 		}
 
@@ -518,7 +518,7 @@ string sValue;
 				// FCaseLimiter may be nil after Reload. Disposed_ stops the lists from being freed
 				// twice.
 				FCaseLimiter.Free();
-				((TList)FModuleInfo).Free();
+				FModuleInfo.Free();
 				Disposed_ = true;
 			}
 		}
@@ -539,12 +539,12 @@ string sValue;
 
 			// The search runs from the end of the list and stops at the first match, so duplicate
 			// codes are resolved by the last one added.
-			for (iModuleInfo = ((TList)FModuleInfo).Count - 1; iModuleInfo != -1; --iModuleInfo) {
+			for (iModuleInfo = FModuleInfo.Count - 1; iModuleInfo != -1; --iModuleInfo) {
 				CertificateModuleInfo = (CertificateModuleInfoUnit.TCertificateModuleInfo)FModuleInfo.get_Items(iModuleInfo);
 				// A module counts only if its code matches without regard to case. Codes "N" and
 				// "S" count whatever their date. Other codes must not have expired, allowing
 				// ExtendedExpireDays past the module's expiry date.
-				Result = SysUtils.AnsiSameText(aAddOnInfo, CertificateModuleInfo.Code) && (string.Compare(aAddOnInfo, "N") == 0 || string.Compare(aAddOnInfo, "S") == 0 || (CertificateModuleInfo.ExpireDate + FExtendedExpireDays >= (TDateTime)DateUtils.DateOf(SysUtils.Now())));
+				Result = SysUtils.AnsiSameText(aAddOnInfo, CertificateModuleInfo.Code) && (string.Compare(aAddOnInfo, "N") == 0 || string.Compare(aAddOnInfo, "S") == 0 || (CertificateModuleInfo.ExpireDate + FExtendedExpireDays >= DateUtils.DateOf(SysUtils.Now())));
 				if (Result) {
 					break;
 				}
@@ -595,7 +595,7 @@ string sValue;
 			FActivated = false;
 			FId = SysUtils.EmptyStr;
 			FExperiationDate = (TDateTime)0;
-			((TList)FModuleInfo).Clear();
+			FModuleInfo.Clear();
 			// FreeAndNil takes an object by reference, so a temporary is used and the nil result
 			// is copied back.
 			object TempObj = FCaseLimiter;

@@ -122,7 +122,7 @@ namespace LicenseExpiredExceptionFormUnit {
 			LicenceTimeLeftLabel2.Visible = !LicenceTimeLeftLabel2.Visible;
 			// The label stays visible for 900 ms and hidden for 500 ms, so it flashes with a
 			// longer on phase.
-			FlashDaysLeftTimer.Interval = ((int)Math.IfThen(LicenceTimeLeftLabel2.Visible, 900, 500));
+			FlashDaysLeftTimer.Interval = Math.IfThen(LicenceTimeLeftLabel2.Visible, 900, 500);
 		}
 		public void MoveArrowTimerTimer(object Sender) {
 			// On the first tick the arrow is placed just left of the close button, level with the

@@ -85,7 +85,7 @@ namespace CertificateRightsXml.Units {
 		/// raises here.
 		/// </summary>
 		internal static IXMLDocument CreateDocument(string Xml) {
-			IXMLDocument Result = new TXMLDocument((Component)null);
+			IXMLDocument Result = new TXMLDocument(null);
 			Result.GetXML().Text = Xml;
 			Result.SetActive(true);
 			return Result;
@@ -132,7 +132,7 @@ namespace CertificateRightsXml.Units {
 					AHour = ((ushort)(SysUtils.StrToInt(LastDate.Substring(SysUtils.AnsiPos("hh", Mask) - 1, 2))));
 					AMin = ((ushort)(SysUtils.StrToInt(LastDate.Substring(SysUtils.AnsiPos("nn", Mask) - 1, 2))));
 					ASec = ((ushort)(SysUtils.StrToInt(LastDate.Substring(SysUtils.AnsiPos("ss", Mask) - 1, 2))));
-					Result = DateUtils.EncodeDateTime(AYear, AMonth, ADay, AHour, AMin, ASec, ((ushort)(0)));
+					Result = DateUtils.EncodeDateTime(AYear, AMonth, ADay, AHour, AMin, ASec, 0);
 				}
 			} catch (Exception) {
 			}
@@ -155,7 +155,7 @@ namespace CaseLimiterXmlUnit.Units {
 		}
 		public static IXMLCasesType LoadStreamCases([In] TStream Stream) {
 			IXMLCasesType Result;
-			IXMLDocument XMLDocument1 = new TXMLDocument((Component)null);
+			IXMLDocument XMLDocument1 = new TXMLDocument(null);
 			// Whitespace is preserved so that text content is read back unchanged.
 			XMLDocument1.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
 			// The encoding is left for the parser to detect from the stream.
