@@ -18,9 +18,9 @@ namespace BookmarkActions
         internal void InitCaption()
         {
             if (FRemovePageBreak) {
-                FCaption = ((string)DocumentGeneratorStrings.Units.DocumentGeneratorStrings.RemoveStartSectionWithPageBreak);
+                FCaption = DocumentGeneratorStrings.Units.DocumentGeneratorStrings.RemoveStartSectionWithPageBreak;
             } else {
-                FCaption = ((string)DocumentGeneratorStrings.Units.DocumentGeneratorStrings.StartSectionWithPageBreak);
+                FCaption = DocumentGeneratorStrings.Units.DocumentGeneratorStrings.StartSectionWithPageBreak;
             }
         }
         /// <summary>
@@ -51,14 +51,14 @@ namespace BookmarkActions
                 Result = true;
                 if (curObject is TreeNodeXMLTableDataUnit.TTreeNodeXMLTableData) {
                     aStyleManager = DGDStyleModelManagerUnit.TDGDStyleModelManager.GetStyleManager(aStorageUnit);
-                    ((TreeNodeXMLTableDataUnit.TTreeNodeXMLTableData)curObject).UpdateStartWithPageBreak(!((bool)FRemovePageBreak), aStyleManager);
+                    ((TreeNodeXMLTableDataUnit.TTreeNodeXMLTableData)curObject).UpdateStartWithPageBreak(!FRemovePageBreak, aStyleManager);
                 } else if (curObject is TreeNodeWpToolDataUnit.TTreeNodeWpToolData) {
-                    ((TreeNodeWpToolDataUnit.TTreeNodeWpToolData)curObject).UpdateStartWithPageBreak(!((bool)FRemovePageBreak));
+                    ((TreeNodeWpToolDataUnit.TTreeNodeWpToolData)curObject).UpdateStartWithPageBreak(!FRemovePageBreak);
                 } else {
                     Result = false;
                 }
                 if (Result) {
-                    aStorageUnit.SetAnythingChanged((bool)true);
+                    aStorageUnit.SetAnythingChanged(true);
                 }
             }
             return Result;
@@ -72,16 +72,16 @@ namespace BookmarkActions
         {
             string Result;
             if (FRemovePageBreak) {
-                Result = (string)"1";
+                Result = "1";
             } else {
-                Result = (string)"0";
+                Result = "0";
             }
             return Result;
         }
 
         public override void SetDataStr(string Value)
         {
-            FRemovePageBreak = (bool)(Value == "1");
+            FRemovePageBreak = (Value == "1");
             InitCaption();
         }
 
@@ -96,7 +96,7 @@ namespace BookmarkActions
             // constructor and SetDataStr.
             set
             {
-                this.FRemovePageBreak = (bool)value;
+                this.FRemovePageBreak = value;
             }
         }
         /// <summary>
@@ -120,10 +120,10 @@ namespace BookmarkActions
         internal void InitCaption()
         {
             if (FAddBefore) {
-                FCaption = ((string)DocumentGeneratorStrings.Units.DocumentGeneratorStrings.AddEmptyLineBeforeParagraphStr);
-                FShortCut = Borland.Vcl.Units.Menus.TextToShortCut((string)"Enter");
+                FCaption = DocumentGeneratorStrings.Units.DocumentGeneratorStrings.AddEmptyLineBeforeParagraphStr;
+                FShortCut = Borland.Vcl.Units.Menus.TextToShortCut("Enter");
             } else {
-                FCaption = ((string)DocumentGeneratorStrings.Units.DocumentGeneratorStrings.AddEmptyLineAfterParagraphStr);
+                FCaption = DocumentGeneratorStrings.Units.DocumentGeneratorStrings.AddEmptyLineAfterParagraphStr;
             }
         }
         /// <summary>
@@ -166,7 +166,7 @@ namespace BookmarkActions
                     Result = true;
                 }
                 if (Result) {
-                    aStorageUnit.SetAnythingChanged((bool)true);
+                    aStorageUnit.SetAnythingChanged(true);
                 }
             }
             return Result;
@@ -176,16 +176,16 @@ namespace BookmarkActions
         {
             string Result;
             if (FAddBefore) {
-                Result = (string)"1";
+                Result = "1";
             } else {
-                Result = (string)"0";
+                Result = "0";
             }
             return Result;
         }
 
         public override void SetDataStr(string Value)
         {
-            FAddBefore = (bool)(Value == "1");
+            FAddBefore = (Value == "1");
             InitCaption();
         }
         static TAddEmptyLineBookmarkAction ()
@@ -204,8 +204,8 @@ namespace BookmarkActions
         public const string Id = "REL";
         internal void InitCaption()
         {
-            FCaption = ((string)DocumentGeneratorStrings.Units.DocumentGeneratorStrings.RemoveEmptyLineParagraphStr);
-            FShortCut = Borland.Vcl.Units.Menus.TextToShortCut((string)"Del");
+            FCaption = DocumentGeneratorStrings.Units.DocumentGeneratorStrings.RemoveEmptyLineParagraphStr;
+            FShortCut = Borland.Vcl.Units.Menus.TextToShortCut("Del");
         }
         public TRemoveLineBookmarkAction([global::System.Runtime.InteropServices.In]string aId, BookmarkManagerUnit.TBookmark aBookmark) : base(TRemoveLineBookmarkAction.Id, aBookmark)
         {
@@ -232,7 +232,7 @@ namespace BookmarkActions
                     Result = false;
                 }
                 if (Result) {
-                    aStorageUnit.SetAnythingChanged((bool)true);
+                    aStorageUnit.SetAnythingChanged(true);
                 }
             }
             return Result;
@@ -263,7 +263,7 @@ namespace BookmarkActions
         public const string Id = "MCBM";
         internal void InitCaption()
         {
-            FCaption = ((string)DocumentGeneratorStrings.Units.DocumentGeneratorStrings.ModifyColumnsActionStr);
+            FCaption = DocumentGeneratorStrings.Units.DocumentGeneratorStrings.ModifyColumnsActionStr;
         }
         public TModifyColumnsBookmarkAction(BookmarkManagerUnit.TBookmark aBookmark) : base(TModifyColumnsBookmarkAction.Id, aBookmark)
         {
@@ -289,7 +289,7 @@ namespace BookmarkActions
             // call SetAnythingChanged.
             if (GetNode(out curObject) && BookmarkManagerUnit.TBookmark.ParseBookmarkId(aBookmarkId, out aBranch, out aSubBranch, out ForExcel)) {
                 if (curObject is TreeNodeXMLTableDataUnit.TTreeNodeXMLTableData) {
-                    Result = ((bool)((TreeNodeXMLTableDataUnit.TTreeNodeXMLTableData)curObject).ModifyColumns(ForExcel));
+                    Result = ((TreeNodeXMLTableDataUnit.TTreeNodeXMLTableData)curObject).ModifyColumns(ForExcel);
                 }
             }
             return Result;

@@ -88,7 +88,7 @@ public partial class TBookmarkActionsFactory
 		TBookmarkAction result;
 		int I = 0;
 		if (GetList().Find(Id, ref I))
-			result = ((TItem) GetList().get_Objects(I)).Action(Id, aBookmark) as TBookmarkAction;
+			result = ((TItem) GetList().get_Objects(I)).Action(Id, aBookmark);
 		else
 			result = null;
 		return result;

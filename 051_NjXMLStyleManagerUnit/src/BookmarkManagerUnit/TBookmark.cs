@@ -185,7 +185,7 @@ namespace BookmarkManagerUnit
     
             // FDGDStream must be a TDGDStream whose RootTreeNodeData is a TTreeNodeData, or the
             // casts throw.
-            Node = ((TTreeNodeData)(((TDGDStream)(FDGDStream)).RootTreeNodeData)).FindNodeByBookmarkId(FNodeBookmarkId);
+            Node = ((TDGDStream)(FDGDStream)).RootTreeNodeData.FindNodeByBookmarkId(FNodeBookmarkId);
             Result = Node != null;
             return Result;
         }
@@ -355,44 +355,44 @@ namespace BookmarkManagerUnit
         [TMethod(4)]
         public static string ClassName(MetaTBookmark Self)
         {
-            return TObjectHelper.ClassName((TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
     
         [TMethod(4)]
         public static bool ClassNameIs(MetaTBookmark Self,[In] string Name)
         {
-            return TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
     
         [TMethod(4)]
         [return: TAliasType(typeof(TClass))]
         public static TClass ClassParent(MetaTBookmark Self)
         {
-            return TObjectHelper.ClassParent((TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
     
         [TMethod(4)]
         public static System.Type ClassInfo(MetaTBookmark Self)
         {
-            return TObjectHelper.ClassInfo((TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
     
         [TMethod(4)]
         public static bool InheritsFrom(MetaTBookmark Self,TClass AClass)
         {
-            return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
     
         [TMethod(4)]
         public static System.Reflection.MemberInfo MethodAddress(MetaTBookmark Self,[In] string AName)
         {
-            return TObjectHelper.MethodAddress((TClass)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
     
         [TMethod(4)]
         public static string MethodName(MetaTBookmark Self,System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((TClass)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
     
         public object FieldAddress([In] string AName)

@@ -34,7 +34,7 @@ namespace DgdFrameFactoryUnit
 
 			public void Free()
 			{
-				Delphi.TObjectHelper.Free((System.Object)this);
+				Delphi.TObjectHelper.Free(this);
 			}
 
 			[return: TAliasTypeAttribute(typeof(TClass))]
@@ -112,7 +112,7 @@ namespace DgdFrameFactoryUnit
 			// shadows the subclass.
 			for (I = 0; I <= FList.Count-1; I++)
 			{
-				if (((TDgdFrameFactory.TFactory)FList[I]).NodeClass.InstanceType.IsInstanceOfType((object)aNode))
+				if (((TDgdFrameFactory.TFactory)FList[I]).NodeClass.InstanceType.IsInstanceOfType(aNode))
 				{
 					Result = ((TDgdFrameFactory.TFactory)FList[I]).FactoryMethod(aNode, AOwner, aFrameParameters);
 					return Result;
@@ -121,7 +121,7 @@ namespace DgdFrameFactoryUnit
 			// A node with no registered frame is an error, so callers always get a frame or an
 			// exception, never null.
 			throw new Exception(Borland.Vcl.Units.SysUtils.Format("TDgdFrameFactory.GetFrame: No frame for class \"%s\"", new object[]{
-				Delphi.TObjectHelper.ClassName(Delphi.TObjectHelper.ClassType((object)aNode))}));
+				Delphi.TObjectHelper.ClassName(Delphi.TObjectHelper.ClassType(aNode))}));
 		}
 
 		[TMethodAttribute(4u)]
@@ -137,7 +137,7 @@ namespace DgdFrameFactoryUnit
 					return;
 				}
 			}
-			FList.Add((object)new TDgdFrameFactory.TFactory(aNodeClass, aFactoryMethod));
+			FList.Add(new TDgdFrameFactory.TFactory(aNodeClass, aFactoryMethod));
 		}
 
 		[TMethodAttribute(4u)]
@@ -158,7 +158,7 @@ namespace DgdFrameFactoryUnit
 
 		public void Free()
 		{
-			Delphi.TObjectHelper.Free((System.Object)this);
+			Delphi.TObjectHelper.Free(this);
 		}
 
 		[return: TAliasTypeAttribute(typeof(TClass))]
@@ -267,7 +267,7 @@ namespace DgdFrameFactoryUnit
 
 		public void Free()
 		{
-			Delphi.TObjectHelper.Free((System.Object)this);
+			Delphi.TObjectHelper.Free(this);
 		}
 
 		[return: TAliasTypeAttribute(typeof(TClass))]

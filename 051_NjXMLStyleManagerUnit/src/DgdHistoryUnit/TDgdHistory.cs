@@ -127,37 +127,37 @@ namespace DgdHistoryUnit
 			
 			public static string ClassName(TNodeClass Self)
 			{
-				return TObjectHelper.ClassName((TClass)Self);
+				return TObjectHelper.ClassName(Self);
 			}
 			
 			public static bool ClassNameIs(TNodeClass Self, string Name)
 			{
-				return TObjectHelper.ClassNameIs((TClass)Self, Name);
+				return TObjectHelper.ClassNameIs(Self, Name);
 			}
 			
 			public static TClass ClassParent(TNodeClass Self)
 			{
-				return TObjectHelper.ClassParent((TClass)Self);
+				return TObjectHelper.ClassParent(Self);
 			}
 			
 			public static Type ClassInfo(TNodeClass Self)
 			{
-				return TObjectHelper.ClassInfo((TClass)Self);
+				return TObjectHelper.ClassInfo(Self);
 			}
 			
 			public static bool InheritsFrom(TNodeClass Self, TClass AClass)
 			{
-				return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+				return TObjectHelper.InheritsFrom(Self, AClass);
 			}
 			
 			public static MemberInfo MethodAddress(TNodeClass Self, string AName)
 			{
-				return TObjectHelper.MethodAddress((TClass)Self, AName);
+				return TObjectHelper.MethodAddress(Self, AName);
 			}
 			
 			public static string MethodName(TNodeClass Self, MemberInfo ACode)
 			{
-				return TObjectHelper.MethodName((TClass)Self, ACode);
+				return TObjectHelper.MethodName(Self, ACode);
 			}
 			
 			public object FieldAddress(string AName)
@@ -291,37 +291,37 @@ namespace DgdHistoryUnit
 			
 			public static string ClassName(TGroupClass Self)
 			{
-				return TObjectHelper.ClassName((TClass)Self);
+				return TObjectHelper.ClassName(Self);
 			}
 			
 			public static bool ClassNameIs(TGroupClass Self, string Name)
 			{
-				return TObjectHelper.ClassNameIs((TClass)Self, Name);
+				return TObjectHelper.ClassNameIs(Self, Name);
 			}
 			
 			public static TClass ClassParent(TGroupClass Self)
 			{
-				return TObjectHelper.ClassParent((TClass)Self);
+				return TObjectHelper.ClassParent(Self);
 			}
 			
 			public static Type ClassInfo(TGroupClass Self)
 			{
-				return TObjectHelper.ClassInfo((TClass)Self);
+				return TObjectHelper.ClassInfo(Self);
 			}
 			
 			public static bool InheritsFrom(TGroupClass Self, TClass AClass)
 			{
-				return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+				return TObjectHelper.InheritsFrom(Self, AClass);
 			}
 			
 			public static MemberInfo MethodAddress(TGroupClass Self, string AName)
 			{
-				return TObjectHelper.MethodAddress((TClass)Self, AName);
+				return TObjectHelper.MethodAddress(Self, AName);
 			}
 			
 			public static string MethodName(TGroupClass Self, MemberInfo ACode)
 			{
-				return TObjectHelper.MethodName((TClass)Self, ACode);
+				return TObjectHelper.MethodName(Self, ACode);
 			}
 			
 			public object FieldAddress(string AName)
@@ -656,37 +656,37 @@ namespace DgdHistoryUnit
 			
 			public static string ClassName(TVersionClass Self)
 			{
-				return TObjectHelper.ClassName((TClass)Self);
+				return TObjectHelper.ClassName(Self);
 			}
 			
 			public static bool ClassNameIs(TVersionClass Self, string Name)
 			{
-				return TObjectHelper.ClassNameIs((TClass)Self, Name);
+				return TObjectHelper.ClassNameIs(Self, Name);
 			}
 			
 			public static TClass ClassParent(TVersionClass Self)
 			{
-				return TObjectHelper.ClassParent((TClass)Self);
+				return TObjectHelper.ClassParent(Self);
 			}
 			
 			public static Type ClassInfo(TVersionClass Self)
 			{
-				return TObjectHelper.ClassInfo((TClass)Self);
+				return TObjectHelper.ClassInfo(Self);
 			}
 			
 			public static bool InheritsFrom(TVersionClass Self, TClass AClass)
 			{
-				return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+				return TObjectHelper.InheritsFrom(Self, AClass);
 			}
 			
 			public static MemberInfo MethodAddress(TVersionClass Self, string AName)
 			{
-				return TObjectHelper.MethodAddress((TClass)Self, AName);
+				return TObjectHelper.MethodAddress(Self, AName);
 			}
 			
 			public static string MethodName(TVersionClass Self, MemberInfo ACode)
 			{
-				return TObjectHelper.MethodName((TClass)Self, ACode);
+				return TObjectHelper.MethodName(Self, ACode);
 			}
 			
 			public object FieldAddress(string AName)
@@ -843,7 +843,7 @@ namespace DgdHistoryUnit
 				int Last = this.FNodeList.Count - 1;
 				for (int X = 0; X <= Last; X++)
 				{
-					((TNode)(object)this.FNodeList.get_Items(X))
+					((TNode)this.FNodeList.get_Items(X))
 						.WriteData(Data.Nodelist.Add());
 				};
 			}
@@ -851,7 +851,7 @@ namespace DgdHistoryUnit
 				int Last = this.FGroupList.Count - 1;
 				for (int X = 0; X <= Last; X++)
 				{
-					((TGroup)(object)this.FGroupList.get_Items(X))
+					((TGroup)this.FGroupList.get_Items(X))
 						.WriteData(Data.Grouplist.Add());
 				};
 			}
@@ -859,7 +859,7 @@ namespace DgdHistoryUnit
 				int Last = this.FVersionList.Count - 1;
 				for (int X = 0; X <= Last; X++)
 				{
-					((TVersion)(object)this.FVersionList.get_Items(X))
+					((TVersion)this.FVersionList.get_Items(X))
 						.WriteData(Data.Versionlist.Add());
 				};
 			}
@@ -869,7 +869,7 @@ namespace DgdHistoryUnit
 		internal TNode GetNode([In] int Index)
 		{
 			TNode Result = null;
-			Result = ((TNode)(object)this.FNodeList.get_Items(Index));
+			Result = ((TNode)this.FNodeList.get_Items(Index));
 			return Result;
 		}
 		
@@ -883,7 +883,7 @@ namespace DgdHistoryUnit
 		internal TGroup GetGroupItem([In] int Index)
 		{
 			TGroup Result = null;
-			Result = ((TGroup)(object)this.FGroupList.get_Items(Index));
+			Result = ((TGroup)this.FGroupList.get_Items(Index));
 			return Result;
 		}
 		
@@ -908,7 +908,7 @@ namespace DgdHistoryUnit
 				int Last = this.FNodeList.Count - 1;
 				for (I = 0; I <= Last; I++)
 				{
-					N = ((TNode)(object)this.FNodeList.get_Items(I));
+					N = ((TNode)this.FNodeList.get_Items(I));
 					if (N.Deleted)
 					{
 						int Index = default(int);
@@ -933,7 +933,7 @@ namespace DgdHistoryUnit
 		internal TVersion GetVersionItem([In] int Index)
 		{
 			TVersion Result = null;
-			Result = ((TVersion)(object)this.FVersionList.get_Items(Index));
+			Result = ((TVersion)this.FVersionList.get_Items(Index));
 			return Result;
 		}
 		#endregion
@@ -964,7 +964,7 @@ namespace DgdHistoryUnit
 		public void ReadData(TStream Stream)
 		{
 			DgdHistoryXml.IXMLHistoryDataType LXMLDocument = default(DgdHistoryXml.IXMLHistoryDataType);
-			Borland.Vcl.IXMLDocument D = new TXMLDocument((Component)null);
+			Borland.Vcl.IXMLDocument D = new TXMLDocument(null);
 			D.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
 			LXMLDocument = DgdHistoryXml.Units.DgdHistoryXml.Gethistorydata(D);
 			this.ReadData(LXMLDocument);
@@ -1007,7 +1007,7 @@ namespace DgdHistoryUnit
 			if (Node == null)
 			{
 				LNode = new TNode(null);
-				((TNode)LNode).FId = NodeId;
+				LNode.FId = NodeId;
 				this.FNodeList.Add(LNode);
 				Node = LNode;
 			};
@@ -1036,7 +1036,7 @@ namespace DgdHistoryUnit
 			int X = this.FNodeList.Count - 1;
 			for (Index = X; Index >= 0; Index--)
 			{
-				if (GetHighestVersion(((TNode)(object)this.FNodeList.get_Items(Index)).Id, 
+				if (GetHighestVersion(((TNode)this.FNodeList.get_Items(Index)).Id, 
 					out X) == null)
 				{
 					this.FNodeList.Delete(Index);
@@ -1053,11 +1053,11 @@ namespace DgdHistoryUnit
 			TNode Result = null;
 			TNode Node = new TNode(null);
 			int Index = default(int);
-			((TNode)Node).FId = NodeId;
+			Node.FId = NodeId;
 			if (this.FNodeList.Search(Node, 
 				ref Index))
 			{
-				Result = ((TNode)(object)this.FNodeList.get_Items(Index));
+				Result = ((TNode)this.FNodeList.get_Items(Index));
 			}
 			else
 			{
@@ -1083,7 +1083,7 @@ namespace DgdHistoryUnit
 				this.FVersionList.Search(Version, ref Index);
 				if ((Index >= 0) && (Index < this.FVersionList.Count))
 				{
-					Result = ((TVersion)(object)this.FVersionList.get_Items(Index));
+					Result = ((TVersion)this.FVersionList.get_Items(Index));
 					if (StrComp(Result.NodeId, NodeId) != 0)
 					{
 						Result = null;
@@ -1104,11 +1104,10 @@ namespace DgdHistoryUnit
 			Index++;
 			if ((Index >= 0) && 
 				(Index < this.FVersionList.Count) && 
-				(StrComp(((TVersion)(object)
-						this.FVersionList.get_Items(Index)).NodeId, 
+				(StrComp(((TVersion)this.FVersionList.get_Items(Index)).NodeId, 
 					NodeId) == 0))
 			{
-				Result = ((TVersion)(object)this.FVersionList.get_Items(Index));
+				Result = ((TVersion)this.FVersionList.get_Items(Index));
 			}
 			else
 			{
@@ -1134,7 +1133,7 @@ namespace DgdHistoryUnit
 				if (this.FVersionList.Search(Version, 
 					ref Index))
 				{
-					Result = ((TVersion)(object)this.FVersionList.get_Items(Index));
+					Result = ((TVersion)this.FVersionList.get_Items(Index));
 				}
 				else
 				{
@@ -1158,8 +1157,7 @@ namespace DgdHistoryUnit
 			{
 				this.FVersionList.Delete(Index);
 				while ((Index < this.FVersionList.Count) && 
-					(StrComp(((TVersion)(object)
-							this.FVersionList.get_Items(Index)).NodeId, 
+					(StrComp(((TVersion)this.FVersionList.get_Items(Index)).NodeId, 
 						NodeId) == 0))
 				{
 					this.FVersionList.Delete(Index);
@@ -1189,9 +1187,9 @@ namespace DgdHistoryUnit
 		{
 			TGroup Result = default(TGroup);
 			Result = new TGroup(null);
-			((TGroup)Result).FId = DocumentGeneratorUtilsUnit.Units.DocumentGeneratorUtilsUnit
+			Result.FId = DocumentGeneratorUtilsUnit.Units.DocumentGeneratorUtilsUnit
 				.CreateGUIDStr();
-			((TGroup)Result).Name = "New group";
+			Result.Name = "New group";
 			this.FGroupList.Add(Result);
 			return Result;
 		}
@@ -1221,11 +1219,11 @@ namespace DgdHistoryUnit
 			TGroup Result = default(TGroup);
 			TGroup Group = new TGroup(null);
 			int Index = default(int);
-			((TGroup)Group).FId = GroupId;
+			Group.FId = GroupId;
 			if (this.FGroupList.Search(Group, 
 				ref Index))
 			{
-				Result = ((TGroup)(object)this.FGroupList.get_Items(Index));
+				Result = ((TGroup)this.FGroupList.get_Items(Index));
 			}
 			else
 			{
@@ -1248,7 +1246,7 @@ namespace DgdHistoryUnit
 				int Last = this.FVersionList.Count - 1;
 				for (int I = 0; I <= Last; I++)
 				{
-					TVersion V = ((TVersion)(object)this.FVersionList.get_Items(I));
+					TVersion V = ((TVersion)this.FVersionList.get_Items(I));
 					if (StrComp(V.FGroupId, GroupId) == 0)
 					{
 						Nodes.Add(V.NodeId);
@@ -1268,8 +1266,7 @@ namespace DgdHistoryUnit
 				int Index = this.FVersionList.Count - 1;
 				for (; Index >= 0; Index--)
 				{
-					if (StrComp(((TVersion)(object)
-								this.FVersionList.get_Items(Index)).GroupId, 
+					if (StrComp(((TVersion)this.FVersionList.get_Items(Index)).GroupId, 
 							GroupId) == 0)
 					{
 						this.FVersionList.Delete(Index);
@@ -1344,14 +1341,14 @@ namespace DgdHistoryUnit
 							{
 								do
 								{
-									OldVersion = ((TVersion)(object)OldGroupVersionList.get_Items(N));
+									OldVersion = ((TVersion)OldGroupVersionList.get_Items(N));
 									{
 										int X = NewGroupVersionList.Count - 1;
 										if (X >= 0)
 										{
 											do
 											{
-												Version = ((TVersion)(object)NewGroupVersionList.get_Items(X));
+												Version = ((TVersion)NewGroupVersionList.get_Items(X));
 												if (StrComp(OldVersion.NodeId, 
 														Version.NodeId) == 0)
 												{
@@ -1389,7 +1386,7 @@ namespace DgdHistoryUnit
 							int Last = OldGroupVersionList.Count - 1;
 							for (int I = 0; I <= Last; I++)
 							{
-								((TVersion)(object)OldGroupVersionList.get_Items(I)).GroupId = NewGroupId;
+								((TVersion)OldGroupVersionList.get_Items(I)).GroupId = NewGroupId;
 							};
 						}
 					}
@@ -1418,7 +1415,7 @@ namespace DgdHistoryUnit
 				int Last = this.FVersionList.Count - 1;
 				for (int I = 0; I <= Last; I++)
 				{
-					Version = ((TVersion)(object)this.FVersionList.get_Items(I));
+					Version = ((TVersion)this.FVersionList.get_Items(I));
 					if (StrComp(Version.FGroupId, GroupId) == 0)
 					{
 						Flag = Version.SilentUpdate;
@@ -1439,7 +1436,7 @@ namespace DgdHistoryUnit
 				int Last = this.FVersionList.Count - 1;
 				for (int I = 0; I <= Last; I++)
 				{
-					TVersion V = ((TVersion)(object)this.FVersionList.get_Items(I));
+					TVersion V = ((TVersion)this.FVersionList.get_Items(I));
 					if (StrComp(V.FGroupId, GroupId) == 0)
 					{
 						V.SilentUpdate = Value;
@@ -1461,7 +1458,7 @@ namespace DgdHistoryUnit
 				int Last = this.FVersionList.Count - 1;
 				for (int I = 0; I <= Last; I++)
 				{
-					Version = ((TVersion)(object)this.FVersionList.get_Items(I));
+					Version = ((TVersion)this.FVersionList.get_Items(I));
 					if (StrComp(Version.FGroupId, GroupId) == 0)
 					{
 						Flag = Version.UpdateRowSelection;
@@ -1478,7 +1475,7 @@ namespace DgdHistoryUnit
 				int Last = this.FVersionList.Count - 1;
 				for (int I = 0; I <= Last; I++)
 				{
-					TVersion V = ((TVersion)(object)this.FVersionList.get_Items(I));
+					TVersion V = ((TVersion)this.FVersionList.get_Items(I));
 					if (StrComp(V.FGroupId, GroupId) == 0)
 					{
 						V.UpdateRowSelection = Value;
@@ -1502,7 +1499,7 @@ namespace DgdHistoryUnit
 				int Last = this.FVersionList.Count - 1;
 				for (int I = 0; I <= Last; I++)
 				{
-					Version = ((TVersion)(object)this.FVersionList.get_Items(I));
+					Version = ((TVersion)this.FVersionList.get_Items(I));
 					if (StrComp(Version.FGroupId, GroupId) == 0)
 					{
 						S = Version.AppVersion;
@@ -1519,7 +1516,7 @@ namespace DgdHistoryUnit
 				int Last = this.FVersionList.Count - 1;
 				for (int I = 0; I <= Last; I++)
 				{
-					TVersion V = ((TVersion)(object)this.FVersionList.get_Items(I));
+					TVersion V = ((TVersion)this.FVersionList.get_Items(I));
 					if (StrComp(V.FGroupId, GroupId) == 0)
 					{
 						V.AppVersion = Value;
@@ -1602,37 +1599,37 @@ namespace DgdHistoryUnit
 		
 		public static string ClassName(TDgdHistoryClass Self)
 		{
-			return TObjectHelper.ClassName((TClass)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 		
 		public static bool ClassNameIs(TDgdHistoryClass Self, string Name)
 		{
-			return TObjectHelper.ClassNameIs((TClass)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
 		public static TClass ClassParent(TDgdHistoryClass Self)
 		{
-			return TObjectHelper.ClassParent((TClass)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 		
 		public static Type ClassInfo(TDgdHistoryClass Self)
 		{
-			return TObjectHelper.ClassInfo((TClass)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 		
 		public static bool InheritsFrom(TDgdHistoryClass Self, TClass AClass)
 		{
-			return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		public static MemberInfo MethodAddress(TDgdHistoryClass Self, string AName)
 		{
-			return TObjectHelper.MethodAddress((TClass)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		
 		public static string MethodName(TDgdHistoryClass Self, MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((TClass)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress(string AName)

@@ -622,14 +622,14 @@ using Borland.Delphi;
 		/// Id is read as the text of the "id" child and written as its node value. The value is
 		/// stored as given, with no conversion.
 		/// </summary>
-		string IXMLGroupItemType.Id { get { return (string) ChildNodes["id"].GetText(); }
+		string IXMLGroupItemType.Id { get { return ChildNodes["id"].GetText(); }
 																	set { ChildNodes["id"].SetNodeValue(value); }
 		}
 
 		/// <summary>
 		/// Name follows the same read-text, write-node-value pattern on the "name" child.
 		/// </summary>
-		string IXMLGroupItemType.Name { get { return (string) ChildNodes["name"].GetText(); }
+		string IXMLGroupItemType.Name { get { return ChildNodes["name"].GetText(); }
 																	set { ChildNodes["name"].SetNodeValue(value); }
 		}
 
@@ -637,7 +637,7 @@ using Borland.Delphi;
 		/// Descriptionheader is stored in the "description-header" element. The property name has
 		/// no hyphen, but the element name does.
 		/// </summary>
-		string IXMLGroupItemType.Descriptionheader { get { return (string) ChildNodes["description-header"].GetText(); }
+		string IXMLGroupItemType.Descriptionheader { get { return ChildNodes["description-header"].GetText(); }
 																	set { ChildNodes["description-header"].SetNodeValue(value); }
 		}
 

@@ -31,7 +31,7 @@ namespace DgdHistoryXml
 				// The cast relies on "node-list" being registered in AfterConstruction with its
 				// list class. If the registration and this tag name drift apart, the child comes
 				// back as a plain node and the cast fails.
-				Result = (IXMLNodeListType) (this.ChildNodes.GetNode((string) "node-list"));
+				Result = (IXMLNodeListType) (this.ChildNodes.GetNode("node-list"));
 				return Result;
 			}
 		}
@@ -43,7 +43,7 @@ namespace DgdHistoryXml
 				IXMLVersionListType Result;
 				// Same dependency as Nodelist: the tag here must match the "version-list"
 				// registration.
-				Result = (IXMLVersionListType) (this.ChildNodes.GetNode((string) "version-list"));
+				Result = (IXMLVersionListType) (this.ChildNodes.GetNode("version-list"));
 				return Result;
 			}
 		}
@@ -55,7 +55,7 @@ namespace DgdHistoryXml
 				IXMLGroupListType Result;
 				// Same dependency as Nodelist: the tag here must match the "group-list"
 				// registration.
-				Result = (IXMLGroupListType) (this.ChildNodes.GetNode((string) "group-list"));
+				Result = (IXMLGroupListType) (this.ChildNodes.GetNode("group-list"));
 				return Result;
 			}
 		}
@@ -69,14 +69,14 @@ namespace DgdHistoryXml
 			get
 			{
 				bool Result;
-				Result = (this.AttributeNodes.GetNode((string) "NodeDeletedUpdated").GetText()
+				Result = (this.AttributeNodes.GetNode("NodeDeletedUpdated").GetText()
 				== "1");
 				return Result;
 			}
 			set
 			{
 				// Always writes "1" or "0", so values written here round-trip through the getter.
-				SetAttribute("NodeDeletedUpdated", (string) (Borland.Vcl.Units.StrUtils.IfThen(value, "1", "0")));
+				SetAttribute("NodeDeletedUpdated", Borland.Vcl.Units.StrUtils.IfThen(value, "1", "0"));
 			}
 		}
 		

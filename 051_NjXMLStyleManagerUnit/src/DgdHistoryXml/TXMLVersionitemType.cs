@@ -18,7 +18,7 @@ namespace DgdHistoryXml
             get
             {
                 bool result;
-                result = ((TXMLNode)this).AttributeNodes.GetNode("silent-update").GetText() == "1";
+                result = this.AttributeNodes.GetNode("silent-update").GetText() == "1";
                 return result;
             }
             set
@@ -35,7 +35,7 @@ namespace DgdHistoryXml
             get
             {
                 bool result;
-                result = ((TXMLNode)this).AttributeNodes.GetNode("ignore-update").GetText() == "1";
+                result = this.AttributeNodes.GetNode("ignore-update").GetText() == "1";
                 return result;
             }
             set
@@ -52,12 +52,12 @@ namespace DgdHistoryXml
             get
             {
                 string result;
-                result = ((TXMLNode)this).ChildNodes.GetNode("node-id").GetText();
+                result = this.ChildNodes.GetNode("node-id").GetText();
                 return result;
             }
             set
             {
-                ((TXMLNode)this).ChildNodes.GetNode("node-id").SetNodeValue(value);
+                this.ChildNodes.GetNode("node-id").SetNodeValue(value);
             }
         }
         string IXMLVersionItemType.Version
@@ -65,12 +65,12 @@ namespace DgdHistoryXml
             get
             {
                 string result;
-                result = ((TXMLNode)this).ChildNodes.GetNode("version").GetText();
+                result = this.ChildNodes.GetNode("version").GetText();
                 return result;
             }
             set
             {
-                ((TXMLNode)this).ChildNodes.GetNode("version").SetNodeValue(value);
+                this.ChildNodes.GetNode("version").SetNodeValue(value);
             }
         }
         /// <summary>
@@ -82,7 +82,7 @@ namespace DgdHistoryXml
             get
             {
                 bool result;
-                result = ((TXMLNode)this).AttributeNodes.GetNode("deleted").GetText() == "1";
+                result = this.AttributeNodes.GetNode("deleted").GetText() == "1";
                 return result;
             }
             set
@@ -95,12 +95,12 @@ namespace DgdHistoryXml
             get
             {
                 string result;
-                result = ((TXMLNode)this).ChildNodes.GetNode("group-id").GetText();
+                result = this.ChildNodes.GetNode("group-id").GetText();
                 return result;
             }
             set
             {
-                ((TXMLNode)this).ChildNodes.GetNode("group-id").SetNodeValue(value);
+                this.ChildNodes.GetNode("group-id").SetNodeValue(value);
             }
         }
         string IXMLVersionItemType.Descriptionheader
@@ -108,12 +108,12 @@ namespace DgdHistoryXml
             get
             {
                 string result;
-                result = ((TXMLNode)this).ChildNodes.GetNode("description-header").GetText();
+                result = this.ChildNodes.GetNode("description-header").GetText();
                 return result;
             }
             set
             {
-                ((TXMLNode)this).ChildNodes.GetNode("description-header").SetNodeValue(value);
+                this.ChildNodes.GetNode("description-header").SetNodeValue(value);
             }
         }
         /// <summary>
@@ -126,7 +126,7 @@ namespace DgdHistoryXml
             get
             {
                 string result;
-                result = ((TXMLNode)this).ChildNodes.GetNode("description").GetText();
+                result = this.ChildNodes.GetNode("description").GetText();
                 // Decodes the stored comma text back to plain text for callers.
                 result = global::DgdHistoryXml.Units.DgdHistoryXml.CommaTextAsText(result);
                 return result;
@@ -136,7 +136,7 @@ namespace DgdHistoryXml
                 // Encoding happens before the store, so the element always holds the comma-text
                 // form and never the raw text.
                 value = global::DgdHistoryXml.Units.DgdHistoryXml.TextAsCommaText(value);
-                ((TXMLNode)this).ChildNodes.GetNode("description").SetNodeValue(value);
+                this.ChildNodes.GetNode("description").SetNodeValue(value);
             }
         }
         /// <summary>
@@ -148,7 +148,7 @@ namespace DgdHistoryXml
             get
             {
                 bool result;
-                result = ((TXMLNode)this).AttributeNodes.GetNode("update-row-selection").GetText() == "1";
+                result = this.AttributeNodes.GetNode("update-row-selection").GetText() == "1";
                 return result;
             }
             set
@@ -176,12 +176,12 @@ namespace DgdHistoryXml
             get
             {
                 string result;
-                result = ((TXMLNode)this).ChildNodes.GetNode("app-ver").GetText();
+                result = this.ChildNodes.GetNode("app-ver").GetText();
                 return result;
             }
             set
             {
-                ((TXMLNode)this).ChildNodes.GetNode("app-ver").SetNodeValue(value);
+                this.ChildNodes.GetNode("app-ver").SetNodeValue(value);
             }
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace DgdHistoryXml
             get
             {
                 bool result;
-                result = ((TXMLNode)this).AttributeNodes.GetNode("parent-changed").GetText() == "1";
+                result = this.AttributeNodes.GetNode("parent-changed").GetText() == "1";
                 return result;
             }
             set

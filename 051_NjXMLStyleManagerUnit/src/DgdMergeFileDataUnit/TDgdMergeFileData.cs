@@ -177,7 +177,7 @@ namespace DgdMergeFileDataUnit
                     
                     case MergeFileDataUnit.TMergeNodeDataState.mndsDeleted:
                     
-                        ((Borland.Vcl.TList)Nodes).Add(NodeData);
+                        Nodes.Add(NodeData);
                         break;
                     
                     case MergeFileDataUnit.TMergeNodeDataState.mndsNothing:
@@ -203,7 +203,7 @@ namespace DgdMergeFileDataUnit
         {
             unchecked {
                 TreeNodeDataUnit.TTreeNodeData Node;
-                Node = ((TreeNodeDataUnit.TTreeNodeData)(((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(this.FNewDgdStream.RootTreeNodeData)).FindNodeById(aId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}")));
+                Node = ((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(this.FNewDgdStream.RootTreeNodeData)).FindNodeById(aId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}");
                 if (Node != null) {
                     return Node.@Name;
                 }
@@ -234,7 +234,7 @@ namespace DgdMergeFileDataUnit
                 TreeNodeDataUnit.TTreeNodeData Node;
                 // If the node is gone from the new stream, the version number is kept and the
                 // version is marked as deleted.
-                Node = ((TreeNodeDataUnit.TTreeNodeData)(((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(this.FNewDgdStream.RootTreeNodeData)).FindNodeById(Version.NodeId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}")));
+                Node = ((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(this.FNewDgdStream.RootTreeNodeData)).FindNodeById(Version.NodeId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}");
                 if (Node != null) {
                     Version.Update(Node.GetVersion(), false);
                 }
@@ -274,8 +274,8 @@ namespace DgdMergeFileDataUnit
                 this.FNewDgdStream = new DGDStreamUnit.TDGDStream("", aNewDgdFileName, aSystemTemplate, true, aStyleManager);
                 // The new tree is built first and the deleted nodes after it; both trees depend on
                 // both streams being loaded.
-                this.AddNode(((TreeNodeDataUnit.TTreeNodeData)(this.FNewDgdStream.RootTreeNodeData)), ((TDgdMergeNodeData)(this.FNodeTree.Root)), false);
-                this.AddDeletedNode(((TreeNodeDataUnit.TTreeNodeData)(this.FOldDgdStream.RootTreeNodeData)));
+                this.AddNode(this.FNewDgdStream.RootTreeNodeData, ((TDgdMergeNodeData)(this.FNodeTree.Root)), false);
+                this.AddDeletedNode(this.FOldDgdStream.RootTreeNodeData);
             }
         }
         
@@ -304,8 +304,8 @@ namespace DgdMergeFileDataUnit
                 finally {
                     Borland.Vcl.Units.SysUtils.DeleteFile(OldTemplateFileName);
                 }
-                this.AddNode(((TreeNodeDataUnit.TTreeNodeData)(this.FNewDgdStream.RootTreeNodeData)), ((TDgdMergeNodeData)(this.FNodeTree.Root)), false);
-                this.AddDeletedNode(((TreeNodeDataUnit.TTreeNodeData)(this.FOldDgdStream.RootTreeNodeData)));
+                this.AddNode(this.FNewDgdStream.RootTreeNodeData, ((TDgdMergeNodeData)(this.FNodeTree.Root)), false);
+                this.AddDeletedNode(this.FOldDgdStream.RootTreeNodeData);
             }
         }
         
@@ -390,7 +390,7 @@ namespace DgdMergeFileDataUnit
                 TreeNodeDataUnit.TTreeNodeData Node;
                 TDgdMergeNodeData Data;
                 bool NewWasDeleted;
-                int LastIndex = ((Borland.Vcl.TList)Nodes).Count - 1;
+                int LastIndex = Nodes.Count - 1;
                 for (i = 0; i <= LastIndex; i++) {
                     Data = ((TDgdMergeNodeData)(((Borland.Vcl.TList)Nodes)[i]));
                     Node = Data.NewNode;
@@ -426,7 +426,7 @@ namespace DgdMergeFileDataUnit
         {
             unchecked {
                 TreeNodeDataUnit.TTreeNodeData Node;
-                Node = ((TreeNodeDataUnit.TTreeNodeData)(((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(this.FNewDgdStream.RootTreeNodeData)).FindNodeById(Version.NodeId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}")));
+                Node = ((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(this.FNewDgdStream.RootTreeNodeData)).FindNodeById(Version.NodeId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}");
                 bool Result;
                 if (Node != null) {
                     Result = Node.CompareVersion(Version.@Version) == TreeNodeDataUnit.TNodeCompareVersion.ncvEqual;
@@ -510,7 +510,7 @@ namespace DgdMergeFileDataUnit
                 try {
                     this.FindChangedNodes(((TDgdMergeNodeData)(this.FNodeTree.Root)), ChangedNodes);
                     this.FindChangedNodes(((TDgdMergeNodeData)(this.FDeletedNodeTree.Root)), ChangedNodes);
-                    if (((Borland.Vcl.TList)ChangedNodes).Count > 0) {
+                    if (ChangedNodes.Count > 0) {
                         Group = this.FNewHistoryData.AddGroup();
                         GroupHistoryDataList = new MergeGroupHistoryDataUnit.TMergeGroupHistoryDataList();
                         try {
@@ -528,7 +528,7 @@ namespace DgdMergeFileDataUnit
                     }
                 }
                 finally {
-                    ((Borland.Vcl.TList)ChangedNodes).Free();
+                    ChangedNodes.Free();
                 }
                 return Group;
             }
@@ -584,7 +584,7 @@ namespace DgdMergeFileDataUnit
                 aList.@Group = aGroup;
                 NodeIds = new Borland.Vcl.TStringList();
                 NewDgdHistory.GetGroupNodes(aList.@Group.@Id, NodeIds);
-                int LastIndex = ((Borland.Vcl.TStrings)NodeIds).Count - 1;
+                int LastIndex = NodeIds.Count - 1;
                 for (i = 0; i <= LastIndex; i++) {
                     Version = NewDgdHistory.GetHighestVersion(((Borland.Vcl.TStrings)NodeIds)[i], out HistoryIndex);
                     while (Version != null && string.CompareOrdinal(Version.@GroupId ?? "", aGroup.@Id ?? "") != 0) {
@@ -592,7 +592,7 @@ namespace DgdMergeFileDataUnit
                     }
                     if (Version != null) {
                         TreeNodeDataUnit.TTreeNodeData Node;
-                        Node = ((TreeNodeDataUnit.TTreeNodeData)(((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(NewDgdStream.RootTreeNodeData)).FindNodeById(((Borland.Vcl.TStrings)NodeIds)[i], null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}")));
+                        Node = ((TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)(NewDgdStream.RootTreeNodeData)).FindNodeById(((Borland.Vcl.TStrings)NodeIds)[i], null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}");
                         if (Node != null) {
                             // Node is never null in this branch, so the deleted flag passed here
                             // is always false.

@@ -128,7 +128,7 @@ namespace DocumentGeneratorModelManagerUnit
 
         internal TDocumentGeneratorModel Get_DocumentGeneratorModel(int Index)
         {
-            return (TDocumentGeneratorModel)(object)(base[Index]);
+            return (TDocumentGeneratorModel)base[Index];
         }
 
         internal string GetDescription()

@@ -39,7 +39,7 @@ namespace NjXMLAddressManagerUnit
             // compare equal and the later fields are only compared within one kind. The byte and
             // sbyte casts narrow the difference to a signed 8-bit value before it widens back to
             // int.
-            int num = (int) ((sbyte) ((byte) (this.FKind - aXMLAddress.FKind)));
+            int num = ((sbyte) (this.FKind - aXMLAddress.FKind));
             if (num == 0)
             {
                 // Only kinds with ordinals 0 to 2 carry a form name, so only they compare by form.
@@ -92,7 +92,7 @@ namespace NjXMLAddressManagerUnit
         /// </summary>
         internal void AddCaXml(IXMLNode Node)
         {
-            IXMLDocument document = new TXMLDocument((Component) null);
+            IXMLDocument document = new TXMLDocument(null);
             document.GetXML().Text = this.FCaXML;
             document.SetActive(true);
             Node.GetChildNodes().Add(document.GetDocumentElement());

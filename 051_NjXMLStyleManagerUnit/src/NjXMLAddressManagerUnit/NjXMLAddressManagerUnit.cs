@@ -329,7 +329,7 @@ namespace NjXMLAddressManagerUnit
                 R = (TXMLAddress)(FList.get_Items(Index));
                 aCompressedCondition = StrUtils.ReplaceText(aCompressedCondition, "[" + R.Name + "]", "\""+R.Name+"\"");
             }
-            result = new TCyveviaReportExprEval(aCompressedCondition, (IDataProvider) null);
+            result = new TCyveviaReportExprEval(aCompressedCondition, null);
             for (Index = 0; Index < FList.Count; Index++)
             {
                 R = (TXMLAddress)(FList.get_Items(Index));
@@ -474,7 +474,7 @@ namespace NjXMLAddressManagerUnit
             AddressCount = FAddressManager.Count;
             for (I = 0; I < AddressCount; I++)
             {
-                XMLAddress = (TXMLAddress)(FAddressManager[I]);
+                XMLAddress = FAddressManager[I];
                 switch(XMLAddress.Kind)
                 {
                   case TXMLAddressKind.akDC :

@@ -51,7 +51,7 @@ namespace NjXMLCellStyleFormUnit
         public TLabel Label18;
         public void HelpButtonClick (object Sender)
         {
-            HelpSystemUnit.THelpSystem.ShowHelp((string)"CellStyleTemplateSettings");
+            HelpSystemUnit.THelpSystem.ShowHelp("CellStyleTemplateSettings");
         }
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace NjXMLCellStyleFormUnit
         /// </summary>
         public void FormKeyDown (object Sender, ref global::System.UInt16 Key, TShiftState Shift)
         {
-            if (Key == (global::System.UInt16)VK_F1 && Shift == default(TShiftState)) {
-                HelpButtonClick((object)Sender);
+            if (Key == VK_F1 && Shift == default(TShiftState)) {
+                HelpButtonClick(Sender);
             }
         }
 
@@ -73,33 +73,33 @@ namespace NjXMLCellStyleFormUnit
         internal void InitForm (NjXMLStyleManagerUnit.TXMLCellStyle aXMLStyle, NjXMLStyleManagerUnit.TNjXMLStyleManager aStyleManager)
         {
             if (aStyleManager != null) {
-                StyleNameEdit.Enabled = !(((bool)(aXMLStyle != null)));
+                StyleNameEdit.Enabled = !((aXMLStyle != null));
                 if (aXMLStyle == null) {
-                    aXMLStyle = (NjXMLStyleManagerUnit.TXMLCellStyle)aStyleManager.FindStyle((string)aStyleManager.DefaultCellStyle);
-                    aXMLStyle = (NjXMLStyleManagerUnit.TXMLCellStyle)aXMLStyle.CreateCopy((NjXMLStyleManagerUnit.TXMLStyle)null);
-                    aXMLStyle.Style = (string)"";
-                    aXMLStyle.SetBaseStyle((string)aStyleManager.DefaultCellStyle, aStyleManager, (bool)false);
+                    aXMLStyle = (NjXMLStyleManagerUnit.TXMLCellStyle)aStyleManager.FindStyle(aStyleManager.DefaultCellStyle);
+                    aXMLStyle = (NjXMLStyleManagerUnit.TXMLCellStyle)aXMLStyle.CreateCopy(null);
+                    aXMLStyle.Style = "";
+                    aXMLStyle.SetBaseStyle(aStyleManager.DefaultCellStyle, aStyleManager, false);
                     FNewXMLStyle = aXMLStyle;
                 }
-                StyleNameEdit.Text = (string)aXMLStyle.Style;
+                StyleNameEdit.Text = aXMLStyle.Style;
             } else {
-                NamePanel.Visible = (bool)false;
-                this.Height = (int)this.Height - NamePanel.Height;
+                NamePanel.Visible = false;
+                this.Height = this.Height - NamePanel.Height;
             }
-            CellInfoToEdits((NjXMLStyleManagerUnit.TXMLCellInfo)aXMLStyle.TopXMLCellInfo, TopDistanceEdit, TopBorderEdit);
-            CellInfoToEdits((NjXMLStyleManagerUnit.TXMLCellInfo)aXMLStyle.BottomXMLCellInfo, BottomDistanceEdit, BottomBorderEdit);
-            CellInfoToEdits((NjXMLStyleManagerUnit.TXMLCellInfo)aXMLStyle.LeftXMLCellInfo, LeftDistanceEdit, LeftBorderEdit);
-            CellInfoToEdits((NjXMLStyleManagerUnit.TXMLCellInfo)aXMLStyle.RightXMLCellInfo, RightDistanceEdit, RightBorderEdit);
+            CellInfoToEdits(aXMLStyle.TopXMLCellInfo, TopDistanceEdit, TopBorderEdit);
+            CellInfoToEdits(aXMLStyle.BottomXMLCellInfo, BottomDistanceEdit, BottomBorderEdit);
+            CellInfoToEdits(aXMLStyle.LeftXMLCellInfo, LeftDistanceEdit, LeftBorderEdit);
+            CellInfoToEdits(aXMLStyle.RightXMLCellInfo, RightDistanceEdit, RightBorderEdit);
             // Any other alignment value leaves the combo selection as it was.
             switch (aXMLStyle.VerticalAlign) {
             case NjXMLStyleManagerUnit.TVerticalAlign.vaTop: 
-                VerticalComboBox.ItemIndex = (int)0;
+                VerticalComboBox.ItemIndex = 0;
                 break;
             case NjXMLStyleManagerUnit.TVerticalAlign.vaCenter: 
-                VerticalComboBox.ItemIndex = (int)1;
+                VerticalComboBox.ItemIndex = 1;
                 break;
             case NjXMLStyleManagerUnit.TVerticalAlign.vaBottom: 
-                VerticalComboBox.ItemIndex = (int)2;
+                VerticalComboBox.ItemIndex = 2;
                 break;
             }
         }
@@ -112,17 +112,17 @@ namespace NjXMLCellStyleFormUnit
         internal void GetData (ref NjXMLStyleManagerUnit.TXMLStyle aXMLStyle)
         {
             if (aXMLStyle == null && FNewXMLStyle != null) {
-                FNewXMLStyle.Style = (string)StyleNameEdit.Text;
-                aXMLStyle = (NjXMLStyleManagerUnit.TXMLStyle)FNewXMLStyle;
+                FNewXMLStyle.Style = StyleNameEdit.Text;
+                aXMLStyle = FNewXMLStyle;
             }
             if (aXMLStyle == null) {
-                aXMLStyle = new NjXMLStyleManagerUnit.TXMLCellStyle((string)StyleNameEdit.Text, (string)"");
+                aXMLStyle = new NjXMLStyleManagerUnit.TXMLCellStyle(StyleNameEdit.Text, "");
             }
             NjXMLStyleManagerUnit.TXMLCellStyle aXMLCellStyle = (NjXMLStyleManagerUnit.TXMLCellStyle)aXMLStyle;
-            aXMLCellStyle.TopXMLCellInfo = EditsToCellInfo((NjXMLStyleManagerUnit.TXMLCellInfo)aXMLCellStyle.TopXMLCellInfo, TopDistanceEdit, TopBorderEdit);
-            aXMLCellStyle.BottomXMLCellInfo = EditsToCellInfo((NjXMLStyleManagerUnit.TXMLCellInfo)aXMLCellStyle.BottomXMLCellInfo, BottomDistanceEdit, BottomBorderEdit);
-            aXMLCellStyle.LeftXMLCellInfo = EditsToCellInfo((NjXMLStyleManagerUnit.TXMLCellInfo)aXMLCellStyle.LeftXMLCellInfo, LeftDistanceEdit, LeftBorderEdit);
-            aXMLCellStyle.RightXMLCellInfo = EditsToCellInfo((NjXMLStyleManagerUnit.TXMLCellInfo)aXMLCellStyle.RightXMLCellInfo, RightDistanceEdit, RightBorderEdit);
+            aXMLCellStyle.TopXMLCellInfo = EditsToCellInfo(aXMLCellStyle.TopXMLCellInfo, TopDistanceEdit, TopBorderEdit);
+            aXMLCellStyle.BottomXMLCellInfo = EditsToCellInfo(aXMLCellStyle.BottomXMLCellInfo, BottomDistanceEdit, BottomBorderEdit);
+            aXMLCellStyle.LeftXMLCellInfo = EditsToCellInfo(aXMLCellStyle.LeftXMLCellInfo, LeftDistanceEdit, LeftBorderEdit);
+            aXMLCellStyle.RightXMLCellInfo = EditsToCellInfo(aXMLCellStyle.RightXMLCellInfo, RightDistanceEdit, RightBorderEdit);
             switch (VerticalComboBox.ItemIndex) {
             case 0: 
                 aXMLCellStyle.VerticalAlign = NjXMLStyleManagerUnit.TVerticalAlign.vaTop;
@@ -143,11 +143,11 @@ namespace NjXMLCellStyleFormUnit
         /// </summary>
         public static global::System.Boolean Execute (ref NjXMLStyleManagerUnit.TXMLStyle aXMLStyle, [global::System.Runtime.InteropServices.DefaultParameterValue(default(NjXMLStyleManagerUnit.TNjXMLStyleManager))]NjXMLStyleManagerUnit.TNjXMLStyleManager aStyleManager)
         {
-            TNjXMLCellStyleForm NjXMLCellStyleForm = new TNjXMLCellStyleForm((global::System.ComponentModel.Component)null);
+            TNjXMLCellStyleForm NjXMLCellStyleForm = new TNjXMLCellStyleForm(null);
             global::System.Boolean Result;
             try {
-                NjXMLCellStyleForm.InitForm((NjXMLStyleManagerUnit.TXMLCellStyle)aXMLStyle, (NjXMLStyleManagerUnit.TNjXMLStyleManager)aStyleManager);
-                Result = ((bool)(NjXMLCellStyleForm.ShowModal() == mrOk));
+                NjXMLCellStyleForm.InitForm((NjXMLStyleManagerUnit.TXMLCellStyle)aXMLStyle, aStyleManager);
+                Result = (NjXMLCellStyleForm.ShowModal() == mrOk);
                 if (Result) {
                     NjXMLCellStyleForm.GetData(ref aXMLStyle);
                 }
@@ -177,13 +177,13 @@ namespace NjXMLCellStyleFormUnit
         {
             double curValue;
             try {
-                curValue = Borland.Vcl.Units.SysUtils.StrToFloat((string)DistanceEdit.Text);
+                curValue = Borland.Vcl.Units.SysUtils.StrToFloat(DistanceEdit.Text);
             } catch (global::System.Exception) {
                 curValue = aXMLCellInfo.Pad;
             }
             double curBorderWidth;
             try {
-                curBorderWidth = Borland.Vcl.Units.SysUtils.StrToFloat((string)BorderEdit.Text);
+                curBorderWidth = Borland.Vcl.Units.SysUtils.StrToFloat(BorderEdit.Text);
             } catch (global::System.Exception) {
                 curBorderWidth = aXMLCellInfo.Width;
             }
@@ -193,15 +193,15 @@ namespace NjXMLCellStyleFormUnit
             } else {
                 BorderKind = NjXMLStyleManagerUnit.TCellBorderKind.cbSolid;
             }
-            return NjXMLStyleManagerUnit.TXMLCellStyle.MakeCellInfo(NjXMLStyleManagerUnit.TXMLCellStyle.TExcelCellStyleKind.ecsExcelDefault, curValue, BorderKind, curBorderWidth, (double)0, (double)0, (double)0);
+            return NjXMLStyleManagerUnit.TXMLCellStyle.MakeCellInfo(NjXMLStyleManagerUnit.TXMLCellStyle.TExcelCellStyleKind.ecsExcelDefault, curValue, BorderKind, curBorderWidth, 0, 0, 0);
         }
 
         private static void CellInfoToEdits ([global::System.Runtime.InteropServices.In]NjXMLStyleManagerUnit.TXMLCellInfo aXMLCellInfo, TEdit DistanceEdit, TEdit BorderEdit)
         {
             // FloatToStr writes with the same locale settings that StrToFloat uses when reading
             // the edits back.
-            DistanceEdit.Text = (string)Borland.Vcl.Units.SysUtils.FloatToStr((double)aXMLCellInfo.Pad);
-            BorderEdit.Text = (string)Borland.Vcl.Units.SysUtils.FloatToStr((double)aXMLCellInfo.Width);
+            DistanceEdit.Text = Borland.Vcl.Units.SysUtils.FloatToStr(aXMLCellInfo.Pad);
+            BorderEdit.Text = Borland.Vcl.Units.SysUtils.FloatToStr(aXMLCellInfo.Width);
         }
     }
 }

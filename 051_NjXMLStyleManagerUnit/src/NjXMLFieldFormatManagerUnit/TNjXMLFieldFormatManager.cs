@@ -278,7 +278,7 @@ public class TNjXMLFieldFormatManager: TList
 	public void  LoadFromStream( [In] TStream Stream)
 	{
 		IXMLDocument Document;
-		Document = new TXMLDocument((Component) null);
+		Document = new TXMLDocument(null);
 		Document.SetActive(true);
 		Document.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
 		ReadXML(Document.GetDocumentElement(), false);

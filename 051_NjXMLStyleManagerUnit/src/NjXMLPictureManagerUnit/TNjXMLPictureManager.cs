@@ -44,8 +44,8 @@ namespace NjXMLPictureManagerUnit
 		{
 			IntPtr varDC = default;
 			varDC = Windows.GetDC(IntPtr.Zero);
-			aPictureWidth = (double) Windows.MulDiv(2540, aImage.Width, Windows.GetDeviceCaps(varDC, Windows.LOGPIXELSX)) / 100.0d;
-			aPictureHeight = (double) Windows.MulDiv(2540, aImage.Height, Windows.GetDeviceCaps(varDC, Windows.LOGPIXELSY)) / 100.0d;
+			aPictureWidth = Windows.MulDiv(2540, aImage.Width, Windows.GetDeviceCaps(varDC, Windows.LOGPIXELSX)) / 100.0d;
+			aPictureHeight = Windows.MulDiv(2540, aImage.Height, Windows.GetDeviceCaps(varDC, Windows.LOGPIXELSY)) / 100.0d;
 			Windows.ReleaseDC(IntPtr.Zero, varDC);
 		} //UpdateHeightWidth
 
@@ -257,7 +257,7 @@ namespace NjXMLPictureManagerUnit
 		public static double TwipsToCM([In] int Value)
 		{
 			double varResult = default;
-			varResult = (double) Windows.MulDiv(2540, Value, 1440) / 1000.0d;
+			varResult = Windows.MulDiv(2540, Value, 1440) / 1000.0d;
 			return varResult;
 		} //TwipsToCM
 

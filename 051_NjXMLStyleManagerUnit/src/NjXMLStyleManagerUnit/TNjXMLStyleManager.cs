@@ -43,12 +43,12 @@ namespace NjXMLStyleManagerUnit
       internal TXMLStyle GetStyle(int Index)
       {
          // Throws for an index outside 0..Count-1.
-         return (TXMLStyle)(object)((TList)FList)[Index];
+         return (TXMLStyle)((TList)FList)[Index];
       }
 
       internal int GetCount()
       {
-         return ((TList)FList).Count;
+         return FList.Count;
       }
 
       internal void CreateDefaultParagraphStyle()
@@ -150,19 +150,17 @@ namespace NjXMLStyleManagerUnit
       }
 
       public static TXMLStyle CreateXMLStyle(IXMLNode StyleElement, ref string StyleName,
-         [System.Runtime.InteropServices.DefaultParameterValue((object)null)]
+         [System.Runtime.InteropServices.DefaultParameterValue(null)]
          TNjXMLStyleManager StyleManager)
       {
          int X, GroupsFind;
          TXMLStyle result = default(TXMLStyle);
          TXMLStyle NewStyle = null;
-         StyleName = Borland.Vcl.OleVariantHelper.op_Implicit((object)
-            StyleElement.GetAttribute("style:name"));
+         StyleName = Borland.Vcl.OleVariantHelper.op_Implicit(StyleElement.GetAttribute("style:name"));
          string Family;
          if (StyleElement.HasAttribute("style:family"))
          {
-            Family = Borland.Vcl.OleVariantHelper.op_Implicit((object)
-               StyleElement.GetAttribute("style:family"));
+            Family = Borland.Vcl.OleVariantHelper.op_Implicit(StyleElement.GetAttribute("style:family"));
          }
          else
          {
@@ -172,7 +170,7 @@ namespace NjXMLStyleManagerUnit
          if (StyleElement.HasAttribute("style:parent-style-name"))
          {
             ParentStyleName = Borland.Vcl.OleVariantHelper.op_Implicit(
-               (object)StyleElement.GetAttribute("style:parent-style-name"));
+               StyleElement.GetAttribute("style:parent-style-name"));
          }
          else
          {
@@ -188,7 +186,7 @@ namespace NjXMLStyleManagerUnit
             {
                NewStyle = new TXMLParagraphStyle(StyleName, ParentStyleName);
                ((TXMLParagraphStyle)NewStyle).FNextStyle = Borland.Vcl.OleVariantHelper.op_Implicit(
-                  (object)StyleElement.GetAttribute("style:next-style-name"));
+                  StyleElement.GetAttribute("style:next-style-name"));
             }
             else
             {
@@ -241,7 +239,7 @@ namespace NjXMLStyleManagerUnit
             for (X = 0; X <= GroupsFind; X++)
             {
                Child = StyleElement.GetChildNodes().GetNode(
-                  (object)Borland.Vcl.OleVariantHelper.op_Implicit(X));
+                  Borland.Vcl.OleVariantHelper.op_Implicit(X));
                if (Child.GetNodeType() == TNodeType.ntElement)
                {
                   NewStyle.ReadXML(Child, Child.GetNodeName());
@@ -256,15 +254,15 @@ namespace NjXMLStyleManagerUnit
       {
          IXMLNode DOMNode = Doc.GetDocumentElement();
          DOMNode.SetAttribute("xmlns:dordarex",
-            (object)Borland.Vcl.OleVariantHelper.op_Implicit("http://www.docstyles.example"));
+            Borland.Vcl.OleVariantHelper.op_Implicit("http://www.docstyles.example"));
          DOMNode.SetAttribute("xmlns:style",
-            (object)Borland.Vcl.OleVariantHelper.op_Implicit(
+            Borland.Vcl.OleVariantHelper.op_Implicit(
                "http://openoffice.org/2000/style"));
          DOMNode.SetAttribute("xmlns:fo",
-            (object)Borland.Vcl.OleVariantHelper.op_Implicit(
+            Borland.Vcl.OleVariantHelper.op_Implicit(
                "http://www.w3.org/1999/XSL/Format"));
          DOMNode.SetAttribute("xmlns:draw",
-            (object)Borland.Vcl.OleVariantHelper.op_Implicit(
+            Borland.Vcl.OleVariantHelper.op_Implicit(
                "http://openoffice.org/2000/drawing"));
       }
 
@@ -288,9 +286,9 @@ namespace NjXMLStyleManagerUnit
                MemoryStream = new TMemoryStream();
                try
                {
-                  ZipFile.UnZip((TStream)MemoryStream, "styles.xml");
-                  XMLDocument = new TXMLDocument((System.ComponentModel.Component)null);
-                  XMLDocument.LoadFromStream((TStream)MemoryStream,
+                  ZipFile.UnZip(MemoryStream, "styles.xml");
+                  XMLDocument = new TXMLDocument(null);
+                  XMLDocument.LoadFromStream(MemoryStream,
                      TXMLEncodingType.xetUnknown);
                   StylesNode = XMLDocument.GetDocumentElement().GetChildNodes().FindNode(
                      "office:styles");
@@ -307,20 +305,20 @@ namespace NjXMLStyleManagerUnit
                }
                finally
                {
-                  ((TStream)MemoryStream).Free();
+                  MemoryStream.Free();
                }
                if (up.FontChanged)
                {
                   MemoryStream = new TMemoryStream();
                   try
                   {
-                     XMLDocument.SaveToStream((TStream)MemoryStream);
-                     ((TStream)MemoryStream).Position = 0L;
-                     ZipFile.Zip((TStream)MemoryStream, "styles.xml");
+                     XMLDocument.SaveToStream(MemoryStream);
+                     MemoryStream.Position = 0L;
+                     ZipFile.Zip(MemoryStream, "styles.xml");
                   }
                   finally
                   {
-                     ((TStream)MemoryStream).Free();
+                     MemoryStream.Free();
                   }
                }
             }
@@ -347,7 +345,7 @@ namespace NjXMLStyleManagerUnit
 
       public void NotifyObservers(TDGDStyleCommand Command, object Data)
       {
-         FObservers.DoEvent(new System.Object[]{(object)this, (object)Command, Data});
+         FObservers.DoEvent(new System.Object[]{this, Command, Data});
          return;
       }
 
@@ -418,7 +416,7 @@ namespace NjXMLStyleManagerUnit
          if (FindStyle(StyleName) == null)
          {
             aStyle.FXMLStyleManager = this;
-            ((Borland.Vcl.TList)FList).Add((object)aStyle);
+            FList.Add(aStyle);
          }
          else
          {
@@ -502,7 +500,7 @@ namespace NjXMLStyleManagerUnit
          if (StylesNode.HasAttribute("dordarex:defaultstyle"))
          {
             AttributeString = Borland.Vcl.OleVariantHelper.op_Implicit(
-               (object)StylesNode.GetAttribute("dordarex:defaultstyle"));
+               StylesNode.GetAttribute("dordarex:defaultstyle"));
             if (!string.IsNullOrEmpty(AttributeString))
             {
                FDefaultParagraphStyle = AttributeString;
@@ -515,7 +513,7 @@ namespace NjXMLStyleManagerUnit
          if (StylesNode.HasAttribute("dordarex:defaultcellstyle"))
          {
             AttributeString = Borland.Vcl.OleVariantHelper.op_Implicit(
-               (object)StylesNode.GetAttribute("dordarex:defaultcellstyle"));
+               StylesNode.GetAttribute("dordarex:defaultcellstyle"));
             if (!string.IsNullOrEmpty(AttributeString))
             {
                FDefaultCellStyle = AttributeString;
@@ -529,7 +527,7 @@ namespace NjXMLStyleManagerUnit
          for (i = 0; i <= GroupsFind; i++)
          {
             Child = StylesNode.GetChildNodes().GetNode(
-               (object)Borland.Vcl.OleVariantHelper.op_Implicit(i));
+               Borland.Vcl.OleVariantHelper.op_Implicit(i));
             if (Child.GetNodeType() == TNodeType.ntElement
                 && SameStr(Child.GetNodeName(), "style:style"))
             {
@@ -596,7 +594,7 @@ namespace NjXMLStyleManagerUnit
 
       public void ReadXMLFromStream(Borland.Vcl.TStream Stream)
       {
-         IXMLDocument Doc = new TXMLDocument((System.ComponentModel.Component)null);
+         IXMLDocument Doc = new TXMLDocument(null);
          Doc.SetActive(true);
          // Whitespace is kept so text spacing inside style content survives loading.
          Doc.SetParseOptions(Doc.GetParseOptions() |
@@ -613,14 +611,14 @@ namespace NjXMLStyleManagerUnit
 
       public void ReadXMLFromFile(string FileName)
       {
-         TFileStream Stream = new TFileStream(FileName, (ushort)0);
+         TFileStream Stream = new TFileStream(FileName, 0);
          try
          {
-            ReadXMLFromStream((Borland.Vcl.TStream)Stream);
+            ReadXMLFromStream(Stream);
          }
          finally
          {
-            ((TStream)Stream).Free();
+            Stream.Free();
          }
          return;
       }
@@ -665,14 +663,14 @@ namespace NjXMLStyleManagerUnit
 
       public void WriteXMLToFile(string FileName)
       {
-         TFileStream Stream = new TFileStream(FileName, (ushort)65535);
+         TFileStream Stream = new TFileStream(FileName, 65535);
          try
          {
-            WriteXMLToStream((Borland.Vcl.TStream)Stream);
+            WriteXMLToStream(Stream);
          }
          finally
          {
-            ((TStream)Stream).Free();
+            Stream.Free();
          }
          return;
       }
@@ -685,16 +683,16 @@ namespace NjXMLStyleManagerUnit
          IXMLNode Child;
          UsedStyles.StyleStringList = new TStringList();
          CollectUsedStyles(ref UsedStyles, aDOMNode.GetChildNodes());
-         GroupsFind = ((TStrings)UsedStyles.StyleStringList).Count - 1;
+         GroupsFind = UsedStyles.StyleStringList.Count - 1;
          for (I = 0; I <= GroupsFind; I++)
          {
             Child = aUsedStyles.AddChild("style", "http://www.docstyles.example",
                false, -1);
             Child.SetAttributeNS("dordarex:id", "http://www.docstyles.example",
-               (object)Borland.Vcl.OleVariantHelper.op_Implicit(
+               Borland.Vcl.OleVariantHelper.op_Implicit(
                   ((TStrings)UsedStyles.StyleStringList)[I]));
          }
-         ((TStrings)UsedStyles.StyleStringList).Free();
+         UsedStyles.StyleStringList.Free();
          return;
       }
 
@@ -718,10 +716,10 @@ namespace NjXMLStyleManagerUnit
                if (!string.IsNullOrEmpty(LSource.BaseStyle) && FindStyle(LSource.BaseStyle) == null)
                {
                   NewStyle = Source.FindStyle(LSource.BaseStyle).CreateCopy(null);
-                  ((Borland.Vcl.TList)FList).Add((object)NewStyle);
+                  FList.Add(NewStyle);
                }
                NewStyle = LSource.CreateCopy(null);
-               ((Borland.Vcl.TList)FList).Add((object)NewStyle);
+               FList.Add(NewStyle);
                SomeChange = true;
             }
             else
@@ -744,7 +742,7 @@ namespace NjXMLStyleManagerUnit
       public void Clear()
       {
          FCachedStyle = null;
-         ((Borland.Vcl.TList)FList).Clear();
+         FList.Clear();
          return;
       }
 
@@ -757,7 +755,7 @@ namespace NjXMLStyleManagerUnit
          {
             if (Borland.Delphi.Units.System.Pos("___", this[I].FStyle) == 1)
             {
-               ((Borland.Vcl.TList)FList).Delete(I);
+               FList.Delete(I);
             }
          }
          FLastNumber = 0;
@@ -766,14 +764,14 @@ namespace NjXMLStyleManagerUnit
 
       public void Add(TXMLStyle aStyle)
       {
-         ((Borland.Vcl.TList)FList).Add((object)aStyle);
+         FList.Add(aStyle);
          return;
       }
 
       public int IndexOf(TXMLStyle aStyle)
       {
          int result;
-         result = ((Borland.Vcl.TList)FList).IndexOf((object)aStyle);
+         result = FList.IndexOf(aStyle);
          return result;
       }
 
@@ -857,7 +855,7 @@ namespace NjXMLStyleManagerUnit
          for (i = 0; i <= Last; i++)
          {
             // Matches subclasses as well, so a base style class lists every derived style.
-            if (StyleType.InstanceType.IsInstanceOfType((object)this[i]))
+            if (StyleType.InstanceType.IsInstanceOfType(this[i]))
             {
                aStrings.Add(this[i].FStyle);
             }
@@ -956,7 +954,7 @@ namespace NjXMLStyleManagerUnit
 
       public void Free()
       {
-         TObjectHelper.Free((object)this);
+         TObjectHelper.Free(this);
          return;
       }
 
@@ -969,12 +967,12 @@ namespace NjXMLStyleManagerUnit
          int GroupsFind = DomNodeList.GetCount() - 1;
          for (I = 0; I <= GroupsFind; I++)
          {
-            Child = DomNodeList.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit(I));
+            Child = DomNodeList.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit(I));
             if (Child.GetNodeType() == TNodeType.ntElement
                 && SameStr(Child.GetNodeName(), "text:p"))
             {
                s = Borland.Vcl.OleVariantHelper.op_Implicit(
-                  (object)Child.GetAttribute("text:style-name"));
+                  Child.GetAttribute("text:style-name"));
                if (Borland.Delphi.Units.System.Pos("___", s) != 1 && UsedStyles.StyleStringList.IndexOf(s) == -1)
                {
                   UsedStyles.StyleStringList.Add(s);
@@ -993,7 +991,7 @@ namespace NjXMLStyleManagerUnit
          int GroupsFind = DomNodeList.GetCount() - 1;
          for (I = 0; I <= GroupsFind; I++)
          {
-            Child = DomNodeList.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit(I));
+            Child = DomNodeList.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit(I));
             if (Child.GetNodeType() == TNodeType.ntElement)
             {
                if (SameStr(Child.GetNodeName(), "style:default-style"))
@@ -1009,7 +1007,7 @@ namespace NjXMLStyleManagerUnit
                   {
                      Child.SetAttribute(
                         "style:font-style-name",
-                        (object)Borland.Vcl.OleVariantHelper.op_Implicit(FontData.FontName));
+                        Borland.Vcl.OleVariantHelper.op_Implicit(FontData.FontName));
                      FontData.FontChanged = true;
                      break;
                   }

@@ -890,7 +890,7 @@ namespace NjXMLStyleManagerUnit
             bool Result;
             Result = (aXMLStyle is TXMLParagraphStyle)
                         && base.Equal(aXMLStyle)
-                        && ParagraphEqual(aXMLStyle, true) == (TXMLParagraphStylesUsed)0;
+                        && ParagraphEqual(aXMLStyle, true) == 0;
             return Result;
         }
 

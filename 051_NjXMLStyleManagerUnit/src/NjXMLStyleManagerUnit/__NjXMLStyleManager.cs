@@ -469,7 +469,7 @@ namespace NjXMLStyleManagerUnit
             {
                 bool result = false;
                 int I = 0;
-                int To = (int)(StylePropertiesElement.GetChildNodes().GetCount() - 1);
+                int To = (StylePropertiesElement.GetChildNodes().GetCount() - 1);
                 int I_ = I;
                 // The count-minus-one bound with a guarded do-while makes an element with no
                 // children skip the loop and return false.
@@ -477,7 +477,7 @@ namespace NjXMLStyleManagerUnit
                 {
                     IXMLNode DomNode = StylePropertiesElement.GetChildNodes().GetNode(I);
                     if((DomNode.GetNodeType() == TNodeType.ntElement) &&
-                        ((string)(DomNode.GetNodeName()) == "style:properties"))
+                        (DomNode.GetNodeName() == "style:properties"))
                     {
                         GetAttr(AttrName1, ref Attr1, DomNode);
                         GetAttr(AttrName2, ref Attr2, DomNode);

@@ -29,7 +29,7 @@ namespace NjXMLTabFormUnit
         public void TabComboBoxChange (object Sender)
         {
             if (TabComboBox.ItemIndex != -1) {
-                TabTypeRadioGroup.ItemIndex = (int)(global::System.Object)TabComboBox.Items.get_Objects(TabComboBox.ItemIndex) - 1;
+                TabTypeRadioGroup.ItemIndex = (int)TabComboBox.Items.get_Objects(TabComboBox.ItemIndex) - 1;
             }
         }
 
@@ -48,31 +48,31 @@ namespace NjXMLTabFormUnit
             // Keeps the list sorted by ascending position by inserting before the first entry that
             // is not smaller. Example: with "1.00" and "3.00" listed, typing "2" inserts "2.00" at
             // index 1.
-            double ATabPos = Borland.Vcl.Units.SysUtils.StrToFloat(FormatTabPos((string)TabComboBox.Text));
+            double ATabPos = Borland.Vcl.Units.SysUtils.StrToFloat(FormatTabPos(TabComboBox.Text));
             j = 0;
-            while (j < TabComboBox.Items.Count && ATabPos > Borland.Vcl.Units.SysUtils.StrToFloat((string)TabComboBox.Items.get_Strings(j))) {
+            while (j < TabComboBox.Items.Count && ATabPos > Borland.Vcl.Units.SysUtils.StrToFloat(TabComboBox.Items.get_Strings(j))) {
                 j = j + 1;
             }
-            TabComboBox.Items.InsertObject(j, FormatTabPos((string)TabComboBox.Text), (NjXMLStyleManagerUnit.TTabType)(TabTypeRadioGroup.ItemIndex + 1));
+            TabComboBox.Items.InsertObject(j, FormatTabPos(TabComboBox.Text), (NjXMLStyleManagerUnit.TTabType)(TabTypeRadioGroup.ItemIndex + 1));
         }
 
         public void AddButtonActionUpdate (object Sender)
         {
-            string ATab = FormatTabPos((string)TabComboBox.Text);
+            string ATab = FormatTabPos(TabComboBox.Text);
             // Add is enabled only when the text parses and its normalized form is not already
             // listed. Example: "2" and "2.00" both normalize to "2.00", so a second tab at the
             // same position cannot be added.
-            AddButtonAction.Enabled = (!string.IsNullOrEmpty(ATab)) && (!(((int)TabComboBox.Items.IndexOf(ATab)) != -1));
+            AddButtonAction.Enabled = (!string.IsNullOrEmpty(ATab)) && (!(TabComboBox.Items.IndexOf(ATab) != -1));
         }
 
         public void RemoveButtonActionExecute (object Sender)
         {
-            TabComboBox.Items.Delete((int)TabComboBox.ItemIndex);
+            TabComboBox.Items.Delete(TabComboBox.ItemIndex);
         }
 
         public void RemoveButtonActionUpdate (object Sender)
         {
-            RemoveButtonAction.Enabled = !(((bool)(TabComboBox.ItemIndex == -1)));
+            RemoveButtonAction.Enabled = !((TabComboBox.ItemIndex == -1));
         }
 
         public void RemoveAllbuttonActionExecute (object Sender)
@@ -82,12 +82,12 @@ namespace NjXMLTabFormUnit
 
         public void RemoveAllbuttonActionUpdate (object Sender)
         {
-            RemoveAllbuttonAction.Enabled = ((bool)(TabComboBox.Items.Count > 0));
+            RemoveAllbuttonAction.Enabled = (TabComboBox.Items.Count > 0);
         }
 
         public void HelpButtonClick (object Sender)
         {
-            HelpSystemUnit.THelpSystem.ShowHelp((string)"StyleTemplateTabSettings");
+            HelpSystemUnit.THelpSystem.ShowHelp("StyleTemplateTabSettings");
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace NjXMLTabFormUnit
         internal string FormatTabPos (string aStr)
         {
             double curValue;
-            string Result = Borland.Vcl.Units.StrUtils.ReplaceStr(aStr, (string)" ", (string)"");
+            string Result = Borland.Vcl.Units.StrUtils.ReplaceStr(aStr, " ", "");
             try {
                 if (!string.IsNullOrEmpty(Result)) {
                     curValue = Borland.Vcl.Units.SysUtils.StrToFloat(Result);
@@ -114,7 +114,7 @@ namespace NjXMLTabFormUnit
             // Fixed format with two decimals, so 2.5 becomes "2.50". The separator follows the
             // same locale settings StrToFloat reads, so list entries parse back in
             // AddButtonActionExecute.
-            return Borland.Vcl.Units.SysUtils.FloatToStrF((double)aValue, Borland.Vcl.TFloatFormat.ffFixed, (int)10, (int)2);
+            return Borland.Vcl.Units.SysUtils.FloatToStrF((double)aValue, Borland.Vcl.TFloatFormat.ffFixed, 10, 2);
         }
 
         /// <summary>

@@ -79,7 +79,7 @@ namespace ReportCompilerUnit {
 
 				// Passes 16 when the iuCA flag is set in InterfacesUsed, otherwise 0.
 				int InterfaceUsedSend = InterfaceValue(InterfacesUsed, TInterfaceUsed.iuCA, 16);
-				return ReportCompilerManager.INSTANCE.CompileFile(InFile, OutFile, InterfaceUsedSend, defRoot, defFormID, (long)defInstance, defFieldFormat, WpDataId, NumericDivider, UseSumFieldAddress);
+				return ReportCompilerManager.INSTANCE.CompileFile(InFile, OutFile, InterfaceUsedSend, defRoot, defFormID, defInstance, defFieldFormat, WpDataId, NumericDivider, UseSumFieldAddress);
 			} finally {
 				Units.ReportCompilerUnit.WpDataList.Delete(WpDataId);
 			}
@@ -189,7 +189,7 @@ namespace ReportCompilerUnit {
 			try {
 				CyveviaDate.DelphiDateFactor = Units.ReportCompilerUnit.WpDataList.Find((int)WpDataId).DataProvider.ValueAsDateTime(CyveviaAddress);
 				if (CyveviaDate.DelphiDateFactor != 0 && CyveviaDate.IsValidDate()) {
-					NewDate = SysUtils.IntToStr((int)CyveviaDate.Year) + "-" + SysUtils.IntToStr((int)CyveviaDate.Month) + "-" + SysUtils.IntToStr((int)CyveviaDate.Day);
+					NewDate = SysUtils.IntToStr(CyveviaDate.Year) + "-" + SysUtils.IntToStr(CyveviaDate.Month) + "-" + SysUtils.IntToStr(CyveviaDate.Day);
 				}
 
 				Result = NewDate;

@@ -63,14 +63,14 @@ namespace SectionSettingFormUnit
 		{
 			// An empty condition with no expression gets a blank expression, so the expression
 			// dialog opens instead of the field picker.
-			if ((ConditionEdit.Text == "") && (object)FExpression == null)
+			if ((ConditionEdit.Text == "") && FExpression == null)
 			{
 				FExpression = new TCyveviaReportExprEval("", null);
 			}
 			// Once an expression exists, the expression dialog always handles the condition. The
 			// field picker below is reached only when the condition text is not empty but
 			// InitCondition produced no expression from it.
-			if ((object)FExpression != null)
+			if (FExpression != null)
 			{
 				if (TExpressionForm.ShowDialog(FExpression, true, false))
 				{
@@ -117,7 +117,7 @@ namespace SectionSettingFormUnit
 		/// </summary>
 		public void ConditionEditKeyPress(object Sender, ref char Key)
 		{
-			if ((Key != 3) && (Key != 22) && (Key != 24) && (object)FExpression != null)
+			if ((Key != 3) && (Key != 22) && (Key != 24) && FExpression != null)
 			{
 				Key = (char) 0;
 			}
@@ -162,7 +162,7 @@ namespace SectionSettingFormUnit
 					FExpression = null;
 				}
 				
-				if ((object)FExpression != null)
+				if (FExpression != null)
 				{
 					ConditionEdit.Text = FExpression.Expr;
 				}
@@ -184,7 +184,7 @@ namespace SectionSettingFormUnit
 		internal string GetCondition()
 		{
 			string Result;
-			if ((object)FExpression != null)
+			if (FExpression != null)
 				Result = TNjXMLAddressManager.ConvertFromReportExpression(FExpression);
 			else
 				Result = ConditionEdit.Text;

@@ -2114,7 +2114,7 @@ namespace TreeNodeDataUnit
 			    StyleName = Previous.PreCompileData.CurrentStyleManager.GetConvertedName(StyleName);
 			    if ((Previous.PreCompileData.NewHeadFootParagraph))
 			    {
-			        PageStyle = (DGDStreamUnit.TPreCompilePageStyle)((Borland.Vcl.TList)Previous.PreCompileData.PageStyles).get_Items(((Borland.Vcl.TList)Previous.PreCompileData.PageStyles).Count - 1);
+			        PageStyle = (DGDStreamUnit.TPreCompilePageStyle)Previous.PreCompileData.PageStyles.get_Items(Previous.PreCompileData.PageStyles.Count - 1);
 			        Style = Previous.PreCompileData.CurrentStyleManager.FindStyle(StyleName);
 			        Style = Style.CreateCopy(null);
 			        string BaseStyleName = StyleName;
@@ -2368,12 +2368,12 @@ namespace TreeNodeDataUnit
 			{
 				public void Add([System.Runtime.InteropServices.In()]DocumentGeneratorTypes.TDGDExternalNotifyEvent aMethod)
 				{
-					base.Add_((Borland.Delphi.TMethod)(System.Delegate)aMethod);
+					base.Add_((Borland.Delphi.TMethod)aMethod);
 				}
 
 				public void Remove([System.Runtime.InteropServices.In()]DocumentGeneratorTypes.TDGDExternalNotifyEvent aMethod)
 				{
-					base.Remove_((Borland.Delphi.TMethod)(System.Delegate)aMethod);
+					base.Remove_((Borland.Delphi.TMethod)aMethod);
 				}
 			}
 		}

@@ -26,8 +26,8 @@ namespace TreeNodeDocumentInfoDataUnit {
 				do {
 					// The sender of a change is skipped, so a change is not echoed back to the
 					// copy it came from. When Excluded is null, every notifier is called.
-					if (Excluded == null || (object)Excluded != (object)(FExternalNotifiers.Get(i) as DocumentGeneratorTypes.IDGDExternalNodeNotifier)) {
-						((DocumentGeneratorTypes.IDGDExternalNodeNotifier)(object)(FExternalNotifiers.Get(i))).DGDNotify(Command, Node);
+					if (Excluded == null || Excluded != (FExternalNotifiers.Get(i) as DocumentGeneratorTypes.IDGDExternalNodeNotifier)) {
+						((DocumentGeneratorTypes.IDGDExternalNodeNotifier)FExternalNotifiers.Get(i)).DGDNotify(Command, Node);
 					}
 					i--;
 				} while (i != -1);
@@ -40,7 +40,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 					// Finds this tree's copy of the modified main node by its NodeId. The copy
 					// that came in is excluded by the equality check below, so a node is never
 					// refreshed from itself.
-					TreeNodeDataUnit.TTreeNodeData Found = (TreeNodeDataUnit.TTreeNodeData)FindNodeById(((TreeNodeDataUnit.TTreeNodeData)Node).NodeId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}");
+					TreeNodeDataUnit.TTreeNodeData Found = FindNodeById(((TreeNodeDataUnit.TTreeNodeData)Node).NodeId, null, "{4799EFAC-B993-4C98-A5AC-849AE6E39B6E}");
 
 					if (Found != null && !Object.Equals(Found, Node)) {
 						// Replaces the local node's XML with a deep clone of the source element,
@@ -216,7 +216,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 				int Last = FExternalNotifiers.GetCount() - 1;
 				if (i <= Last) {
 					do {
-						((DocumentGeneratorTypes.IDGDExternalNodeNotifier)(object)(FExternalNotifiers.Get(i))).RemoveObserver(DGDExternalNotifyEvent);
+						((DocumentGeneratorTypes.IDGDExternalNodeNotifier)FExternalNotifiers.Get(i)).RemoveObserver(DGDExternalNotifyEvent);
 						i++;
 					} while (!((i - 1) == Last));
 				}
@@ -377,7 +377,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 					// the list. Either way, the XML is updated afterwards.
 					XbrlValueDefs.Assign(NewValues);
 				} else {
-					XbrlValueDefs = ((XbrlValueDefinitionUnit.TXbrlValueDefinitionList)(NewValues.CreateCopy()));
+					XbrlValueDefs = NewValues.CreateCopy();
 				}
 			} else {
 				object LTm = XbrlValueDefs;
@@ -479,11 +479,11 @@ namespace TreeNodeDocumentInfoDataUnit {
 			}
 			Result = null;
 			i = 0;
-			while (Result == null && i < ((Borland.Vcl.TList)Node).Count) {
+			while (Result == null && i < Node.Count) {
 				// The children of a head/foot group are not searched, so nodes inside headers and
 				// footers are never returned, though the loop still steps over them.
 				if (!(Node is TreeNodeHeadFootGroupDataUnit.TTreeNodeHeadFootGroupData)) {
-					Result = FindFirstEditNode(((TreeNodeDataUnit.TTreeNodeData)(object)(((Borland.Vcl.TList)Node).get_Items(i))));
+					Result = FindFirstEditNode(((TreeNodeDataUnit.TTreeNodeData)Node.get_Items(i)));
 				}
 				i++;
 			}

@@ -100,7 +100,7 @@ namespace TreeNodeExternalGroupDataUnit
 					// The pre-load element is cloned once and kept across repeated load attempts,
 					// so a failed Load does not replace the saved copy.
 					if (FSaveNodeElement == null)
-						FSaveNodeElement = (IXMLNode) NodeElement.CloneNode(true);
+						FSaveNodeElement = NodeElement.CloneNode(true);
 					FExternalLoaded = ExternalGroupSettings.Load(this, Language, FExternalNotifier, out FGetPictureManagerEvent);
 				}
 				// Data provider events are collected only after a successful load, whether it
@@ -150,7 +150,7 @@ namespace TreeNodeExternalGroupDataUnit
 			string result;
 			// Read without the prefix, but written with the "dordarex:" prefix in the same
 			// namespace.
-			result = OleVariantHelper.op_Implicit((object)NodeElement.GetAttributeNS("externaladdress", "http://www.dordarex.se"));
+			result = OleVariantHelper.op_Implicit(NodeElement.GetAttributeNS("externaladdress", "http://www.dordarex.se"));
 			return result;
 		}
 

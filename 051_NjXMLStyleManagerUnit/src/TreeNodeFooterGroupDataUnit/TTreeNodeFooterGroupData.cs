@@ -24,14 +24,14 @@ namespace TreeNodeFooterGroupDataUnit
 			double Result = default(double);
 			// Reads fo:min-height from the properties element, creating that element if it is
 			// absent, and converts the stored centimetre string to a number.
-			Result = NjXMLStyleManagerUnit.Units.NjXMLStyleManagerUnit.StrInCmToFloat(PropertiesElement().GetAttributeNodes().GetNode((object)OleVariantHelper.op_Implicit((string)("fo:min-height"))).GetText());
+			Result = NjXMLStyleManagerUnit.Units.NjXMLStyleManagerUnit.StrInCmToFloat(PropertiesElement().GetAttributeNodes().GetNode(OleVariantHelper.op_Implicit("fo:min-height")).GetText());
 			return Result;
 		}
 
 		internal double GetTopMarginAsCM()
 		{
 			double Result = default(double);
-			Result = NjXMLStyleManagerUnit.Units.NjXMLStyleManagerUnit.StrInCmToFloat(PropertiesElement().GetAttributeNodes().GetNode((object)OleVariantHelper.op_Implicit((string)("fo:margin-top"))).GetText());
+			Result = NjXMLStyleManagerUnit.Units.NjXMLStyleManagerUnit.StrInCmToFloat(PropertiesElement().GetAttributeNodes().GetNode(OleVariantHelper.op_Implicit("fo:margin-top")).GetText());
 			return Result;
 		}
 
@@ -42,14 +42,14 @@ namespace TreeNodeFooterGroupDataUnit
 			// 15 characters. For example, 1.5 becomes "1.50" with eleven leading spaces, and "cm"
 			// is added after it.
 			SV = Value.ToString("F2", CultureInfo.InvariantCulture).PadLeft(15);
-			PropertiesElement().SetAttribute("fo:min-height", (object)OleVariantHelper.op_Implicit((string)(SV + "cm")));
+			PropertiesElement().SetAttribute("fo:min-height", OleVariantHelper.op_Implicit((SV + "cm")));
 		}
 
 		internal void SetTopMarginAsCM([In] double Value)
 		{
 			string SV = default(string);
 			SV = Value.ToString("F2", CultureInfo.InvariantCulture).PadLeft(15);
-			PropertiesElement().SetAttribute("fo:margin-top", (object)OleVariantHelper.op_Implicit((string)(SV + "cm")));
+			PropertiesElement().SetAttribute("fo:margin-top", OleVariantHelper.op_Implicit((SV + "cm")));
 		}
 
 		/// <summary>
@@ -109,7 +109,7 @@ namespace TreeNodeFooterGroupDataUnit
 				DGDStreamUnit.TPreCompilePageStyle LastPageStyle = default(DGDStreamUnit.TPreCompilePageStyle);
 				// Uses the last page style added so far, so at least one page style must exist
 				// before this node is precompiled.
-				LastPageStyle = (DGDStreamUnit.TPreCompilePageStyle)((DGDStreamUnit.TPreCompilePageStyle)PreCompileData.PageStyles[PreCompileData.PageStyles.Count-1]);
+				LastPageStyle = ((DGDStreamUnit.TPreCompilePageStyle)PreCompileData.PageStyles[PreCompileData.PageStyles.Count-1]);
 				// If the page style has no footer, the whole footer subtree is skipped.
 				if ((LastPageStyle.PageStyle.UsingFooter))
 				{
@@ -123,7 +123,7 @@ namespace TreeNodeFooterGroupDataUnit
 					// precompiled, so the output lands under the new style:footer element.
 					PreCompileData.CurrentDomDocument = PreCompileData.StylesDomDocument;
 					PreCompileData.CurrentStyleManager = PreCompileData.StylesStyleManager;
-					PreCompileData.CurrentParentElement = (IXMLNode)LastPageStyle.FooterElement;
+					PreCompileData.CurrentParentElement = LastPageStyle.FooterElement;
 					base.PreCompile(PreCompileData);
 				}
 			}

@@ -37,7 +37,7 @@ namespace TreeNodeHeadFootGroupDataUnit
 			int Index;
 			bool AddAsChild;
 			// parse the default header/footer xml
-			IXMLDocument XmlDoc = (IXMLDocument) new TXMLDocument((System.ComponentModel.Component) null);
+			IXMLDocument XmlDoc = new TXMLDocument(null);
 			// White space is preserved and empty attributes are not turned into null, so the
 			// default XML keeps its exact text.
 			XmlDoc.SetParseOptions(XmlDoc.GetParseOptions() | TParseOptions.poPreserveWhiteSpace);
@@ -95,7 +95,7 @@ namespace TreeNodeHeadFootGroupDataUnit
 			else
 				PreCompilePageStyle.MasterPageStyleName = "section" + SysUtils.IntToStr(PreCompileData.PageStyles.Count + 1);
 			PreCompileData.PageStyles.Add(PreCompilePageStyle);
-			PreCompileData.StylesStyleManager.AddNewStyle("", (TXMLStyle) PreCompilePageStyle.PageStyle);
+			PreCompileData.StylesStyleManager.AddNewStyle("", PreCompilePageStyle.PageStyle);
 			// The header and footer children point the current target at the styles document, so
 			// the content target and parent element are restored afterwards.
 			IXMLNode PrevElement = PreCompileData.CurrentParentElement;

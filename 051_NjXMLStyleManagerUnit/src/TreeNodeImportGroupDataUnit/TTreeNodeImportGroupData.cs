@@ -96,7 +96,7 @@ namespace TreeNodeImportGroupDataUnit
 						// from the saved copy while content is loaded.
 						if (FSaveNodeElement == null)
 						{
-							FSaveNodeElement = (IXMLNode) NodeElement.CloneNode(true);
+							FSaveNodeElement = NodeElement.CloneNode(true);
 							FSaveAddressManager = new TNjXMLAddressManager();
 							GetSectionData(out FSaveSectionData.AnythingInFields, out FSaveSectionData.Condition, out FSaveSectionData.LoopAddress, FSaveAddressManager);
 							FSaveSectionData.NoPageBreak = NoPageBreak;
@@ -206,9 +206,9 @@ namespace TreeNodeImportGroupDataUnit
 			// While import content is loaded, NodeElement holds the imported children, so the
 			// attribute lives on the saved element.
 			if (FSaveNodeElement != null)
-				result = OleVariantHelper.op_Implicit((object)FSaveNodeElement.GetAttributeNS("importfilename", "http://www.dordarex.se"));
+				result = OleVariantHelper.op_Implicit(FSaveNodeElement.GetAttributeNS("importfilename", "http://www.dordarex.se"));
 			else
-				result = OleVariantHelper.op_Implicit((object)NodeElement.GetAttributeNS("importfilename", "http://www.dordarex.se"));
+				result = OleVariantHelper.op_Implicit(NodeElement.GetAttributeNS("importfilename", "http://www.dordarex.se"));
 			return result;
 		}
 
@@ -240,7 +240,7 @@ namespace TreeNodeImportGroupDataUnit
 						_ResetExternal();
 					else if (!Object.Equals(TestNode, (TreeNodeDataUnit.TTreeNodeData) Node))
 					{
-						TestNode.NodeElement = (IXMLNode) ((TreeNodeDataUnit.TTreeNodeData) Node).NodeElement.CloneNode(true);
+						TestNode.NodeElement = ((TreeNodeDataUnit.TTreeNodeData) Node).NodeElement.CloneNode(true);
 						TestNode.LoadChildren();
 					}
 					break;

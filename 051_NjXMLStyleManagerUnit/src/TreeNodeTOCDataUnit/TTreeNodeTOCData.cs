@@ -12,7 +12,7 @@ using TreeNodeDataUnit;
 
 public partial class TTreeNodeTOCData : TTreeNodeData
 {
-	public const byte MaxLevels = (byte)9;
+	public const byte MaxLevels = 9;
 
 	internal Borland.Vcl.IXMLNode FMainNode;
 	internal Borland.Vcl.IXMLNode FSourceNode;

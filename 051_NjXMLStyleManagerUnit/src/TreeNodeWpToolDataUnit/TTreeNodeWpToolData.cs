@@ -28,11 +28,11 @@ namespace TreeNodeWpToolDataUnit
 			DgdFrameFactoryUnit.TFrameParameters FrameParameters = default(DgdFrameFactoryUnit.TFrameParameters);
 			IDgdNodeFrame Frame = default(IDgdNodeFrame);
 			// TopNode must be the document info node; the cast throws otherwise.
-			TopNodeData = (TTreeNodeDocumentInfoData)((TTreeNodeDocumentInfoData)TopNode);
-			FrameParameters = new DgdFrameFactoryUnit.TFrameParameters((TStrings)TopNodeData.DocumentKinds, TopNodeData.DGDStream.StyleManager, TopNodeData.FieldFormatManager, TopNodeData.DGDStream, TShowNoPageBreak.nbYes);
+			TopNodeData = ((TTreeNodeDocumentInfoData)TopNode);
+			FrameParameters = new DgdFrameFactoryUnit.TFrameParameters(TopNodeData.DocumentKinds, TopNodeData.DGDStream.StyleManager, TopNodeData.FieldFormatManager, TopNodeData.DGDStream, TShowNoPageBreak.nbYes);
 			try
 			{
-				Frame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, (TreeNodeDataUnit.TTreeNodeData)(TTreeNodeData)this, (System.ComponentModel.Component)null, (DgdFrameFactoryUnit.TFrameParameters)FrameParameters);
+				Frame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, this, null, FrameParameters);
 				try
 				{
 					Frame.SaveData();
@@ -62,12 +62,12 @@ namespace TreeNodeWpToolDataUnit
 			// Converts the section data addresses first. The kinds found there decide which
 			// addresses the frame converts in its content, and the content is saved afterwards.
 			Kinds = DoIterateAddressesExSectionData(AddressConverter);
-			TopNodeData = (TTreeNodeDocumentInfoData)((TTreeNodeDocumentInfoData)TopNode);
+			TopNodeData = ((TTreeNodeDocumentInfoData)TopNode);
 			// Page breaks are hidden here (nbNo), unlike the editing paths, which use nbYes.
-			FrameParameters = new DgdFrameFactoryUnit.TFrameParameters((TStrings)TopNodeData.DocumentKinds, StyleManager, TopNodeData.FieldFormatManager, TopNodeData.DGDStream, TShowNoPageBreak.nbNo);
+			FrameParameters = new DgdFrameFactoryUnit.TFrameParameters(TopNodeData.DocumentKinds, StyleManager, TopNodeData.FieldFormatManager, TopNodeData.DGDStream, TShowNoPageBreak.nbNo);
 			try
 			{
-				Frame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, (TreeNodeDataUnit.TTreeNodeData)(TTreeNodeData)this, (System.ComponentModel.Component)null, (DgdFrameFactoryUnit.TFrameParameters)FrameParameters);
+				Frame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, this, null, FrameParameters);
 				try
 				{
 					Frame.IterateAddressesEx(AddressConverter, Kinds);
@@ -99,10 +99,10 @@ namespace TreeNodeWpToolDataUnit
 			// bookmarks element.
 			if (PreCompileData.BookmarkManager != null)
 			{
-				BookmarksNode = GetChildElement((IXMLNode)ContentElement, "bookmarks");
+				BookmarksNode = GetChildElement(ContentElement, "bookmarks");
 				if (BookmarksNode != null)
 				{
-					PreCompileData.BookmarkManager.Read((IXMLNode)BookmarksNode, DGDStream, BookmarkId, null);
+					PreCompileData.BookmarkManager.Read(BookmarksNode, DGDStream, BookmarkId, null);
 				}
 			}
 		}
@@ -135,14 +135,14 @@ namespace TreeNodeWpToolDataUnit
 		{
 			TTreeNodeDocumentInfoData DocumentInfoData = default(TTreeNodeDocumentInfoData);
 			DgdFrameFactoryUnit.TFrameParameters FrameParameters = default(DgdFrameFactoryUnit.TFrameParameters);
-			DocumentInfoData = (TTreeNodeDocumentInfoData)((TTreeNodeDocumentInfoData)TopNode);
-			FrameParameters = new DgdFrameFactoryUnit.TFrameParameters((TStrings)DocumentInfoData.DocumentKinds, StyleManager, DocumentInfoData.FieldFormatManager, DocumentInfoData.DGDStream, TShowNoPageBreak.nbYes);
+			DocumentInfoData = ((TTreeNodeDocumentInfoData)TopNode);
+			FrameParameters = new DgdFrameFactoryUnit.TFrameParameters(DocumentInfoData.DocumentKinds, StyleManager, DocumentInfoData.FieldFormatManager, DocumentInfoData.DGDStream, TShowNoPageBreak.nbYes);
 			try
 			{
 				FrameParameters.DgdParagraphOption = Value;
 				FrameParameters.BookmarkId = BookmarkId;
 				IDgdNodeFrame Frame = default(IDgdNodeFrame);
-				Frame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, (TreeNodeDataUnit.TTreeNodeData)(TTreeNodeData)this, (System.ComponentModel.Component)null, (DgdFrameFactoryUnit.TFrameParameters)FrameParameters);
+				Frame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, this, null, FrameParameters);
 				try
 				{
 					// If saving with the requested paragraph option and bookmark fails, the frame
@@ -161,7 +161,7 @@ namespace TreeNodeWpToolDataUnit
 						Frame0.Free();
 						FrameParameters.DgdParagraphOption = TDgdParagraphOption.poNothing;
 						FrameParameters.BookmarkId = "";
-						Frame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, (TreeNodeDataUnit.TTreeNodeData)(TTreeNodeData)this, (System.ComponentModel.Component)null, (DgdFrameFactoryUnit.TFrameParameters)FrameParameters);
+						Frame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, this, null, FrameParameters);
 						Frame.SaveData();
 					}
 				}
@@ -184,13 +184,13 @@ namespace TreeNodeWpToolDataUnit
 			TTreeNodeDocumentInfoData TopNodeData = default(TTreeNodeDocumentInfoData);
 			DgdFrameFactoryUnit.TFrameParameters FrameParameters = default(DgdFrameFactoryUnit.TFrameParameters);
 			IWpToolNodeFrame Frame = default(IWpToolNodeFrame);
-			TopNodeData = (TTreeNodeDocumentInfoData)((TTreeNodeDocumentInfoData)TopNode);
-			FrameParameters = new DgdFrameFactoryUnit.TFrameParameters((TStrings)TopNodeData.DocumentKinds, StyleManager, TopNodeData.FieldFormatManager, TopNodeData.DGDStream, TShowNoPageBreak.nbYes);
+			TopNodeData = ((TTreeNodeDocumentInfoData)TopNode);
+			FrameParameters = new DgdFrameFactoryUnit.TFrameParameters(TopNodeData.DocumentKinds, StyleManager, TopNodeData.FieldFormatManager, TopNodeData.DGDStream, TShowNoPageBreak.nbYes);
 			try
 			{
 				// The frame has no owner and is never shown. It is used only to parse the RTF
 				// stream and save the result into the node.
-				Frame = CreateHiddenFrame((DgdFrameFactoryUnit.TFrameParameters)FrameParameters);
+				Frame = CreateHiddenFrame(FrameParameters);
 				try
 				{
 					Frame.ImportRTF(S);
@@ -219,7 +219,7 @@ namespace TreeNodeWpToolDataUnit
 		{
 			DgdFrameFactoryUnit.IWpToolNodeFrame Result = default(DgdFrameFactoryUnit.IWpToolNodeFrame);
 			IDgdNodeFrame NodeFrame = default(IDgdNodeFrame);
-			NodeFrame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, (TreeNodeDataUnit.TTreeNodeData)(TTreeNodeData)this, (System.ComponentModel.Component)null, (DgdFrameFactoryUnit.TFrameParameters)FrameParameters);
+			NodeFrame = DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, this, null, FrameParameters);
 			Result = (DgdFrameFactoryUnit.IWpToolNodeFrame)((object)NodeFrame);
 			NodeFrame = null;
 			return Result;

@@ -79,7 +79,7 @@ namespace TreeNodeXMLTableDataUnit
 			// none are.
 			if (NodeElement.HasAttribute("table-actions"))
 			{
-				string AActions = Borland.Vcl.OleVariantHelper.op_Implicit((object)(NodeElement.GetAttribute("table-actions")));
+				string AActions = Borland.Vcl.OleVariantHelper.op_Implicit(NodeElement.GetAttribute("table-actions"));
 				// This clears the set before the bits found in the string are ORed in.
 				result = 0;
 				for (TTreeNodeXMLTableData.TTableBookmarkAction i = TTreeNodeXMLTableData.TTableBookmarkAction.tbaNodePagebreak; i <= TTreeNodeXMLTableData.TTableBookmarkAction.tbaModifyColumns; ++i)
@@ -87,7 +87,7 @@ namespace TreeNodeXMLTableDataUnit
 					// Each action name must be followed by "§" to match, so a name that merely
 					// appears inside another name is not counted. The (byte)i < 8 test keeps the
 					// shift inside the byte-sized set.
-					if ((Borland.Delphi.Units.System.Pos(TreeNodeXMLTableDataUnit.Units.TreeNodeXMLTableDataUnit.tbaStringArr[(int)i] + "§", AActions) > 0) && ((byte)i) < (byte)8)
+					if ((Borland.Delphi.Units.System.Pos(TreeNodeXMLTableDataUnit.Units.TreeNodeXMLTableDataUnit.tbaStringArr[(int)i] + "§", AActions) > 0) && ((byte)i) < 8)
 						result |= (TreeNodeXMLTableDataUnit.TTreeNodeXMLTableData.TTableBookmarkActions)(1 << (int)i);
 				}
 			}
@@ -108,12 +108,12 @@ namespace TreeNodeXMLTableDataUnit
 				// GetUseBookmarkActions parses exactly this form. For example, AddLineBefore with
 				// DeleteLine gives the name at index 1, then "§", then the name at index 3, then
 				// "§".
-				if (((byte)i) < (byte)8 && ((int)_temp1 & (1 << (int)i)) != 0)
+				if (((byte)i) < 8 && ((int)_temp1 & (1 << (int)i)) != 0)
 					Actions = Actions + TreeNodeXMLTableDataUnit.Units.TreeNodeXMLTableDataUnit.tbaStringArr[(int)i] + "§";
 			}
 			// An empty set still writes the attribute, as an empty string. On reading it back this
 			// gives no actions, not the defaults that apply only when the attribute is missing.
-			NodeElement.SetAttribute("table-actions", (object)Borland.Vcl.OleVariantHelper.op_Implicit(Actions));
+			NodeElement.SetAttribute("table-actions", Borland.Vcl.OleVariantHelper.op_Implicit(Actions));
 		}
 
 		internal bool GetAddDefaultActions()
@@ -186,14 +186,14 @@ namespace TreeNodeXMLTableDataUnit
 				{
 					// Actions are attached only to the first bookmark read from the "bookmarks"
 					// element. Any further bookmarks in the list get none.
-					var _with3 = (BookmarkManagerUnit.TBookmark)(((Borland.Vcl.TList)LBookmarkList).get_Items(0));
+					var _with3 = (BookmarkManagerUnit.TBookmark)(LBookmarkList.get_Items(0));
 					// With add-actions on, each action selected in table-actions is attached. With
 					// it off, only modify-columns is offered, whatever table-actions holds.
 					if (GetAddDefaultActions())
 					{
 						for (TTreeNodeXMLTableData.TTableBookmarkAction i = TTreeNodeXMLTableData.TTableBookmarkAction.tbaNodePagebreak; i <= TTreeNodeXMLTableData.TTableBookmarkAction.tbaModifyColumns; ++i)
 						{
-							if (((byte)i) < (byte)8 && ((int)(UseBookmarkActions) & (1 << (int)i)) != 0)
+							if (((byte)i) < 8 && ((int)(UseBookmarkActions) & (1 << (int)i)) != 0)
 							{
 								switch(i)
 								{
@@ -350,9 +350,9 @@ namespace TreeNodeXMLTableDataUnit
 			// The flag is stored as the text "1" or "0" because GetAddDefaultActions compares
 			// against "1".
 			if (Value)
-				NodeElement.SetAttribute("add-actions", (object)Borland.Vcl.OleVariantHelper.op_Implicit('1'));
+				NodeElement.SetAttribute("add-actions", Borland.Vcl.OleVariantHelper.op_Implicit('1'));
 			else
-				NodeElement.SetAttribute("add-actions", (object)Borland.Vcl.OleVariantHelper.op_Implicit('0'));
+				NodeElement.SetAttribute("add-actions", Borland.Vcl.OleVariantHelper.op_Implicit('0'));
 		}
 
 		[Browsable(false)]

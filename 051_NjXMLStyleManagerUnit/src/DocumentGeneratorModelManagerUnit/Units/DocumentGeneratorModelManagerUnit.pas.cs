@@ -63,7 +63,7 @@ namespace DocumentGeneratorModelManagerUnit.Units {
 		public static void Finalization() {
 			// Must be the same text as the key passed to RegisterEntry in Initialization.
 			TStorageEntryFactory.UnregisterEntry("DocumentGeneratorModelManager");
-			TMEPModelManagerFactory.UnregisterModelManager((__na21253d601aa31a4612b438b)TDocumentGeneratorModelManager.dg.lm);
+			TMEPModelManagerFactory.UnregisterModelManager(TDocumentGeneratorModelManager.dg.lm);
 			// Must be the same GUID string as the one passed to RegisterCreator. Changing only one
 			// of the two leaves the creator registered.
 			TWordProcessorAttributeFactory.UnregisterCreator("{0A30AA8D-7B3A-49BF-977D-266BA1245199}");
@@ -80,11 +80,11 @@ namespace DocumentGeneratorModelManagerUnit.Units {
 		/// only find this unit's types after this method has run.
 		/// </summary>
 		public static void Initialization() {
-			TMEPModelManagerFactory.RegisterModelManager((__na21253d601aa31a4612b438b)TDocumentGeneratorModelManager.dg.lm, (IMEPModelManagerCreator)new TDocumentGeneratorModelManager.TCreator());
+			TMEPModelManagerFactory.RegisterModelManager(TDocumentGeneratorModelManager.dg.lm, new TDocumentGeneratorModelManager.TCreator());
 			// This key is what the storage factory uses to find the reader. Renaming it means data
 			// stored under the old key is no longer matched to this reader.
-			TStorageEntryFactory.RegisterEntry("DocumentGeneratorModelManager", (TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363)TDocumentGeneratorModelManager.TReadEntry.ed.mi);
-			TWordProcessorAttributeFactory.RegisterCreator("{0A30AA8D-7B3A-49BF-977D-266BA1245199}", (IWordProcessorAttributeCreator)new TDocumentGeneratorWordProcessorAttribute.TCreator());
+			TStorageEntryFactory.RegisterEntry("DocumentGeneratorModelManager", TDocumentGeneratorModelManager.TReadEntry.ed.mi);
+			TWordProcessorAttributeFactory.RegisterCreator("{0A30AA8D-7B3A-49BF-977D-266BA1245199}", new TDocumentGeneratorWordProcessorAttribute.TCreator());
 		}
 	}
 }

@@ -88,7 +88,7 @@ namespace DocumentGeneratorModelUnit.Units {
 		public static void Initialization() {
 			// Data stored under "DGD_Model_V1" is read through di.lo. Changing this key means
 			// entries stored under the old key are no longer matched to this reader.
-			TStorageEntryFactory.RegisterEntry("DGD_Model_V1", (TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363)TDocumentGeneratorModelReadEntry.di.lo);
+			TStorageEntryFactory.RegisterEntry("DGD_Model_V1", TDocumentGeneratorModelReadEntry.di.lo);
 		}
 	}
 }
