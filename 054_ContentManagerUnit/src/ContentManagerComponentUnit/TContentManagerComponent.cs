@@ -26,7 +26,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         TIsModuleActiveEvent Result;
         // Both the getter and the setter must test the same flag, or a handler stored on one side
         // would be read back from the other and appear lost.
-        if (((int) TComponentHelper.get_ComponentState(((System.ComponentModel.Component) this)) & csDesigningFlag) != 0)
+        if (((int) TComponentHelper.get_ComponentState(this) & csDesigningFlag) != 0)
         {
             Result = FOnIsModuleActive;
         }
@@ -43,7 +43,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     /// </summary>
     internal void SetIsModuleActive(ContentManagerUnit.TIsModuleActiveEvent Value)
     {
-        if (((int) TComponentHelper.get_ComponentState(((System.ComponentModel.Component) this)) & csDesigningFlag) != 0)
+        if (((int) TComponentHelper.get_ComponentState(this) & csDesigningFlag) != 0)
         {
             FOnIsModuleActive = Value;
         }
@@ -60,7 +60,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     internal ContentManagerUnit.TIsHideModuleEvent GetIsHideModule()
     {
         TIsHideModuleEvent Result;
-        if (((int) TComponentHelper.get_ComponentState(((System.ComponentModel.Component) this)) & csDesigningFlag) != 0)
+        if (((int) TComponentHelper.get_ComponentState(this) & csDesigningFlag) != 0)
         {
             Result = FOnIsHideModule;
         }
@@ -76,7 +76,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     /// </summary>
     internal void SetIsHideModule(ContentManagerUnit.TIsHideModuleEvent Value)
     {
-        if (((int) TComponentHelper.get_ComponentState(((System.ComponentModel.Component) this)) & csDesigningFlag) != 0)
+        if (((int) TComponentHelper.get_ComponentState(this) & csDesigningFlag) != 0)
         {
             FOnIsHideModule = Value;
         }
@@ -93,7 +93,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     internal ContentManagerUnit.TIsDemoEvent GetIsDemo()
     {
         TIsDemoEvent Result;
-        if (((int) TComponentHelper.get_ComponentState(((System.ComponentModel.Component) this)) & csDesigningFlag) != 0)
+        if (((int) TComponentHelper.get_ComponentState(this) & csDesigningFlag) != 0)
         {
             Result = FOnIsDemo;
         }
@@ -110,7 +110,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     /// </summary>
     internal void SetIsDemo(ContentManagerUnit.TIsDemoEvent Value)
     {
-        if (((int) TComponentHelper.get_ComponentState(((System.ComponentModel.Component) this)) & csDesigningFlag) != 0)
+        if (((int) TComponentHelper.get_ComponentState(this) & csDesigningFlag) != 0)
         {
             FOnIsDemo = Value;
         }
@@ -122,7 +122,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void Loaded()
     {
-        TComponentHelper.Loaded(((System.ComponentModel.Component) this));
+        TComponentHelper.Loaded(this);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.Loaded()
@@ -138,7 +138,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     {
         // Base component setup runs before the singleton check, so a rejected second instance has
         // still been created by the helper.
-        TComponentHelper.Create(((System.ComponentModel.Component) this), AOwner);
+        TComponentHelper.Create(this, AOwner);
         // Counter counts live instances; any value above zero means one already exists.
         if (Counter > 0) throw new System.Exception("TContentManagerComponent is a singleton and should never exist more than once in an application.");
         Counter++;
@@ -280,7 +280,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     [return: Borland.Vcl.TComponentName()]
     protected internal string GetName()
     {
-        return TComponentHelper.GetName(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetName(this);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -292,7 +292,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void SetName([In] [Borland.Vcl.TComponentName()] string NewName)
     {
-        TComponentHelper.SetName(((System.ComponentModel.Component) this), NewName);
+        TComponentHelper.SetName(this, NewName);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.SetName(string NewName)
@@ -311,13 +311,13 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     /// </summary>
     public bool stored_Name()
     {
-        return TComponentHelper.stored_Name(((System.ComponentModel.Component) this));
+        return TComponentHelper.stored_Name(this);
     }
 
     [return: Borland.Vcl.Variant()]
     protected internal object GetTag()
     {
-        return TComponentHelper.GetTag(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetTag(this);
     }
 
     [Borland.Vcl.Variant()]
@@ -338,17 +338,17 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal void SetTag([Borland.Vcl.Variant()] object Value)
     {
-        TComponentHelper.SetTag(((System.ComponentModel.Component) this), Value);
+        TComponentHelper.SetTag(this, Value);
     }
 
     protected internal void ChangeName([In] [Borland.Vcl.TComponentName()] string NewName)
     {
-        TComponentHelper.ChangeName(((System.ComponentModel.Component) this), NewName);
+        TComponentHelper.ChangeName(this, NewName);
     }
 
     protected internal virtual void DefineProperties(TFiler Filer)
     {
-        TComponentHelper.DefineProperties(((System.ComponentModel.Component) this), Filer);
+        TComponentHelper.DefineProperties(this, Filer);
     }
 
     void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
@@ -358,7 +358,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
     {
-        TComponentHelper.GetChildren(((System.ComponentModel.Component) this), Proc, Root);
+        TComponentHelper.GetChildren(this, Proc, Root);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
@@ -368,7 +368,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual System.ComponentModel.Component GetChildOwner()
     {
-        return TComponentHelper.GetChildOwner(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetChildOwner(this);
     }
 
     System.ComponentModel.Component Borland.Vcl.__n540d45434920155a96117943.GetChildOwner()
@@ -378,7 +378,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual System.ComponentModel.Component GetChildParent()
     {
-        return TComponentHelper.GetChildParent(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetChildParent(this);
     }
 
     System.ComponentModel.Component Borland.Vcl.__n540d45434920155a96117943.GetChildParent()
@@ -388,7 +388,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual System.MarshalByRefObject GetOwner()
     {
-        return TComponentHelper.GetOwner(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetOwner(this);
     }
 
     System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
@@ -398,17 +398,17 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal TComponentSite GetSiteObject()
     {
-        return TComponentHelper.GetSiteObject(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetSiteObject(this);
     }
 
     protected internal void HandleDisposed(object Sender, System.EventArgs Args)
     {
-        TComponentHelper.HandleDisposed(((System.ComponentModel.Component) this), Sender, Args);
+        TComponentHelper.HandleDisposed(this, Sender, Args);
     }
 
     protected internal virtual void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
     {
-        TComponentHelper.Notification(((System.ComponentModel.Component) this), AComponent, Operation);
+        TComponentHelper.Notification(this, AComponent, Operation);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.Notification(System.ComponentModel.Component AComponent, TOperation Operation)
@@ -418,7 +418,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void PaletteCreated()
     {
-        TComponentHelper.PaletteCreated(((System.ComponentModel.Component) this));
+        TComponentHelper.PaletteCreated(this);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.PaletteCreated()
@@ -428,7 +428,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void ReadState(TReader Reader)
     {
-        TComponentHelper.ReadState(((System.ComponentModel.Component) this), Reader);
+        TComponentHelper.ReadState(this, Reader);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.ReadState(TReader Reader)
@@ -438,7 +438,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal void SetAncestor(bool Value)
     {
-        TComponentHelper.SetAncestor(((System.ComponentModel.Component) this), Value);
+        TComponentHelper.SetAncestor(this, Value);
     }
 
     /// <summary>
@@ -447,22 +447,22 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     /// </summary>
     protected internal void SetDesigning(bool Value, [System.Runtime.InteropServices.DefaultParameterValue(true)] bool SetChildren)
     {
-        TComponentHelper.SetDesigning(((System.ComponentModel.Component) this), Value, SetChildren);
+        TComponentHelper.SetDesigning(this, Value, SetChildren);
     }
 
     protected internal void SetInline(bool Value)
     {
-        TComponentHelper.SetInline(((System.ComponentModel.Component) this), Value);
+        TComponentHelper.SetInline(this, Value);
     }
 
     protected internal void SetDesignInstance(bool Value)
     {
-        TComponentHelper.SetDesignInstance(((System.ComponentModel.Component) this), Value);
+        TComponentHelper.SetDesignInstance(this, Value);
     }
 
     protected internal virtual void SetChildOrder(System.ComponentModel.Component Child, int Order)
     {
-        TComponentHelper.SetChildOrder(((System.ComponentModel.Component) this), Child, Order);
+        TComponentHelper.SetChildOrder(this, Child, Order);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.SetChildOrder(System.ComponentModel.Component Child, int Order)
@@ -472,7 +472,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void Updating()
     {
-        TComponentHelper.Updating(((System.ComponentModel.Component) this));
+        TComponentHelper.Updating(this);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.Updating()
@@ -482,7 +482,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void Updated()
     {
-        TComponentHelper.Updated(((System.ComponentModel.Component) this));
+        TComponentHelper.Updated(this);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.Updated()
@@ -492,7 +492,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void ValidateRename(System.ComponentModel.Component AComponent, [In] string CurName, [In] string NewName)
     {
-        TComponentHelper.ValidateRename(((System.ComponentModel.Component) this), AComponent, CurName, NewName);
+        TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.ValidateRename(System.ComponentModel.Component AComponent, string CurName, string NewName)
@@ -502,7 +502,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void ValidateContainer(System.ComponentModel.Component AComponent)
     {
-        TComponentHelper.ValidateContainer(((System.ComponentModel.Component) this), AComponent);
+        TComponentHelper.ValidateContainer(this, AComponent);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.ValidateContainer(System.ComponentModel.Component AComponent)
@@ -512,7 +512,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void ValidateInsert(System.ComponentModel.Component AComponent)
     {
-        TComponentHelper.ValidateInsert(((System.ComponentModel.Component) this), AComponent);
+        TComponentHelper.ValidateInsert(this, AComponent);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.ValidateInsert(System.ComponentModel.Component AComponent)
@@ -522,7 +522,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void WriteState(TWriter Writer)
     {
-        TComponentHelper.WriteState(((System.ComponentModel.Component) this), Writer);
+        TComponentHelper.WriteState(this, Writer);
     }
 
     void Borland.Vcl.__n540d45434920155a96117943.WriteState(TWriter Writer)
@@ -532,87 +532,87 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     public void DestroyComponents()
     {
-        TComponentHelper.DestroyComponents(((System.ComponentModel.Component) this));
+        TComponentHelper.DestroyComponents(this);
     }
 
     public void Destroying()
     {
-        TComponentHelper.Destroying(((System.ComponentModel.Component) this));
+        TComponentHelper.Destroying(this);
     }
 
     public virtual bool ExecuteAction(TBasicAction Action)
     {
-        return TComponentHelper.ExecuteAction(((System.ComponentModel.Component) this), Action);
+        return TComponentHelper.ExecuteAction(this, Action);
     }
 
     public System.ComponentModel.Component FindComponent([In] string AName)
     {
-        return TComponentHelper.FindComponent(((System.ComponentModel.Component) this), AName);
+        return TComponentHelper.FindComponent(this, AName);
     }
 
     public void FreeNotification(System.ComponentModel.Component AComponent)
     {
-        TComponentHelper.FreeNotification(((System.ComponentModel.Component) this), AComponent);
+        TComponentHelper.FreeNotification(this, AComponent);
     }
 
     public void RemoveFreeNotification(System.ComponentModel.Component AComponent)
     {
-        TComponentHelper.RemoveFreeNotification(((System.ComponentModel.Component) this), AComponent);
+        TComponentHelper.RemoveFreeNotification(this, AComponent);
     }
 
     public TComponentEnumerator GetEnumerator()
     {
-        return TComponentHelper.GetEnumerator(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetEnumerator(this);
     }
 
     public virtual System.ComponentModel.Component GetParentComponent()
     {
-        return TComponentHelper.GetParentComponent(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetParentComponent(this);
     }
 
     public virtual string GetNamePath()
     {
-        return TComponentHelper.GetNamePath(((System.ComponentModel.Component) this));
+        return TComponentHelper.GetNamePath(this);
     }
 
     public virtual bool HasParent()
     {
-        return TComponentHelper.HasParent(((System.ComponentModel.Component) this));
+        return TComponentHelper.HasParent(this);
     }
 
     public void InsertComponent(System.ComponentModel.Component AComponent)
     {
-        TComponentHelper.InsertComponent(((System.ComponentModel.Component) this), AComponent);
+        TComponentHelper.InsertComponent(this, AComponent);
     }
 
     public void RemoveComponent(System.ComponentModel.Component AComponent)
     {
-        TComponentHelper.RemoveComponent(((System.ComponentModel.Component) this), AComponent);
+        TComponentHelper.RemoveComponent(this, AComponent);
     }
 
     public virtual void SetParentComponent(System.ComponentModel.Component Value)
     {
-        TComponentHelper.SetParentComponent(((System.ComponentModel.Component) this), Value);
+        TComponentHelper.SetParentComponent(this, Value);
     }
 
     public void SetSubComponent(bool IsSubComponent)
     {
-        TComponentHelper.SetSubComponent(((System.ComponentModel.Component) this), IsSubComponent);
+        TComponentHelper.SetSubComponent(this, IsSubComponent);
     }
 
     public virtual bool UpdateAction(TBasicAction Action)
     {
-        return TComponentHelper.UpdateAction(((System.ComponentModel.Component) this), Action);
+        return TComponentHelper.UpdateAction(this, Action);
     }
 
     public bool IsImplementorOf([In] [Borland.Delphi.IInterface()] object I)
     {
-        return TComponentHelper.IsImplementorOf(((System.ComponentModel.Component) this), I);
+        return TComponentHelper.IsImplementorOf(this, I);
     }
 
     public bool ReferenceInterface([In] [Borland.Delphi.IInterface()] object I, TOperation Operation)
     {
-        return TComponentHelper.ReferenceInterface(((System.ComponentModel.Component) this), I, Operation);
+        return TComponentHelper.ReferenceInterface(this, I, Operation);
     }
 
     public static void ChangeComponentName(System.ComponentModel.Component Instance, [In] string NewName)
@@ -627,7 +627,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual void AssignTo(System.MarshalByRefObject Dest)
     {
-        TPersistentHelper.AssignTo(((System.MarshalByRefObject) this), Dest);
+        TPersistentHelper.AssignTo(this, Dest);
     }
 
     void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
@@ -637,76 +637,76 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     public virtual void Assign(System.MarshalByRefObject Source)
     {
-        TPersistentHelper.Assign(((System.MarshalByRefObject) this), Source);
+        TPersistentHelper.Assign(this, Source);
     }
 
     public virtual IDesignerNotify GetRootDesigner()
     {
-        return TPersistentHelper.GetRootDesigner(((System.MarshalByRefObject) this));
+        return TPersistentHelper.GetRootDesigner(this);
     }
 
     public void Free()
     {
-        TObjectHelper.Free(((object) this));
+        TObjectHelper.Free(this);
     }
 
     [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
     public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
     {
-        return TObjectHelper.ClassType(((object) this));
+        return TObjectHelper.ClassType(this);
     }
 
     [Borland.Delphi.TMethod(4)]
     public static string ClassName(MetaTContentManagerComponent Self)
     {
-        return TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
+        return TObjectHelper.ClassName(Self);
     }
 
     [Borland.Delphi.TMethod(4)]
     public static bool ClassNameIs(MetaTContentManagerComponent Self, [In] string Name)
     {
-        return TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), Name);
+        return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [Borland.Delphi.TMethod(4)]
     [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
     public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaTContentManagerComponent Self)
     {
-        return TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
+        return TObjectHelper.ClassParent(Self);
     }
 
     [Borland.Delphi.TMethod(4)]
     public static System.Type ClassInfo(MetaTContentManagerComponent Self)
     {
-        return TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
+        return TObjectHelper.ClassInfo(Self);
     }
 
     [Borland.Delphi.TMethod(4)]
     public static bool InheritsFrom(MetaTContentManagerComponent Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
     {
-        return TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), AClass);
+        return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [Borland.Delphi.TMethod(4)]
     public static System.Reflection.MemberInfo MethodAddress(MetaTContentManagerComponent Self, [In] string AName)
     {
-        return TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), AName);
+        return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [Borland.Delphi.TMethod(4)]
     public static string MethodName(MetaTContentManagerComponent Self, System.Reflection.MemberInfo ACode)
     {
-        return TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), ACode);
+        return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress([In] string AName)
     {
-        return TObjectHelper.FieldAddress(((object) this), AName);
+        return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref object Message)
     {
-        TObjectHelper.Dispatch(((object) this), ref Message);
+        TObjectHelper.Dispatch(this, ref Message);
     }
 
     /// <summary>
@@ -733,7 +733,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
         protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)
         {
-            TComponentHelper.UpdateRegistry(((Borland.Delphi.__na21253d601aa31a4612b438b) this), Register, ClassID, ProgID);
+            TComponentHelper.UpdateRegistry(this, Register, ClassID, ProgID);
         }
         
         /// <summary>

@@ -234,7 +234,7 @@ public partial class TContentManagerSearchForm
 		TContentManagerSearchForm Form;
 		bool Accepted;
 		string Result = "";
-		Form = new TContentManagerSearchForm((Component)null);
+		Form = new TContentManagerSearchForm(null);
 		try {
 			Form.BtnCreate.Enabled = false;
 			Form.BtnInfo.Enabled = false;

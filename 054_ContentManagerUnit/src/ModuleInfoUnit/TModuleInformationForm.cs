@@ -63,8 +63,8 @@ namespace ModuleInfoUnit {
 				LCanvas.FillRect(Rect);
 				// BrushCopy draws each icon with its transparent colour replaced by the list
 				// background colour.
-				LCanvas.BrushCopy(Types.Bounds(Rect.Left, Rect.Top, ((Borland.Vcl.TGraphic)OnOff).Width, ((Borland.Vcl.TGraphic)OnOff).Height), OnOff, Types.Bounds(0, 0, ((Borland.Vcl.TGraphic)OnOff).Width, ((Borland.Vcl.TGraphic)OnOff).Height), ModuleListBox.Color);
-				LCanvas.BrushCopy(Types.Bounds(Rect.Left + ((Borland.Vcl.TGraphic)OnOff).Width, Rect.Top, ((Borland.Vcl.TGraphic)Ina).Width, ((Borland.Vcl.TGraphic)Ina).Height), Ina, Types.Bounds(0, 0, ((Borland.Vcl.TGraphic)Ina).Width, ((Borland.Vcl.TGraphic)Ina).Height), ModuleListBox.Color);
+				LCanvas.BrushCopy(Types.Bounds(Rect.Left, Rect.Top, OnOff.Width, OnOff.Height), OnOff, Types.Bounds(0, 0, OnOff.Width, OnOff.Height), ModuleListBox.Color);
+				LCanvas.BrushCopy(Types.Bounds(Rect.Left + OnOff.Width, Rect.Top, Ina.Width, Ina.Height), Ina, Types.Bounds(0, 0, Ina.Width, Ina.Height), ModuleListBox.Color);
 				// When the item is selected the font colour is left alone, so the selected-item
 				// colour stays in effect.
 				if ((State & Borland.Vcl.TOwnerDrawState.odSelected) == 0) {
@@ -73,11 +73,11 @@ namespace ModuleInfoUnit {
 				}
 				// Text starts after both icons and is centred in a 16-pixel row. For example, with
 				// a text height of 13 the offset is (16 - 13) / 2 = 1 by integer division.
-				LCanvas.TextOut(Rect.Left + ((Borland.Vcl.TGraphic)OnOff).Width + ((Borland.Vcl.TGraphic)Ina).Width, Rect.Top + (16 - LCanvas.TextHeight("Åg")) / 2, ModuleOn.FModuleName);
+				LCanvas.TextOut(Rect.Left + OnOff.Width + Ina.Width, Rect.Top + (16 - LCanvas.TextHeight("Åg")) / 2, ModuleOn.FModuleName);
 			}
 			finally {
-				((Borland.Vcl.TGraphic)OnOff).Free();
-				((Borland.Vcl.TGraphic)Ina).Free();
+				OnOff.Free();
+				Ina.Free();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
