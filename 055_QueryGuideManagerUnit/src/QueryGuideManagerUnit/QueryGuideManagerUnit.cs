@@ -498,7 +498,7 @@ namespace QueryGuideManagerUnit
 				if (!string.IsNullOrEmpty(QueryGuideCode))
 				{
 					// make a modelmanager
-					TDelfModelManager delfmm = NewStorageUnit.InsertModelManager((ComponentDescriptor)TDelfModelManager.DelfModelManagerClass.ClassObject) as TDelfModelManager;
+					TDelfModelManager delfmm = NewStorageUnit.InsertModelManager(TDelfModelManager.DelfModelManagerClass.ClassObject) as TDelfModelManager;
 					// insert model
 					delfmm.InsertModel(QueryGuideCode, TDelfForms.NextFreeInstance("", delfmm.RootId, QueryGuideCode));
 					// do not feel with the rest as this is handled on the event received
