@@ -73,7 +73,7 @@ namespace Arrfile {
 			byte XPacked = 0;
 			FArrFile = null;
 			try {
-				FArrFile = new Borland.Vcl.TFileStream(ArrFilePath, (ushort) (Borland.Vcl.Units.SysUtils.fmOpenRead | Borland.Vcl.Units.SysUtils.fmShareDenyWrite));
+				FArrFile = new Borland.Vcl.TFileStream(ArrFilePath, (Borland.Vcl.Units.SysUtils.fmOpenRead | Borland.Vcl.Units.SysUtils.fmShareDenyWrite));
 				if (ReadHeader()) {
 					// Field order must match the writer: 4-byte entry count, 1-byte slot name
 					// length, 1-byte packed flag, then the index slots.
@@ -119,7 +119,7 @@ namespace Arrfile {
 							do {
 								// Rounding the midpoint up keeps Low = Mid from looping forever
 								// when High = Low + 1. With Low 1 and High 4, Mid is 3.
-								Mid = (int) ((Low + High + 1) / 2);
+								Mid = ((Low + High + 1) / 2);
 								if (Borland.Vcl.Units.SysUtils.AnsiCompareText(SearchIndex, StdStrHelper.GetAnsiString(GetIndexInPos(Mid).Data)) == -1) {
 									High = Mid - 1;
 								} else {
@@ -169,7 +169,7 @@ namespace Arrfile {
 				throw new Exception("TReadArrFile.ExtractFileInPos: Not supporting packed files in .Net");
 			}
 			// fmCreate overwrites an existing file at FilePath.
-			OutFile = new Borland.Vcl.TFileStream(FilePath, (ushort) (Borland.Vcl.Units.SysUtils.fmShareExclusive | Borland.Vcl.Units.SysUtils.fmCreate));
+			OutFile = new Borland.Vcl.TFileStream(FilePath, (Borland.Vcl.Units.SysUtils.fmShareExclusive | Borland.Vcl.Units.SysUtils.fmCreate));
 			try {
 				OutFile.CopyFrom(FArrFile, Size);
 				_result = true;
@@ -340,7 +340,7 @@ namespace Arrfile {
 			ArchiveWriteState ParamData = default(ArchiveWriteState);
 			ParamData.Pack = Pack;
 			ParamData.Coll = new SortedObjectListUnit.TSortedObjectList();
-			ParamData.Coll.CompareEvent = (SortedObjectListUnit.TCompareEvent)SortArrFilesCompare;
+			ParamData.Coll.CompareEvent = SortArrFilesCompare;
 			try {
 				MaxLength = 0;
 				for (ParamData.ItemIndex = 0; ParamData.ItemIndex <= FileList.Count - 1; ParamData.ItemIndex++) {
@@ -374,7 +374,7 @@ namespace Arrfile {
 					// An empty list returns false and creates no file.
 					return _result;
 				}
-				ParamData.OutFile = new Borland.Vcl.TFileStream(ArrFilePath, (ushort) (Borland.Vcl.Units.SysUtils.fmShareExclusive | Borland.Vcl.Units.SysUtils.fmCreate));
+				ParamData.OutFile = new Borland.Vcl.TFileStream(ArrFilePath, (Borland.Vcl.Units.SysUtils.fmShareExclusive | Borland.Vcl.Units.SysUtils.fmCreate));
 				WriteHeader();
 				No = ParamData.Coll.Count;
 				ParamData.OutFile.Write(No, sizeof(int));
@@ -443,7 +443,7 @@ namespace Arrfile {
 				if (Obj.Index.Data[0] + 1 > MaxLength) {
 					MaxLength = (byte) (Obj.Index.Data[0] + 1);
 				}
-				ParamData.OutFile = new Borland.Vcl.TFileStream(ArrFilePath, (ushort) (Borland.Vcl.Units.SysUtils.fmShareExclusive | Borland.Vcl.Units.SysUtils.fmCreate));
+				ParamData.OutFile = new Borland.Vcl.TFileStream(ArrFilePath, (Borland.Vcl.Units.SysUtils.fmShareExclusive | Borland.Vcl.Units.SysUtils.fmCreate));
 				WriteHeader();
 				No = 1;
 				ParamData.OutFile.Write(No, sizeof(int));
@@ -584,7 +584,7 @@ namespace Arrfile {
 			if (ParamData.Pack) {
 				throw new Exception("TWriteArrFile.CreateArrFile: Not supporting packed files in .Net");
 			} else {
-				InFile = new Borland.Vcl.TFileStream(FullFilePath, (ushort) (Borland.Vcl.Units.SysUtils.fmOpenRead | Borland.Vcl.Units.SysUtils.fmShareDenyWrite));
+				InFile = new Borland.Vcl.TFileStream(FullFilePath, (Borland.Vcl.Units.SysUtils.fmOpenRead | Borland.Vcl.Units.SysUtils.fmShareDenyWrite));
 				try {
 					ParamData.OutFile.CopyFrom(InFile, InFile.Size);
 				} finally {
