@@ -22,7 +22,7 @@ namespace NorteTo
 			int j = 0;
 			if (FindModelManagerCreator(ModelManagerClass, out j))
 			{
-				result = (((TList)Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator).get_Items(j) as TModelManagerCreatorObj).Creator;
+				result = (Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator.get_Items(j) as TModelManagerCreatorObj).Creator;
 			}
 			return result;
 		}
@@ -40,12 +40,12 @@ namespace NorteTo
 			int iLast;
 			bool result = false;
 			Index = -1;
-			iLast = ((TList)Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator).Count - 1;
+			iLast = Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator.Count - 1;
 			for (i = 0; i <= iLast; i++)
 			{
 				// Types are matched by object.Equals on the System.Type, so a derived class does
 				// not match its base's registration.
-				if (object.Equals((((TList)Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator).get_Items(i) as TModelManagerCreatorObj).ModelManagerClass, ModelManagerClass))
+				if (object.Equals((Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator.get_Items(i) as TModelManagerCreatorObj).ModelManagerClass, ModelManagerClass))
 				{
 					Index = i;
 					result = true;
@@ -78,7 +78,7 @@ namespace NorteTo
 			// The flag makes a second Dispose a no-op, so the list is freed only once.
 			if (!Disposed_)
 			{
-				((TList)FModelManagersCreator).Free();
+				FModelManagersCreator.Free();
 				Disposed_ = true;
 			}
 		}
@@ -95,7 +95,7 @@ namespace NorteTo
 			{
 				throw ExceptionHelper.CreateFmt(Borland.Delphi.Units.System.GetMetaFromHandle(typeof(System.Exception).TypeHandle), "Class %s already registred in TMEPModelManagerFactory.RegisterModelManager", new object[] {TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaFromHandle(ModelManagerClass.TypeHandle)) });
 			}
-			((TList)Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator).Add((object)(new TModelManagerCreatorObj(ModelManagerClass, Creator)));
+			Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator.Add(new TModelManagerCreatorObj(ModelManagerClass, Creator));
 		}
 
 		#endregion
@@ -109,7 +109,7 @@ namespace NorteTo
 			int j;
 			if (FindModelManagerCreator(ModelManagerClass, out j))
 			{
-				((TList)Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator).Delete(j);
+				Units.NorteTo.CYVEVIAModelManagerFactoryInstance.FModelManagersCreator.Delete(j);
 			}
 		}
 

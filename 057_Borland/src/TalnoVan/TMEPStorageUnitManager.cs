@@ -25,7 +25,7 @@ namespace TalnoVan
 			int iLast;
 			bool result = false;
 			Index = -1;
-			iLast = ((TList)FStorageUnits).Count - 1;
+			iLast = FStorageUnits.Count - 1;
 			for (i = 0; i <= iLast; i++)
 			{
 				if (this[i].Id == Id)
@@ -47,7 +47,7 @@ namespace TalnoVan
 
 		internal PelviZo.TMEPStorageUnit GetStorageUnits(int Index)
 		{
-			return ((TList)FStorageUnits).get_Items(Index) as PelviZo.TMEPStorageUnit;
+			return FStorageUnits.get_Items(Index) as PelviZo.TMEPStorageUnit;
 		}
 
 		#endregion
@@ -81,7 +81,7 @@ namespace TalnoVan
 		{
 			if (!Disposed_)
 			{
-				((TList)FStorageUnits).Free();
+				FStorageUnits.Free();
 				FStorageUnitInitializators = null;
 				Disposed_ = true;
 			}
@@ -116,14 +116,14 @@ namespace TalnoVan
 			int i;
 			int iLast;
 			PelviZo.TMEPStorageUnit result = new PelviZo.TMEPStorageUnit(ModelManagerInitializator, true);
-			((TList)FStorageUnits).Add((object)(result));
+			FStorageUnits.Add(result);
 			// Initializators run in registration order; with none registered the loop is skipped.
 			iLast = FStorageUnitInitializators.GetCount() - 1;
 			for (i = 0; i <= iLast; i++)
 			{
-				((IStorageUnitInitializator)(object)(FStorageUnitInitializators.Get(i))).InitStorageUnit(result);
+				((IStorageUnitInitializator)FStorageUnitInitializators.Get(i)).InitStorageUnit(result);
 			}
-			CYVEVIAEventUnit.TMEPEventManager.GetInstance().FireEvent(CYVEVIAEventUnit.TMEPEvent.mevCreatedStorageUnit, (object)(result));
+			CYVEVIAEventUnit.TMEPEventManager.GetInstance().FireEvent(CYVEVIAEventUnit.TMEPEvent.mevCreatedStorageUnit, result);
 			return result;
 		}
 
@@ -139,10 +139,10 @@ namespace TalnoVan
 			int j;
 			if (FindStorageUnit(Id, out j))
 			{
-				CYVEVIAEventUnit.TMEPEventManager.GetInstance().FireEvent(CYVEVIAEventUnit.TMEPEvent.mevDestroyStorageUnit, ((TList)FStorageUnits).get_Items(j));
-				TMEPStorageUnit storageUnit = (TMEPStorageUnit)(((TList)FStorageUnits).get_Items(j));
+				CYVEVIAEventUnit.TMEPEventManager.GetInstance().FireEvent(CYVEVIAEventUnit.TMEPEvent.mevDestroyStorageUnit, FStorageUnits.get_Items(j));
+				TMEPStorageUnit storageUnit = (TMEPStorageUnit)(FStorageUnits.get_Items(j));
 				storageUnit.State = storageUnit.State | DataModelTypes.TStorageUnitState.susDestroying;
-				((TList)FStorageUnits).Delete(j);
+				FStorageUnits.Delete(j);
 			}
 		}
 
@@ -177,12 +177,12 @@ namespace TalnoVan
 		public void DeleteAll()
 		{
 			int i;
-			i = ((TList)FStorageUnits).Count - 1;
+			i = FStorageUnits.Count - 1;
 			if (i >= 0)
 			{
 				do
 				{
-					((TList)FStorageUnits).Delete(i);
+					FStorageUnits.Delete(i);
 					--i;
 				}
 				while (i != -1);
@@ -197,7 +197,7 @@ namespace TalnoVan
 		/// </summary>
 		public void RegisterStorageUnitInitializator(IStorageUnitInitializator StorageUnitInitializator)
 		{
-			FStorageUnitInitializators.Add((object)(StorageUnitInitializator));
+			FStorageUnitInitializators.Add(StorageUnitInitializator);
 		}
 
 		#endregion
@@ -205,7 +205,7 @@ namespace TalnoVan
 
 		public void UnRegisterStorageUnitInitializator(IStorageUnitInitializator StorageUnitInitializator)
 		{
-			FStorageUnitInitializators.Remove((object)(StorageUnitInitializator));
+			FStorageUnitInitializators.Remove(StorageUnitInitializator);
 		}
 
 		#endregion

@@ -188,7 +188,7 @@ namespace TorvaVio {
         }
         internal  DataModelTypes.IMEPModel  GetModelInterfaces(int  Index) {
             return (
-          DataModelTypes.IMEPModel )(object) FModels.Get( Index);
+          DataModelTypes.IMEPModel )FModels.Get( Index);
         }
         internal  object  GetModels(int  Index) {
             return GetModelInterfaces( Index).GetInstance();

@@ -48,7 +48,7 @@ namespace ValsaRen {
             string result = "";
             i = 31;
             do {
-                result = (result + ((char)(((int)(Borland.Delphi.Units.System.Random(25)))+(int)(65))).ToString());
+                result = (result + ((char)(Borland.Delphi.Units.System.Random(25)+65)).ToString());
                 i = (i - 1);
             }
             while ((i != 0));
@@ -354,12 +354,12 @@ namespace ValsaRen {
                 aView.FModalModel = Model;
                 aView.FModalOptions = Options;
                 aForm.OnShow = new Borland.Vcl.TNotifyEvent(aView.ModalFormShow);
-                ((Borland.Vcl.TOrderedList)(FModalStack)).Push(aView);
+                FModalStack.Push(aView);
                 try {
                     x = DataModelTypes.TViewResultConverter.Cnv(((Borland.Vcl.TModalResult)(aForm.ShowModal())));
                 }
                 finally {
-                    ((Borland.Vcl.TOrderedList)(FModalStack)).Pop();
+                    FModalStack.Pop();
                     // x is still viewrNone if ShowModal threw, and the view is closed with that
                     // value.
                     aView.CloseView(x);
@@ -375,8 +375,8 @@ namespace ValsaRen {
             object result;
             // Both ModalModel and ModalView return null when no dialog is open. They use the
             // innermost dialog only, and each assumes that dialog's manager currently has a view.
-            if (((Borland.Vcl.TOrderedList)(FModalStack)).AtLeast(1)) {
-                TMEPViewManager aView = (TMEPViewManager)(((Borland.Vcl.TOrderedList)(FModalStack)).Peek());
+            if (FModalStack.AtLeast(1)) {
+                TMEPViewManager aView = (TMEPViewManager)(FModalStack.Peek());
                 result = aView.Model.GetInstance();
             }
             else {
@@ -387,8 +387,8 @@ namespace ValsaRen {
         
         public static object ModalView() {
             object result;
-            if (((Borland.Vcl.TOrderedList)(FModalStack)).AtLeast(1)) {
-                TMEPViewManager aView = (TMEPViewManager)(((Borland.Vcl.TOrderedList)(FModalStack)).Peek());
+            if (FModalStack.AtLeast(1)) {
+                TMEPViewManager aView = (TMEPViewManager)(FModalStack.Peek());
                 result = aView.View.GetInstance();
             }
             else {
@@ -398,7 +398,7 @@ namespace ValsaRen {
         }
         
         public static int ModalCount() {
-            return ((Borland.Vcl.TOrderedList)(FModalStack)).Count();
+            return FModalStack.Count();
         }
         
         public static void SetScale(double Ratio) {
