@@ -113,7 +113,7 @@ public partial class TSimpleCheckoutCommand : System.Object
   /// </summary>
   public virtual bool Equal(TSimpleCheckoutCommand Command)
   {
-    return Object.Equals((object) ClassType(), (object) Command.ClassType()) && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FConnectedToLocalFile, Command.FConnectedToLocalFile) == 0;
+    return Object.Equals(ClassType(), Command.ClassType()) && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FConnectedToLocalFile, Command.FConnectedToLocalFile) == 0;
   }
   /// <summary>
   /// The base command has no work to do, so it always asks to be removed from the list.
@@ -150,38 +150,38 @@ public partial class TSimpleCheckoutCommand : System.Object
   [TMethod(4)]
   public static string ClassName(TSimpleCheckoutCommand.TSimpleCheckoutCommandClass Self)
   {
-    return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassName(Self);
   }
   [TMethod(4)]
   public static bool ClassNameIs(TSimpleCheckoutCommand.TSimpleCheckoutCommandClass Self, [In] string Name)
   {
-    return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+    return TObjectHelper.ClassNameIs(Self, Name);
   }
   [TMethod(4)]
   [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
   public static __na21253d601aa31a4612b438b ClassParent(TSimpleCheckoutCommand.TSimpleCheckoutCommandClass Self)
   {
-    return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassParent(Self);
   }
   [TMethod(4)]
   public static System.Type ClassInfo(TSimpleCheckoutCommand.TSimpleCheckoutCommandClass Self)
   {
-    return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassInfo(Self);
   }
   [TMethod(4)]
   public static bool InheritsFrom(TSimpleCheckoutCommand.TSimpleCheckoutCommandClass Self, __na21253d601aa31a4612b438b AClass)
   {
-    return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+    return TObjectHelper.InheritsFrom(Self, AClass);
   }
   [TMethod(4)]
   public static MemberInfo MethodAddress(TSimpleCheckoutCommand.TSimpleCheckoutCommandClass Self, [In] string AName)
   {
-    return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+    return TObjectHelper.MethodAddress(Self, AName);
   }
   [TMethod(4)]
   public static string MethodName(TSimpleCheckoutCommand.TSimpleCheckoutCommandClass Self, MemberInfo ACode)
   {
-    return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+    return TObjectHelper.MethodName(Self, ACode);
   }
   public object FieldAddress([In] string AName)
   {
@@ -238,38 +238,38 @@ internal partial class TXml : System.Object
   [TMethod(4)]
   public static string ClassName(TXml.TXmlClass Self)
   {
-    return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassName(Self);
   }
   [TMethod(4)]
   public static bool ClassNameIs(TXml.TXmlClass Self, [In] string Name)
   {
-    return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+    return TObjectHelper.ClassNameIs(Self, Name);
   }
   [TMethod(4)]
   [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
   public static __na21253d601aa31a4612b438b ClassParent(TXml.TXmlClass Self)
   {
-    return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassParent(Self);
   }
   [TMethod(4)]
   public static System.Type ClassInfo(TXml.TXmlClass Self)
   {
-    return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassInfo(Self);
   }
   [TMethod(4)]
   public static bool InheritsFrom(TXml.TXmlClass Self, __na21253d601aa31a4612b438b AClass)
   {
-    return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+    return TObjectHelper.InheritsFrom(Self, AClass);
   }
   [TMethod(4)]
   public static MemberInfo MethodAddress(TXml.TXmlClass Self, [In] string AName)
   {
-    return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+    return TObjectHelper.MethodAddress(Self, AName);
   }
   [TMethod(4)]
   public static string MethodName(TXml.TXmlClass Self, MemberInfo ACode)
   {
-    return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+    return TObjectHelper.MethodName(Self, ACode);
   }
   public object FieldAddress([In] string AName)
   {
@@ -469,7 +469,7 @@ public partial class TSimpleCheckoutCommandList : IDisposable
     FList.Clear();
     int i, j;
     TSimpleCheckoutCommand Command;
-    IXMLDocument Document = new TXMLDocument((Component) null);
+    IXMLDocument Document = new TXMLDocument(null);
     Document.SetOptions(0);
     Document.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
     Document.LoadFromFile(FilePath);
@@ -524,7 +524,7 @@ public partial class TSimpleCheckoutCommandList : IDisposable
     IXMLNode CommandListNode;
     TBuildVersion FileBuildVersion = default(TBuildVersion);
     FileBuildVersion.Init(1, 0, 0, 0);
-    Document = new TXMLDocument((Component) null);
+    Document = new TXMLDocument(null);
     Document.SetOptions(0);
     Document.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
     Document.SetActive(true);
@@ -541,7 +541,7 @@ public partial class TSimpleCheckoutCommandList : IDisposable
       j++;
       do
       {
-        if (Object.Equals((object) this[i].ClassType(), (object) TMoveFileToNetwork.TMoveFileToNetworkClass.Instance))
+        if (Object.Equals(this[i].ClassType(), TMoveFileToNetwork.TMoveFileToNetworkClass.Instance))
           this[i].Save(CommandListNode.AddChild(TMoveFileToNetwork.TMoveFileToNetworkClass.Instance.TagName(), -1));
         i++;
       } while (i != j);
@@ -642,38 +642,38 @@ public partial class TSimpleCheckoutCommandList : IDisposable
   [TMethod(4)]
   public static string ClassName(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self)
   {
-    return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassName(Self);
   }
   [TMethod(4)]
   public static bool ClassNameIs(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self, [In] string Name)
   {
-    return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+    return TObjectHelper.ClassNameIs(Self, Name);
   }
   [TMethod(4)]
   [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
   public static __na21253d601aa31a4612b438b ClassParent(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self)
   {
-    return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassParent(Self);
   }
   [TMethod(4)]
   public static System.Type ClassInfo(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self)
   {
-    return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassInfo(Self);
   }
   [TMethod(4)]
   public static bool InheritsFrom(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self, __na21253d601aa31a4612b438b AClass)
   {
-    return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+    return TObjectHelper.InheritsFrom(Self, AClass);
   }
   [TMethod(4)]
   public static MemberInfo MethodAddress(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self, [In] string AName)
   {
-    return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+    return TObjectHelper.MethodAddress(Self, AName);
   }
   [TMethod(4)]
   public static string MethodName(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self, MemberInfo ACode)
   {
-    return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+    return TObjectHelper.MethodName(Self, ACode);
   }
   public object FieldAddress([In] string AName)
   {

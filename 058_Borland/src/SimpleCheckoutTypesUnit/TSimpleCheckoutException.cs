@@ -58,38 +58,38 @@ public partial class TSimpleCheckoutException : Exception
   [TMethod(4)]
   public static string ClassName(TSimpleCheckoutException.TSimpleCheckoutExceptionClass Self)
   {
-    return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassName(Self);
   }
   [TMethod(4)]
   public static bool ClassNameIs(TSimpleCheckoutException.TSimpleCheckoutExceptionClass Self, [In] string Name)
   {
-    return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+    return TObjectHelper.ClassNameIs(Self, Name);
   }
   [TMethod(4)]
   [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
   public static __na21253d601aa31a4612b438b ClassParent(TSimpleCheckoutException.TSimpleCheckoutExceptionClass Self)
   {
-    return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassParent(Self);
   }
   [TMethod(4)]
   public static System.Type ClassInfo(TSimpleCheckoutException.TSimpleCheckoutExceptionClass Self)
   {
-    return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+    return TObjectHelper.ClassInfo(Self);
   }
   [TMethod(4)]
   public static bool InheritsFrom(TSimpleCheckoutException.TSimpleCheckoutExceptionClass Self, __na21253d601aa31a4612b438b AClass)
   {
-    return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+    return TObjectHelper.InheritsFrom(Self, AClass);
   }
   [TMethod(4)]
   public static MemberInfo MethodAddress(TSimpleCheckoutException.TSimpleCheckoutExceptionClass Self, [In] string AName)
   {
-    return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+    return TObjectHelper.MethodAddress(Self, AName);
   }
   [TMethod(4)]
   public static string MethodName(TSimpleCheckoutException.TSimpleCheckoutExceptionClass Self, MemberInfo ACode)
   {
-    return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+    return TObjectHelper.MethodName(Self, ACode);
   }
   public object FieldAddress([In] string AName)
   {
