@@ -162,8 +162,8 @@ namespace SiChartOfAccountsXml
             // Registering the child types before base.AfterConstruction lets GetNode return typed
             // column-def and table-data nodes; the casts in Columndef and Tabledata rely on this
             // registration.
-            this.RegisterChildNode("column-def", ((Borland.Vcl.TXMLNode.__n17bedd6b75175d1b5022f6ee)(TXMLColumndefType.MetaClass.Instance)), "");
-            this.RegisterChildNode("table-data", ((Borland.Vcl.TXMLNode.__n17bedd6b75175d1b5022f6ee)(TXMLTabledataType.MetaClass.Instance)), "");
+            this.RegisterChildNode("column-def", TXMLColumndefType.MetaClass.Instance, "");
+            this.RegisterChildNode("table-data", TXMLTabledataType.MetaClass.Instance, "");
             base.AfterConstruction();
         }
 

@@ -24,7 +24,7 @@ namespace SiChartOfAccountsXml.Units
         public static IXMLMetadataType GetChartOfAccountsMetaData(string XmlStr) {
             // A null owner means the document lives through interface references, not through a
             // component owner.
-            Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+            Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument(null);
             XmlDoc.GetXML().Text = XmlStr;
             // The document has to be active before a binding can read the text just assigned.
             XmlDoc.SetActive(true);
@@ -37,7 +37,7 @@ namespace SiChartOfAccountsXml.Units
         }
         
         public static IXMLStructuredinfoType LoadStreamChartOfAccountsXml([System.Runtime.InteropServices.InAttribute] TStream Stream) {
-            Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+            Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument(null);
             // xetUnknown lets the parser detect the encoding from the stream content.
             XmlDoc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
             return ((IXMLStructuredinfoType)(XmlDoc.GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
