@@ -155,7 +155,7 @@ namespace StructuredInfoFrameUnit
 	     /// without scrolling past the end of the data.
 	     /// </summary>
 	     public TStructuredInfoFrame(StructuredInfoUnit.TStructuredInfo SI,int StartRow)
-		     : base((Component) null)
+		     : base(null)
 	     {
 		     FSI = SI;
 		     Grid.ColCount = FSI.GetVisibleColumns();

@@ -47,7 +47,7 @@ namespace StructuredInfoListviewFormUnit
       {
          // Key 112 is F1. Help opens only when no Shift, Ctrl or Alt modifier is held, the same as
          // clicking Help.
-         if ( ( Key == 112 ) && ( Shift == (Borland.Vcl.TShiftState) 0 ) )
+         if ( ( Key == 112 ) && ( Shift == 0 ) )
          {
             HelpButtonClick ( Sender );
          }
@@ -191,7 +191,7 @@ namespace StructuredInfoListviewFormUnit
       {
          TStructuredInfoForm StructuredInfoForm;
          StructuredInfoUnit . TStructuredInfoRow by = null;
-         StructuredInfoForm = new TStructuredInfoForm ( (TComponent) null );
+         StructuredInfoForm = new TStructuredInfoForm ( null );
          try
          {
             if ( ! System.String.IsNullOrEmpty ( Options . FormCaption ) )

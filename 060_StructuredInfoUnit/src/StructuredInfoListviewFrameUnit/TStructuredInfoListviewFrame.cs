@@ -311,7 +311,7 @@ public class TStructuredInfoListviewFrame : Borland.Vcl.TFrame
     {
         bool result;
 
-        result = (bool)SearchEdit.Visible;
+        result = SearchEdit.Visible;
 
         return result;
     }
@@ -389,7 +389,7 @@ public class TStructuredInfoListviewFrame : Borland.Vcl.TFrame
             // The shape height is set to the label height plus 1/16 inch of padding, e.g. 9 pixels
             // at 144 DPI.
             this.DataInformationShape.Height = unchecked(
-                   (int)((long)this.DataInformationLabel.Height +
+                   (int)(this.DataInformationLabel.Height +
                    (long)System.Math.Round(0.0625 *
                    Borland.Vcl.Units.Forms.Screen.PixelsPerInch))
                    );
@@ -398,7 +398,7 @@ public class TStructuredInfoListviewFrame : Borland.Vcl.TFrame
                               Borland.Vcl.Units.Forms.Screen.PixelsPerInch))
                         );
             this.DataDescriptionShape.Height = unchecked(
-                       (int)((long)this.DataDescriptionLabel.Height +
+                       (int)(this.DataDescriptionLabel.Height +
                        (long)System.Math.Round(0.0625 *
                        Borland.Vcl.Units.Forms.Screen.PixelsPerInch))
                        );
@@ -526,7 +526,7 @@ public class TStructuredInfoListviewFrame : Borland.Vcl.TFrame
                 {
                     // This sums the pixel widths of all columns, or 0 when there are none.
                     result = unchecked(result +
-                        (int)this.ListView.Columns.get_Items(ii).Width);
+                        this.ListView.Columns.get_Items(ii).Width);
                     if (ii == I)
                         break;
                     ii++;

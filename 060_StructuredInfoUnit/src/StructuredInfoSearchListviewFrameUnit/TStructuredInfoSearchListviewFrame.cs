@@ -227,7 +227,7 @@ namespace StructuredInfoSearchListviewFrameUnit
 
 			Width = 0;
 			for (Index = 0; Index <= ListView.Columns.Count - 1; Index += 1)
-				Width += (int)ListView.Columns.get_Items(Index).Width;
+				Width += ListView.Columns.get_Items(Index).Width;
 			// Adds 10 px per filter box as spacing margin.
 			Width += FComboList.Count * 10;
 
@@ -282,12 +282,12 @@ namespace StructuredInfoSearchListviewFrameUnit
 					}
 					if (CB != null)
 					{
-						CB.Width = (int)LC.Width;
+						CB.Width = LC.Width;
 						CB.Left = LastRightValue;
 					}
 
 					//  Calculate new combobox left position
-					LastRightValue = LastRightValue + (int)LC.Width;
+					LastRightValue = LastRightValue + LC.Width;
 
 					//  Store colunm properties in ListView column
 					SearchIndex = fSI.GetColumnIndexFromName(fColumns[Index]);
@@ -342,12 +342,12 @@ namespace StructuredInfoSearchListviewFrameUnit
 					if (FComboList.get_Items(Index) != null)
 					{
 						//  recalculate combobox
-						(FComboList.get_Items(Index) as TComboBox).Width = (int)LV.Columns.get_Items(Index).Width - 2;
+						(FComboList.get_Items(Index) as TComboBox).Width = LV.Columns.get_Items(Index).Width - 2;
 						(FComboList.get_Items(Index) as TComboBox).Left = LastRightValue + 1;
 					}
 
 					//  Recalculate left position
-					LastRightValue = LastRightValue + (int)LV.Columns.get_Items(Index).Width;
+					LastRightValue = LastRightValue + LV.Columns.get_Items(Index).Width;
 				}
 			}
 			LV.Items.Count = fSI.RowCount;

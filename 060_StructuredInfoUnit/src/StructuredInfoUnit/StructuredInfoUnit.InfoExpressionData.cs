@@ -121,7 +121,7 @@ public partial class TStructuredInfo : IDisposable
     {
       // The list is created with false so that freeing it does not free the row and column it
       // holds.
-      DataList = (TObjectList) new TObjectList(false);
+      DataList = new TObjectList(false);
       try
       {
         DataList.Add(Row);
@@ -156,7 +156,7 @@ public partial class TStructuredInfo : IDisposable
   protected internal TStructuredInfo( TStructuredInfoManager SIManager,  String FileName,  TFormatHandler FormatHandler) : base()
   {
     FSIManager = SIManager;
-    FExprHandler = (TExpressionHandler) new TExpressionHandler();
+    FExprHandler = new TExpressionHandler();
     // This sets the single handler the expression handler keeps, so identifiers are resolved
     // against this table.
     FExprHandler.OnEvalParameter += EvalParameter;
@@ -169,9 +169,9 @@ public partial class TStructuredInfo : IDisposable
     // database. Metadata is read at once, so a file that cannot be read makes the constructor
     // throw.
     if (Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Vcl.Units.SysUtils.ExtractFileExt(FileName), ".xml"))
-        FReader = (TStructuredInfoReader) new TXmlStructuredInfoReader(this, SIManager.GetZipArchiveFileName(FileName), FileName);
+        FReader = new TXmlStructuredInfoReader(this, SIManager.GetZipArchiveFileName(FileName), FileName);
     else
-        FReader = (TStructuredInfoReader) new TAccessStructuredInfoReader(this, FileName);
+        FReader = new TAccessStructuredInfoReader(this, FileName);
     FReader.ReadMetadata();
   }
 
@@ -403,43 +403,43 @@ public partial class TStructuredInfo : IDisposable
     return TObjectHelper.ClassType(this);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static String ClassName(TStructuredInfo.MetaClass Self)
   {
     return TObjectHelper.ClassName(Self);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static Boolean ClassNameIs(TStructuredInfo.MetaClass Self,  [In] String Name)
   {
     return TObjectHelper.ClassNameIs(Self, Name);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static TClass ClassParent(TStructuredInfo.MetaClass Self)
   {
     return TObjectHelper.ClassParent(Self);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static Type ClassInfo(TStructuredInfo.MetaClass Self)
   {
     return TObjectHelper.ClassInfo(Self);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static Boolean InheritsFrom(TStructuredInfo.MetaClass Self,  TClass AClass)
   {
     return TObjectHelper.InheritsFrom(Self, AClass);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static System.Reflection.MemberInfo MethodAddress(TStructuredInfo.MetaClass Self,  [In] String AName)
   {
     return TObjectHelper.MethodAddress(Self, AName);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static String MethodName(TStructuredInfo.MetaClass Self,  System.Reflection.MemberInfo ACode)
   {
     return TObjectHelper.MethodName(Self, ACode);
@@ -481,13 +481,13 @@ public partial class TExpressionHandler : IDisposable
       Data = FOnEvalParameter(Identifier, DataList);
       if (Data != null) 
       if (Data is TStringCyveviaData) 
-          Result = (PsEval.TExpression) new PsEval.TStringLiteral((Data as TStringCyveviaData).Value); 
+          Result = new PsEval.TStringLiteral((Data as TStringCyveviaData).Value); 
       else
       if (Data is TDoubleCyveviaData) 
-          Result = (PsEval.TExpression) new PsEval.TFloatLiteral((Data as TDoubleCyveviaData).Value); 
+          Result = new PsEval.TFloatLiteral((Data as TDoubleCyveviaData).Value); 
       else
       if (Data is TBooleanCyveviaData) 
-          Result = (PsEval.TExpression) new PsEval.TBooleanLiteral((Data as TBooleanCyveviaData).Value);
+          Result = new PsEval.TBooleanLiteral((Data as TBooleanCyveviaData).Value);
     }
     else
     {
@@ -501,7 +501,7 @@ public partial class TExpressionHandler : IDisposable
 
   public TExpressionHandler() : base()
   {
-    FStack = (TStack) new TStack();
+    FStack = new TStack();
   }
 
   public virtual void Dispose()
@@ -528,17 +528,17 @@ public partial class TExpressionHandler : IDisposable
       switch (Expr.ExprType)
       {
         case PsEval.TExprType.etString:
-          Result = (TCyveviaData) new TStringCyveviaData(Expr.AsString());
+          Result = new TStringCyveviaData(Expr.AsString());
           break;
         case PsEval.TExprType.etFloat:
-          Result = (TCyveviaData) new TDoubleCyveviaData(Expr.AsFloat(), false);
+          Result = new TDoubleCyveviaData(Expr.AsFloat(), false);
           break;
         // A function expression is read as a number.
         case PsEval.TExprType.etFunction:
-          Result = (TCyveviaData) new TDoubleCyveviaData(Expr.AsFloat(), false);
+          Result = new TDoubleCyveviaData(Expr.AsFloat(), false);
           break;
         case PsEval.TExprType.etBoolean:
-          Result = (TCyveviaData) new TBooleanCyveviaData(Expr.AsBoolean(), false);
+          Result = new TBooleanCyveviaData(Expr.AsBoolean(), false);
           break;
       } /* switch */
 
@@ -567,7 +567,7 @@ public partial class TExpressionHandler : IDisposable
     return 0.0;
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static TCyveviaData CyveviaDataFactory(TExpressionHandler.MetaClass Self, String AValue,  StructuredInfoMisc.TCyveviaDataType DataType)
   {
     TCyveviaData Result =null ;
@@ -577,31 +577,31 @@ public partial class TExpressionHandler : IDisposable
       case StructuredInfoMisc.TCyveviaDataType.siBoolean:
         // Only the exact lowercase text "true" gives a true value; the cell counts as empty when
         // the text is blank after trimming.
-        Result = (TCyveviaData) new TBooleanCyveviaData(AValue == "true", String.IsNullOrEmpty(Borland.Vcl.Units.SysUtils.Trim(AValue)));
+        Result = new TBooleanCyveviaData(AValue == "true", String.IsNullOrEmpty(Borland.Vcl.Units.SysUtils.Trim(AValue)));
         break;
       case StructuredInfoMisc.TCyveviaDataType.siDouble:
         if (!String.IsNullOrEmpty(AValue)) 
         {
           AFloat = ValFloat(AValue, out Code);
           if (Code == 0) 
-              Result = (TCyveviaData) new TDoubleCyveviaData(AFloat, false); 
+              Result = new TDoubleCyveviaData(AFloat, false); 
           else if (AValue[Code-1] == ',') 
           {
             AValue = AValue.Remove(Code-1, 1).Insert(Code-1, ".");
             AFloat = ValFloat(AValue, out Code);
             if (Code == 0) 
-                Result = (TCyveviaData) new TDoubleCyveviaData(AFloat, false); 
+                Result = new TDoubleCyveviaData(AFloat, false); 
             else
-                Result = (TCyveviaData) new TDoubleCyveviaData(0.0, true);
+                Result = new TDoubleCyveviaData(0.0, true);
           }
           else
-                Result = (TCyveviaData) new TDoubleCyveviaData(0.0, true);
+                Result = new TDoubleCyveviaData(0.0, true);
         }
         else
-                Result = (TCyveviaData) new TDoubleCyveviaData(0.0, true);
+                Result = new TDoubleCyveviaData(0.0, true);
         break;
       case StructuredInfoMisc.TCyveviaDataType.siString:
-        Result = (TCyveviaData) new TStringCyveviaData(AValue);
+        Result = new TStringCyveviaData(AValue);
         break;
       case StructuredInfoMisc.TCyveviaDataType.siDate:
         if (!String.IsNullOrEmpty(AValue)) 
@@ -612,7 +612,7 @@ public partial class TExpressionHandler : IDisposable
           {
             Borland.Vcl.Units.SysUtils.DateSeparator = "-";
             Borland.Vcl.Units.SysUtils.ShortDateFormat = "yyyy/m/d";
-            Result = (TCyveviaData) new TDateCyveviaData(Borland.Vcl.Units.SysUtils.StrToDate(AValue), false);
+            Result = new TDateCyveviaData(Borland.Vcl.Units.SysUtils.StrToDate(AValue), false);
           }
           finally
           {
@@ -621,13 +621,13 @@ public partial class TExpressionHandler : IDisposable
           } /* try */
         }
         else
-                Result = (TCyveviaData) new TDateCyveviaData((TDateTime)0, true);
+                Result = new TDateCyveviaData((TDateTime)0, true);
         break;
       case StructuredInfoMisc.TCyveviaDataType.siEMail:
-        Result = (TCyveviaData) new TEMailCyveviaData(AValue);
+        Result = new TEMailCyveviaData(AValue);
         break;
       case StructuredInfoMisc.TCyveviaDataType.siAnyUri:
-        Result = (TCyveviaData) new TAnyUriCyveviaData(AValue);
+        Result = new TAnyUriCyveviaData(AValue);
         break;
     } /* switch */
 
@@ -672,43 +672,43 @@ public partial class TExpressionHandler : IDisposable
     return TObjectHelper.ClassType(this);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static String ClassName(TExpressionHandler.MetaClass Self)
   {
     return TObjectHelper.ClassName(Self);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static Boolean ClassNameIs(TExpressionHandler.MetaClass Self,  [In] String Name)
   {
     return TObjectHelper.ClassNameIs(Self, Name);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static TClass ClassParent(TExpressionHandler.MetaClass Self)
   {
     return TObjectHelper.ClassParent(Self);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static Type ClassInfo(TExpressionHandler.MetaClass Self)
   {
     return TObjectHelper.ClassInfo(Self);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static Boolean InheritsFrom(TExpressionHandler.MetaClass Self,  TClass AClass)
   {
     return TObjectHelper.InheritsFrom(Self, AClass);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static System.Reflection.MemberInfo MethodAddress(TExpressionHandler.MetaClass Self,  [In] String AName)
   {
     return TObjectHelper.MethodAddress(Self, AName);
   }
 
-  [TMethodAttribute((UInt32)(0x4u))]
+  [TMethodAttribute(0x4u)]
   public static String MethodName(TExpressionHandler.MetaClass Self,  System.Reflection.MemberInfo ACode)
   {
     return TObjectHelper.MethodName(Self, ACode);
@@ -877,9 +877,9 @@ public partial class TBooleanCyveviaData : TCyveviaData
   public override Int32 Compare(TCyveviaData Data)
   {
     // false sorts before true; empty values come before both.
-    if (FIsEmpty && !Data.IsEmpty || (UInt32)((FValue?0x1u:0x0u))< (UInt32)((((Data as TBooleanCyveviaData).Value)?0x1u:0x0u))) 
+    if (FIsEmpty && !Data.IsEmpty || (FValue?0x1u:0x0u)< (((Data as TBooleanCyveviaData).Value)?0x1u:0x0u)) 
         return -1; 
-    else if (!FIsEmpty && Data.IsEmpty || (UInt32)((FValue?0x1u:0x0u))> (UInt32)((((Data as TBooleanCyveviaData).Value)?0x1u:0x0u))) 
+    else if (!FIsEmpty && Data.IsEmpty || (FValue?0x1u:0x0u)> (((Data as TBooleanCyveviaData).Value)?0x1u:0x0u)) 
         return 1; 
     else
         return 0;
@@ -902,9 +902,9 @@ public partial class TBooleanCyveviaData : TCyveviaData
           ABoolean = true;
       else
           ABoolean = false;
-      if (IsEmpty || (UInt32)((FValue?0x1u:0x0u))< (UInt32)((ABoolean?0x1u:0x0u))) 
+      if (IsEmpty || (FValue?0x1u:0x0u)< (ABoolean?0x1u:0x0u)) 
           return -1; 
-      else if ((UInt32)((FValue?0x1u:0x0u))> (UInt32)((ABoolean?0x1u:0x0u))) 
+      else if ((FValue?0x1u:0x0u)> (ABoolean?0x1u:0x0u)) 
           return 1; 
       else
           return 0;

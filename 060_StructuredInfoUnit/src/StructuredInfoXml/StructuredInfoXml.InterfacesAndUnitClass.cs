@@ -153,7 +153,7 @@ namespace StructuredInfoXml.Units
 		{
 			Borland.Vcl.IXMLDocument Doc = default(Borland.Vcl.IXMLDocument);
 			object result;
-			Doc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+			Doc = new Borland.Vcl.TXMLDocument(null);
 			Doc.LoadFromStream(Stream, Borland.Vcl.TXMLEncodingType.xetUnknown);
 			result = ((IXMLStructuredinfoType)(Doc.GetDocBinding("structured-info", TXMLStructuredinfoType.ac.ce, TargetNamespace)));
 			return ((IXMLStructuredinfoType)(result));

@@ -549,9 +549,9 @@ namespace StructuredInfoXml
         /// </summary>
         public override void AfterConstruction()
         {
-            RegisterChildNode("row", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLRowType.MetaClass.Instance,"");
+            RegisterChildNode("row", TXMLRowType.MetaClass.Instance,"");
             ItemTag = "row";
-		    ItemInterface = ClassInfo((TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLRowType.MetaClass.Instance);
+		    ItemInterface = ClassInfo(TXMLRowType.MetaClass.Instance);
 		    base.AfterConstruction();
         }
 
