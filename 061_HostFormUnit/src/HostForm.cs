@@ -135,7 +135,7 @@ namespace HostFormUnit
 			{
 				Msg.hwnd = this.Handle;
 			}
-			Msg.message = (uint)Message.Msg;
+			Msg.message = Message.Msg;
 			Msg.wParam = Message.WParam;
 			Msg.lParam = Message.LParam;
 			// This calls Application.OnMessage directly with no null check, so an OnMessage
