@@ -64,7 +64,7 @@ namespace AMUtilities_sveUnit
             {
                 // The balance object must also implement IExtendedTableInfo, otherwise the cast
                 // throws.
-                result = ((IExtendedTableInfo)Balance).GetExtendedField("SRUCode1").GetToInteger();
+                result = Balance.GetExtendedField("SRUCode1").GetToInteger();
             }
             else
             {
@@ -83,7 +83,7 @@ namespace AMUtilities_sveUnit
             // Null balance reads as 0, as for the first code.
             if (Balance != null)
             {
-                result = ((IExtendedTableInfo)Balance).GetExtendedField("SRUCode2").GetToInteger();
+                result = Balance.GetExtendedField("SRUCode2").GetToInteger();
             }
             else
             {
@@ -102,7 +102,7 @@ namespace AMUtilities_sveUnit
             // Null balance reads as 0, as for the first code.
             if (Balance != null)
             {
-                result = ((IExtendedTableInfo)Balance).GetExtendedField("SRUCode3").GetToInteger();
+                result = Balance.GetExtendedField("SRUCode3").GetToInteger();
             }
             else
             {
@@ -120,7 +120,7 @@ namespace AMUtilities_sveUnit
             // Callers cannot tell a skipped write from a successful one.
             if (Balance != null && ValidateSruCode(Value))
             {
-                ((IExtendedTableInfo)Balance).GetExtendedField("SRUCode1").SetValue(Borland.Vcl.VariantHelper.op_Implicit(Value));
+                Balance.GetExtendedField("SRUCode1").SetValue(Borland.Vcl.VariantHelper.op_Implicit(Value));
             }
         }
 
@@ -132,7 +132,7 @@ namespace AMUtilities_sveUnit
             // outside the 16-bit range.
             if (Balance != null && ValidateSruCode(Value))
             {
-                ((IExtendedTableInfo)Balance).GetExtendedField("SRUCode2").SetValue(Borland.Vcl.VariantHelper.op_Implicit(Value));
+                Balance.GetExtendedField("SRUCode2").SetValue(Borland.Vcl.VariantHelper.op_Implicit(Value));
             }
         }
 
@@ -144,7 +144,7 @@ namespace AMUtilities_sveUnit
             // outside the 16-bit range.
             if (Balance != null && ValidateSruCode(Value))
             {
-                ((IExtendedTableInfo)Balance).GetExtendedField("SRUCode3").SetValue(Borland.Vcl.VariantHelper.op_Implicit(Value));
+                Balance.GetExtendedField("SRUCode3").SetValue(Borland.Vcl.VariantHelper.op_Implicit(Value));
             }
         }
 
@@ -176,7 +176,7 @@ namespace AMUtilities_sveUnit
             // once through the manager.
             if (db.Cache.Active)
             {
-                ((AMBaseClassUnit.TBaseItemClass)AMBalanceUnit.TBalance.GetInstance(balance)).ChangedInCache = true;
+                AMBalanceUnit.TBalance.GetInstance(balance).ChangedInCache = true;
             }
             else
             {
@@ -227,14 +227,14 @@ namespace AMUtilities_sveUnit
         [return: Borland.Delphi.TAliasTypeAttribute(typeof (Borland.Delphi.__na21253d601aa31a4612b438b))]
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType((object)this);
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(TAMUtilities_sve.MetaClass Self)
         {
             return Borland.Delphi.TObjectHelper.ClassName(
-                (Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+                Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -243,7 +243,7 @@ namespace AMUtilities_sveUnit
                                        string Name)
         {
             return Borland.Delphi.TObjectHelper.ClassNameIs(
-                (Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+                Self, Name);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -251,14 +251,14 @@ namespace AMUtilities_sveUnit
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TAMUtilities_sve.MetaClass Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent(
-                (Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+                Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Type ClassInfo(TAMUtilities_sve.MetaClass Self)
         {
             return Borland.Delphi.TObjectHelper.ClassInfo(
-                (Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+                Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -266,7 +266,7 @@ namespace AMUtilities_sveUnit
                                         Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom(
-                (Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+                Self, AClass);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -275,7 +275,7 @@ namespace AMUtilities_sveUnit
                                                                  string AName)
         {
             return Borland.Delphi.TObjectHelper.MethodAddress(
-                (Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+                Self, AName);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -283,7 +283,7 @@ namespace AMUtilities_sveUnit
                                         System.Reflection.MemberInfo ACode)
         {
             return Borland.Delphi.TObjectHelper.MethodName(
-                (Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+                Self, ACode);
         }
 
         public object FieldAddress([System.Runtime.InteropServices.In] 
