@@ -94,12 +94,12 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				}
 				else
 				{
-					result = (object)FWpModel != null ? new Borland.Vcl.TFileStream(this.FWpModel.RTFFileName, 65535) : null;
+					result = FWpModel != null ? new Borland.Vcl.TFileStream(this.FWpModel.RTFFileName, 65535) : null;
 				}
 			}
 			else if (aIndex == 5)
 			{
-				if ((object)FDgdModel != null)
+				if (FDgdModel != null)
 				{
 					result = new Borland.Vcl.TFileStream(this.FDgdModel.DgdFileName, 65535);
 				}
@@ -114,7 +114,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			}
 			else if (aIndex == 6)
 			{
-				if ((object)FDgdModel != null)
+				if (FDgdModel != null)
 				{
 					result = null;
 				}
@@ -159,7 +159,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				
 				case 1:
 				{
-					if (aStream.Size > 0 && (object)FWpModel != null)
+					if (aStream.Size > 0 && FWpModel != null)
 					{
 						FWpModel.PageNoObj.Read(aStream);
 					}
@@ -169,7 +169,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				
 				case 2:
 				{
-					if (aStream.Size > 0 && (object)FWpModel != null)
+					if (aStream.Size > 0 && FWpModel != null)
 					{
 						FWpModel.TextLogoObj.Read(aStream);
 					}
@@ -179,7 +179,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				
 				case 3:
 				{
-					if (aStream.Size > 0 && (object)FWpModel != null)
+					if (aStream.Size > 0 && FWpModel != null)
 					{
 						FWpModel.TitleObj.Read(aStream);
 					}
@@ -203,7 +203,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				{
 					if (FReadMetaData)
 					{
-						if ((object)FDgdModel != null)
+						if (FDgdModel != null)
 						{
 							// The old metadata is cleared first, so an empty section leaves no
 							// metadata instead of a stale copy.
@@ -235,7 +235,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				{
 					if (FReadHistory)
 					{
-						if ((object)FDgdModel != null)
+						if (FDgdModel != null)
 						{
 							FDgdModel.DgdHistory.ReadData(aStream);
 						}
@@ -253,10 +253,10 @@ namespace PreNetWordProcessorModelReadEntryUnit
 					// that order.
 					if (FReadGraphLogo)
 					{
-						if ((object)FWpModel != null)
+						if (FWpModel != null)
 						{
-							((WPProVar.TCyveviaGraphicLogo)FWpModel.GraphicLogoHeaderObj).Read(aStream);
-							((WPProVar.TCyveviaGraphicLogo)FWpModel.GraphicLogoFooterObj).Read(aStream);
+							FWpModel.GraphicLogoHeaderObj.Read(aStream);
+							FWpModel.GraphicLogoFooterObj.Read(aStream);
 						}
 					}
 					else
@@ -302,17 +302,17 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			
 			InitializeModels(ref T, this, FDocumentKind);
 			Stream.ReadBuffer(ref DocumentCompiled, 1);
-			if ((object)FDgdModel != null)
+			if (FDgdModel != null)
 			{
 				FDgdModel.DocumentCompiled = DocumentCompiled;
 			}
 			Stream.ReadBuffer(ref UserChanges, 1);
-			if ((object)this.FWpModel != null)
+			if (this.FWpModel != null)
 			{
 				FWpModel.UserChanges = UserChanges;
 			}
 			Stream.ReadBuffer(ref DefaultCompileInstance, 4);
-			if ((object)FDgdModel != null)
+			if (FDgdModel != null)
 			{
 				FDgdModel.DefaultCompileInstance = DefaultCompileInstance;
 			}
@@ -326,11 +326,11 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			Stream.ReadBuffer(ref HF_GraphicMode, 2);
 			
 			Title = CyveviaSystemUtils.TStreamHelper.ReadString(Stream);
-			if ((object)FWpModel != null)
+			if (FWpModel != null)
 			{
 				FWpModel.Title = Title;
 			}
-			if ((object)FDgdModel != null)
+			if (FDgdModel != null)
 			{
 				FDgdModel.Title = Title;
 			}
@@ -341,7 +341,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			if (global::System.String.CompareOrdinal(Version, "2") >= 0)
 			{
 				Stream.ReadBuffer(ref DoNotCompile, 1);
-				if ((object)FDgdModel != null)
+				if (FDgdModel != null)
 				{
 					FDgdModel.DoNotCompile = DoNotCompile;
 				}
@@ -358,7 +358,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			if (global::System.String.CompareOrdinal(Version, "4") >= 0)
 			{
 				Stream.ReadBuffer(ref LocaleID, 4);
-				if ((object)FDgdModel != null)
+				if (FDgdModel != null)
 				{
 					FDgdModel.CurrentDGDLanguage = LocaleID;
 				}
@@ -372,7 +372,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			bool result;
 			// True for wpkTemplateHighEdit and the two kinds after it: if that kind is n, then n,
 			// n+1 and n+2 pass and n+3 does not.
-			result = (((int)(DocumentKind) >= (int)(WordProcessorTypes.TWPDocumentKind.dkFEDocument)) && ((int)(DocumentKind) < (int)((int)(WordProcessorTypes.TWPDocumentKind.dkFEDocument) + 3)));
+			result = (((int)(DocumentKind) >= (int)(WordProcessorTypes.TWPDocumentKind.dkFEDocument)) && ((int)(DocumentKind) < ((int)(WordProcessorTypes.TWPDocumentKind.dkFEDocument) + 3)));
 			return result;
 		} //IsHighEditSource
 		
@@ -404,7 +404,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				case WordProcessorTypes.TWPDocumentKind.dkDGDocument + 1:
 				{
 					Self.FWpModel = Context.WPMM.InsertModel(Self.FIdentifier);
-					DGDMM = ((Context.WPMM as TorvaVio.TMEPModelManager).StorageUnit.InsertModelManager(typeof(DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)) as DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager);
+					DGDMM = (Context.WPMM.StorageUnit.InsertModelManager(typeof(DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)) as DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager);
 					Self.FDgdModel = DGDMM.InsertModel(Self.FIdentifier, "");
 					// Pre-compilation is enabled only for wpkTemplate, not for the kind that
 					// follows it.
@@ -431,7 +431,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			// remain for each section that reaches this method.
 			string S = Self.FAttributeIds[0];
 			Self.FAttributeIds.Delete(0);
-			if ((object)Self.FWpModel != null)
+			if (Self.FWpModel != null)
 			{
 				// An attribute the model already holds is reused. If neither the model nor the
 				// factory supplies one, the section is not read.
