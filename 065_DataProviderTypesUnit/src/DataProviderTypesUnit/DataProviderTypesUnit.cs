@@ -296,66 +296,66 @@ namespace DataProviderTypesUnit
 
         public void Free()
         {
-            Borland.Delphi.TObjectHelper.Free((object)(this));
+            Borland.Delphi.TObjectHelper.Free(this);
         }
 
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType((object)(this));
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In] string Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static Type ClassInfo(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In] string AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([System.Runtime.InteropServices.In] string AName)
         {
-            return Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
         {
-            Borland.Delphi.TObjectHelper.Dispatch((object)(this), ref Message);
+            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
         }
 
         static TIteratorLoopValue()
@@ -369,7 +369,7 @@ namespace DataProviderTypesUnit
     {
         public void Free()
         {
-            Borland.Delphi.TObjectHelper.Free((object)(this));
+            Borland.Delphi.TObjectHelper.Free(this);
         }
 
         /// <summary>
@@ -381,60 +381,60 @@ namespace DataProviderTypesUnit
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType((object)(this));
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In] string Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static Type ClassInfo(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In] string AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([System.Runtime.InteropServices.In] string AName)
         {
-            return Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
         {
-            Borland.Delphi.TObjectHelper.Dispatch((object)(this), ref Message);
+            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
         }
 
         static TSortValue()

@@ -97,7 +97,7 @@ namespace MideRex
       bool value = false;
       if (this.GetAddress(DataName) is ICyveviaAddress address && this.FDataProvider != null)
         value = this.FDataProvider.AnythingIn(address, false);
-      return (TExpression) new TBooleanLiteral(value);
+      return new TBooleanLiteral(value);
     }
 
     /// <summary>
@@ -109,7 +109,7 @@ namespace MideRex
       bool value = true;
       if (this.GetAddress(DataName) is ICyveviaAddress address && this.FDataProvider != null)
         value = !this.FDataProvider.AnythingIn(address, false);
-      return (TExpression) new TBooleanLiteral(value);
+      return new TBooleanLiteral(value);
     }
 
     /// <summary>
@@ -119,14 +119,14 @@ namespace MideRex
     /// </summary>
     internal TExpression IdentifierFunction([In] string Identifier, TParameterList ParameterList)
     {
-      if (System.String.Equals(Identifier, "ANYTHINGIN") && ((TList) ParameterList).Count == 1 && ParameterList.get_Param(0).ExprType == TExprType.etChar)
+      if (System.String.Equals(Identifier, "ANYTHINGIN") && ParameterList.Count == 1 && ParameterList.get_Param(0).ExprType == TExprType.etChar)
         return this.AnythingIn(ParameterList.get_Param(0).AsString());
-      if (System.String.Equals(Identifier, "ISEMPTY") && ((TList) ParameterList).Count == 1 && ParameterList.get_Param(0).ExprType == TExprType.etChar)
+      if (System.String.Equals(Identifier, "ISEMPTY") && ParameterList.Count == 1 && ParameterList.get_Param(0).ExprType == TExprType.etChar)
         return this.IsEmpty(ParameterList.get_Param(0).AsString());
       throw ExceptionHelper.CreateFmt(Borland.Delphi.Units.System.__nd4cd7ea24a2e75b168225417(typeof (Exception).TypeHandle), "Error: Can not evaluate identifier %s in expression (%s)", new object[2]
       {
-        (object) Identifier,
-        (object) this.FCyveviaExprEval.Expr
+        Identifier,
+        this.FCyveviaExprEval.Expr
       });
     }
 
@@ -135,8 +135,8 @@ namespace MideRex
     /// </summary>
     internal void FreeAddressListItems()
     {
-      for (int index = 0; index <= ((TStrings) this.FAddrList).Count - 1; ++index)
-        (((TStrings) this.FAddrList).get_Objects(index) as TIdAddress).Free();
+      for (int index = 0; index <= this.FAddrList.Count - 1; ++index)
+        (this.FAddrList.get_Objects(index) as TIdAddress).Free();
       this.FAddrList.Clear();
     }
 
@@ -154,24 +154,24 @@ namespace MideRex
         // The XML is stored as one string property, so it is copied into a memory stream and
         // rewound before the XML parser reads it.
         tstringStream.WriteString(Reader.ReadString());
-        ((TCustomMemoryStream) tstringStream).Seek(0L, TSeekOrigin.soBeginning);
-        TXMLDocument txmlDocument = new TXMLDocument((Component) null);
-        txmlDocument.Options = (TXMLDocOptions) 0;
+        tstringStream.Seek(0L, TSeekOrigin.soBeginning);
+        TXMLDocument txmlDocument = new TXMLDocument(null);
+        txmlDocument.Options = 0;
         txmlDocument.ParseOptions = (TParseOptions) 4;
-        txmlDocument.LoadFromStream((TStream) tstringStream, TXMLEncodingType.xetUnknown);
+        txmlDocument.LoadFromStream(tstringStream, TXMLEncodingType.xetUnknown);
         if (System.String.Equals(txmlDocument.DocumentElement.GetLocalName(), "address-list"))
         {
           IXMLNode documentElement = txmlDocument.DocumentElement;
           for (int index = 0; index <= documentElement.GetChildNodes().GetCount() - 1; ++index)
           {
-            IXMLNode node = documentElement.GetChildNodes().GetNode((object) OleVariantHelper.op_Implicit(index));
+            IXMLNode node = documentElement.GetChildNodes().GetNode(OleVariantHelper.op_Implicit(index));
             if (System.String.Equals(node.GetLocalName(), "id-addr"))
             {
-              string ident = (string) OleVariantHelper.op_Implicit((object) node.GetChildValue((object) OleVariantHelper.op_Implicit("id")));
+              string ident = (string) OleVariantHelper.op_Implicit(node.GetChildValue(OleVariantHelper.op_Implicit("id")));
               // The address manager builds the concrete address object from the "addr" node.
               // Entries are added to the list without clearing it first, so loading into a
               // non-empty list keeps the existing entries.
-              this.AddAddress(ident, TCyveviaAddressManager.GetInstance().GetAddress(node.GetChildNodes().GetNode((object) OleVariantHelper.op_Implicit("addr"))));
+              this.AddAddress(ident, TCyveviaAddressManager.GetInstance().GetAddress(node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("addr"))));
             }
           }
         }
@@ -192,22 +192,22 @@ namespace MideRex
       TStringStream tstringStream = new TStringStream("");
       try
       {
-        TXMLDocument txmlDocument = new TXMLDocument((Component) null);
-        txmlDocument.Options = (TXMLDocOptions) 0;
+        TXMLDocument txmlDocument = new TXMLDocument(null);
+        txmlDocument.Options = 0;
         txmlDocument.ParseOptions = (TParseOptions) 4;
         txmlDocument.Active = true;
         // The declared encoding is written into the XML header, and the reader relies on that
         // header because it loads with an unknown encoding.
         txmlDocument.Encoding = "ISO-8859-1";
         txmlDocument.DocumentElement = txmlDocument.CreateElement("address-list", "");
-        for (int index = 0; index <= ((TStrings) this.FAddrList).Count - 1; ++index)
+        for (int index = 0; index <= this.FAddrList.Count - 1; ++index)
         {
           IXMLNode node = txmlDocument.DocumentElement.AddChild("id-addr", -1);
-          node.AddChild("id", -1).SetText((((TStrings) this.FAddrList).get_Objects(index) as TIdAddress).Id);
-          (((TStrings) this.FAddrList).get_Objects(index) as TIdAddress).Address.SaveToXmlNode(node.AddChild("addr", -1));
+          node.AddChild("id", -1).SetText((this.FAddrList.get_Objects(index) as TIdAddress).Id);
+          (this.FAddrList.get_Objects(index) as TIdAddress).Address.SaveToXmlNode(node.AddChild("addr", -1));
         }
-        txmlDocument.SaveToStream((TStream) tstringStream);
-        ((TCustomMemoryStream) tstringStream).Seek(0L, TSeekOrigin.soBeginning);
+        txmlDocument.SaveToStream(tstringStream);
+        tstringStream.Seek(0L, TSeekOrigin.soBeginning);
         Writer.WriteString(tstringStream.DataString);
       }
       finally
@@ -220,7 +220,7 @@ namespace MideRex
     /// The property is stored only when at least one address exists, so a formula without addresses
     /// leaves no "AddressList" entry in the stream.
     /// </summary>
-    protected internal virtual void DefineProperties([In] TFiler Filer) => Filer.DefineProperty("AddressList", new TReaderProc(this.ReadAddressData), new TWriterProc(this.WriteAddressData), ((TStrings) this.FAddrList).Count > 0);
+    protected internal virtual void DefineProperties([In] TFiler Filer) => Filer.DefineProperty("AddressList", new TReaderProc(this.ReadAddressData), new TWriterProc(this.WriteAddressData), this.FAddrList.Count > 0);
 
     void __n55dcf512b8b3d981086a5e3e.DefineProperties([In] TFiler Filer) => this.DefineProperties(Filer);
 
@@ -255,7 +255,7 @@ namespace MideRex
         return;
       this.FCyveviaExprEval.Free();
       this.FreeAddressListItems();
-      ((TStrings) this.FAddrList).Free();
+      this.FAddrList.Free();
       this.Disposed_ = true;
     }
 
@@ -264,7 +264,7 @@ namespace MideRex
     /// </summary>
     public TCyveviaReportExprEval Duplicate()
     {
-      TCyveviaReportExprEval cyveviaReportExprEval = new TCyveviaReportExprEval("", (IDataProvider) null);
+      TCyveviaReportExprEval cyveviaReportExprEval = new TCyveviaReportExprEval("", null);
       cyveviaReportExprEval.AssignFrom(this);
       return cyveviaReportExprEval;
     }
@@ -296,7 +296,7 @@ namespace MideRex
     /// go to the end. Whether a duplicate identifier is accepted depends on the list's Duplicates
     /// setting.
     /// </summary>
-    public void AddAddress([In] string Id, ICyveviaAddress Address) => this.FAddrList.AddObject(Id, (object) new TIdAddress(Id, Address));
+    public void AddAddress([In] string Id, ICyveviaAddress Address) => this.FAddrList.AddObject(Id, new TIdAddress(Id, Address));
 
     /// <summary>
     /// Replaces an entry by delete-then-add. Because the list is sorted, the new entry can end up
@@ -305,20 +305,20 @@ namespace MideRex
     public void ChangeAddress(int Index, [In] string Id, ICyveviaAddress Address)
     {
       // The list owns its TIdAddress objects, so each one is freed before its entry is removed.
-      TObjectHelper.Free(((TStrings) this.FAddrList).get_Objects(Index));
-      ((TStrings) this.FAddrList).Delete(Index);
+      TObjectHelper.Free(this.FAddrList.get_Objects(Index));
+      this.FAddrList.Delete(Index);
       this.AddAddress(Id, Address);
     }
 
     public void DeleteAddress(int Index)
     {
-      TObjectHelper.Free(((TStrings) this.FAddrList).get_Objects(Index));
-      ((TStrings) this.FAddrList).Delete(Index);
+      TObjectHelper.Free(this.FAddrList.get_Objects(Index));
+      this.FAddrList.Delete(Index);
     }
 
-    public string GetId(int Index) => (((TStrings) this.FAddrList).get_Objects(Index) as TIdAddress).Id;
+    public string GetId(int Index) => (this.FAddrList.get_Objects(Index) as TIdAddress).Id;
 
-    public ICyveviaAddress GetAddress(int Index) => (((TStrings) this.FAddrList).get_Objects(Index) as TIdAddress).Address;
+    public ICyveviaAddress GetAddress(int Index) => (this.FAddrList.get_Objects(Index) as TIdAddress).Address;
 
     /// <summary>
     /// Looks up an identifier by binary search. This relies on the list being Sorted, which the
@@ -327,14 +327,14 @@ namespace MideRex
     /// </summary>
     public ICyveviaAddress GetAddress([In] string Id)
     {
-      ICyveviaAddress cyveviaAddress = (ICyveviaAddress) null;
+      ICyveviaAddress cyveviaAddress = null;
       int Index = 0;
       if (this.FAddrList.Find(Id, ref Index))
         cyveviaAddress = this.GetAddress(Index);
       return cyveviaAddress;
     }
 
-    public int AddressCount() => ((TStrings) this.FAddrList).Count;
+    public int AddressCount() => this.FAddrList.Count;
 
     /// <summary>
     /// Forces the inner evaluator to recompute, so the value properties reflect the current data.
@@ -348,22 +348,22 @@ namespace MideRex
     /// </summary>
     public void AddToClipBoard()
     {
-      TCB_Component tcbComponent = new TCB_Component((Component) null);
+      TCB_Component tcbComponent = new TCB_Component(null);
       // Assign takes the AssignFrom path, which duplicates every address. The temporary component
       // can then be freed without affecting this instance.
-      tcbComponent.Expression.Assign((MarshalByRefObject) this);
+      tcbComponent.Expression.Assign(this);
       TMemoryStream tmemoryStream = new TMemoryStream();
       try
       {
-        ((TStream) tmemoryStream).WriteComponent((Component) tcbComponent);
-        IntPtr handle = Borland.Vcl.Units.Windows.GlobalAlloc(2U, (uint) ((TStream) tmemoryStream).Size);
+        tmemoryStream.WriteComponent(tcbComponent);
+        IntPtr handle = Borland.Vcl.Units.Windows.GlobalAlloc(2U, (uint) tmemoryStream.Size);
         try
         {
           IntPtr pointer = Borland.Vcl.Units.Windows.GlobalLock(handle);
           try
           {
             byte[] buffer = new byte[Math.Max((int) Borland.Vcl.Units.Windows.GlobalSize(handle), 0)];
-            Marshal.Copy(tmemoryStream.Memory, 0, pointer, (int) ((TStream) tmemoryStream).Size);
+            Marshal.Copy(tmemoryStream.Memory, 0, pointer, (int) tmemoryStream.Size);
             // Once SetAsHandle succeeds, the clipboard owns the handle, so the handle is freed
             // only if an exception is thrown.
             Borland.Vcl.Units.Clipbrd.Clipboard().SetAsHandle(TCyveviaReportExprEval.CF_Expression, handle);
@@ -383,7 +383,7 @@ namespace MideRex
       }
       finally
       {
-        ((TStream) tmemoryStream).Free();
+        tmemoryStream.Free();
         // The component is freed last. Its Dispose frees the copied expression, not this one.
         tcbComponent.Free();
       }
@@ -450,7 +450,7 @@ namespace MideRex
           }
           // With no expression bound, a new one is created for the paste. It is kept only if the
           // clipboard held a formula, and is released on failure or on any exception.
-          Expr = new TCyveviaReportExprEval("", (IDataProvider) null);
+          Expr = new TCyveviaReportExprEval("", null);
           try
           {
             if (Expr.SetFromClipBoard())
@@ -517,39 +517,39 @@ namespace MideRex
 
     public virtual IDesignerNotify GetRootDesigner() => TPersistentHelper.GetRootDesigner(this);
 
-    public void Free() => TObjectHelper.Free((object) this);
+    public void Free() => TObjectHelper.Free(this);
 
     [return: TAliasType(typeof (__na21253d601aa31a4612b438b))]
-    public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType((object) this);
+    public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
 
     [TMethod(4)]
-    public static string ClassName(TCyveviaReportExprEvalClass Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+    public static string ClassName(TCyveviaReportExprEvalClass Self) => TObjectHelper.ClassName(Self);
 
     [TMethod(4)]
-    public static bool ClassNameIs(TCyveviaReportExprEvalClass Self, [In] string Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+    public static bool ClassNameIs(TCyveviaReportExprEvalClass Self, [In] string Name) => TObjectHelper.ClassNameIs(Self, Name);
 
     [TMethod(4)]
     [return: TAliasType(typeof (__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(TCyveviaReportExprEvalClass Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+    public static __na21253d601aa31a4612b438b ClassParent(TCyveviaReportExprEvalClass Self) => TObjectHelper.ClassParent(Self);
 
     [TMethod(4)]
-    public static Type ClassInfo(TCyveviaReportExprEvalClass Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+    public static Type ClassInfo(TCyveviaReportExprEvalClass Self) => TObjectHelper.ClassInfo(Self);
 
     [TMethod(4)]
     public static bool InheritsFrom(
       TCyveviaReportExprEvalClass Self,
       __na21253d601aa31a4612b438b AClass)
     {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(4)]
-    public static System.Reflection.MemberInfo MethodAddress(TCyveviaReportExprEvalClass Self, [In] string AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+    public static System.Reflection.MemberInfo MethodAddress(TCyveviaReportExprEvalClass Self, [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
 
     [TMethod(4)]
-    public static string MethodName(TCyveviaReportExprEvalClass Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+    public static string MethodName(TCyveviaReportExprEvalClass Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 
-    public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress((object) this, AName);
+    public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress(this, AName);
 
     public void Dispatch(ref object Message) => TObjectHelper.Dispatch(this, ref Message);
 
@@ -574,7 +574,7 @@ namespace MideRex
         [In, DefaultParameterValue("")] string Expr,
         [DefaultParameterValue(null)] IDataProvider DataProvider)
       {
-        return (object) new TCyveviaReportExprEval(Expr, DataProvider);
+        return new TCyveviaReportExprEval(Expr, DataProvider);
       }
     }
 
@@ -585,7 +585,7 @@ namespace MideRex
         TComponentHelper.Create(this, AOwner);
         // Every component owns a fresh evaluator, and its Dispose frees it. Assigning Expression
         // directly replaces the field without freeing the previous evaluator.
-        this.FExpression = new TCyveviaReportExprEval("", (IDataProvider) null);
+        this.FExpression = new TCyveviaReportExprEval("", null);
       }
 
       public virtual void Dispose()
@@ -759,34 +759,34 @@ namespace MideRex
 
       public virtual IDesignerNotify GetRootDesigner() => TPersistentHelper.GetRootDesigner(this);
 
-      public void Free() => TObjectHelper.Free((object) this);
+      public void Free() => TObjectHelper.Free(this);
 
       [return: TAliasType(typeof (__na21253d601aa31a4612b438b))]
-      public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType((object) this);
+      public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
 
       [TMethod(4)]
-      public static string ClassName(TCB_ComponentClass Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+      public static string ClassName(TCB_ComponentClass Self) => TObjectHelper.ClassName(Self);
 
       [TMethod(4)]
-      public static bool ClassNameIs(TCB_ComponentClass Self, [In] string Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+      public static bool ClassNameIs(TCB_ComponentClass Self, [In] string Name) => TObjectHelper.ClassNameIs(Self, Name);
 
       [TMethod(4)]
       [return: TAliasType(typeof (__na21253d601aa31a4612b438b))]
-      public static __na21253d601aa31a4612b438b ClassParent(TCB_ComponentClass Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+      public static __na21253d601aa31a4612b438b ClassParent(TCB_ComponentClass Self) => TObjectHelper.ClassParent(Self);
 
       [TMethod(4)]
-      public static Type ClassInfo(TCB_ComponentClass Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+      public static Type ClassInfo(TCB_ComponentClass Self) => TObjectHelper.ClassInfo(Self);
 
       [TMethod(4)]
-      public static bool InheritsFrom(TCB_ComponentClass Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+      public static bool InheritsFrom(TCB_ComponentClass Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
 
       [TMethod(4)]
-      public static System.Reflection.MemberInfo MethodAddress(TCB_ComponentClass Self, [In] string AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+      public static System.Reflection.MemberInfo MethodAddress(TCB_ComponentClass Self, [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
 
       [TMethod(4)]
-      public static string MethodName(TCB_ComponentClass Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+      public static string MethodName(TCB_ComponentClass Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 
-      public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress((object) this, AName);
+      public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress(this, AName);
 
       public void Dispatch(ref object Message) => TObjectHelper.Dispatch(this, ref Message);
 
@@ -807,7 +807,7 @@ namespace MideRex
           RuntimeHelpers.RunClassConstructor(typeof (TCyveviaReportExprEval.TCB_Component).TypeHandle);
         }
 
-        public virtual object __n44d8890f883820620ec58307(Component AOwner) => (object) new TCyveviaReportExprEval.TCB_Component(AOwner);
+        public virtual object __n44d8890f883820620ec58307(Component AOwner) => new TCyveviaReportExprEval.TCB_Component(AOwner);
 
         protected internal virtual void UpdateRegistry(
           bool Register,

@@ -67,7 +67,7 @@ namespace NorteRen
 			Borland.Vcl.TStringStream Stream;
 			Borland.Vcl.IXMLDocument Doc;
 			Doc = new Borland.Vcl.TXMLDocument(null);
-			Doc.SetOptions(((Borland.Vcl.TXMLDocOptions)(0)));
+			Doc.SetOptions(0);
 			Doc.SetParseOptions(((Borland.Vcl.TParseOptions)(4)));
 			Doc.SetActive(true);
 			Doc.SetEncoding("ISO-8859-1");

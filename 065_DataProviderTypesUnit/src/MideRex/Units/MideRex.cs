@@ -35,12 +35,12 @@ namespace MideRex.Units {
         public static void Finalization() {
             // Must name the same metaclass that internal_initialize registers, or the class stays
             // registered after shutdown.
-            Borland.Vcl.Units.Classes.UnRegisterClass((Borland.Delphi.TMetaClass)TCyveviaReportExprEval.TCB_Component.MetaClass.Instance);
+            Borland.Vcl.Units.Classes.UnRegisterClass(TCyveviaReportExprEval.TCB_Component.MetaClass.Instance);
         }
         public static void internal_initialize() {
             // Registering the class lets the streaming system find it by name when reading
             // components.
-            Borland.Vcl.Units.Classes.RegisterClass((Borland.Delphi.TMetaClass)TCyveviaReportExprEval.TCB_Component.MetaClass.Instance);
+            Borland.Vcl.Units.Classes.RegisterClass(TCyveviaReportExprEval.TCB_Component.MetaClass.Instance);
             // The clipboard format is registered under a fixed name. Any process that registers
             // the same string receives the same format id. The result is narrowed to ushort for
             // the field; format ids from this call fall within that range.
