@@ -1154,43 +1154,43 @@ namespace GraphDataCarrierBaseUnit
 
     public static string ClassName(TDataCarrierForGraph.MetaClass Self)
     {
-      return TObjectHelper.ClassName((TClass)Self);
+      return TObjectHelper.ClassName(Self);
     }
 
 
     public static bool ClassNameIs(TDataCarrierForGraph.MetaClass Self, [In] string Name)
     {
-      return TObjectHelper.ClassNameIs((TClass)Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
 
     public static TClass ClassParent(TDataCarrierForGraph.MetaClass Self)
     {
-      return TObjectHelper.ClassParent((TClass)Self);
+      return TObjectHelper.ClassParent(Self);
     }
 
 
     public static System.Type ClassInfo(TDataCarrierForGraph.MetaClass Self)
     {
-      return TObjectHelper.ClassInfo((TClass)Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
 
     public static bool InheritsFrom(TDataCarrierForGraph.MetaClass Self, TClass AClass)
     {
-      return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
 
     public static System.Reflection.MemberInfo MethodAddress(TDataCarrierForGraph.MetaClass Self, [In] string AName)
     {
-      return TObjectHelper.MethodAddress((TClass)Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
 
     public static string MethodName(TDataCarrierForGraph.MetaClass Self, System.Reflection.MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((TClass)Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
 

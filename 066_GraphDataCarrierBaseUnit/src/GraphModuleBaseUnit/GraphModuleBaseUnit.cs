@@ -70,7 +70,7 @@ namespace GraphModuleBaseUnit
     /// <summary>
     /// aScale defaults to 1.0 for callers that use the default-parameter metadata.
     /// </summary>
-    public abstract object GetGraphImage(Color aColorOfBackground, [DefaultParameterValue(((double)(1d)))] double aScale);
+    public abstract object GetGraphImage(Color aColorOfBackground, [DefaultParameterValue(1d)] double aScale);
     public abstract bool GetGraphAsFile(string aFileName);
     public abstract void ShowGraphAsDlg();
 

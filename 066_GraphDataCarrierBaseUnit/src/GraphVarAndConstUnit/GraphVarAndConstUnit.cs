@@ -47,14 +47,14 @@ namespace GraphVarAndConstUnit
       /// 128 is the highest bit a byte holds; the next two tags need ushort, so combined tags
       /// should be held as ushort or wider.
       /// </summary>
-      public const byte cTagBeside = (byte)128;
+      public const byte cTagBeside = 128;
 
       /// <summary>
       /// 256 = 1 &lt;&lt; 8.
       /// </summary>
-      public const ushort cTagPercent = (ushort)256;
+      public const ushort cTagPercent = 256;
 
-      public const ushort cTagDifferentStyleLine = (ushort)512;
+      public const ushort cTagDifferentStyleLine = 512;
 
       public const string cVersion_1_0 = "1.0";
 
