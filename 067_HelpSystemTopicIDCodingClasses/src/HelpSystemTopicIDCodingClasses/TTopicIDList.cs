@@ -284,7 +284,7 @@ namespace HelpSystemTopicIDCodingClasses
             Borland.Vcl.IXMLNode Root;
             int I;
 
-            XMLDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+            XMLDoc = new Borland.Vcl.TXMLDocument(null);
             try
             {
                 XMLDoc.SetActive(true);

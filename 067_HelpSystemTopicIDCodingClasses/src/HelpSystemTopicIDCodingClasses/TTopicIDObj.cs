@@ -92,11 +92,11 @@ namespace HelpSystemTopicIDCodingClasses
 
             Node = Root.AddChild(@"TopicObject", -1);
 
-            Node.AddChild(@"TopicString", -1).SetNodeValue((object)Borland.Vcl.OleVariantHelper.op_Implicit(FTopicID));
+            Node.AddChild(@"TopicString", -1).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(FTopicID));
 
-            Node.AddChild(@"TopicNumber", -1).SetNodeValue((object)Borland.Vcl.OleVariantHelper.op_Implicit(Borland.Vcl.Units.SysUtils.IntToStr(FMapNumber)));
+            Node.AddChild(@"TopicNumber", -1).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(Borland.Vcl.Units.SysUtils.IntToStr(FMapNumber)));
 
-            Node.AddChild(@"TopicUrl", -1).SetNodeValue((object)Borland.Vcl.OleVariantHelper.op_Implicit(FUrlString));
+            Node.AddChild(@"TopicUrl", -1).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(FUrlString));
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace HelpSystemTopicIDCodingClasses
         static public string ClassName(TTopicIDObjClass Self)
         {
             string _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            _retval = Borland.Delphi.TObjectHelper.ClassName(Self);
             return _retval;
         }
 
@@ -170,7 +170,7 @@ namespace HelpSystemTopicIDCodingClasses
         static public bool ClassNameIs(TTopicIDObjClass Self, [System.Runtime.InteropServices.In] string Name)
         {
             bool _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+            _retval = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
             return _retval;
         }
 
@@ -179,7 +179,7 @@ namespace HelpSystemTopicIDCodingClasses
         static public Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TTopicIDObjClass Self)
         {
             Borland.Delphi.__na21253d601aa31a4612b438b _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            _retval = Borland.Delphi.TObjectHelper.ClassParent(Self);
             return _retval;
         }
 
@@ -187,7 +187,7 @@ namespace HelpSystemTopicIDCodingClasses
         static public System.Type ClassInfo(TTopicIDObjClass Self)
         {
             System.Type _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            _retval = Borland.Delphi.TObjectHelper.ClassInfo(Self);
             return _retval;
         }
 
@@ -195,7 +195,7 @@ namespace HelpSystemTopicIDCodingClasses
         static public bool InheritsFrom(TTopicIDObjClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             bool _retval;
-            _retval = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+            _retval = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
             return _retval;
         }
 
@@ -203,7 +203,7 @@ namespace HelpSystemTopicIDCodingClasses
         static public System.Reflection.MemberInfo MethodAddress(TTopicIDObjClass Self, [System.Runtime.InteropServices.In] string AName)
         {
             System.Reflection.MemberInfo _retval;
-            _retval = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+            _retval = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
             return _retval;
         }
 
@@ -211,7 +211,7 @@ namespace HelpSystemTopicIDCodingClasses
         static public string MethodName(TTopicIDObjClass Self, System.Reflection.MemberInfo ACode)
         {
             string _retval;
-            _retval = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+            _retval = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
             return _retval;
         }
 
