@@ -185,12 +185,12 @@ namespace FileImportFormUnit
                 Result = false;
                 if (Form.Open())
                 {
-                    Result = ((TCustomForm)Form).ShowModal() == 1;
+                    Result = Form.ShowModal() == 1;
                 }
             }
             finally
             {
-                ((TControl)Form).Free();
+                Form.Free();
             }
             return Result;
         }
@@ -332,7 +332,7 @@ namespace FileImportFormUnit
             bool Result = false;
             // Starts the dialog at the last chosen file.
             OpenDialog.FileName = FileNameEdit.Text;
-            if (((TCommonDialog)OpenDialog).Execute())
+            if (OpenDialog.Execute())
             {
                 // The form and year list are cleared only after the user confirms a file, so a
                 // cancel keeps the current state.
@@ -352,7 +352,7 @@ namespace FileImportFormUnit
                     // The caret is put at the end of the text so the file name part of a long path
                     // stays in view; a null text counts as length 0.
                     string FileName = FileNameEdit.Text;
-                    ((TCustomEdit)FileNameEdit).SelStart = FileName == null ? 0 : FileName.Length;
+                    FileNameEdit.SelStart = FileName == null ? 0 : FileName.Length;
                     CompanyEdit.Text = Manager.Company.Name;
                     OrgNoEdit.Text = Manager.Company.OrgNo;
                     Result = PopulateFinancialYears();

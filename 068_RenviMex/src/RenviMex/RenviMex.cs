@@ -22,7 +22,7 @@ namespace RenviMex
         {
             // The params array is passed on unchanged, so a Msg with no format placeholders and an
             // empty Args gives back Msg as it stands.
-            return Borland.Vcl.ExceptionHelper.CreateFmt((__na21253d601aa31a4612b438b)Self, Msg, Args);
+            return Borland.Vcl.ExceptionHelper.CreateFmt(Self, Msg, Args);
         }
         
         /// <summary>
@@ -32,7 +32,7 @@ namespace RenviMex
         [TMethodAttribute(4u)]
         public new static System.Exception CreateHelp(EExchangeException.d Self, [In] string Msg, int AHelpContext)
         {
-            return Borland.Vcl.ExceptionHelper.CreateHelp((__na21253d601aa31a4612b438b)Self, Msg, AHelpContext);
+            return Borland.Vcl.ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
         }
         
         /// <summary>
@@ -42,7 +42,7 @@ namespace RenviMex
         [TMethodAttribute(4u)]
         public new static System.Exception CreateFmtHelp(EExchangeException.d Self, [In] string Msg, [In] object[] Args, int AHelpContext)
         {
-            return Borland.Vcl.ExceptionHelper.CreateFmtHelp((__na21253d601aa31a4612b438b)Self, Msg, Args, AHelpContext);
+            return Borland.Vcl.ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
         }
         
         /// <summary>
@@ -51,13 +51,13 @@ namespace RenviMex
         [TMethodAttribute(4u)]
         public new static System.Exception CreateRes(EExchangeException.d Self, [In] string Msg)
         {
-            return Borland.Vcl.ExceptionHelper.CreateRes((__na21253d601aa31a4612b438b)Self, Msg);
+            return Borland.Vcl.ExceptionHelper.CreateRes(Self, Msg);
         }
         
         [TMethodAttribute(4u)]
         public new static System.Exception CreateResFmt(EExchangeException.d Self, [In] string Msg, [In] params object[] Args)
         {
-            return Borland.Vcl.ExceptionHelper.CreateResFmt((__na21253d601aa31a4612b438b)Self, Msg, Args);
+            return Borland.Vcl.ExceptionHelper.CreateResFmt(Self, Msg, Args);
         }
         
         /// <summary>
@@ -86,26 +86,26 @@ namespace RenviMex
         [TMethodAttribute(4u)]
         public static string ClassName(EExchangeException.d Self)
         {
-            return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassName(Self);
         }
         
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(EExchangeException.d Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [TMethodAttribute(4u)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(EExchangeException.d Self)
         {
-            return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassParent(Self);
         }
         
         [TMethodAttribute(4u)]
         public static System.Type ClassInfo(EExchangeException.d Self)
         {
-            return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
         
         /// <summary>
@@ -114,7 +114,7 @@ namespace RenviMex
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(EExchangeException.d Self, __na21253d601aa31a4612b438b AClass)
         {
-            return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         /// <summary>
@@ -124,13 +124,13 @@ namespace RenviMex
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(EExchangeException.d Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         
         [TMethodAttribute(4u)]
         public static string MethodName(EExchangeException.d Self, System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
         
         /// <summary>
@@ -512,44 +512,44 @@ namespace RenviMex
         [TMethodAttribute(4u)]
         public static string ClassName(TInteger.i Self)
         {
-            return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassName(Self);
         }
         
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(TInteger.i Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [TMethodAttribute(4u)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(TInteger.i Self)
         {
-            return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassParent(Self);
         }
         
         [TMethodAttribute(4u)]
         public static System.Type ClassInfo(TInteger.i Self)
         {
-            return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
         
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(TInteger.i Self, __na21253d601aa31a4612b438b AClass)
         {
-            return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(TInteger.i Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         
         [TMethodAttribute(4u)]
         public static string MethodName(TInteger.i Self, System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
         
         public object FieldAddress([In] string AName)

@@ -337,8 +337,8 @@ namespace RenviMex
 					EEndDate = EFinancialYear.@EndDate;
 					if ((!(EStartDate > 0)) || (!(EEndDate > 0)))
 					{
-						EStartDate = SysUtils.@EncodeDate((ushort)(EFinancialYear.@Year), (ushort)1, (ushort)1);
-						EEndDate = SysUtils.@EncodeDate((ushort)(EFinancialYear.@Year), (ushort)12, (ushort)31);
+						EStartDate = SysUtils.@EncodeDate((ushort)(EFinancialYear.@Year), 1, 1);
+						EEndDate = SysUtils.@EncodeDate((ushort)(EFinancialYear.@Year), 12, 31);
 					}
 					
 					OFinancialYear = FindFinancialYear(EFinancialYear.@Year);
@@ -351,7 +351,7 @@ namespace RenviMex
 						// Own journal entries are backed up only when the replaced year is the
 						// last in the local list, which is sorted ascending by end date, so only
 						// the latest local year's entries can be restored after the import.
-						if (FPreserveOwnJournalEntries && (object)FFinancialYearList.@GetFinancialYear(FFinancialYearList.@GetCount()-1) == (object)OFinancialYear)
+						if (FPreserveOwnJournalEntries && FFinancialYearList.@GetFinancialYear(FFinancialYearList.@GetCount()-1) == OFinancialYear)
 						{
 							FOwnLedgerEntriesBackupList = PreserveAppJournalEntryInfoUnit.TJournalEntryInfo.GetCurrentJournalEntryInfo(FAccountsManager, OFinancialYear.@GetUniqueId());
 						}
