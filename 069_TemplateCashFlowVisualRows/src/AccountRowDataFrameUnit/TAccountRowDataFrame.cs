@@ -43,7 +43,7 @@ namespace AccountRowDataFrameUnit
         {
             switch (aCommand) {
                 case CustomVisualRows.TVisualRowManagerCommand.vrmcRowDeleted:{
-                        if (System.Object.Equals((object)aData, (object)this.FSelectedRow)) {
+                        if (System.Object.Equals(aData, this.FSelectedRow)) {
                             this.FreeFrame();
                             this.FSelectedRow = null;
                         }
@@ -59,7 +59,7 @@ namespace AccountRowDataFrameUnit
                         break;
                     }
                 case CustomVisualRows.TVisualRowManagerCommand.vrmcRowChanged:{
-                        if (System.Object.Equals((object)aData, (object)this.FSelectedRow)) {
+                        if (System.Object.Equals(aData, this.FSelectedRow)) {
                             this.SelectRow(this.FSelectedRow);
                         }
                         break;
@@ -156,7 +156,7 @@ namespace AccountRowDataFrameUnit
         public TAccountRowDataFrame(System.ComponentModel.Component AOwner) : base(AOwner)
         {
             this.FFreeInIdle = new Borland.Vcl.TObjectList();
-            this.ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents((System.ComponentModel.Component)(null));
+            this.ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
             this.ApplicationEvents.OnIdle += this.ApplicationEventsIdle;
         }
 
@@ -209,7 +209,7 @@ namespace AccountRowDataFrameUnit
             // that re-entry.
             if (this.FRowManager != null && !this.FSavingChanges) {
                 this.SaveChanges();
-                if ((((this.FCurrentFrame == null) || ( this.FSelectedRow == null )) || ( aRow == null )) || ( !System.Object.Equals((object)aRow.ClassType(), (object)FSelectedRow.ClassType()) )) {
+                if ((((this.FCurrentFrame == null) || ( this.FSelectedRow == null )) || ( aRow == null )) || ( !System.Object.Equals(aRow.ClassType(), FSelectedRow.ClassType()) )) {
                     this.FreeFrame();
                     this.FCurrentFrame = RowFrameFactoryUnit.TRowFrameFactory.GetFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc, aRow);
                     if (this.FCurrentFrame != null) {

@@ -134,7 +134,7 @@ namespace AccountRowIntervalUnit
                             // account was actually added, so a duplicate triggers no notification.
                             if (TCustomRowIntervalInfo.Accounts(Intervals[I] as TCustomIntervalInfo).Add(aAccount))
                             {
-                                TCustomDataRow DataRow = ((TCustomDataRow)(object)(TCustomRowIntervalInfo.DataRowOwner(Intervals[I] as TCustomIntervalInfo)));
+                                TCustomDataRow DataRow = ((TCustomDataRow)TCustomRowIntervalInfo.DataRowOwner(Intervals[I] as TCustomIntervalInfo));
                                 DataRow.NotifyObservers(AccountRowManagerTypes.TChangedCommand.ccChildAdded, DataRow);
                             }
                             I++;
@@ -196,8 +196,8 @@ namespace AccountRowIntervalUnit
                     do
                     {
                         {
-                            DataRow = ((TCustomDataRow)(object)(TCustomRowIntervalInfo.DataRowOwner(Intervals[I] as TCustomIntervalInfo)));
-                            ((Borland.Vcl.TList)Rows).Add((DataRow));
+                            DataRow = ((TCustomDataRow)TCustomRowIntervalInfo.DataRowOwner(Intervals[I] as TCustomIntervalInfo));
+                            Rows.Add((DataRow));
                             I++;
                         }
                     } while (I != StopIndex);

@@ -321,18 +321,18 @@ namespace AccountRowIntervalUnit
          else
          {
             if (Borland.Vcl.Units.SysUtils.CompareStr(aAccountId, aIntervalInfo.StartId) == 0)
-               FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(AccountUtils.TAccountUtils.IncreaseAccount(aAccountId), aIntervalInfo.StopId, aIntervalInfo.Kind)));
+               FInterval.Add(new TRowIntervalInfo(AccountUtils.TAccountUtils.IncreaseAccount(aAccountId), aIntervalInfo.StopId, aIntervalInfo.Kind));
             else if (Borland.Vcl.Units.SysUtils.CompareStr(aAccountId, aIntervalInfo.StopId) == 0)
-               FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(aIntervalInfo.StartId, AccountUtils.TAccountUtils.DecreaseAccount(aAccountId), aIntervalInfo.Kind)));
+               FInterval.Add(new TRowIntervalInfo(aIntervalInfo.StartId, AccountUtils.TAccountUtils.DecreaseAccount(aAccountId), aIntervalInfo.Kind));
             else
             {
-               FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(aIntervalInfo.StartId, AccountUtils.TAccountUtils.DecreaseAccount(aAccountId), aIntervalInfo.Kind)));
-               FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(AccountUtils.TAccountUtils.IncreaseAccount(aAccountId), aIntervalInfo.StopId, aIntervalInfo.Kind)));
+               FInterval.Add(new TRowIntervalInfo(aIntervalInfo.StartId, AccountUtils.TAccountUtils.DecreaseAccount(aAccountId), aIntervalInfo.Kind));
+               FInterval.Add(new TRowIntervalInfo(AccountUtils.TAccountUtils.IncreaseAccount(aAccountId), aIntervalInfo.StopId, aIntervalInfo.Kind));
             }
             // The old range object is freed only after the remainder intervals have been built
             // from it. Its Kind is read again on the next line, after Free.
             aIntervalInfo.Free();
-            result.FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(aAccountId, aAccountId, aIntervalInfo.Kind)));
+            result.FInterval.Add(new TRowIntervalInfo(aAccountId, aAccountId, aIntervalInfo.Kind));
          }
 
          return result;
@@ -352,7 +352,7 @@ namespace AccountRowIntervalUnit
          result = new TRowAccountInterval(null);
          result.RowAttributes.Assign(RowAttributes, RowAttributeKinds);
          RowAttributes.ExtractAccounts(aAccountId, result.RowAttributes);
-         result.FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(aAccountId, aAccountId, aIntervalInfo.Kind)));
+         result.FInterval.Add(new TRowIntervalInfo(aAccountId, aAccountId, aIntervalInfo.Kind));
          return result;
       }
 
@@ -403,15 +403,15 @@ namespace AccountRowIntervalUnit
                i = i + 1;
             // No leading gap is added when the run starts right at the current start.
             if (Borland.Vcl.Units.SysUtils.CompareStr(CurAccountId, CurStartId) != 0)
-               FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(CurStartId, AccountUtils.TAccountUtils.DecreaseAccount(CurAccountId), aIntervalInfo.Kind)));
+               FInterval.Add(new TRowIntervalInfo(CurStartId, AccountUtils.TAccountUtils.DecreaseAccount(CurAccountId), aIntervalInfo.Kind));
             // The gap between this run and the next sorted id stays behind, and after the last run
             // so does the tail up to StopId.
             if (i < aAccountIds.Count - 1)
-               FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(AccountUtils.TAccountUtils.IncreaseAccount(aAccountIds.get_Strings(i)), AccountUtils.TAccountUtils.DecreaseAccount(aAccountIds.get_Strings(i + 1)), aIntervalInfo.Kind)));
+               FInterval.Add(new TRowIntervalInfo(AccountUtils.TAccountUtils.IncreaseAccount(aAccountIds.get_Strings(i)), AccountUtils.TAccountUtils.DecreaseAccount(aAccountIds.get_Strings(i + 1)), aIntervalInfo.Kind));
             else if (Borland.Vcl.Units.SysUtils.CompareStr(aAccountIds.get_Strings(i), aIntervalInfo.StopId) != 0)
-               FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(AccountUtils.TAccountUtils.IncreaseAccount(aAccountIds.get_Strings(i)), aIntervalInfo.StopId, aIntervalInfo.Kind)));
+               FInterval.Add(new TRowIntervalInfo(AccountUtils.TAccountUtils.IncreaseAccount(aAccountIds.get_Strings(i)), aIntervalInfo.StopId, aIntervalInfo.Kind));
             CurStartId = AccountUtils.TAccountUtils.IncreaseAccount(aAccountIds.get_Strings(i));
-            NewIntervalInfo.FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(CurAccountId, aAccountIds.get_Strings(i), aIntervalInfo.Kind)));
+            NewIntervalInfo.FInterval.Add(new TRowIntervalInfo(CurAccountId, aAccountIds.get_Strings(i), aIntervalInfo.Kind));
          }
 
          aIntervalInfo.Free();
@@ -473,7 +473,7 @@ namespace AccountRowIntervalUnit
             CurAccountId = aAccountIds.get_Strings(i);
             while (i < aAccountIds.Count - 1 && Borland.Vcl.Units.SysUtils.CompareStr(AccountUtils.TAccountUtils.IncreaseAccount(aAccountIds.get_Strings(i)), aAccountIds.get_Strings(i + 1)) == 0)
                i = i + 1;
-            NewIntervalInfo.FInterval.Add((AccountIntervalUnit.TCustomIntervalInfo)(new TRowIntervalInfo(CurAccountId, aAccountIds.get_Strings(i), aIntervalInfo.Kind)));
+            NewIntervalInfo.FInterval.Add(new TRowIntervalInfo(CurAccountId, aAccountIds.get_Strings(i), aIntervalInfo.Kind));
          }
 
          result = NewIntervalInfo;

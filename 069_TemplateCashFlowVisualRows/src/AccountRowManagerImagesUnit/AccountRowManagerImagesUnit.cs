@@ -58,7 +58,7 @@ namespace AccountRowManagerImagesUnit
             if (!IsImageAlreadyInList(ImageId))
                 FImageList.AddObject(ImageId, Image);
             else
-                ((TGraphic)Image).Free();
+                Image.Free();
         }
 
         /// <summary>

@@ -204,66 +204,66 @@ namespace AccountRowManagerPrintUnit
 		/// </summary>
 		public void Free()
 		{
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType()
 		{
-			return TObjectHelper.ClassType((object)this);
+			return TObjectHelper.ClassType(this);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string ClassName(TAccountRowManagerPrintSettings.hu Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool ClassNameIs(TAccountRowManagerPrintSettings.hu Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static __na21253d601aa31a4612b438b ClassParent(TAccountRowManagerPrintSettings.hu Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static Type ClassInfo(TAccountRowManagerPrintSettings.hu Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool InheritsFrom(TAccountRowManagerPrintSettings.hu Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static MemberInfo MethodAddress(TAccountRowManagerPrintSettings.hu Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string MethodName(TAccountRowManagerPrintSettings.hu Self, MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			return TObjectHelper.FieldAddress((object)this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)
 		{
-			TObjectHelper.Dispatch((object)this, ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 
 		static TAccountRowManagerPrintSettings()
@@ -302,7 +302,7 @@ namespace AccountRowManagerPrintUnit
 			// Only armspAnalyse selects the analysis report; every other report type falls back to
 			// TAccountRowManagerCyveviaReport.
 			ReportTypesUnit.IRendableReportData Report = FSettings.TypeOfReport == TAccountRowManagerReportType.armspAnalyse
-				? (ReportTypesUnit.IRendableReportData)new TAccountRowManagerAnalyseReport(FDataProvider, FRowManager, FSettings)
+				? new TAccountRowManagerAnalyseReport(FDataProvider, FRowManager, FSettings)
 				: new TAccountRowManagerCyveviaReport(FDataProvider, FRowManager, FSettings);
 			if (aReportBehaviour == CyveviaSystemTypes.TReportBehaviour.frbPrintToPrinter)
 			{
@@ -352,66 +352,66 @@ namespace AccountRowManagerPrintUnit
 		/// </summary>
 		public void Free()
 		{
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType()
 		{
-			return TObjectHelper.ClassType((object)this);
+			return TObjectHelper.ClassType(this);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string ClassName(TAccountRowManagerPrint.hv Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool ClassNameIs(TAccountRowManagerPrint.hv Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static __na21253d601aa31a4612b438b ClassParent(TAccountRowManagerPrint.hv Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static Type ClassInfo(TAccountRowManagerPrint.hv Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool InheritsFrom(TAccountRowManagerPrint.hv Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static MemberInfo MethodAddress(TAccountRowManagerPrint.hv Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string MethodName(TAccountRowManagerPrint.hv Self, MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			return TObjectHelper.FieldAddress((object)this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)
 		{
-			TObjectHelper.Dispatch((object)this, ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 
 		static TAccountRowManagerPrint()
@@ -436,13 +436,13 @@ namespace AccountRowManagerPrintUnit
 		/// This is the left edge of the value columns. The code writes the same position as a
 		/// literal 90 rather than using this constant.
 		/// </summary>
-		internal const byte cTab1 = (byte)90;
+		internal const byte cTab1 = 90;
 
 		/// <summary>
 		/// This is the width kept for the percent figure at the right of each year column. The code
 		/// writes the same width as a literal 7.
 		/// </summary>
-		internal const byte cPercentColWidth = (byte)7;
+		internal const byte cPercentColWidth = 7;
 
 		internal TAccountRowManagerPrintSettings FSettings;
 
@@ -480,7 +480,7 @@ namespace AccountRowManagerPrintUnit
 		internal void PrintSum(TVisualSumRow Row)
 		{
 			base.TextPrint(Row.Caption, 0d, cFontNormal, ReportTypesUnit.TTabAlignment.tabLeft, 85d);
-			this.PrintValuesInColumns((TCustomVisualRow)Row);
+			this.PrintValuesInColumns(Row);
 			base.NewRow(ReportTypesUnit.TRowSpacing.rs1);
 		}
 
@@ -538,7 +538,7 @@ namespace AccountRowManagerPrintUnit
 							// 250 out of 1000 prints as 25.0.
 							if (FSumsToCompareTo.MaxYears > Year && FSumsToCompareTo[Year] != 0)
 							{
-								base.NumberPrint((double)TempValues[Year] / (double)FSumsToCompareTo[Year] * 100.0, (double)(90 + FColWidth * (Year + 1)), cFontPercent, ReportTypesUnit.TTabAlignment.tabRight, FFormatProcentFloat);
+								base.NumberPrint((double)TempValues[Year] / (double)FSumsToCompareTo[Year] * 100.0, (90 + FColWidth * (Year + 1)), cFontPercent, ReportTypesUnit.TTabAlignment.tabRight, FFormatProcentFloat);
 							}
 						}
 						else
@@ -572,7 +572,7 @@ namespace AccountRowManagerPrintUnit
 			{
 				// The space between the label area and the right margin is shared evenly between
 				// the years. For example, (190 - 90) / 4 = 25.
-				FColWidth = (int)System.Math.Round((double)(GlueToRightMargin() - 90) / (double)FSettings.NumberOfYears);
+				FColWidth = (int)System.Math.Round((GlueToRightMargin() - 90) / (double)FSettings.NumberOfYears);
 			}
 			else
 			{
@@ -597,7 +597,7 @@ namespace AccountRowManagerPrintUnit
 				}
 			}
 			// This registers the small font that the percent figures use.
-			base.FontList.Add(new ReportCommonUnit.TFontItem(cFontPercent, "Arial", 6, 0, (TColor)0u, ""));
+			base.FontList.Add(new ReportCommonUnit.TFontItem(cFontPercent, "Arial", 6, 0, 0u, ""));
 		}
 
 		public override void Dispose()
@@ -627,12 +627,12 @@ namespace AccountRowManagerPrintUnit
 					base.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0d, "BM", ReportTypesUnit.TTabAlignment.tabLeft, false, -1d, null);
 					CYVEVIADateUnit.TCyveviaDate Date = new CYVEVIADateUnit.TCyveviaDate();
 					Date.CurrentDate();
-					base.TextPrint(CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(Date, 2), (double)GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.tabRight);
+					base.TextPrint(CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(Date, 2), GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.tabRight);
 					Date.Free();
 					base.NewRow();
 					base.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("ssn"), 0d, "BM", ReportTypesUnit.TTabAlignment.tabLeft, false, -1d, null);
 					// %P is replaced with the current page and %T with the total number of pages.
-					base.PageNumberPrint("%P (%T)", (double)GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.tabRight, null);
+					base.PageNumberPrint("%P (%T)", GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.tabRight, null);
 					base.NewRow();
 					base.NewRow();
 				}
@@ -653,7 +653,7 @@ namespace AccountRowManagerPrintUnit
 							// use the same x positions as PrintValuesInColumns; the percent column
 							// gets a blank on this line.
 							base.DateTimeFieldPrint(new NaNorteRen.TNaCyveviaAddress("financial-year-start[" + SysUtils.IntToStr(Year) + "]"), unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontBold, ReportTypesUnit.TTabAlignment.tabRight, Format, false, null);
-							base.TextPrint(" ", (double)(90 + FColWidth * (Year + 1)), cFontBold, ReportTypesUnit.TTabAlignment.tabRight);
+							base.TextPrint(" ", (90 + FColWidth * (Year + 1)), cFontBold, ReportTypesUnit.TTabAlignment.tabRight);
 							Year++;
 						}
 						while (Year != StopStartYear);
@@ -671,7 +671,7 @@ namespace AccountRowManagerPrintUnit
 							base.DateTimeFieldPrint(new NaNorteRen.TNaCyveviaAddress("financial-year-end[" + SysUtils.IntToStr(Year) + "]"), unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontBold, ReportTypesUnit.TTabAlignment.tabRight, Format, false, null);
 							// The "%" label sits in the percent column, which ends at the column's
 							// right edge.
-							base.TextPrint("%", (double)(90 + FColWidth * (Year + 1)), cFontBold, ReportTypesUnit.TTabAlignment.tabRight);
+							base.TextPrint("%", (90 + FColWidth * (Year + 1)), cFontBold, ReportTypesUnit.TTabAlignment.tabRight);
 							Year++;
 						}
 						while (Year != StopEndYear);

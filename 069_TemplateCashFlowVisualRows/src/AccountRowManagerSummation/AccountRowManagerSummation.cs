@@ -67,7 +67,7 @@ namespace AccountRowManagerSummation
 
             public override void AddValues(CustomVisualRows.TCustomVisualDataRow aRow)
             {
-                if (!System.Object.Equals((object)aRow, (object)FYearNetProfitLossRow)) {
+                if (!System.Object.Equals(aRow, FYearNetProfitLossRow)) {
                     base.AddValues(aRow);
                 }
             }

@@ -165,7 +165,7 @@ namespace AccountRowManagerTreeFrameUnit
 					if ((Source is AccountRowManagerDragObjectUnit.TAccountRowManagerDragObject))
 					{
 						RowZones = GridRow.DragOver(Source as AccountRowManagerDragObjectUnit.TAccountRowManagerDragObject);
-						Accept = RowZones != (AccountRowManagerTypes.TRowZones)0;
+						Accept = RowZones != 0;
 					}
 				}
 			}
@@ -436,7 +436,7 @@ namespace AccountRowManagerTreeFrameUnit
 					FScrollCount++;
 					if ((FScrollCount % 8) == 0)
 					{
-						ScrollTimer.Interval = (int) Borland.Vcl.Units.Windows.MulDiv((int) ScrollTimer.Interval,5,6);
+						ScrollTimer.Interval = Borland.Vcl.Units.Windows.MulDiv(ScrollTimer.Interval,5,6);
 					}
 				}
 				// Below Windows major version 6, the grid is forced to repaint after each scroll
@@ -645,7 +645,7 @@ namespace AccountRowManagerTreeFrameUnit
 				if (aRow.Expanded && aNode.HasChildren())
 				{
 					aNode.Expanded = aRow.Expanded;
-					this.FExpandLevel = Borland.Vcl.Units.Math.MaxIntValue((int[]) (new int[]{aNode.Level + 1,FExpandLevel}));
+					this.FExpandLevel = Borland.Vcl.Units.Math.MaxIntValue(new int[]{aNode.Level + 1,FExpandLevel});
 				}
 			}
 		}
@@ -1485,7 +1485,7 @@ namespace AccountRowManagerTreeFrameUnit
 			this.FAllowDragDrop = true;
 			this.FIndexMap = AccountRowManagerImagesUnit.TAccountRowManagerImages.UpdateImageList(this.ImageList);
 			this.FAvailableColumns = new Borland.Vcl.TObjectList();
-			MvComponentsModelManager.Model = (MvModelUnit.TMd) this.CreateGridNode();
+			MvComponentsModelManager.Model = this.CreateGridNode();
 			this.MvEndless.DoubleBuffered = true;
 		}
 
@@ -1650,7 +1650,7 @@ namespace AccountRowManagerTreeFrameUnit
 			{
 				int Pos;
 				Pos = ModelMd.RowToVisualRow(aNode.RowIndex) - 5;
-				MvEndless.Row = Borland.Vcl.Units.Math.MaxIntValue((int[]) (new int[]{MvEndless.FixedRows + 1,Pos}));
+				MvEndless.Row = Borland.Vcl.Units.Math.MaxIntValue(new int[]{MvEndless.FixedRows + 1,Pos});
 			}
 			else
 				MvEndless.Row = MvEndless.FixedRows + 1;
@@ -1858,7 +1858,7 @@ namespace AccountRowManagerTreeFrameUnit
 		public void CreateUndoStream()
 		{
 			if (FUndoStream != null)
-				((Borland.Vcl.TStream) FUndoStream).Free();
+				FUndoStream.Free();
 			FUndoStream = new Borland.Vcl.TMemoryStream();
 			FVisualRowManager.DataRowManager.SaveStream(FUndoStream);
 		}
@@ -2096,7 +2096,7 @@ namespace AccountRowManagerTreeFrameUnit
 			int n;
 			i = 0;
 			CustomDataRows.TCustomDataRow newRow = Self.VisualRowManager.DataRowManager.AddRow(ParentRow,Zone,false,Node);
-			n = ((Borland.Vcl.IXMLNodeCollection) Node.DataRows).GetCount() - 1;
+			n = Node.DataRows.GetCount() - 1;
 			if (n >= i)
 			{
 				n++;
@@ -2158,7 +2158,7 @@ namespace AccountRowManagerTreeFrameUnit
 
 		private static void AddButton(MvModelUnit.TTreeGridMd Grid, TAvailableColumnInfo Column)
 		{
-			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{(object) Column.TagValue}),new MvModelUnit.TIntMd("","")),true);
+			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{Column.TagValue}),new MvModelUnit.TIntMd("","")),true);
 		}
 
 		private static void AddButtonWithText([System.Runtime.InteropServices.In] TAccountRowManagerTreeFrame Self, MvModelUnit.TTreeGridMd Grid, TAvailableColumnInfo Column)
@@ -2183,7 +2183,7 @@ namespace AccountRowManagerTreeFrameUnit
 			aFloatVirtual.OnVirtualGetData += Self.GetVirtualFloatDataEvent;
 			aFloatVirtual.OnVirtualSetData += Self.SetVirtualFloatDataEvent;
 			aFloatVirtual.Defined = true;
-			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{(object) TagValue}),aFloatVirtual),true);
+			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{TagValue}),aFloatVirtual),true);
 			if (Disabled)
 				aVisualOptions = RowAttributeUnit.TRowAttributeVisualOptions.ravoAlignRight | RowAttributeUnit.TRowAttributeVisualOptions.ravoReadOnly;
 			else
@@ -2207,7 +2207,7 @@ namespace AccountRowManagerTreeFrameUnit
 			MvStrEdit.Tag = ColumnInfo.TagValue;
 			// The address names the model column for this tag. ReconnectToView binds the editor to
 			// it, so the address must be set before that call.
-			MvStrEdit.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{(object) ColumnInfo.TagValue});
+			MvStrEdit.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{ColumnInfo.TagValue});
 			MvStrEdit.ReconnectToView(null);
 			return Result;
 		}
@@ -2223,7 +2223,7 @@ namespace AccountRowManagerTreeFrameUnit
 			Result = new MvEndlessControlUnit.TMvEndlessColumn("",Borland.Vcl.TAlignment.taLeftJustify,MvCheckBox,20);
 			Self.MvEndless.Columns.Add(Result);
 			MvCheckBox.Tag = ColumnInfo.TagValue;
-			MvCheckBox.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{(object) ColumnInfo.TagValue});
+			MvCheckBox.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{ColumnInfo.TagValue});
 			MvCheckBox.ReconnectToView(null);
 			return Result;
 		}
@@ -2239,7 +2239,7 @@ namespace AccountRowManagerTreeFrameUnit
 			Result = new MvEndlessControlUnit.TMvEndlessColumn("",Borland.Vcl.TAlignment.taLeftJustify,MvComboBox,100);
 			Self.MvEndless.Columns.Add(Result);
 			MvComboBox.Tag = ColumnInfo.TagValue;
-			MvComboBox.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{(object) ColumnInfo.TagValue});
+			MvComboBox.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{ColumnInfo.TagValue});
 			MvComboBox.ReconnectToView(null);
 			MvComboBox.DrawButtonOnlyOnFocusedLine = true;
 			return Result;
@@ -2274,7 +2274,7 @@ namespace AccountRowManagerTreeFrameUnit
 			Result = new MvEndlessControlUnit.TMvEndlessColumn("",Borland.Vcl.TAlignment.taLeftJustify,MvStrPicker,60);
 			Self.MvEndless.Columns.Add(Result);
 			MvStrPicker.Tag = ColumnInfo.TagValue;
-			MvStrPicker.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{(object) ColumnInfo.TagValue});
+			MvStrPicker.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{ColumnInfo.TagValue});
 			MvStrPicker.OnBtnClick += Self.MvStrPickerBtnClick;
 			MvStrPicker.ReconnectToView(null);
 			MvStrPicker.DrawButtonOnlyOnFocusedLine = true;
@@ -2297,7 +2297,7 @@ namespace AccountRowManagerTreeFrameUnit
 			MvFloatEdit.ShowZero = true;
 			MvFloatEdit.ShowMaxDecIfAnyDecimals = true;
 			MvFloatEdit.MaxDec = (sbyte) - (byte) Self.FVisualRowManager.Decimals;
-			MvFloatEdit.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{(object) ColumnInfo.TagValue});
+			MvFloatEdit.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{ColumnInfo.TagValue});
 			MvFloatEdit.ReconnectToView(null);
 			return Result;
 		}

@@ -67,8 +67,8 @@ namespace AccountRowManagerTypes
         /// The delegate is stored as a method reference, so removing it needs the same method on
         /// the same target that was added.
         /// </summary>
-        public void AddObserver([In] TValueChangedNotification Observer) => base.Add_((TMethod)(Observer as Delegate));
-        public void RemoveObserver([In] TValueChangedNotification Observer) => base.Remove_((TMethod)(Observer as Delegate));
+        public void AddObserver([In] TValueChangedNotification Observer) => base.Add_((TMethod)Observer);
+        public void RemoveObserver([In] TValueChangedNotification Observer) => base.Remove_((TMethod)Observer);
 
         /// <summary>
         /// OldValues and NewValues are passed through unchanged, so each listener sees the same
@@ -90,8 +90,8 @@ namespace AccountRowManagerTypes
     [TUnitName("AccountRowManagerTypes")]
     public class TChangedObserverList : TEventObserver
     {
-        public void AddObserver([In] TChangedNotification Observer) => base.Add_((TMethod)(Observer as Delegate));
-        public void RemoveObserver([In] TChangedNotification Observer) => base.Remove_((TMethod)(Observer as Delegate));
+        public void AddObserver([In] TChangedNotification Observer) => base.Add_((TMethod)Observer);
+        public void RemoveObserver([In] TChangedNotification Observer) => base.Remove_((TMethod)Observer);
         /// <summary>
         /// Command, Sender and Data are passed to every registered observer in this order.
         /// </summary>

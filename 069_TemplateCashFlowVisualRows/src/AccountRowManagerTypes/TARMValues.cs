@@ -64,7 +64,7 @@ namespace AccountRowManagerTypes
     internal int GetMaxYears()
     {
       Currency[] arrCur = FValues;
-      return ((arrCur != null) ? (Int32)(arrCur.Length) : 0);
+      return ((arrCur != null) ? arrCur.Length : 0);
     }
 
 
@@ -407,7 +407,7 @@ namespace AccountRowManagerTypes
    {
      // This makes no notification and takes no snapshot, so the change handler is not told about
      // it.
-     if ((((FValues != null) ? (Int32)(FValues.Length) : 0)) > YearIndex)
+     if ((((FValues != null) ? FValues.Length : 0)) > YearIndex)
        FValues[YearIndex] = (Currency)0;
    }
 

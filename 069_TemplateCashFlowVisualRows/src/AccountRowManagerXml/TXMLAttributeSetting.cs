@@ -29,7 +29,7 @@ namespace AccountRowManagerXml
     /// to be convertible to a boolean.
     /// </summary>
     protected internal bool get_Visible() {
-      return Borland.Vcl.OleVariantHelper.op_Implicit ((object) base.ChildNodes.GetNode ("visible").GetNodeValue ());
+      return Borland.Vcl.OleVariantHelper.op_Implicit (base.ChildNodes.GetNode ("visible").GetNodeValue ());
     }
     
     /// <summary>
@@ -37,7 +37,7 @@ namespace AccountRowManagerXml
     /// back.
     /// </summary>
     protected internal void set_Visible( bool Value ) {
-      base.ChildNodes.GetNode ("visible").SetNodeValue ((object) Borland.Vcl.OleVariantHelper.op_Implicit (Value));
+      base.ChildNodes.GetNode ("visible").SetNodeValue (Borland.Vcl.OleVariantHelper.op_Implicit (Value));
     }
     
     /// <summary>

@@ -194,8 +194,8 @@ namespace AccountRowManagerXml {
                 // through a byte cast because it has no increment of its own. If nothing matches,
                 // including a missing or unreadable attribute, the result stays armOther. For
                 // example, an unknown "kind" value reads back as armOther.
-                for (I = TARMKind.armOther; (I <= TARMKind.armExpenditureAccount); I = ((TARMKind)((System.Byte)(System.Byte)(((System.Byte)(I)) + 1)))) {
-                    if ((global::AccountRowManagerXml.Units.AccountRowManagerXml.ARMKindXmlStr[((System.Int32)(System.Byte)I)] == _S)) {
+                for (I = TARMKind.armOther; (I <= TARMKind.armExpenditureAccount); I = ((TARMKind)((System.Byte)(((System.Byte)(I)) + 1)))) {
+                    if ((global::AccountRowManagerXml.Units.AccountRowManagerXml.ARMKindXmlStr[((System.Byte)I)] == _S)) {
                         Result = I;
                         break;
                     }
@@ -206,7 +206,7 @@ namespace AccountRowManagerXml {
                 // Writes the table text for the enum's byte value. ARMKindXmlStr therefore needs
                 // one entry for each kind, indexed by its ordinal. This keeps a written value
                 // readable again through the getter's loop.
-                this.SetAttribute("kind", global::AccountRowManagerXml.Units.AccountRowManagerXml.ARMKindXmlStr[((System.Int32)(System.Byte)value)]);
+                this.SetAttribute("kind", global::AccountRowManagerXml.Units.AccountRowManagerXml.ARMKindXmlStr[((System.Byte)value)]);
             }
         }
         
@@ -600,7 +600,7 @@ namespace AccountRowManagerXml {
         /// <summary>
         /// An index of -1 is the default and is passed on unchanged to the base AddChild.
         /// </summary>
-        protected internal Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.InAttribute()] string TagName, [System.Runtime.InteropServices.DefaultParameterValueAttribute(((int)(-1)))] int Index) {
+        protected internal Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.InAttribute()] string TagName, [System.Runtime.InteropServices.DefaultParameterValueAttribute((-1))] int Index) {
             Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
             Result = base.AddChild(TagName, Index);
             return Result;
@@ -616,7 +616,7 @@ namespace AccountRowManagerXml {
         /// This namespace-aware overload calls the base directly instead of going through a
         /// protected helper, unlike the single-name AddChild.
         /// </summary>
-        Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([System.Runtime.InteropServices.InAttribute()] string TagName, [System.Runtime.InteropServices.InAttribute()] string NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValueAttribute(false)] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValueAttribute(((int)(-1)))] int Index) {
+        Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([System.Runtime.InteropServices.InAttribute()] string TagName, [System.Runtime.InteropServices.InAttribute()] string NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValueAttribute(false)] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValueAttribute((-1))] int Index) {
             Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
             Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
             return Result;

@@ -21,7 +21,7 @@ namespace AccountRowManagerXml
         protected internal IXMLDataRowType get_DataRow(int Index)
         {
             // The cast only holds because AfterConstruction sets ItemInterface to IXMLDataRowType.
-            return (IXMLDataRowType)((TXMLNodeCollection)this).List.GetNode(OleVariantHelper.op_Implicit(Index));
+            return (IXMLDataRowType)this.List.GetNode(OleVariantHelper.op_Implicit(Index));
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace AccountRowManagerXml
             // Registering "datarow" makes child elements with that tag come back as
             // TXMLDataRowType rather than as plain nodes.
             RegisterChildNode("datarow",
-                (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLDataRowType.MetaClass.Instance, "");
+                TXMLDataRowType.MetaClass.Instance, "");
             // ItemTag must match the registered tag, or added items would not be recognised as
             // collection items.
             ItemTag = "datarow";

@@ -69,7 +69,7 @@ namespace AccountRowModelManagerUnit
         internal void WriteChildren(StorageTypes.IWriteManager aWriteManager, [System.Runtime.InteropServices.In] StorageXmlIndexUnit.IXMLEntryType aParentEntry, StorageTypes.TWriteSettings aSettings)
         {
             for (int Index = 0; Index < this.ModelsCount; Index++)
-                aWriteManager.AddEntry((StorageTypes.IStorageWriteEntry)this[Index], aParentEntry);
+                aWriteManager.AddEntry(this[Index], aParentEntry);
         }
 
         void StorageTypes.IStorageWriteEntry.WriteChildren(StorageTypes.IWriteManager aWriteManager, StorageXmlIndexUnit.IXMLEntryType aParentEntry, StorageTypes.TWriteSettings aSettings)
@@ -487,7 +487,7 @@ namespace AccountRowModelManagerUnit
             TemplateMetadataUnit.TTemplateMetadata Metadata = default(TemplateMetadataUnit.TTemplateMetadata);
             if (this.FTemplateMetadata == null)
                 CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 1907, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:NoTemplateToSave"), "", "");
-            else if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, TemplateExtension, "AccountRowManager", this.FTemplateMetadata, (SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions)0, out Metadata, ref TemplateFileName, ""))
+            else if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, TemplateExtension, "AccountRowManager", this.FTemplateMetadata, 0, out Metadata, ref TemplateFileName, ""))
             {
                 TempTemplateFile = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
                 try

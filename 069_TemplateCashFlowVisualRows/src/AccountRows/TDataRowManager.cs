@@ -125,14 +125,14 @@ using AccountRowModelManagerUnit;
     {
       TObjectList tmpResult = new TObjectList();
       TDataRow tmpActRow;
-      tmpActRow = (TDataRow)(GetNextRow((TRow)null));
+      tmpActRow = (TDataRow)(GetNextRow(null));
       if (tmpActRow != null)
         do {
           if (tmpActRow.AccountsAllowed())
             tmpResult.Add(
-              (object)new TSaveRowAccount(tmpActRow));
+              new TSaveRowAccount(tmpActRow));
           tmpActRow = 
-            (TDataRow)(GetNextRow((TRow)tmpActRow));
+            (TDataRow)(GetNextRow(tmpActRow));
         } while (tmpActRow != null);
       
       return tmpResult;
@@ -287,7 +287,7 @@ using AccountRowModelManagerUnit;
           // Each account is handed back to FAllIntervals before the list is cleared, so accounts
           // are never left without an owner.
           for (tmpCounter = (tmpAccounts.Count - 1);tmpCounter >= 0;tmpCounter--)
-              FAllIntervals.AddAccountToInterval(((TRowAccount)(tmpAccounts[tmpCounter])));
+              FAllIntervals.AddAccountToInterval(tmpAccounts[tmpCounter]);
 
           tmpAccounts.Clear();
         }

@@ -307,7 +307,7 @@ using RegisterApplicationErrorUnit;
             TCustomDataRow DataRow;
             TCustomDataRow DataRow_;
 
-            if( (Object) aCurrentRow != null && (Object) aCurrentRow is TCustomVisualDataRow ) {
+            if( aCurrentRow != null && aCurrentRow is TCustomVisualDataRow ) {
                 DataRow = ((TCustomVisualDataRow) aCurrentRow).DataRow;
                 if( aRowmanager.ShowSubRows ) {
                     if( DataRow.IsSubRow ) {
@@ -324,7 +324,7 @@ using RegisterApplicationErrorUnit;
 
             // With no current row a row is added as a child without asking; a current row that is
             // not a data row adds nothing.
-            if( (Object) aCurrentRow == null || (Object) aCurrentRow is TCustomVisualDataRow && ChooseRowZone( RowZones, out Zone ) ) {
+            if( aCurrentRow == null || aCurrentRow is TCustomVisualDataRow && ChooseRowZone( RowZones, out Zone ) ) {
                 DataRow_ = aRowmanager.AddRow( (Object)  aCurrentRow as TCustomVisualDataRow, Zone );
                 DataRow_.RowAttributes.InitAfterAddNewRow();
             }
@@ -380,7 +380,7 @@ using RegisterApplicationErrorUnit;
             Row = this.GetNextRow( null );
             if( Row != null ) {
                 do {
-                    if( ( (Object) Row is TVisualAccountRow ) && (String.CompareOrdinal( ((TVisualAccountRow) Row).RowAccount.AccountId, AccountId ) == 0) ) {
+                    if( ( Row is TVisualAccountRow ) && (String.CompareOrdinal( ((TVisualAccountRow) Row).RowAccount.AccountId, AccountId ) == 0) ) {
                         result = (TVisualAccountRow) Row;
                         break;
                     }

@@ -64,7 +64,7 @@ namespace AttributeErrorFrameUnit
 					RowAccountUnit.TRowAccount RowAccount = (RowAccountUnit.TRowAccount) A2.get_Items(i);
 					// Account rows fill the first A2.Count slots; each must match in object,
 					// caption and checked state, where checked mirrors ErrorValidation.
-					Result = object.Equals(CheckListBox.Items.get_Objects(i), RowAccount) && System.String.Compare(CheckListBox.Items.get_Strings(i), AccountErrorCaption(RowAccount)) == 0 && object.Equals(((object) CheckListBox.get_Checked(i)), ((object) RowAccount.ErrorValidation));
+					Result = object.Equals(CheckListBox.Items.get_Objects(i), RowAccount) && System.String.Compare(CheckListBox.Items.get_Strings(i), AccountErrorCaption(RowAccount)) == 0 && object.Equals(CheckListBox.get_Checked(i), RowAccount.ErrorValidation);
 					i++;
 				}
 				// j marks where attribute errors start in the list; with 3 duplicate accounts,
@@ -84,7 +84,7 @@ namespace AttributeErrorFrameUnit
 			{
 				A = FRowManager.AttributeErrors[i - j];
 				// Checked means the error is not ignored, the inverse of Ignore.
-				Result = CheckListBox.Count > i && object.Equals(CheckListBox.Items.get_Objects(i), A) && System.String.Compare(CheckListBox.Items.get_Strings(i), A.Caption) == 0 && object.Equals(((object) CheckListBox.get_Checked(i)), ((object) ( ! A.Ignore)));
+				Result = CheckListBox.Count > i && object.Equals(CheckListBox.Items.get_Objects(i), A) && System.String.Compare(CheckListBox.Items.get_Strings(i), A.Caption) == 0 && object.Equals(CheckListBox.get_Checked(i), ( ! A.Ignore));
 				i++;
 			}
 			
@@ -181,7 +181,7 @@ namespace AttributeErrorFrameUnit
 							A = FRowManager.AttributeErrors[i];
 							// A non-empty include list wins and shows only the listed attributes;
 							// otherwise every attribute not in the exclude list is shown.
-							if (((TStrings) IncludeAttributes).Count > 0)
+							if (IncludeAttributes.Count > 0)
 								FIncludeAttributes = ! (IncludeAttributes.IndexOf(A.AttributeId) == - 1);
 							else
 								FIncludeAttributes = ExcludeAttributes.IndexOf(A.AttributeId) == - 1;

@@ -28,7 +28,7 @@ namespace AttributeMenuItems
         public void Read(IXMLAttributeMenuItems XMLAttributeMenuItems)
         {
             this.Clear();
-            int count = ((IXMLNodeCollection)XMLAttributeMenuItems).GetCount();
+            int count = XMLAttributeMenuItems.GetCount();
             for (int i = 0; i < count; i++)
             {
                 base.Add(new TAttributeMenuItem(XMLAttributeMenuItems[i]));

@@ -62,11 +62,11 @@ namespace CashFlowRows
 			base.Read(Node);
 			if (FRow is TCashFlowRow)
 			{
-				FInterval.Read(((IXMLNode)(Node.GetChildNodes().GetNode((object)OleVariantHelper.op_Implicit('i')))));
+				FInterval.Read(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit('i')));
 			}
 			
-			FChangeSign = ((bool)(OleVariantHelper.op_Implicit(((IXMLNode)(Node.GetChildNodes().GetNode((object)OleVariantHelper.op_Implicit('s')))).GetNodeValue())));
-			FOldYears = ((bool)(OleVariantHelper.op_Implicit(((IXMLNode)(Node.GetChildNodes().GetNode((object)OleVariantHelper.op_Implicit('o')))).GetNodeValue())));
+			FChangeSign = ((bool)(OleVariantHelper.op_Implicit(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit('s')).GetNodeValue())));
+			FOldYears = ((bool)(OleVariantHelper.op_Implicit(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit('o')).GetNodeValue())));
 		}
 		
         /// <summary>TCFAccountsData.Write() will write values to COA node.</summary>
@@ -80,8 +80,8 @@ namespace CashFlowRows
 				FInterval.Write(Node.AddChild("i", -1));
 			}
 			
-			((IXMLNode)(Node.GetChildNodes().GetNode((object)OleVariantHelper.op_Implicit('s')))).SetNodeValue(OleVariantHelper.op_Implicit(FChangeSign));
-			((IXMLNode)(Node.GetChildNodes().GetNode((object)OleVariantHelper.op_Implicit('o')))).SetNodeValue(OleVariantHelper.op_Implicit(FOldYears));
+			Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit('s')).SetNodeValue(OleVariantHelper.op_Implicit(FChangeSign));
+			Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit('o')).SetNodeValue(OleVariantHelper.op_Implicit(FOldYears));
 		}
 
         /// <summary>TCFAccountsData.GetAccounts() will return all accounts for this row data.</summary>
@@ -271,10 +271,10 @@ namespace TemplateCashFlowRows
 		public override void Read([In]IXMLNode Node)
 		{
 			base.Read(Node);
-            ReadCOAList(((IXMLNode)(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("coa-cty")))), FCOAClosingThisYear);
-            ReadCOAList(((IXMLNode)(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("coa-oty")))), FCOAOpeningThisYear);
-            ReadCOAList(((IXMLNode)(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("coa-cly")))), FCOAClosingLastYear);
-            ReadCOAList(((IXMLNode)(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("coa-oly")))), FCOAOpeningLastYear);
+            ReadCOAList(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("coa-cty")), FCOAClosingThisYear);
+            ReadCOAList(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("coa-oty")), FCOAOpeningThisYear);
+            ReadCOAList(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("coa-cly")), FCOAClosingLastYear);
+            ReadCOAList(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("coa-oly")), FCOAOpeningLastYear);
 		}
 
 

@@ -293,7 +293,7 @@ namespace CashFlowRows
 
         internal TCFData GetOwner()
         {
-            return (TCFData)(object)FOwner.GetInstance();
+            return (TCFData)FOwner.GetInstance();
         }
 
         protected internal TCashFlowIntervalInfoList(TCFData aOwner)

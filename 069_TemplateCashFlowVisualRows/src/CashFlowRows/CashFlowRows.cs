@@ -68,10 +68,10 @@ namespace CashFlowRows
             // Setting CFKind here replaces FData with a fresh, empty object of the stored kind
             // before Read fills it. Read must therefore come after this assignment, or the loaded
             // values would be discarded.
-            this.CFKind = global::CashFlowRows.TCFData.GetCFKindFromStr(global::Borland.Vcl.OleVariantHelper.op_Implicit((object)Node.GetAttribute("kind")));
+            this.CFKind = global::CashFlowRows.TCFData.GetCFKindFromStr(global::Borland.Vcl.OleVariantHelper.op_Implicit(Node.GetAttribute("kind")));
             this.FData.Read(Node);
 
-            Node = (global::Borland.Vcl.IXMLNode)(XMLDataRow.GetChildNodes().FindNode("adjust"));
+            Node = XMLDataRow.GetChildNodes().FindNode("adjust");
             if (Node != null)
             {
                 this.FAdjustValues.Read(Node);
@@ -87,11 +87,11 @@ namespace CashFlowRows
         protected internal override void DoWrite(global::AccountRowManagerXml.IXMLDataRowType XMLDataRow, [In] global::AccountRowManagerTypes.TDataRowManagerStates State)
         {
             base.DoWrite(XMLDataRow, State);
-            var Node = ((global::Borland.Vcl.IXMLNode)XMLDataRow).AddChild("cf-data", -1);
+            var Node = XMLDataRow.AddChild("cf-data", -1);
 
             // The kind is stored as its name from CFKindArr, not as its number, and
             // GetCFKindFromStr maps it back on load.
-            Node.SetAttribute("kind", (object)global::Borland.Vcl.OleVariantHelper.op_Implicit(global::CashFlowRows.Units.CashFlowRows.CFKindArr[(byte)this.CFKind]));
+            Node.SetAttribute("kind", global::Borland.Vcl.OleVariantHelper.op_Implicit(global::CashFlowRows.Units.CashFlowRows.CFKindArr[(byte)this.CFKind]));
             this.FData.Write(Node);
 
             // The "adjust" element is written only when there are values. DoRead treats a missing
@@ -99,7 +99,7 @@ namespace CashFlowRows
             // unchanged.
             if (this.FAdjustValues.HasValues())
             {
-                Node = ((global::Borland.Vcl.IXMLNode)XMLDataRow).AddChild("adjust", -1);
+                Node = XMLDataRow.AddChild("adjust", -1);
                 this.FAdjustValues.Write(Node);
             };
         }
@@ -388,44 +388,44 @@ namespace CashFlowRows
         [global::Borland.Delphi.TMethodAttribute((uint)4)]
         public static string ClassName(global::CashFlowRows.TCFData.cr Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return global::Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute((uint)4)]
         public static bool ClassNameIs(global::CashFlowRows.TCFData.cr Self, [In]string Name)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
+            return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [global::Borland.Delphi.TMethodAttribute((uint)4)]
         [return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(global::CashFlowRows.TCFData.cr Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute((uint)4)]
         public static Type ClassInfo(global::CashFlowRows.TCFData.cr Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute((uint)4)]
         public static bool InheritsFrom(global::CashFlowRows.TCFData.cr Self, global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AClass);
+            return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [global::Borland.Delphi.TMethodAttribute((uint)4)]
         public static MemberInfo MethodAddress(global::CashFlowRows.TCFData.cr Self, [In]string AName)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
+            return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [global::Borland.Delphi.TMethodAttribute((uint)4)]
         public static string MethodName(global::CashFlowRows.TCFData.cr Self, MemberInfo ACode)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
+            return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In]string AName)

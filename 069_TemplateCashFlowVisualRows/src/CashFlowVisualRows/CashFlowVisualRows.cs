@@ -40,7 +40,7 @@ namespace CashFlowVisualRows
                 if (Source is TCashFlowVisualHeaderSumRow)
                     return TRowZones.rzAsChild;
                 else
-                    return (TRowZones)0;
+                    return 0;
         }
 
 
@@ -176,7 +176,7 @@ namespace CashFlowVisualRows
                 if (Source is TCashFlowVisualContentRow)
                     return TRowZones.rzAsChild;
                 else
-                    return (TRowZones)0;
+                    return 0;
         }
 
 
@@ -214,7 +214,7 @@ namespace CashFlowVisualRows
                 else
                     return TRowZones.rzAfter;
             else
-                return (TRowZones)0;
+                return 0;
         }
 
 

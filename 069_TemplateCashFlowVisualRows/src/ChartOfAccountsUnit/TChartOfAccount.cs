@@ -85,17 +85,17 @@ namespace ChartOfAccountsUnit
 
       public void Free()
       {
-         Borland.Delphi.TObjectHelper.Free((object)this);
+         Borland.Delphi.TObjectHelper.Free(this);
       }
 
       public object FieldAddress([System.Runtime.InteropServices.In()] string AName)
       {
-         return Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+         return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
       }
 
       public void Dispatch(ref object Message)
       {
-         Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+         Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
       }
       [System.ComponentModel.Browsable(false)]
       public CustomDataRows.TCustomDataRow Owner

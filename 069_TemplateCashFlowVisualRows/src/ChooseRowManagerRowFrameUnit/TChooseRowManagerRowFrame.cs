@@ -75,8 +75,8 @@ namespace ChooseRowManagerRowFrameUnit
 		internal void SetImageIndex(Borland.Vcl.TTreeNode Node, TRowImage RowImage)
 		{
 			// Both indexes are set so the icon stays the same when the node is selected.
-			Node.ImageIndex = (int) (sbyte) (((byte) RowImage));
-			Node.SelectedIndex = (int) (sbyte) (((byte) RowImage));
+			Node.ImageIndex = (sbyte) (((byte) RowImage));
+			Node.SelectedIndex = (sbyte) (((byte) RowImage));
 		}
 		
 		internal TRowImage GetImageIndex(Borland.Vcl.TTreeNode Node)
@@ -333,7 +333,7 @@ namespace ChooseRowManagerRowFrameUnit
 					}
 				}
 				else
-					for (int i = 0, iTo = (int) (TreeView.SelectionCount - 1); i <= iTo; i++)
+					for (int i = 0, iTo = (TreeView.SelectionCount - 1); i <= iTo; i++)
 					{
 						Borland.Vcl.TTreeNode RowNode = TreeView.get_Selections(i);
 						if (IsValidSelection(RowNode))

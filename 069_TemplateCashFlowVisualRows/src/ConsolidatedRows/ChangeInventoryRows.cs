@@ -170,16 +170,16 @@ namespace ConsolidatedRows
         protected internal override void DoWrite(IXMLDataRowManagerType XMLDataRowManager)
         {
             base.DoWrite(XMLDataRowManager);
-            ((IXMLNode)(XMLDataRowManager)).AddChild("imported-rows", -1).SetNodeValue(OleVariantHelper.op_Implicit(FImportedRows.Text));
-            ((IXMLNode)(XMLDataRowManager)).AddChild("imported-appversion", -1).SetNodeValue(OleVariantHelper.op_Implicit(FImportedWithAppVersion));
-            ((IXMLNode)(XMLDataRowManager)).AddChild("imported-language", -1).SetNodeValue(OleVariantHelper.op_Implicit(FImportedWithLanguage));
+            XMLDataRowManager.AddChild("imported-rows", -1).SetNodeValue(OleVariantHelper.op_Implicit(FImportedRows.Text));
+            XMLDataRowManager.AddChild("imported-appversion", -1).SetNodeValue(OleVariantHelper.op_Implicit(FImportedWithAppVersion));
+            XMLDataRowManager.AddChild("imported-language", -1).SetNodeValue(OleVariantHelper.op_Implicit(FImportedWithLanguage));
             if (FIsFirstYear)
             {
-                ((IXMLNode)(XMLDataRowManager)).AddChild("imported-isfirstyear", -1).SetNodeValue(OleVariantHelper.op_Implicit("TRUE"));
+                XMLDataRowManager.AddChild("imported-isfirstyear", -1).SetNodeValue(OleVariantHelper.op_Implicit("TRUE"));
             }
             else
             {
-                ((IXMLNode)(XMLDataRowManager)).AddChild("imported-isfirstyear", -1).SetNodeValue(OleVariantHelper.op_Implicit("FALSE"));
+                XMLDataRowManager.AddChild("imported-isfirstyear", -1).SetNodeValue(OleVariantHelper.op_Implicit("FALSE"));
             }
         }
         
@@ -674,7 +674,7 @@ namespace ConsolidatedRows
         protected internal override void DoWrite(IXMLDataRowType XMLDataRow, [In] TDataRowManagerStates State)
         {
             base.DoWrite(XMLDataRow, State);
-            FValues.Write(((IXMLNode)(XMLDataRow)).AddChild("CValue", -1));
+            FValues.Write(XMLDataRow.AddChild("CValue", -1));
             // Stores the kind by name rather than by number, so DoRead depends on the TKindStr
             // order matching the enum.
             XMLDataRow.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("CKind")).SetNodeValue(OleVariantHelper.op_Implicit(ConsolidatedRows.Units.ConsolidatedRows.TKindStr[((int)(this.FKind))]));

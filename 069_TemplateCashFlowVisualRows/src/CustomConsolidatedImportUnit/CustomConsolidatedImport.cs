@@ -175,7 +175,7 @@ namespace ConsolidatedVisualRows
 		public override string GetEmptyCaption()
 		{
 			string Result;
-			if ((object)DataRow != null)
+			if (DataRow != null)
 			{
 				switch (((TConsolidatedRow)(object)DataRow).Kind)
 				{
@@ -301,8 +301,8 @@ namespace AccountRows
 		/// </summary>
 		protected internal override void ReadFromIndex(IXMLNode aNode)
 		{
-			FId = (string)aNode.GetChildNodes().GetNode("data-type").GetText();
-			FTemplateFileName = (string)aNode.GetChildNodes().GetNode("template-filename").GetText();
+			FId = aNode.GetChildNodes().GetNode("data-type").GetText();
+			FTemplateFileName = aNode.GetChildNodes().GetNode("template-filename").GetText();
 		}
 
 		public override void ReadData(ref TStream aStream, [In] int aIndex, object aInfo)
@@ -437,9 +437,9 @@ namespace AccountVisualRows
 				TVisualRowManager LM;
 				LM = (TVisualRowManager)(object)RowManager;
 				LM.InitVisualRoundRow(FYearIndex);
-				Result = (TVisualRoundRow)(object)LM.FVisualRoundRows.get_Items(FYearIndex);
+				Result = (TVisualRoundRow)LM.FVisualRoundRows.get_Items(FYearIndex);
 			}
-			else if ((object)RowManager.DataRowManager[FYearIndex] != null)
+			else if (RowManager.DataRowManager[FYearIndex] != null)
 			{
 				Result = FindVisualDataRow(RowManager, RowManager.DataRowManager[FYearIndex]);
 			}
@@ -471,7 +471,7 @@ namespace AccountVisualRows
 
 		protected internal override RowAttributeUnit.TRowAttributeList GetRowAttributes()
 		{
-			return ((AccountRowIntervalUnit.TRowAccountInterval)(object)RowAccountList.GetRowAccountIntervalOwner().GetInstance()).RowAttributes;
+			return ((AccountRowIntervalUnit.TRowAccountInterval)RowAccountList.GetRowAccountIntervalOwner().GetInstance()).RowAttributes;
 		}
 
 		protected internal override void SetRowAttributes([In] RowAttributeUnit.TRowAttributeList Value)
@@ -530,7 +530,7 @@ namespace AccountVisualRows
 		protected internal override void DoValuesChanged(AccountRowManagerTypes.TARMValues OldValues)
 		{
 			base.DoValuesChanged(OldValues);
-			((AccountRowIntervalUnit.TRowAccountInterval)(object)RowAccountList.GetRowAccountIntervalOwner().GetInstance()).RowAttributes
+			((AccountRowIntervalUnit.TRowAccountInterval)RowAccountList.GetRowAccountIntervalOwner().GetInstance()).RowAttributes
 				.UpdateAttributeObservers(this, "", new AccountRowManagerTypes.TValueChangedNotification(((TVisualRowManager)(object)RowManager).AttributeValueChangedNotification), OldValues, VisualValues);
 		}
 
@@ -542,7 +542,7 @@ namespace AccountVisualRows
 		public override void RefreshAttributeObservers([In] string AttributeId, [In] AccountRowManagerTypes.TValueChangedNotification Observer)
 		{
 			base.RefreshAttributeObservers(AttributeId, Observer);
-			((AccountRowIntervalUnit.TRowAccountInterval)(object)RowAccountList.GetRowAccountIntervalOwner().GetInstance()).RowAttributes
+			((AccountRowIntervalUnit.TRowAccountInterval)RowAccountList.GetRowAccountIntervalOwner().GetInstance()).RowAttributes
 				.UpdateAttributeObservers(this, AttributeId, Observer, AccountRowManagerTypes.Units.AccountRowManagerTypes.EmptyValues, VisualValues);
 		}
 
@@ -672,7 +672,7 @@ namespace CustomVisualRows
 
 		internal TCustomVisualRow GetRow(int Index)
 		{
-			return (TCustomVisualRow)(object)base.get_Items(Index);
+			return (TCustomVisualRow)base.get_Items(Index);
 		}
 
 		internal void SetRow(int Index, [In] TCustomVisualRow Value)
@@ -756,7 +756,7 @@ namespace RowAccountUnit
 	{
 		internal TMoveAccount GetMoveAccount(int Index)
 		{
-			return (TMoveAccount)(object)base.get_Items(Index);
+			return (TMoveAccount)base.get_Items(Index);
 		}
 
 		internal void SetMoveAccount(int Index, [In] TMoveAccount Value)

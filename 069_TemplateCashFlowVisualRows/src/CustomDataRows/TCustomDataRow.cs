@@ -528,7 +528,7 @@ namespace CustomDataRows
 		{
 			_LocalClasses2 _Self = new _LocalClasses2();
 			_Self.aIncludeChildren = aIncludeChildren;
-			Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+			Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument(null);
 			XmlDoc.SetActive(true);
 			XmlDoc.AddChild("datarow");
 			IXMLDataRowType XMLDataRow = (IXMLDataRowType)(XmlDoc.GetDocBinding("datarow", typeof(AccountRowManagerXml.TXMLDataRowType), ""));
@@ -550,7 +550,7 @@ namespace CustomDataRows
 			TStringStream DataStream = new TStringStream(XmlDoc);
 			try
 			{
-				Borland.Vcl.IXMLDocument DataDoc = new TXMLDocument((System.ComponentModel.Component)null);
+				Borland.Vcl.IXMLDocument DataDoc = new TXMLDocument(null);
 				// xetUnknown leaves encoding detection to the XML parser, so text saved by
 				// RowToXml can be loaded back without naming an encoding.
 				DataDoc.LoadFromStream(DataStream, Borland.Vcl.TXMLEncodingType.xetUnknown);

@@ -527,7 +527,7 @@ namespace CustomDataRows
 			
 			// Delete it from all rows.
 			for (row = (TCustomDataRow)GetNextRow(null); row != null; row = (TCustomDataRow)GetNextRow(row))
-				((TCustomDataRow)row).DeleteRowAttribute(aId);
+				row.DeleteRowAttribute(aId);
 			aRowAttribute = FUsedRowAttributes.ContainsId(aId);
 			if (aRowAttribute != null)
 				FUsedRowAttributes.Remove(aRowAttribute);
@@ -640,7 +640,7 @@ namespace CustomDataRows
 			FRowAttributesMetaData.Write(XMLDataRowManager.AttributesMetaData);
 			FAttributeMenuItems.Write(XMLDataRowManager.AttributeMenuItems);
 			XMLDataRowManager.UseRoundRow = FUseRoundRow;
-			TempDoc = new TXMLDocument((Component)null);
+			TempDoc = new TXMLDocument(null);
 			TempDoc.GetXML().Text = DefaultSettingsXml;
 			TempDoc.SetActive(true);
 			// The default settings are parsed in a separate document and then imported, because a
@@ -997,12 +997,12 @@ namespace CustomDataRows
 		{
 			public void Add([In] TRowManagerNotification aNotifier)
 			{
-				Add_((TMethod)(System.Delegate)aNotifier);
+				Add_((TMethod)aNotifier);
 			}
 			
 			public void Remove([In] TRowManagerNotification aNotifier)
 			{
-				Remove_((TMethod)(System.Delegate)aNotifier);
+				Remove_((TMethod)aNotifier);
 			}
 		}
 	}

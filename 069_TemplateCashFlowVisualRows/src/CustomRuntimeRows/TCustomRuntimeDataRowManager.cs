@@ -319,7 +319,7 @@ namespace CustomRuntimeRows
 				if ((Filter != null ? Filter.Length : 0) > 0)
 					Filter = Filter.Remove(0, 1);
 				// Nothing is written if the user cancels the file name selection.
-				if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, Filter, "AccountRowManager", FTemplateMetaData, (SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions)0, out Metadata, ref TemplateFileName, ""))
+				if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, Filter, "AccountRowManager", FTemplateMetaData, 0, out Metadata, ref TemplateFileName, ""))
 				{
 					Template = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
 					try

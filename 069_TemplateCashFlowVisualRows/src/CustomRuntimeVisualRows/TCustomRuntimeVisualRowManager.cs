@@ -134,7 +134,7 @@ using CustomRuntimeRows;
                 do {
                     // Children that are not visual data rows, such as account or rounding rows,
                     // are left out of the sum.
-                    if( (Object) aRow[i] is TCustomVisualDataRow ) {
+                    if( aRow[i] is TCustomVisualDataRow ) {
                         this.SumRow( (TCustomVisualDataRow) aRow[i], CalculateSum, OptionalSummation );
                     }
                     i = i + 1;

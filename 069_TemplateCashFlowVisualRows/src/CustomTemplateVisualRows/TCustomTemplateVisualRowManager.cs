@@ -30,7 +30,7 @@ namespace CustomTemplateVisualRows
             }
             finally
             {
-                ((TCustomRow)LContainer).Free();
+                LContainer.Free();
             }
         }
 

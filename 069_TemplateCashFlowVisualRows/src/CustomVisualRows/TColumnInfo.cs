@@ -103,32 +103,32 @@ namespace CustomVisualRows
 
         [TMethod(4)]
         public static string ClassName(MetaTColumnInfo Self)
-        { return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self); }
+        { return TObjectHelper.ClassName(Self); }
 
         [TMethod(4)]
         public static bool ClassNameIs(MetaTColumnInfo Self, [In] string Name)
-        { return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name); }
+        { return TObjectHelper.ClassNameIs(Self, Name); }
 
         [TMethod(4)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(MetaTColumnInfo Self)
-        { return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self); }
+        { return TObjectHelper.ClassParent(Self); }
 
         [TMethod(4)]
         public static Type ClassInfo(MetaTColumnInfo Self)
-        { return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self); }
+        { return TObjectHelper.ClassInfo(Self); }
 
         [TMethod(4)]
         public static bool InheritsFrom(MetaTColumnInfo Self, __na21253d601aa31a4612b438b AClass)
-        { return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass); }
+        { return TObjectHelper.InheritsFrom(Self, AClass); }
 
         [TMethod(4)]
         public static MemberInfo MethodAddress(MetaTColumnInfo Self, [In] string AName)
-        { return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName); }
+        { return TObjectHelper.MethodAddress(Self, AName); }
 
         [TMethod(4)]
         public static string MethodName(MetaTColumnInfo Self, MemberInfo ACode)
-        { return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode); }
+        { return TObjectHelper.MethodName(Self, ACode); }
 
         public object FieldAddress([In] string AName)
         { return TObjectHelper.FieldAddress(this, AName); }

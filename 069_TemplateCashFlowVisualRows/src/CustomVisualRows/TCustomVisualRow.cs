@@ -236,7 +236,7 @@ namespace CustomVisualRows
         public TCustomVisualRow(
             [In] TCustomVisualRowManager aRowmanager,
             [Optional, DefaultParameterValue(true)] bool aVisible) : 
-            base((TCustomRowManager)aRowmanager)
+            base(aRowmanager)
         {
             FValues = new TARMValues();
             FVisualValues = new TARMValues();

@@ -296,7 +296,7 @@ namespace CustomVisualRows
         /// </summary>
         internal void GetDefaultSettings()
         {
-            Borland.Vcl.IXMLDocument document = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+            Borland.Vcl.IXMLDocument document = new Borland.Vcl.TXMLDocument(null);
             document.GetXML().Text = FDataRowManager.DefaultSettingsXml;
             document.SetActive(true);
             DoReadSettings((AccountRowManagerXml.IXMLVisualSettings)document.GetDocBinding("default-visual-settings", VisualSettingsClass(), ""));
@@ -853,7 +853,7 @@ namespace CustomVisualRows
             BeginUpdate();
             try
             {
-                Borland.Vcl.IXMLDocument document = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+                Borland.Vcl.IXMLDocument document = new Borland.Vcl.TXMLDocument(null);
                 document.LoadFromStream(aStream, Borland.Vcl.TXMLEncodingType.xetUnknown);
                 document.SetActive(true);
                 DoReadSettings((AccountRowManagerXml.IXMLVisualSettings)document.GetDocBinding("visual-settings", VisualSettingsClass(), ""));
@@ -980,7 +980,7 @@ namespace CustomVisualRows
                     {
                         for (int i = 0; i <= visualRow.FHiddenChildren.Count - 1; i++)
                         {
-                            found = visualRow.FHiddenChildren.get_Items(i) == (object)aDataRow;
+                            found = visualRow.FHiddenChildren.get_Items(i) == aDataRow;
                             if (found)
                                 break;
                         }
@@ -1004,7 +1004,7 @@ namespace CustomVisualRows
                 case AccountRowManagerTypes.TValueScale.vsThousend:
                     return aValue * (Borland.Delphi.Currency)0.001;
                 case AccountRowManagerTypes.TValueScale.vsMillion:
-                    return (Borland.Delphi.Currency)(aValue / (Borland.Delphi.Currency)1000000);
+                    return (aValue / (Borland.Delphi.Currency)1000000);
             }
             return aValue;
         }
@@ -1222,12 +1222,12 @@ namespace CustomVisualRows
         {
             public void Add(TVisualRowManagerNotification aNotifier)
             {
-                Add_((Borland.Delphi.TMethod)(System.Delegate)aNotifier);
+                Add_((Borland.Delphi.TMethod)aNotifier);
             }
 
             public void Remove(TVisualRowManagerNotification aNotifier)
             {
-                Remove_((Borland.Delphi.TMethod)(System.Delegate)aNotifier);
+                Remove_((Borland.Delphi.TMethod)aNotifier);
             }
         }
     }

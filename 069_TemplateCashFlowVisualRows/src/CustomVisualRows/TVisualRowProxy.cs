@@ -30,7 +30,7 @@ using AccountRows;
             // Searching with no parent first; only when that finds nothing is the stored parent
             // data row used.
             TCustomVisualRow result = this.FindVisualDataRow( RowManager, null );
-            if( (Object) result == null ) {
+            if( result == null ) {
                 result = this.FindVisualDataRow( RowManager, this.FParentDataRow );
             }
             return result;

@@ -455,7 +455,7 @@ namespace MainAccountListUnit
             TRowAccount Account;
             List = MainAccountListXml.Units.MainAccountListXml.LoadMainAccountList(Stream);
             i = 0;
-            while (i <= ((IXMLNodeCollection)List.Accounts).GetCount() - 1)
+            while (i <= List.Accounts.GetCount() - 1)
             {
                 Account = this.FindAccount(List.Accounts[i].Id);
                 if (Account != null)

@@ -56,7 +56,7 @@ namespace MainAccountListXml
 			// The tag, its node class and the item interface are all set before
 			// base.AfterConstruction, so the collection sees only "account" children and creates
 			// them as TXMLAccountType.
-			RegisterChildNode("account", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLAccountType.MetaClass.Instance, "");
+			RegisterChildNode("account", TXMLAccountType.MetaClass.Instance, "");
 			ItemTag = "account";
 			ItemInterface = typeof(IXMLAccountType);
 			base.AfterConstruction();

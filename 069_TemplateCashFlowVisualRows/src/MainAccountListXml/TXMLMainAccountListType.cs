@@ -45,7 +45,7 @@ namespace MainAccountListXml
 		{
 			// Registration must happen before base.AfterConstruction so the "accounts" child is
 			// created as TXMLAccountsType; otherwise the cast in get_Accounts would fail.
-			RegisterChildNode("accounts", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLAccountsType.MetaClass.Instance, "");
+			RegisterChildNode("accounts", TXMLAccountsType.MetaClass.Instance, "");
 			base.AfterConstruction();
 		}
 		

@@ -423,7 +423,7 @@ namespace NotConnectedAccountsFrameUnit
 		{
 			bool Result;
 			// With no pending validation object, every row is rejected.
-			if ((FValidationDragObject == null) || Row.DragOver(FValidationDragObject) == (TRowZones)0)
+			if ((FValidationDragObject == null) || Row.DragOver(FValidationDragObject) == 0)
 				Result = false;
 			else
 				Result = true;

@@ -45,18 +45,18 @@ namespace OptionalCaptionsFormUnit
 					// different kinds, so each grid is checked on its own.
 					for (int I = 0; I <= ModelManager.Model.ModelCount() - 1; I++)
 					{
-						TMd Md = (TMd)ModelManager.Model.GetModel(I);
+						TMd Md = ModelManager.Model.GetModel(I);
 						GridMd = (TGridMd)Md.GetModel(0);
 						bool aFound = false;
 						for (int J = 0; J <= GridMd.RowCount() - 1; J++)
 						{
-							if (((TStrMd)((TMd)GridMd.GetCell(0, J))).Value == aKind)
+							if (((TStrMd)GridMd.GetCell(0, J)).Value == aKind)
 								aFound = true;
 						}
 						if (aFound)
 							continue;
 						GridMd.AddRow();
-						((TStrMd)((TMd)GridMd.GetCell(0, GridMd.RowCount() - 1))).Value = aKind;
+						((TStrMd)GridMd.GetCell(0, GridMd.RowCount() - 1)).Value = aKind;
 						// The new row starts with the row's own caption in that language for the
 						// current row type.
 						string aCaption;
@@ -75,7 +75,7 @@ namespace OptionalCaptionsFormUnit
 								aCaption = "";
 								break;
 						}
-						((TStrMd)((TMd)GridMd.GetCell(1, GridMd.RowCount() - 1))).Value = aCaption;
+						((TStrMd)GridMd.GetCell(1, GridMd.RowCount() - 1)).Value = aCaption;
 					}
 				}
 			}
@@ -94,14 +94,14 @@ namespace OptionalCaptionsFormUnit
 				if (MvEndless.Row <= GridMd.RowCount())
 				{
 					// MvEndless.Row is taken as 1-based here, since the grid row read is Row - 1.
-					string aKind = ((TStrMd)((TMd)GridMd.GetCell(0, MvEndless.Row - 1))).Value;
+					string aKind = ((TStrMd)GridMd.GetCell(0, MvEndless.Row - 1)).Value;
 					for (int I = 0; I <= ModelManager.Model.ModelCount() - 1; I++)
 					{
 						Md = ModelManager.Model.GetModel(I);
 						GridMd = (TGridMd)Md.GetModel(0);
 						for (RowNum = GridMd.RowCount() - 1; RowNum >= 0; RowNum--)
 						{
-							if (((TStrMd)((TMd)GridMd.GetCell(0, RowNum))).Value == aKind)
+							if (((TStrMd)GridMd.GetCell(0, RowNum)).Value == aKind)
 							{
 								GridMd.DeleteRow(RowNum);
 								break;
@@ -176,8 +176,8 @@ namespace OptionalCaptionsFormUnit
 						if (((FRowType == TOptionalCaptionsForm.TRowType.rtStandard) && aRow.GetAdditionalCaption(aKind, aLanguage, out aCaption)) || ((FRowType >= TOptionalCaptionsForm.TRowType.rtSum) && (FRowType <= TOptionalCaptionsForm.TRowType.rtTotalSum) && aRow.GetAdditionalSumCaption(aKind, aLanguage, out aCaption, FRowType == TOptionalCaptionsForm.TRowType.rtTotalSum)))
 						{
 							GridMd.AddRow();
-							((TStrMd)((TMd)GridMd.GetCell(0, GridMd.RowCount() - 1))).Value = aKind;
-							((TStrMd)((TMd)GridMd.GetCell(1, GridMd.RowCount() - 1))).Value = aCaption;
+							((TStrMd)GridMd.GetCell(0, GridMd.RowCount() - 1)).Value = aKind;
+							((TStrMd)GridMd.GetCell(1, GridMd.RowCount() - 1)).Value = aCaption;
 						}
 					}
 					CurrLanguageMd.AddModel(GridMd, true);
@@ -203,8 +203,8 @@ namespace OptionalCaptionsFormUnit
 					TGridMd GridMd = (TGridMd)Md.GetModel(0);
 					for (int J = 0; J <= GridMd.RowCount() - 1; J++)
 					{
-						string aKind = ((TStrMd)((TMd)GridMd.GetCell(0, J))).Value;
-						string aCaption = ((TStrMd)((TMd)GridMd.GetCell(1, J))).Value;
+						string aKind = ((TStrMd)GridMd.GetCell(0, J)).Value;
+						string aCaption = ((TStrMd)GridMd.GetCell(1, J)).Value;
 						if (FRowType == TOptionalCaptionsForm.TRowType.rtStandard)
 							aRow.AddAdditionalCaption(aKind, Md.Id, aCaption);
 						else

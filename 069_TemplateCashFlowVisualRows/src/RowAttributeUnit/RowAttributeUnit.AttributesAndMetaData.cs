@@ -46,7 +46,7 @@ namespace RowAttributeUnit
 		/// </summary>
 		protected internal int DoNotify(TRowAttributeCommand Command, ref object Data)
 		{
-			int result = (int)0;
+			int result = 0;
 			if (this.FNotifier != null)
 				result = this.FNotifier(this, Command, ref Data);
 			return result;
@@ -113,7 +113,7 @@ namespace RowAttributeUnit
 					break;
 			}
 			if (invalid)
-				throw new Exception("TCustomRowAttribute.SetKind: Invalid kind for (" + SysUtils.IntToStr((int)(sbyte)(byte)Value) + ") this attribute \"" + ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTCustomRowAttribute) + "\".");
+				throw new Exception("TCustomRowAttribute.SetKind: Invalid kind for (" + SysUtils.IntToStr((sbyte)(byte)Value) + ") this attribute \"" + ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTCustomRowAttribute) + "\".");
 			// FKind changes only after validation has passed. The Kind property setter writes
 			// FKind directly and skips this check.
 			FKind = Value;
@@ -151,7 +151,7 @@ namespace RowAttributeUnit
 
 		public virtual TStrings GetListValues(string aLanguage) { return null; }
 
-		public virtual int GetColumnWidth() { return (int)0; }
+		public virtual int GetColumnWidth() { return 0; }
 
 		public virtual string GetColumnCaption(string aLanguage)
 		{
@@ -337,7 +337,7 @@ namespace RowAttributeUnit
 
 		internal int DoNotify([In] IRowAttributeMetaData Sender, TRowAttributeMetaDataCommand Command, ref object Data)
 		{
-			int result = (int)0;
+			int result = 0;
 			if (this.FOnNotify != null)
 				result = this.FOnNotify(Sender, Command, ref Data);
 			return result;
@@ -350,7 +350,7 @@ namespace RowAttributeUnit
 			{
 				// A comparison result of 0 means the ids match. The first match wins, and null is
 				// returned when there is none.
-				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Id, ((IRowAttributeMetaData) FList.Get(i)).GetId()) == (int)0)
+				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Id, ((IRowAttributeMetaData) FList.Get(i)).GetId()) == 0)
 				{
 					result = (IRowAttributeMetaData) FList.Get(i);
 					break;
@@ -361,7 +361,7 @@ namespace RowAttributeUnit
 
 		internal int RowAttributeNotifier([In] IRowAttribute Sender, TRowAttributeCommand Command, ref object Data)
 		{
-			int result = (int)0;
+			int result = 0;
 			// Only racGetRowManager is forwarded, and it goes to OnNotify with a null sender.
 			// Every other command answers 0.
 			if (Command == TRowAttributeCommand.racGetRowManager && this.FOnNotify != null)
@@ -422,7 +422,7 @@ namespace RowAttributeUnit
 		{
 			for (int i = 0; i < FList.GetCount(); i++)
 			{
-				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Id, ((IRowAttributeMetaData) FList.Get(i)).GetId()) == (int)0)
+				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Id, ((IRowAttributeMetaData) FList.Get(i)).GetId()) == 0)
 				{
 					((IRowAttributeMetaData) FList.Get(i)).SetNotifier(null);
 					// The entry is taken out of the list without being disposed, unlike in
@@ -438,7 +438,7 @@ namespace RowAttributeUnit
 			// ClearList(false) leaves the notifiers of the old entries untouched, unlike Dispose,
 			// and it disposes any entry that implements IDisposable before the list is refilled.
 			this.ClearList(false);
-			int count = ((IXMLNodeCollection) aMetaData).GetCount();
+			int count = aMetaData.GetCount();
 			for (int i = 0; i < count; i++)
 			{
 				// Ids the factory does not recognise come back as null. They are kept as
@@ -704,7 +704,7 @@ namespace RowAttributeUnit
 
 		public virtual void HandleExclusion(AccountRowManagerTypes.TExclusionCommand Command, [In] AccountRowManagerTypes.TExclusionData Data) { }
 
-		public virtual int GetDataCount() { return (int)0; }
+		public virtual int GetDataCount() { return 0; }
 
 		public virtual TRowAttributeDataKind GetDataKind(int DataIndex) { return TRowAttributeDataKind.radkNothing; }
 
@@ -719,7 +719,7 @@ namespace RowAttributeUnit
 
 		public virtual TStrings GetListValues(string aLanguage, int DataIndex) { return null; }
 
-		public virtual int GetColumnWidth(int DataIndex) { return (int)0; }
+		public virtual int GetColumnWidth(int DataIndex) { return 0; }
 
 		public virtual string GetColumnCaption(string aLanguage, int DataIndex)
 		{

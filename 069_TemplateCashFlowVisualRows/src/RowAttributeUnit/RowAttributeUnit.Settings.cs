@@ -143,7 +143,7 @@ namespace RowAttributeUnit
     /// </summary>
     public void Read( [In] IXMLAttributeSettings aSettings ) {
       this.ClearList();
-      int Count = ((IXMLNodeCollection) aSettings).GetCount ();
+      int Count = aSettings.GetCount ();
       for (int I = 0; I < Count; I++) {
         IRowAttribute Attribute = TRowAttributeFactory.GetAttribute(aSettings[I].Id, TRowAttributeKind.rakUnknown);
         IRowAttributeSetting Setting;

@@ -252,7 +252,7 @@ namespace RowAttributesFrameUnit
 					{
 						GridMd.AddRow();
 						for (column = 0; column <= GridMd.ModelCount() - 1; column++)
-							((TFldMd)(object)(((TMd)GridMd.GetModel(column)).GetModel(0))).VirtualData = FRowAttributes;
+							((TFldMd)(object)(GridMd.GetModel(column).GetModel(0))).VirtualData = FRowAttributes;
 						RowAttributeMvEndless.Visible = true;
 					}
 					else
@@ -267,10 +267,10 @@ namespace RowAttributesFrameUnit
 		{
 			string result;
 			int Index = 0;
-			if (((TFldMd)Md).VirtualData != null)
+			if (Md.VirtualData != null)
 			{
-				Index = GetVirtualColumnIndex((TColMd)((TMd)Md).Owner);
-				result = Convert.ToString(((TRowAttributeList)(object)((TFldMd)Md).VirtualData)[Index].GetValue(FLanguage, FCurrentRow));
+				Index = GetVirtualColumnIndex((TColMd)Md.Owner);
+				result = Convert.ToString(((TRowAttributeList)Md.VirtualData)[Index].GetValue(FLanguage, FCurrentRow));
 			}
 			else
 				result = "";
@@ -281,10 +281,10 @@ namespace RowAttributesFrameUnit
 		{
 			bool result;
 			int Index = 0;
-			if (((TFldMd)Md).VirtualData != null)
+			if (Md.VirtualData != null)
 			{
-				Index = GetVirtualColumnIndex((TColMd)((TMd)Md).Owner);
-				result = Convert.ToBoolean(((TRowAttributeList)(object)((TFldMd)Md).VirtualData)[Index].GetValue(FLanguage, FCurrentRow));
+				Index = GetVirtualColumnIndex((TColMd)Md.Owner);
+				result = Convert.ToBoolean(((TRowAttributeList)Md.VirtualData)[Index].GetValue(FLanguage, FCurrentRow));
 			}
 			else
 				result = false;
@@ -301,7 +301,7 @@ namespace RowAttributesFrameUnit
 
 		protected internal void ButtonWithTextEvent(object Sender, TStrMd Md)
 		{
-			int Index = GetVirtualColumnIndex((TColMd)((TMd)Md).Owner);
+			int Index = GetVirtualColumnIndex((TColMd)Md.Owner);
 			IRowAttribute RowAttrib = FRowAttributes[Index];
 			RowAttrib.ButtonClicked(FCurrentRow);
 			// The button may change the attribute itself, so the cell text is read back from it at

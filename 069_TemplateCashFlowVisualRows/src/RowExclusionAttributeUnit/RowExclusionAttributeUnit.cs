@@ -112,41 +112,41 @@ using RowAttributeUnit;
     
     public static string ClassName(TRowExclusionAttributeConstructor.ar Self)
     {
-      return TObjectHelper.ClassName((TClass)(Self));
+      return TObjectHelper.ClassName(Self);
     }
     
     public static bool ClassNameIs(TRowExclusionAttributeConstructor.ar Self, [In] string Name)
     {
-      return TObjectHelper.ClassNameIs((TClass)(Self), Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
     
     [return: TAliasType(typeof(TClass))]
     public static TClass ClassParent(TRowExclusionAttributeConstructor.ar Self)
     {
-      return TObjectHelper.ClassParent((TClass)(Self));
+      return TObjectHelper.ClassParent(Self);
     }
     
     public static System.Type ClassInfo(TRowExclusionAttributeConstructor.ar Self)
     {
-      return TObjectHelper.ClassInfo((TClass)(Self));
+      return TObjectHelper.ClassInfo(Self);
     }
     
     public static bool InheritsFrom(TRowExclusionAttributeConstructor.ar Self, TClass AClass)
     {
-      return TObjectHelper.InheritsFrom((TClass)(Self), AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
     
     
 
     public static System.Reflection.MemberInfo MethodAddress(TRowExclusionAttributeConstructor.ar Self, [In] string AName)
     {
-      return TObjectHelper.MethodAddress((TClass)(Self), AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     
     public static string MethodName(TRowExclusionAttributeConstructor.ar Self, System.Reflection.MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((TClass)(Self), ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
     
 
@@ -199,13 +199,13 @@ using RowAttributeUnit;
       base.ReadData(aMetaData);
       // The comma text fully replaces the current list. This relies on the "kinds" child node
       // being present.
-      FKindList.CommaText = aMetaData.GetChildNodes().GetNode((object)"kinds").GetText();
+      FKindList.CommaText = aMetaData.GetChildNodes().GetNode("kinds").GetText();
     }
   
     public override void WriteData(IXMLAttributeMetaData XMLAttributeMetaData)
     {
       base.WriteData(XMLAttributeMetaData);
-      XMLAttributeMetaData.GetChildNodes().GetNode((object)"kinds").SetText(FKindList.CommaText);
+      XMLAttributeMetaData.GetChildNodes().GetNode("kinds").SetText(FKindList.CommaText);
     }
   
     /// <summary>

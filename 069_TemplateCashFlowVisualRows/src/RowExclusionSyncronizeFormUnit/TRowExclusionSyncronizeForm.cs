@@ -64,7 +64,7 @@ namespace RowExclusionSyncronizeFormUnit {
             data.NewKind = metaData.Kinds.get_Names(SlaveComboBox.ItemIndex);
 
             // Every row must be a TCustomTemplateDataRow; the cast throws for any other row type.
-            CustomTemplateRows.TCustomTemplateDataRow row = (CustomTemplateRows.TCustomTemplateDataRow)RowManager.GetNextRow((RowUnit.TRow)null);
+            CustomTemplateRows.TCustomTemplateDataRow row = (CustomTemplateRows.TCustomTemplateDataRow)RowManager.GetNextRow(null);
             while (row != null) {
                 row.HandleExclusion(AccountRowManagerTypes.TExclusionCommand.ecSyncronize, data);
                 row = (CustomTemplateRows.TCustomTemplateDataRow)row.GetNextRow();

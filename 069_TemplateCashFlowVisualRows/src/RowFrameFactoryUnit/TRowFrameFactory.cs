@@ -51,7 +51,7 @@ namespace RowFrameFactoryUnit
             if (GetInstance(Self).Find(aRowClass) == null)
                 GetInstance(Self).Add(new TRowFrameInfo(aRowClass, aFrameClass));
             else
-                throw new Exception("TRowFrameFactory.RegisterFrame called twice with class " + TCustomRow.ClassName((TCustomRow.MetaClass)aRowClass));
+                throw new Exception("TRowFrameFactory.RegisterFrame called twice with class " + TCustomRow.ClassName(aRowClass));
         }
 
         [TMethod(4)]
@@ -68,10 +68,10 @@ namespace RowFrameFactoryUnit
             // A null row yields no frame instead of failing.
             if (aRow == null)
                 return null;
-            TRowFrameInfo info = GetInstance(Self).Find(((TCustomRow)aRow).ClassType() as TCustomVisualRow.MetaClass) as TRowFrameInfo;
+            TRowFrameInfo info = GetInstance(Self).Find(aRow.ClassType() as TCustomVisualRow.MetaClass) as TRowFrameInfo;
             // Each call creates a new frame with no owner, so the caller must free it.
             if (info != null)
-                return (IRowFrame)(info.FrameClass.Create((Component)null) as TCustomFrame);
+                return (IRowFrame)(info.FrameClass.Create(null) as TCustomFrame);
             return null;
         }
 

@@ -105,7 +105,7 @@ namespace SelectRowManagerRoundRowFormUnit
         public static void Execute(CustomDataRows.TCustomDataRowManager aRowManager, CustomVisualRows.TCustomVisualDataRow aSelectedRow)
         {
             TSelectRowManagerRoundRowForm vInstance;
-            vInstance = new TSelectRowManagerRoundRowForm((System.ComponentModel.Component)(null));
+            vInstance = new TSelectRowManagerRoundRowForm(null);
             try {
                 vInstance.Init(aRowManager, aSelectedRow);
                 if (vInstance.ShowModal() == Borland.Vcl.Units.Controls.mrYes) {

@@ -191,7 +191,7 @@ namespace SplitAccountRowAttributeFormUnit
 			string NewCaption(CustomVisualRows.TCustomVisualRow ParentRow, string Original)
 			{
 				// A row without a parent gets empty brackets, as in "Other ()".
-				string vParentCaption = ParentRow != null?(string)ParentRow.Caption:"";
+				string vParentCaption = ParentRow != null?ParentRow.Caption:"";
 				return SysUtils.Format("%s (%s)", new object[] { Original, vParentCaption });
 			}
 		}

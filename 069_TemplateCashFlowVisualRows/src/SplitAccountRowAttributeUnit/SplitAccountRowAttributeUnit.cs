@@ -72,7 +72,7 @@ namespace SplitAccountRowAttributeUnit
 				}
 				else
 				{
-					FSelectedRow = (CustomVisualRows.TCustomVisualRow)(Rows[0]);
+					FSelectedRow = Rows[0];
 					AccountRowIntervalUnit.TRowAccountInterval vInterval = null;
 					string vAccountId = null;
 					// The split item works on account rows and on split rows alike. Its caption

@@ -52,8 +52,8 @@ namespace SplitAccountRowAttributeUnit
 			Values.MaxYears = NewValues.MaxYears;
 			for (int Year = 0; Year <= NewValues.MaxYears - 1; Year++)
 			{
-				Currency Value = RowManager.AdjustSign(NewValues[(int)Year]);
-				Values[(int)Year] = RowManager.AdjustValueScale(Value);
+				Currency Value = RowManager.AdjustSign(NewValues[Year]);
+				Values[Year] = RowManager.AdjustValueScale(Value);
 			}
 			UpdateVisualValues();
 			// A split account row with no visible values is hidden.
@@ -259,13 +259,13 @@ namespace SplitAccountRowAttributeUnit
 		{
 			// Index 0 holds this year's amount and index 1 last year's, read raw without sign or
 			// scale adjustment.
-			return (double)FRowAttribute.FValues[(int)0];
+			return (double)FRowAttribute.FValues[0];
 		}
 
 		[return: Extended]
 		public double GetIB()
 		{
-			return (double)FRowAttribute.FValues[(int)1];
+			return (double)FRowAttribute.FValues[1];
 		}
 
 		static TSplitAccountRow()

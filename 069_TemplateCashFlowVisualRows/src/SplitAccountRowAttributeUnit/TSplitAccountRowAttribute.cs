@@ -484,7 +484,7 @@ namespace SplitAccountRowAttributeUnit {
           object obj = CompareInfo.GetInstance();
           int flags;
           if ( !(obj is TSplitAccountRowAttribute) ) {
-            flags = (int) 0;
+            flags = 0;
           }
           else {
             flags = (0 == System.String.CompareOrdinal(((TSplitAccountRowAttribute)obj).FUniqueId, this.FUniqueId)) ? 1 : 0;
@@ -551,7 +551,7 @@ namespace SplitAccountRowAttributeUnit {
           XMLNode.SetAttribute("account-id", this.FAccountId);
           XMLNode.SetAttribute("unique-id", this.FUniqueId);
           this.FRowAttributes.Write(XMLNode.RowAttributes, State, false);
-          this.FSplitValues.Write(((Borland.Vcl.IXMLNode)XMLNode).AddChild("split-values", -1));
+          this.FSplitValues.Write(XMLNode.AddChild("split-values", -1));
           TStringList tmpStringList = new TStringList();
           // Only the indices that are set are stored, as a comma list. Example: flags
           // false,true,true give "1,2". The node is left out when nothing is set.
@@ -561,7 +561,7 @@ namespace SplitAccountRowAttributeUnit {
             }
           }
           if( tmpStringList.Count > 0 ) {
-            Borland.Vcl.IXMLNode splitAllNode = ((Borland.Vcl.IXMLNode)XMLNode).AddChild("split-all", -1);
+            Borland.Vcl.IXMLNode splitAllNode = XMLNode.AddChild("split-all", -1);
             splitAllNode.SetText(tmpStringList.CommaText);
           }
           tmpStringList.Free();
@@ -573,9 +573,9 @@ namespace SplitAccountRowAttributeUnit {
         }
 
         public override void UpdateRightClickMenuItems(TPopupMenu PopupMenu, TList Rows, object aRowManager) {
-          for(int i = 0, stop = ((TMenu)PopupMenu).Items.Count - 1; i <= stop; i++) {
-            if( ((TMenu)PopupMenu).Items.get_Items(i) is TSplitAccountRowAttributeMenuItem ) {
-              ((TSplitAccountRowAttributeMenuItem)(((TMenu)PopupMenu).Items.get_Items(i))).UpdateState(((TCustomVisualRowManager)aRowManager), ((TCustomVisualRowDragList)(object)Rows));
+          for(int i = 0, stop = PopupMenu.Items.Count - 1; i <= stop; i++) {
+            if( PopupMenu.Items.get_Items(i) is TSplitAccountRowAttributeMenuItem ) {
+              ((TSplitAccountRowAttributeMenuItem)(PopupMenu.Items.get_Items(i))).UpdateState(((TCustomVisualRowManager)aRowManager), ((TCustomVisualRowDragList)(object)Rows));
             }
           }
         }

@@ -107,7 +107,7 @@ namespace SplitAccountRowFrameUnit
             // rebuilt.
             if ((FSelectedRow == null) || (!IsChanged()))
                 return;
-            ((SplitAccountRowAttributeUnit.TSplitAccountRow)FSelectedRow).UpdateRowAttributes((RowAttributeUnit.TRowAttributeList)FRowAttributesCopy);
+            ((SplitAccountRowAttributeUnit.TSplitAccountRow)FSelectedRow).UpdateRowAttributes(FRowAttributesCopy);
             // Rebuilding after the update gives a fresh copy of the saved attributes.
             Init();
         }

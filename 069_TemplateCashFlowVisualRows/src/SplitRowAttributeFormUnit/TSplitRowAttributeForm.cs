@@ -88,7 +88,7 @@ namespace SplitRowAttributeFormUnit
 		public void FormKeyDown(object Sender, ref ushort Key, TShiftState Shift)
 		{
 			// Key 112 is F1 with no modifier held.
-			if (Key == 112 && Shift == (TShiftState) 0)
+			if (Key == 112 && Shift == 0)
 				HelpButtonClick(Sender);
 		}
 		
@@ -106,7 +106,7 @@ namespace SplitRowAttributeFormUnit
 			SplitRowLabel.Caption = SysUtils.Format(SplitRowLabel.Caption, new object[]{FCurrentRow.Caption});
 			BuildModel();
 			StartPos = -1;
-			RowObject = aRowManager.GetNextRow((TRow) null);
+			RowObject = aRowManager.GetNextRow(null);
 			while (RowObject != null)
 			{
 				// Only data rows that have a caption in this language and allow accounts are
@@ -279,7 +279,7 @@ namespace SplitRowAttributeFormUnit
 		[TMethodAttribute(4)]
 		public static void ShowDlg(fy Self, TDataRowManager aRowManager, String aLanguage, TCustomVisualDataRow aCurrentRow, TDataRow aStartToRow)
 		{
-			TSplitRowAttributeForm TheForm = new TSplitRowAttributeForm((Component) null);
+			TSplitRowAttributeForm TheForm = new TSplitRowAttributeForm(null);
 			try
 			{
 				TheForm.Init(aRowManager, aLanguage, aCurrentRow, aStartToRow);

@@ -92,7 +92,7 @@ namespace SplitRowAttributeUnit
 				}
 				else
 				{
-					FSelectedRow = (TCustomVisualRow)Rows[(int)0];
+					FSelectedRow = Rows[0];
 					if (FSplit)
 					{
 						this.Enabled = true;

@@ -357,7 +357,7 @@ namespace SplitRowAttributeUnit
 			XMLNode.SetAttribute("split-kind", SplitKind);
 			XMLNode.GetChildNodes().GetNode("from-id").SetNodeValue(FFromRowId);
 			XMLNode.GetChildNodes().GetNode("to-id").SetNodeValue(FToRowId);
-			GroupNode = ((IXMLNode) XMLNode).AddChild("values", -1);
+			GroupNode = XMLNode.AddChild("values", -1);
 			FValues.Write(GroupNode);
 			FRowAttributes.Write(XMLNode.RowAttributes, State, false);
 		}

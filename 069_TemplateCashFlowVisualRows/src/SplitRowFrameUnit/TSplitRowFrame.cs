@@ -48,8 +48,8 @@ namespace SplitRowFrameUnit
 			FRowAttributesCopy = ((TSplitRow)FSelectedRow).RowAttributes.CreateCopy();
 			FRowAttributesCopy.OnNotify += new TRowAttributeNotifier(RowAttributeNotifier);
 			RowAttributesFrame.Init(FRowAttributesCopy, FSelectedRow.RowManager.Language, FSelectedRow);
-			ThisYearEdit.Text = SysUtils.FloatToStr((double)FSelectedRow.Values[(int)0]);
-			LastYearEdit.Text = SysUtils.FloatToStr((double)FSelectedRow.Values[(int)1]);
+			ThisYearEdit.Text = SysUtils.FloatToStr((double)FSelectedRow.Values[0]);
+			LastYearEdit.Text = SysUtils.FloatToStr((double)FSelectedRow.Values[1]);
 			// Setting the edit texts above fires EditChange, so the flag is reset last.
 			FisChanged = false;
 		}
@@ -127,12 +127,12 @@ namespace SplitRowFrameUnit
 				double tmpValue = default(double);
 				if (TryParseValue(ThisYearEdit.Text, ref tmpValue))
 				{
-					SplitValues[(int)0] = (Currency)tmpValue;
+					SplitValues[0] = (Currency)tmpValue;
 					// Both years must parse before anything is stored; a bad value shows an error
 					// and leaves the row and the edits unchanged.
 					if (TryParseValue(LastYearEdit.Text, ref tmpValue))
 					{
-						SplitValues[(int)1] = (Currency)tmpValue;
+						SplitValues[1] = (Currency)tmpValue;
 						// The manager displays sign-adjusted values, so entered amounts are
 						// flipped back before storing.
 						if (FSelectedRow.RowManager.ChangeSign)

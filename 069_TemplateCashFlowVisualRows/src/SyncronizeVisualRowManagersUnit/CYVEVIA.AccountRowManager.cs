@@ -42,7 +42,7 @@ namespace SyncronizeVisualRowManagersUnit
 		/// </summary>
 		internal void AddRowManager([In] TCustomVisualRowManager RowManager)
 		{
-			((TList)FList).Add((object)RowManager);
+			FList.Add(RowManager);
 		}
 
 		/// <summary>
@@ -59,7 +59,7 @@ namespace SyncronizeVisualRowManagersUnit
 		/// </summary>
 		internal void RemoveRowManager([In] TCustomVisualRowManager RowManager)
 		{
-			((TList)FList).Remove((object)RowManager);
+			FList.Remove(RowManager);
 		}
 
 		/// <summary>
@@ -87,12 +87,12 @@ namespace SyncronizeVisualRowManagersUnit
 					// Changes is built up across all destinations. With two destinations, if one
 					// differs only in Decimals and the other only in ValueScale, the event
 					// receives cDecimals | cValueScale.
-					TSyncronizeVisualRowManagers.TChanges Changes = (TSyncronizeVisualRowManagers.TChanges)0;
+					TSyncronizeVisualRowManagers.TChanges Changes = 0;
 					// ShowAccounts is copied only when both the source and the destination are
 					// TVisualRowManager; other manager types never take part in it.
 					TVisualRowManager SourceARM = Source is TVisualRowManager ? (TVisualRowManager)(object)Source : null;
 					int FirstIndex = 0;
-					StopIndex = ((TList)FList).Count - 1;
+					StopIndex = FList.Count - 1;
 					RowManagerIndex = FirstIndex;
 					// When no managers are registered, the loop is skipped, Changes stays empty,
 					// and no event is raised.
@@ -106,18 +106,18 @@ namespace SyncronizeVisualRowManagersUnit
 						{
 							// The source is skipped by identity, so it is never written back to
 							// itself.
-							if (!object.Equals((object)Source, (object)((TList)FList).get_Items(RowManagerIndex)))
+							if (!object.Equals(Source, FList.get_Items(RowManagerIndex)))
 							{
-								if (((TList)FList).get_Items(RowManagerIndex) is TVisualRowManager && SourceARM != null)
+								if (FList.get_Items(RowManagerIndex) is TVisualRowManager && SourceARM != null)
 								{
-									TVisualRowManager DestARM = (TVisualRowManager)(object)((TList)FList).get_Items(RowManagerIndex);
+									TVisualRowManager DestARM = (TVisualRowManager)FList.get_Items(RowManagerIndex);
 									// Each setting is compared before it is assigned; once the
 									// assignment is done, the difference could no longer be seen.
 									if (DestARM.ShowAccounts != SourceARM.ShowAccounts)
 										Changes |= TSyncronizeVisualRowManagers.TChanges.cShowAccounts;
 									DestARM.ShowAccounts = SourceARM.ShowAccounts;
 								}
-								Dest = (TCustomVisualRowManager)(object)((TList)FList).get_Items(RowManagerIndex);
+								Dest = (TCustomVisualRowManager)FList.get_Items(RowManagerIndex);
 								if (Dest.Decimals != Source.Decimals)
 									Changes |= TSyncronizeVisualRowManagers.TChanges.cDecimals;
 								if (Dest.ValueScale != Source.ValueScale)
@@ -134,7 +134,7 @@ namespace SyncronizeVisualRowManagersUnit
 					}
 					// The event fires only when at least one destination actually changed. A call
 					// that finds everything already equal stays silent.
-					if (Changes != (TSyncronizeVisualRowManagers.TChanges)0 && FOnChanged != null)
+					if (Changes != 0 && FOnChanged != null)
 						FOnChanged.Invoke(Changes, Source);
 				}
 				finally
@@ -175,7 +175,7 @@ namespace SyncronizeVisualRowManagersUnit
 			// Dispose do nothing.
 			if (!Disposed_)
 			{
-				((TList)FList).Free();
+				FList.Free();
 				Disposed_ = true;
 			}
 		}
@@ -222,66 +222,66 @@ namespace SyncronizeVisualRowManagersUnit
 		/// </summary>
 		public void Free()
 		{
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType()
 		{
-			return TObjectHelper.ClassType((object)this);
+			return TObjectHelper.ClassType(this);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string ClassName(TSyncronizeVisualRowManagers.ht Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool ClassNameIs(TSyncronizeVisualRowManagers.ht Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static __na21253d601aa31a4612b438b ClassParent(TSyncronizeVisualRowManagers.ht Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static Type ClassInfo(TSyncronizeVisualRowManagers.ht Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool InheritsFrom(TSyncronizeVisualRowManagers.ht Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static MemberInfo MethodAddress(TSyncronizeVisualRowManagers.ht Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string MethodName(TSyncronizeVisualRowManagers.ht Self, MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			return TObjectHelper.FieldAddress((object)this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)
 		{
-			TObjectHelper.Dispatch((object)this, ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 
 		static TSyncronizeVisualRowManagers()

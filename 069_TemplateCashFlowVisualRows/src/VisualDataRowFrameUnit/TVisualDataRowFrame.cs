@@ -391,7 +391,7 @@ namespace VisualDataRowFrameUnit
         internal void UpdateAdditionalCaptionsSpeedButton()
         {
             bool visible = false;
-            if (FSelectedRow != null && (object)FSelectedRow.DataRow is TCustomTemplateDataRow)
+            if (FSelectedRow != null && FSelectedRow.DataRow is TCustomTemplateDataRow)
             {
                 visible = true;
                 AdditionalCaptionsSpeedButton.Down = ((TCustomTemplateDataRow)(object)FSelectedRow.DataRow).HasAdditionalCaptions();

@@ -61,7 +61,7 @@ namespace AccountRowManagerXml.Units {
 		/// </summary>
 		public static IXMLDataRowManagerType LoadDataRowManager([In] TStream Stream)
 		{
-			IXMLDocument Doc = new TXMLDocument((System.ComponentModel.Component) null);
+			IXMLDocument Doc = new TXMLDocument(null);
 			// xetUnknown lets the parser take the encoding from the stream content instead of
 			// forcing one.
 			Doc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
@@ -86,15 +86,15 @@ namespace AccountRowManagerXml.Units {
 			IXMLDocument IntfDoc;
 			IXMLRowAttributeType RowAttribute;
 			IDOMNode NewNode;
-			IntfDoc = new TXMLDocument((System.ComponentModel.Component) null);
+			IntfDoc = new TXMLDocument(null);
 			IntfDoc.GetXML().Text = Xml;
 			IntfDoc.SetActive(true);
 			RowAttribute = (IXMLRowAttributeType) IntfDoc.GetDocBinding("row-attribute", TXMLRowAttributeType.ClassMeta.Instance, TargetNamespace);
 			// A DOM node can only be appended within its own owner document, so the fragment is
 			// first imported into the target's document. The true flag copies the whole subtree,
 			// not just the element.
-			NewNode = ((IXMLNode) XMLRowAttributes).GetOwnerDocument().GetDOMDocument().importNode(((IXMLNode) RowAttribute).GetDOMNode(), true);
-			((IXMLNode) XMLRowAttributes).GetDOMNode().appendChild(NewNode);
+			NewNode = XMLRowAttributes.GetOwnerDocument().GetDOMDocument().importNode(RowAttribute.GetDOMNode(), true);
+			XMLRowAttributes.GetDOMNode().appendChild(NewNode);
 		}
 		/// <summary>
 		/// This does the same import as GetUnknownRowAttribute, for one "attribute-meta-data"
@@ -105,14 +105,14 @@ namespace AccountRowManagerXml.Units {
 			IXMLDocument IntfDoc;
 			IXMLAttributeMetaData AttributeMetaData;
 			IDOMNode NewNode;
-			IntfDoc = new TXMLDocument((System.ComponentModel.Component) null);
+			IntfDoc = new TXMLDocument(null);
 			IntfDoc.GetXML().Text = Xml;
 			IntfDoc.SetActive(true);
 			AttributeMetaData = (IXMLAttributeMetaData) IntfDoc.GetDocBinding("attribute-meta-data", TXMLAttributeMetaData.ClassMeta.Instance, TargetNamespace);
 			// The node is imported into the target's owner document with all its children before
 			// it is appended. The temporary fragment document is not changed.
-			NewNode = ((IXMLNode) XMLAttributesMetaData).GetOwnerDocument().GetDOMDocument().importNode(((IXMLNode) AttributeMetaData).GetDOMNode(), true);
-			((IXMLNode) XMLAttributesMetaData).GetDOMNode().appendChild(NewNode);
+			NewNode = XMLAttributesMetaData.GetOwnerDocument().GetDOMDocument().importNode(AttributeMetaData.GetDOMNode(), true);
+			XMLAttributesMetaData.GetDOMNode().appendChild(NewNode);
 		}
 		/// <summary>
 		/// This does the same import for one "attribute-setting" fragment, appended as the last
@@ -122,14 +122,14 @@ namespace AccountRowManagerXml.Units {
 		{
 			IXMLDocument IntfDoc;
 			IXMLAttributeSetting Setting;
-			IntfDoc = new TXMLDocument((System.ComponentModel.Component) null);
+			IntfDoc = new TXMLDocument(null);
 			IntfDoc.GetXML().Text = Xml;
 			IntfDoc.SetActive(true);
 			Setting = (IXMLAttributeSetting) IntfDoc.GetDocBinding("attribute-setting", TXMLAttributeSetting.ClassMeta.Instance, TargetNamespace);
 			// The deep import makes the copied subtree belong to the settings' own document, which
 			// appendChild requires.
-			IDOMNode NewNode = ((IXMLNode) XMLAttributeSettings).GetOwnerDocument().GetDOMDocument().importNode(((IXMLNode) Setting).GetDOMNode(), true);
-			((IXMLNode) XMLAttributeSettings).GetDOMNode().appendChild(NewNode);
+			IDOMNode NewNode = XMLAttributeSettings.GetOwnerDocument().GetDOMDocument().importNode(Setting.GetDOMNode(), true);
+			XMLAttributeSettings.GetDOMNode().appendChild(NewNode);
 		}
 		/// <summary>Unit initialization.</summary>
 		public static void __init__()

@@ -105,7 +105,7 @@ namespace AccountRowModelManagerUnit.Units
 			StorageEntryFactoryUnit.TStorageEntryFactory.UnregisterEntry("AccountRowModelManager");
 			// Removes the manager using the same key, TAccountRowModelManager.bx.qj, that was used
 			// to register it.
-			NorteTo.TMEPModelManagerFactory.UnregisterModelManager((Borland.Delphi.__na21253d601aa31a4612b438b)TAccountRowModelManager.bx.qj);
+			NorteTo.TMEPModelManagerFactory.UnregisterModelManager(TAccountRowModelManager.bx.qj);
 		}
 
 		/// <summary>
@@ -117,11 +117,11 @@ namespace AccountRowModelManagerUnit.Units
 			// Each registration passes a new creator instance, so the factory owns that instance.
 			// Running this twice would register twice, but the class constructor guarantees it
 			// runs only once per AppDomain.
-			NorteTo.TMEPModelManagerFactory.RegisterModelManager((Borland.Delphi.__na21253d601aa31a4612b438b)TAccountRowModelManager.bx.qj, (NorteTo.IMEPModelManagerCreator)new TAccountRowModelManagerCreator());
+			NorteTo.TMEPModelManagerFactory.RegisterModelManager(TAccountRowModelManager.bx.qj, new TAccountRowModelManagerCreator());
 			// The storage key "AccountRowModelManager" links stored entries to the read-entry
 			// handler. Changing this key breaks reading data that was stored under the old name
 			// and no longer matches Finalization.
-			StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("AccountRowModelManager", (StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363)TAccountRowModelManagerReadEntry.ez.ti);
+			StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("AccountRowModelManager", TAccountRowModelManagerReadEntry.ez.ti);
 		}
 		
 		/// <summary>

@@ -77,8 +77,8 @@ namespace AccountRows.Units
         /// </summary>
         public static void Init()
         {
-            StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("row-manager-package", (StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363)TOldDataRowManagerReadEntry.fa.tj);
-            StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("AccountRowManager", (StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363)TDataRowManager.TReadEntry.ig.wo);
+            StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("row-manager-package", TOldDataRowManagerReadEntry.fa.tj);
+            StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("AccountRowManager", TDataRowManager.TReadEntry.ig.wo);
         }
         
         /// <summary>

@@ -83,7 +83,7 @@ namespace AccountVisualRows.Units
         public static void Init() {
             RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc, TVisualRow.bb.pn, VisualDataRowFrameUnit.TVisualDataRowFrame.fi.tr);
             RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc, TVisualAccountRow.fd.tm, VisualAccountRowFrameUnit.TVisualAccountRowFrame.fm.tv);
-            StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("VisualAccountRowManager", (StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363)TVisualRowManager.TDataEntry.ih.wp);
+            StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("VisualAccountRowManager", TVisualRowManager.TDataEntry.ih.wp);
         }
         
         /// <summary>

@@ -33,7 +33,7 @@ namespace MainAccountListXml.Units {
     /// the root element is not main-account-list, the binding step fails.
     /// </summary>
     public static IXMLMainAccountListType LoadMainAccountList(TStream Stream) {
-      IXMLDocument Doc = new TXMLDocument((System.ComponentModel.Component)null);
+      IXMLDocument Doc = new TXMLDocument(null);
       // Keeps whitespace inside text values as it appears in the file.
       Doc.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
       // With an unknown encoding, the encoding is worked out from the stream itself.
