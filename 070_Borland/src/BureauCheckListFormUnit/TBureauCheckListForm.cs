@@ -42,7 +42,7 @@ namespace BureauCheckListFormUnit
             ModalResult = (TModalResult)Borland.Vcl.Units.Controls.mrCancel;
         }
 
-        public TBureauCheckListForm(TBureauChecklistSettings aBureauChecklistSettings, TOnSelectSelectedOperationType OnSelectSelectedOperationType) : base((System.ComponentModel.Component)null)
+        public TBureauCheckListForm(TBureauChecklistSettings aBureauChecklistSettings, TOnSelectSelectedOperationType OnSelectSelectedOperationType) : base(null)
         {
             // The frame is owned by nothing and freed in Destroy. Init runs here, so the server is
             // queried before the form is shown.

@@ -80,7 +80,7 @@ namespace BureauCheckListFrameUnit
         {
             // The space bar toggles the selected node's checkbox, the same as clicking its state
             // icon.
-            if ((Key == (ushort)32 /* #32 */))
+            if ((Key == 32 /* #32 */))
             {
                 if (TreeView.Selected != null)
                 {
@@ -111,7 +111,7 @@ namespace BureauCheckListFrameUnit
         {
             // Keys 38 and 40 are the up and down arrows. Moving the selection with them has to
             // update the edit button the same way a click does.
-            if ((Key == (ushort)38 /* #38 */) || (Key == (ushort)40 /* #40 */))
+            if ((Key == 38 /* #38 */) || (Key == 40 /* #40 */))
                 CheckEditButtonEnabled();
         }
 
@@ -213,7 +213,7 @@ namespace BureauCheckListFrameUnit
             object OperationTypes = BureauServerTalkUnit.TBureauOperationStatusFacadeTalk.GetInstance(BureauServerTalkUnit.TBureauOperationStatusFacadeTalk.MetaClass.Instance).OperationTypes;
             // The facade returns a variant array, which may not start at 0. Items are read by its
             // own bounds, at index [i, 0].
-            for (int i = (int)(Variants.VarArrayLowBound(OleVariantHelper.op_Implicit(OperationTypes), 1)), _stop = (int)(Variants.VarArrayHighBound(OleVariantHelper.op_Implicit(OperationTypes), 1)); i <= _stop; i += 1)
+            for (int i = Variants.VarArrayLowBound(OleVariantHelper.op_Implicit(OperationTypes), 1), _stop = Variants.VarArrayHighBound(OleVariantHelper.op_Implicit(OperationTypes), 1); i <= _stop; i += 1)
             {
                 BureauServerNetToComAPI.IBureauOperationType OperationType;
                 object SupportedItem;
@@ -249,7 +249,7 @@ namespace BureauCheckListFrameUnit
                 FBureauFacade.OperationTypeId = ((OperationComboBox.Items.get_Objects(OperationComboBox.ItemIndex) as TOperationType).Id);
                 object FOperations = FBureauFacade.Operations;
 
-                for (int i = (int)(Variants.VarArrayLowBound(OleVariantHelper.op_Implicit(FOperations), 1)), _stop = (int)(Variants.VarArrayHighBound(OleVariantHelper.op_Implicit(FOperations), 1)); i <= _stop; i += 1)
+                for (int i = Variants.VarArrayLowBound(OleVariantHelper.op_Implicit(FOperations), 1), _stop = Variants.VarArrayHighBound(OleVariantHelper.op_Implicit(FOperations), 1); i <= _stop; i += 1)
                 {
                     BureauServerNetToComAPI.IBureauOperationBase OurItem;
                     object SupportedItem;
@@ -349,7 +349,7 @@ namespace BureauCheckListFrameUnit
         internal void FreeOperationsTypeItems()
         {
 
-            for (int i = (int)(OperationComboBox.Items.Count - 1); i >= 0; i--)
+            for (int i = (OperationComboBox.Items.Count - 1); i >= 0; i--)
             {
                 Borland.Delphi.TObjectHelper.Free(OperationComboBox.Items.get_Objects(i));
             }
@@ -612,7 +612,7 @@ namespace BureauCheckListFrameUnit
                 Result.SelectedIndex = -1;
             }
 
-            for (int i = (int)(Variants.VarArrayLowBound(OleVariantHelper.op_Implicit(Children), 1)), _stop = (int)(Variants.VarArrayHighBound(OleVariantHelper.op_Implicit(Children), 1)); i <= _stop; i += 1)
+            for (int i = Variants.VarArrayLowBound(OleVariantHelper.op_Implicit(Children), 1), _stop = Variants.VarArrayHighBound(OleVariantHelper.op_Implicit(Children), 1); i <= _stop; i += 1)
             {
                 BureauServerNetToComAPI.IBureauOperationBase OurItem;
                 object SupportedItem;

@@ -108,7 +108,7 @@ namespace BureauNotesFrameUnit {
 		}
 		
 		internal string GetComment() {
-			return ((TCustomEdit)(NotesMemo)).Text;
+			return NotesMemo.Text;
 		}
 		
 		/// <summary>
@@ -129,7 +129,7 @@ namespace BureauNotesFrameUnit {
 				LabelCommentedDate.Caption = GetLabelString("Kommenterad", Operation.CommentedDate);
 			}
 			else PanelCommentedInfo.Visible = false;
-			((TCustomEdit)(NotesMemo)).Text = Operation.Comment;
+			NotesMemo.Text = Operation.Comment;
 		}
 		
 		/// <summary>
@@ -137,7 +137,7 @@ namespace BureauNotesFrameUnit {
 		/// call returns non-zero.
 		/// </summary>
 		public bool SaveValues() {
-			return BureauServerTalkUnit.TBureauOperationStatusFacadeTalk.GetInstance(BureauServerTalkUnit.TBureauOperationStatusFacadeTalk.MetaTBureauOperationStatusFacadeTalk.Instance).SetOperationAdditionalInfo(FOperationId, ((TCustomEdit)(NotesMemo)).Text) != 0;
+			return BureauServerTalkUnit.TBureauOperationStatusFacadeTalk.GetInstance(BureauServerTalkUnit.TBureauOperationStatusFacadeTalk.MetaTBureauOperationStatusFacadeTalk.Instance).SetOperationAdditionalInfo(FOperationId, NotesMemo.Text) != 0;
 		}
 		
 		[System.ComponentModel.Browsable(false)]

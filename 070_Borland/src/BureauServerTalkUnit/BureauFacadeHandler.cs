@@ -44,7 +44,7 @@ namespace BureauServerTalkUnit {
       finally {
         // Computed in finally, so it is set even when creation fails; the rethrown exception then
         // takes precedence and this value is not returned.
-        Result= !( (object)FBasicFacade==null || (object)FOperationFacade==null || (object)FOperationStatusFacade==null );
+        Result= !( FBasicFacade==null || FOperationFacade==null || FOperationStatusFacade==null );
       }
       return Result;
     }

@@ -88,7 +88,7 @@ namespace BureauServerTalkUnit {
         } else {
           // When there is no connection the value is the number 1 as a variant, not an array, so
           // callers must check the type before indexing.
-          Result=OleVariantHelper.op_Implicit((sbyte)1);
+          Result=OleVariantHelper.op_Implicit(1);
         }
         return Result;
       }
@@ -121,7 +121,7 @@ namespace BureauServerTalkUnit {
           Result=ComToDotNetHelpersUnit.TComToDotNetHelpers.ArrayToOleVariant(TBureauFacadeHandler.GetInstance(TBureauFacadeHandlerClass.This).OperationStatusFacade.Operations);
           CheckForException();
         } else {
-          Result=OleVariantHelper.op_Implicit((sbyte)1);
+          Result=OleVariantHelper.op_Implicit(1);
         }
         return Result;
       }

@@ -325,7 +325,7 @@ namespace BureauServerTalkUnit
         {
             // Preset to the not-connected value (SByte 1) so the early return and the normal path
             // share one variable; the other list methods return the same literal directly.
-            Object Result = (Object)(SByte)1;
+            Object Result = (SByte)1;
             if (!TBureauFacadeHandler.GetInstance().InitTalk(false))
             {
                 return Result;

@@ -25,7 +25,7 @@ namespace ComToDotNetHelpersUnit
 				L = A.GetLength(0);
 				// Bounds are rows 0..L-1 by columns 0..1, so the variant array always has two
 				// columns whatever the input width.
-				Result = (object)(OleVariantHelper.op_Implicit(Borland.Vcl.Units.Variants.VarArrayCreate(new int[]{0, L - 1, 0, 1}, 12)));	
+				Result = OleVariantHelper.op_Implicit(Borland.Vcl.Units.Variants.VarArrayCreate(new int[]{0, L - 1, 0, 1}, 12));	
 				for (K = 0; K <= L - 1; ++K)
 				{
 					// Columns 0 and 1 of each row are copied; column 1 stays unassigned for single-column input.

@@ -51,32 +51,32 @@ namespace tiAddressUnit {
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static string ClassName(ap Self) {
-            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static System.Boolean ClassNameIs(ap Self, [System.Runtime.InteropServices.InAttribute()]string Name) {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ap Self) {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static System.Type ClassInfo(ap Self) {
-            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static System.Boolean InheritsFrom(ap Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static System.Reflection.MemberInfo MethodAddress(ap Self, [System.Runtime.InteropServices.InAttribute()]string AName) {
-            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static string MethodName(ap Self, System.Reflection.MemberInfo ACode) {
-            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
         public System.Object FieldAddress([System.Runtime.InteropServices.InAttribute()]string AName) {
             return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
@@ -420,32 +420,32 @@ namespace BureauFlagManagerUnit {
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static string ClassName(aq Self) {
-            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static System.Boolean ClassNameIs(aq Self, [System.Runtime.InteropServices.InAttribute()]string Name) {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(aq Self) {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static System.Type ClassInfo(aq Self) {
-            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static System.Boolean InheritsFrom(aq Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static System.Reflection.MemberInfo MethodAddress(aq Self, [System.Runtime.InteropServices.InAttribute()]string AName) {
-            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
         [Borland.Delphi.TMethodAttribute(0x4)]
         public static string MethodName(aq Self, System.Reflection.MemberInfo ACode) {
-            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
         public System.Object FieldAddress([System.Runtime.InteropServices.InAttribute()]string AName) {
             return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
@@ -473,10 +473,10 @@ namespace BureauFlagManagerUnit {
 				FNotificationTrigger = Value;
 			}
 			public void Add([System.Runtime.InteropServices.InAttribute()]TBooleanObserverEvent aMethod) {
-				Add_((Borland.Delphi.TMethod)(aMethod as System.Delegate));
+				Add_((Borland.Delphi.TMethod)aMethod);
 			}
 			public void Remove([System.Runtime.InteropServices.InAttribute()]TBooleanObserverEvent aMethod) {
-				Remove_((Borland.Delphi.TMethod)(aMethod as System.Delegate));
+				Remove_((Borland.Delphi.TMethod)aMethod);
 			}
 			[System.ComponentModel.Browsable(false)]
 			public bool NotificationTrigger {
@@ -531,7 +531,7 @@ namespace BureauSaveFileDialogUnit {
             ExistingFileNamesListBox = this.ExistingFileNamesListBox;
             // Uses the first selected entry and ignores any others.
             for (i = 0; i <= ExistingFileNamesListBox.Items.Count - 1; i++) {
-                if (((Borland.Vcl.TCustomListBox)ExistingFileNamesListBox).get_Selected(i))
+                if (ExistingFileNamesListBox.get_Selected(i))
                 {
                     SetFileName(ExistingFileNamesListBox.Items.get_Strings(i));
                     break;
@@ -550,9 +550,9 @@ namespace BureauSaveFileDialogUnit {
             // by their heights plus a 10-pixel gap, so no empty space is left.
             if (ExistingFileNamesListBox.Items.Count == 0)
             {
-                ((Borland.Vcl.TControl)ExistingFileNamesListBox).Hide();
-                ((Borland.Vcl.TControl)Label2).Hide();
-                Height -= ((Borland.Vcl.TControl)ExistingFileNamesListBox).Height + ((Borland.Vcl.TControl)Label2).Height + 10;
+                ExistingFileNamesListBox.Hide();
+                Label2.Hide();
+                Height -= ExistingFileNamesListBox.Height + Label2.Height + 10;
             };
             if (FSavePdfFile)
             {
@@ -637,7 +637,7 @@ namespace BureauSaveFileDialogUnit {
                     if (FOnGetCyveviaFileNamesEvent != null) {
                         TempStringList1 = FOnGetCyveviaFileNamesEvent(ClientId, PeriodId, FileName);
                         // When the source returns null the list stays empty and FormShow hides it.
-                        if (TempStringList1 != null) { BureauSaveFileDialog.ExistingFileNamesListBox.Items = (Borland.Vcl.TStrings)TempStringList1; };
+                        if (TempStringList1 != null) { BureauSaveFileDialog.ExistingFileNamesListBox.Items = TempStringList1; };
                         BureauSaveFileDialog.ShowModal();
                         if (BureauSaveFileDialog.ModalResult == Borland.Vcl.TModalResult.mrOk)
                         {
@@ -649,7 +649,7 @@ namespace BureauSaveFileDialogUnit {
                     };
                 } 
 				finally {
-                    ((Borland.Vcl.TStrings)TempStringList1).Free();
+                    TempStringList1.Free();
                     BureauSaveFileDialog.Free();
                 }
             };

@@ -176,7 +176,7 @@ namespace FileImportManagerUnit
 			{
 				if (!Source.TaxAuthority.IsEmpty())
 				{
-					Dest.TaxAuthority.Assign((TtiAddress)Source.TaxAuthority);
+					Dest.TaxAuthority.Assign(Source.TaxAuthority);
 				}
 				if (!Source.LKF.IsEmpty())
 				{
@@ -199,7 +199,7 @@ namespace FileImportManagerUnit
 					JDest.NoOfMenPrevYear = CopyInteger(JDest.NoOfMenPrevYear, JSource.NoOfMenPrevYear, 0);
 					JDest.NoOfWomen = CopyInteger(JDest.NoOfWomen, JSource.NoOfWomen, 0);
 					JDest.NoOfWomenPrevYear = CopyInteger(JDest.NoOfWomenPrevYear, JSource.NoOfWomenPrevYear, 0);
-					JDest.RegistrationDate = CopyDate((TDateTime)JDest.RegistrationDate, (TDateTime)JSource.RegistrationDate);
+					JDest.RegistrationDate = CopyDate(JDest.RegistrationDate, JSource.RegistrationDate);
 					JDest.theTurnover = CopyDouble(JDest.theTurnover, JSource.theTurnover);
 				}
 				if (IsChecked(DataFiscal))

@@ -24,19 +24,19 @@ namespace FileImportTypesUnit
         }
 
         [TMethod(4)]
-        public static Exception CreateFmt(EFileImportException.dp Self, [In]String Msg, [In]params object[] Args) => ExceptionHelper.CreateFmt((__na21253d601aa31a4612b438b)Self, Msg, Args);
+        public static Exception CreateFmt(EFileImportException.dp Self, [In]String Msg, [In]params object[] Args) => ExceptionHelper.CreateFmt(Self, Msg, Args);
 
         [TMethod(4)]
-        public static Exception CreateHelp(EFileImportException.dp Self, [In]String Msg, Int32 AHelpContext) => ExceptionHelper.CreateHelp((__na21253d601aa31a4612b438b)Self, Msg, AHelpContext);
+        public static Exception CreateHelp(EFileImportException.dp Self, [In]String Msg, Int32 AHelpContext) => ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
 
         [TMethod(4)]
-        public static Exception CreateFmtHelp(EFileImportException.dp Self, [In]String Msg, [In]object[] Args, Int32 AHelpContext) => ExceptionHelper.CreateFmtHelp((__na21253d601aa31a4612b438b)Self, Msg, Args, AHelpContext);
+        public static Exception CreateFmtHelp(EFileImportException.dp Self, [In]String Msg, [In]object[] Args, Int32 AHelpContext) => ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
 
         [TMethod(4)]
-        public static Exception CreateRes(EFileImportException.dp Self, [In]String Msg) => ExceptionHelper.CreateRes((__na21253d601aa31a4612b438b)Self, Msg);
+        public static Exception CreateRes(EFileImportException.dp Self, [In]String Msg) => ExceptionHelper.CreateRes(Self, Msg);
 
         [TMethod(4)]
-        public static Exception CreateResFmt(EFileImportException.dp Self, [In]String Msg, [In]params object[] Args) => ExceptionHelper.CreateResFmt((__na21253d601aa31a4612b438b)Self, Msg, Args);
+        public static Exception CreateResFmt(EFileImportException.dp Self, [In]String Msg, [In]params object[] Args) => ExceptionHelper.CreateResFmt(Self, Msg, Args);
 
         static EFileImportException()
         {
@@ -139,7 +139,7 @@ namespace FileImportTypesUnit
             // Guard so repeated Dispose calls free the message list only once.
             if (this.Disposed_) 
                 return;
-            ((TList)this.FImportInfoList).Free();
+            this.FImportInfoList.Free();
             this.Disposed_ = true;
         }
 
@@ -155,8 +155,8 @@ namespace FileImportTypesUnit
             LoggerUnit.TLogger.dn dnVar = LoggerUnit.TLogger.dn.lk;
             String format = "%s\r\n%s\r\n";
             object[] objArray = new object[2];
-            objArray[0] = (object)this.FFileName;
-            objArray[1] = (object)Msg;
+            objArray[0] = this.FFileName;
+            objArray[1] = Msg;
             // The file name and message go on separate lines, each ending with CRLF, so one call
             // writes a multi-line entry under a single timestamp.
             LoggerUnit.TLogger.Log(dnVar, format, objArray);
@@ -180,9 +180,9 @@ namespace FileImportTypesUnit
             // Three CRLF-terminated lines: file name, message, exception text.
             String format = "%s\r\n%s\r\n%s\r\n";
             object[] objArray = new object[3];
-            objArray[0] = (object)this.FFileName;
-            objArray[1] = (object)Msg;
-            objArray[2] = (object)ExceptionError;
+            objArray[0] = this.FFileName;
+            objArray[1] = Msg;
+            objArray[2] = ExceptionError;
             LoggerUnit.TLogger.Log(dnVar, format, objArray);
         }
 
@@ -197,32 +197,32 @@ namespace FileImportTypesUnit
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(FileImportTypesUnit.Units.FileImportTypesUnit).TypeHandle);
         }
 
-        public void Free() => TObjectHelper.Free((object)this);
+        public void Free() => TObjectHelper.Free(this);
 
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType((object)this);
+        public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
 
         [TMethod(4)]
-        public static String ClassName(TImportFileInfoItem.dr Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+        public static String ClassName(TImportFileInfoItem.dr Self) => TObjectHelper.ClassName(Self);
 
         [TMethod(4)]
-        public static bool ClassNameIs(TImportFileInfoItem.dr Self, [In]String Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+        public static bool ClassNameIs(TImportFileInfoItem.dr Self, [In]String Name) => TObjectHelper.ClassNameIs(Self, Name);
 
         [TMethod(4)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(TImportFileInfoItem.dr Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+        public static __na21253d601aa31a4612b438b ClassParent(TImportFileInfoItem.dr Self) => TObjectHelper.ClassParent(Self);
 
         [TMethod(4)]
-        public static Type ClassInfo(TImportFileInfoItem.dr Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+        public static Type ClassInfo(TImportFileInfoItem.dr Self) => TObjectHelper.ClassInfo(Self);
 
         [TMethod(4)]
-        public static bool InheritsFrom(TImportFileInfoItem.dr Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+        public static bool InheritsFrom(TImportFileInfoItem.dr Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
 
         [TMethod(4)]
-        public static MemberInfo MethodAddress(TImportFileInfoItem.dr Self, [In]String AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+        public static MemberInfo MethodAddress(TImportFileInfoItem.dr Self, [In]String AName) => TObjectHelper.MethodAddress(Self, AName);
 
         [TMethod(4)]
-        public static String MethodName(TImportFileInfoItem.dr Self, MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+        public static String MethodName(TImportFileInfoItem.dr Self, MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 
         public object FieldAddress([In]String AName) => TObjectHelper.FieldAddress(this, AName);
 

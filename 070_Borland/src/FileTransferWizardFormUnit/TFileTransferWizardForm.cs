@@ -226,19 +226,19 @@ namespace FileTransferWizardFormUnit
 			// The start page is the first of pages 0 to 3 whose bit is set in PagesVisible,
 			// falling back to page 4. The "< 8" test keeps the shift inside the byte that holds
 			// the set. For example, with only bits 1 and 3 set, the start page is 1.
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) != 0)) {
 				FStartPage = 0;
 			}
 			else {
-				if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) != 0)) {
+				if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) != 0)) {
 					FStartPage = 1;
 				}
 				else {
-					if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) != 0)) {
+					if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) != 0)) {
 						FStartPage = 2;
 					}
 					else {
-						if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) != 0)) {
+						if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) != 0)) {
 							FStartPage = 3;
 						}
 						else {
@@ -312,10 +312,10 @@ namespace FileTransferWizardFormUnit
 			bool Result = true;
 			if (Page == 0) {
 				PathEdit.Text = Borland.Vcl.Units.SysUtils.Trim(PathEdit.Text);
-				if ((System.String) Borland.Delphi.Units.System.Copy(PathEdit.Text, PathEdit.Text.Length, 1) != "\\") {
+				if (Borland.Delphi.Units.System.Copy(PathEdit.Text, PathEdit.Text.Length, 1) != "\\") {
 					PathEdit.Text =  PathEdit.Text + "\\";
 				}
-				if ((System.String) PathEdit.Text == "\\" || !Borland.Vcl.Units.SysUtils.DirectoryExists(PathEdit.Text)) {
+				if (PathEdit.Text == "\\" || !Borland.Vcl.Units.SysUtils.DirectoryExists(PathEdit.Text)) {
 					Borland.Vcl.Units.Dialogs.ShowMessage(Borland.Delphi.Units.System.LoadResourceString(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:DirectoryDoNotExistStr"));
 					PathEdit.SetFocus();
 					Result = false;
@@ -376,7 +376,7 @@ namespace FileTransferWizardFormUnit
 		/// </summary>
 		public void ExcludeClientThatExistsInKlientCheckBoxClick(System.Object Sender)
 		{
-			EmbeddedHelpPanel.Visible = !((System.Boolean) ExcludeClientThatExistsInKlientCheckBox.Checked);
+			EmbeddedHelpPanel.Visible = !ExcludeClientThatExistsInKlientCheckBox.Checked;
 		}
 		
 		/// <summary>
@@ -442,7 +442,7 @@ namespace FileTransferWizardFormUnit
 		/// </summary>
 		internal void InitWizard()
 		{
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) != 0)) {
 				// A stored path that no longer exists is replaced by the current directory, so the
 				// edit box never starts with a missing folder.
 				if (Borland.Vcl.Units.SysUtils.DirectoryExists(FFileImportManager.FilePath)) {
@@ -468,7 +468,7 @@ namespace FileTransferWizardFormUnit
 				// manager allows the option.
 				FolderStructurePanel.Visible = (tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger.FolderStructureIsActive == true && FFileImportManager.FolderOptionVisible == true);
 			}
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) != 0)) {
 				FieldsCheckListBox.Items.Clear();
 				InitCheckboxListElement(FieldsCheckListBox, FFileImportManager.DataBasic, Borland.Delphi.Units.System.LoadResourceString(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:TransferDataBasicInfoStr"));
 				InitCheckboxListElement(FieldsCheckListBox, FFileImportManager.DataContact, Borland.Delphi.Units.System.LoadResourceString(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:TransferDataContactInfoStr"));
@@ -478,25 +478,25 @@ namespace FileTransferWizardFormUnit
 				InitCheckboxListElement(FieldsCheckListBox, FFileImportManager.DataAuditSpecific, Borland.Delphi.Units.System.LoadResourceString(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:TransferDataAuditInfoStr"));
 				InitCheckboxListElement(FieldsCheckListBox, FFileImportManager.DataGroupSpecific, Borland.Delphi.Units.System.LoadResourceString(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:TransferDataGroupInfoStr"));
 			}
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) != 0)) {
 				InitControl(AddClientRadioButton, FFileImportManager.RuleAddClientIfNaturalPersonExist);
 				// Each rule has one radio pair, and the manager holds only the first button's
 				// state. The partner is set to its opposite and follows its enabled state and
 				// visibility.
-				ConnectToExisitingClientRadioButton.Checked = !((System.Boolean) AddClientRadioButton.Checked);
+				ConnectToExisitingClientRadioButton.Checked = !AddClientRadioButton.Checked;
 				ConnectToExisitingClientRadioButton.Enabled = AddClientRadioButton.Enabled;
 				ConnectToClientPanel.Visible = AddClientRadioButton.Visible;
 				InitControl(AlwaysOverwriteRadioButton, FFileImportManager.RuleAlwaysOverwrite);
-				OnlyAddWhenEmptyRadioButton.Checked = !((System.Boolean) AlwaysOverwriteRadioButton.Checked);
+				OnlyAddWhenEmptyRadioButton.Checked = !AlwaysOverwriteRadioButton.Checked;
 				OnlyAddWhenEmptyRadioButton.Enabled = AlwaysOverwriteRadioButton.Enabled;
 				AlwaysOverwritePanel.Visible = AlwaysOverwriteRadioButton.Visible;
 				// When the add client rule is hidden, the overwrite panel moves up into its place
 				// so no gap is left.
-				if (!((System.Boolean) AddClientRadioButton.Visible)) {
+				if (!AddClientRadioButton.Visible) {
 					AlwaysOverwritePanel.Top = ConnectToClientPanel.Top;
 				}
 			}
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) != 0)) {
 				InitControl(ClientResponsibleCheckBox, FFileImportManager.FixedClientAdministrator);
 				InitControl(AreaResponsibleCheckBox, FFileImportManager.FixedAreaAdministrator);
 				InitControl(OperationResponsibleCheckBox, FFileImportManager.FixedOperationAdministrator);
@@ -509,7 +509,7 @@ namespace FileTransferWizardFormUnit
 		/// </summary>
 		internal void UpdateRulesAndFields()
 		{
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[0]) != 0)) {
 				FFileImportManager.FilePath = PathEdit.Text;
 				FFileImportManager.IncludeSubFolders = GetWizardAttributeFromCtrl(IncludeSubFoldersCheckBox);
 				FFileImportManager.ExcludeExistingClients = GetWizardAttributeFromCtrl(ExcludeClientThatExistsInKlientCheckBox);
@@ -530,7 +530,7 @@ namespace FileTransferWizardFormUnit
 			// Items are matched by their display text rather than by index, because
 			// InitCheckboxListElement leaves out hidden groups and the positions shift. A group
 			// without an item keeps its current attributes.
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[1]) != 0)) {
 				int ApplyTo1 = FieldsCheckListBox.Items.Count - 1;
 				for (int i = 0; i <= ApplyTo1; i++) {
 					if (FieldsCheckListBox.Items.get_Strings(i) == Borland.Delphi.Units.System.LoadResourceString(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:TransferDataBasicInfoStr")) {
@@ -568,11 +568,11 @@ namespace FileTransferWizardFormUnit
 					}
 				}
 			}
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[2]) != 0)) {
 				FFileImportManager.RuleAddClientIfNaturalPersonExist = GetWizardAttributeFromCtrl(AddClientRadioButton);
 				FFileImportManager.RuleAlwaysOverwrite = GetWizardAttributeFromCtrl(AlwaysOverwriteRadioButton);
 			}
-			if ((((byte) (FileImportTypesUnit.TWizardPages) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) != 0)) {
+			if ((((byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) < 8U) && (((byte) FFileImportManager.PagesVisible & 1 << (byte) FileTransferWizardFormUnit.Units.FileTransferWizardFormUnit.AllPagesArray[3]) != 0)) {
 				FFileImportManager.FixedClientAdministrator = GetChecked(FFileImportManager.FixedClientAdministrator, ClientResponsibleCheckBox.Checked);
 				FFileImportManager.FixedAreaAdministrator = GetChecked(FFileImportManager.FixedAreaAdministrator, AreaResponsibleCheckBox.Checked);
 				FFileImportManager.FixedOperationAdministrator = GetChecked(FFileImportManager.FixedOperationAdministrator, OperationResponsibleCheckBox.Checked);

@@ -248,7 +248,7 @@ namespace LoggerUnit
                 try
                 {
                     TMemoryStream memStream = new TMemoryStream();
-                    IXMLDocument xmlDoc = new TXMLDocument((global::System.ComponentModel.Component)null);
+                    IXMLDocument xmlDoc = new TXMLDocument(null);
                     try
                     {
                         memStream.LoadFromFile(BureauConfigFileName);
@@ -310,7 +310,7 @@ namespace LoggerUnit
             string newFile = default(string);
             if ((SysUtils.FileExists(filePath) && GetFilesize(filePath) > MaxSizeKb<<10 /*1024*/))
             {
-                String oldFile = (String)"";
+                String oldFile = "";
                 i = NoOfBackupFiles;
                 if (i >= 1)
                 {

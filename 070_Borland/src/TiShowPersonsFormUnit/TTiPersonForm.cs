@@ -102,7 +102,7 @@ namespace TiShowPersonsFormUnit {
 		
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static int ShowDlg(TTiPersonForm.MetaTTiPersonForm Self, string aSsn, string aName, tiPersonLightListUnit.TtiPersonLightList aList) {
-			int Result = ((int)(-1));
+			int Result = (-1);
 			TTiPersonForm Form = new TTiPersonForm(default(System.ComponentModel.Component));
 			Form.FList = aList;
 			Form.NameEdit.Text = aName;

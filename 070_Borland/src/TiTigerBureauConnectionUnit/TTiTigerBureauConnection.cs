@@ -108,7 +108,7 @@ namespace TiTigerBureauConnectionUnit
 			ToObj.ClientOfficialRoleList.Free();
 			// The server's array is wrapped as an OleVariant so that the same reader used for
 			// server-returned role arrays can parse it.
-			ToObj.ClientOfficialRoleList = GetClientOfficialRoleList(TComToDotNetHelpers.ArrayToOleVariant((object) FromObj.ClientOfficialRoleList));
+			ToObj.ClientOfficialRoleList = GetClientOfficialRoleList(TComToDotNetHelpers.ArrayToOleVariant(FromObj.ClientOfficialRoleList));
 		}
 
 		internal TTiClientOfficialRoleList GetClientOfficialRoleList([OleVariant] object Arr)
@@ -403,7 +403,7 @@ namespace TiTigerBureauConnectionUnit
 			// administrator list, and the first match wins. If nothing matches, Admin is left
 			// unchanged.
 			if (Tiger.IsImporting && !string.IsNullOrEmpty(BureauPerson.AdministratorGuid)) {
-				for (int i = 0; i < ((TList) Tiger.AdministratorList).Count; i++) {
+				for (int i = 0; i < Tiger.AdministratorList.Count; i++) {
 					TTiAdministratorInfo AdministratorInfo = ((TList) Tiger.AdministratorList)[i] as TTiAdministratorInfo;
 					if (SysUtils.AnsiSameText(SysUtils.Trim(AdministratorInfo.PersonGuid), BureauPerson.AdministratorGuid)) {
 						Client.Admin = AdministratorInfo.Signature;
@@ -1360,7 +1360,7 @@ namespace TiTigerBureauConnectionUnit
 			// The shared list on Tiger is cleared and refilled in place, so the returned object is
 			// that same list, not a copy.
 			TTiAdministratorInfoList Result = Tiger.AdministratorList;
-			((TList) Result).Clear();
+			Result.Clear();
 			if (!Variants.VarIsNull(Administrators)) {
 				int LowBound = Variants.VarArrayLowBound(Administrators, 1);
 				int HighBound = Variants.VarArrayHighBound(Administrators, 1);
@@ -1370,7 +1370,7 @@ namespace TiTigerBureauConnectionUnit
 					if (SysUtils.Supports(Item, typeof(BureauServerNetToComAPI.IBureauAdministrator).TypeHandle, out Intf)) {
 						BureauServerNetToComAPI.IBureauAdministrator Administrator = Intf as BureauServerNetToComAPI.IBureauAdministrator;
 						TTiAdministratorInfo AdministratorInfo = new TTiAdministratorInfo(Administrator.PersonGuid, Administrator.Name, Administrator.Signature, Administrator.EmploymentNumber);
-						((TList) Result).Add(AdministratorInfo);
+						Result.Add(AdministratorInfo);
 					}
 				}
 			}
@@ -1463,7 +1463,7 @@ namespace TiTigerBureauConnectionUnit
 								{
 									FileInfo.ClientNumber = SysUtils.EmptyStr;
 								}
-								((TList) Result).Add(FileInfo);
+								Result.Add(FileInfo);
 							} else {
 								FileInfo.Free();
 							}
@@ -1613,7 +1613,7 @@ namespace TiTigerBureauConnectionUnit
 			base.GetSystemFilterInfo(AdminGuid, out ChosenSystemFilter, out IsVersionWithOffice);
 			// These defaults stand in case the server call does not set the out values.
 			ChosenSystemFilter = 2;
-			IsVersionWithOffice = (WordBool) (short) -1;
+			IsVersionWithOffice = (WordBool)(-1);
 			TBureauBasicFacadeTalk.GetInstance().GetSystemFilterInfo(
 				AdminGuid, out ChosenSystemFilter, out IsVersionWithOffice);
 		}
@@ -1852,7 +1852,7 @@ namespace TiTigerBureauConnectionUnit
 			[In] string OperationAdminGuid, WordBool OverwriteOperationAdmin)
 		{
 			// Starts as true. PARAM_NO_CHANGE skips the write and still succeeds.
-			WordBool Result = (WordBool) (short) -1;
+			WordBool Result = (WordBool)(-1);
 			if (DocumentPath != "PARAM_NO_CHANGE") {
 				int OperationTypeId = TBureauOperationFacadeTalk.GetInstance().GetOperationTypeId(ServiceId, 
 					StageId);
@@ -1860,7 +1860,7 @@ namespace TiTigerBureauConnectionUnit
 				if (OperationTypeId == 0 || (short) TBureauOperationFacadeTalk.GetInstance().SetDocumentInfo_2(ClientGuid, 
 					DocumentPath, OperationTypeId, PeriodDescr, DocumentDescription, AdministratorGuid, OperationAdminGuid, OverwriteOperationAdmin) ==
 					 0)
-					Result = (WordBool) (short) 0;
+					Result = (WordBool) 0;
 			}
 			return Result;
 		}
@@ -1934,7 +1934,7 @@ namespace TiTigerBureauConnectionUnit
 		public override WordBool HasTaxPeriod([In] string CustId, [In] 
 			string PeriodYearEnd)
 		{
-			return (WordBool) (short) 0;
+			return (WordBool) 0;
 		}
 
 		public override void NotifyClients(int nfNumber)
