@@ -19,14 +19,14 @@ namespace SieExtendedTypeInfoUnit
             internal AccountsManagerInterfaceUnit.TAccountType FAccountType = new AccountsManagerInterfaceUnit.TAccountType();
             protected internal override void Read(IXMLNode IntervalInfo ) {
                 base.Read(IntervalInfo);
-                FAccountType = TSieExtendedTypeInfo.StrToAccountType(((string)(IntervalInfo.GetAttribute((OleVariant)("AT")))));
-                FExtendedAccountType = TSieExtendedTypeInfo.StrToExtendedAccountType(((string)(IntervalInfo.GetAttribute((OleVariant)("EAT")))));
+                FAccountType = TSieExtendedTypeInfo.StrToAccountType(((string)(IntervalInfo.GetAttribute("AT"))));
+                FExtendedAccountType = TSieExtendedTypeInfo.StrToExtendedAccountType(((string)(IntervalInfo.GetAttribute("EAT"))));
             }
 
             protected internal override void Write(IXMLNode IntervalInfo ) {
                 base.Write(IntervalInfo);
-                IntervalInfo.SetAttribute("AT", (OleVariant)(TSieExtendedTypeInfo.AccountTypeToStr(FAccountType)));
-                IntervalInfo.SetAttribute("EAT", (OleVariant)(TSieExtendedTypeInfo.ExtendedAccountTypeToStr(FExtendedAccountType)));
+                IntervalInfo.SetAttribute("AT", TSieExtendedTypeInfo.AccountTypeToStr(FAccountType));
+                IntervalInfo.SetAttribute("EAT", TSieExtendedTypeInfo.ExtendedAccountTypeToStr(FExtendedAccountType));
             }
 
             public TGroupData(string aGroupId, AccountIntervalUnit.TIntervalInfoKind aKind, AccountsManagerInterfaceUnit.TAccountType aAccountType, SieModelPart2Unit.TAccountType aExtendedAccountType)
@@ -44,14 +44,14 @@ namespace SieExtendedTypeInfoUnit
             internal AccountsManagerInterfaceUnit.TAccountType FAccountType;
             protected internal override void Read(IXMLNode IntervalInfo ) {
                 base.Read(IntervalInfo);
-                FAccountType = TSieExtendedTypeInfo.StrToAccountType(((string)(IntervalInfo.GetAttribute((OleVariant)("AT")))));
-                FExtendedAccountType = TSieExtendedTypeInfo.StrToExtendedAccountType(((string)(IntervalInfo.GetAttribute((OleVariant)("EAT")))));
+                FAccountType = TSieExtendedTypeInfo.StrToAccountType(((string)(IntervalInfo.GetAttribute("AT"))));
+                FExtendedAccountType = TSieExtendedTypeInfo.StrToExtendedAccountType(((string)(IntervalInfo.GetAttribute("EAT"))));
             }
 
             protected internal override void Write(IXMLNode IntervalInfo ) {
                 base.Write(IntervalInfo);
-                IntervalInfo.SetAttribute("AT", (OleVariant)(TSieExtendedTypeInfo.AccountTypeToStr(FAccountType)));
-                IntervalInfo.SetAttribute("EAT", (OleVariant)(TSieExtendedTypeInfo.ExtendedAccountTypeToStr(FExtendedAccountType)));
+                IntervalInfo.SetAttribute("AT", TSieExtendedTypeInfo.AccountTypeToStr(FAccountType));
+                IntervalInfo.SetAttribute("EAT", TSieExtendedTypeInfo.ExtendedAccountTypeToStr(FExtendedAccountType));
             }
 
             public TIntervalData(string aStartId, string aStopId, AccountIntervalUnit.TIntervalInfoKind aKind, AccountsManagerInterfaceUnit.TAccountType aAccountType, SieModelPart2Unit.TAccountType aExtendedAccountType)
@@ -213,16 +213,16 @@ namespace SieExtendedTypeInfoUnit
         public TSieExtendedTypeInfo() : base() {
             FGroupDataList = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TDataList(true);
             FIntervalDataList = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TDataList(true);
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("1", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("2", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atLiability)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("3", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atIncome)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("4", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("5", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("6", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("7", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("8", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("9", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("0", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("1", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("2", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atLiability));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("3", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atIncome));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("4", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("5", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("6", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("7", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("8", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("9", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset));
+            FGroupDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("0", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset));
         }
 
         public virtual void Dispose()
@@ -320,13 +320,13 @@ namespace SieExtendedTypeInfoUnit
                 if (FGroupDataList.ContainsAccount(AccountId, out FoundAccount, true)) {
                     GroupData = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData)(FoundAccount));
                     if (GroupData.FAccountType != AccountType || GroupData.FExtendedAccountType != ExtendedAccountType) {
-                        FIntervalDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountType, ExtendedAccountType)));
+                        FIntervalDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountType, ExtendedAccountType));
                     }
 
                 }
                 else
                 {
-                    FIntervalDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountType, ExtendedAccountType)));
+                    FIntervalDataList.Add(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountType, ExtendedAccountType));
                 }
 
             }
@@ -336,12 +336,12 @@ namespace SieExtendedTypeInfoUnit
         public void LoadFromAccountsManager(AccountsManagerInterfaceUnit.IAccountsManager AM)
         {
             IXMLNode Node = default(IXMLNode);
-            Node = ((IXMLNode)(AM.GetMetaData())).GetChildNodes().FindNode("SieExtendedTypeInfo");
+            Node = AM.GetMetaData().GetChildNodes().FindNode("SieExtendedTypeInfo");
             if ((Node) != null) {
                 FGroupDataList.Clear(false);
                 FIntervalDataList.Clear(false);
-                FGroupDataList.Read(((IXMLNode)(Node.GetChildNodes().GetNode((OleVariant)("group")))));
-                FIntervalDataList.Read(((IXMLNode)(Node.GetChildNodes().GetNode((OleVariant)("interval")))));
+                FGroupDataList.Read(Node.GetChildNodes().GetNode("group"));
+                FIntervalDataList.Read(Node.GetChildNodes().GetNode("interval"));
             }
 
         }
@@ -350,10 +350,10 @@ namespace SieExtendedTypeInfoUnit
         {
             IXMLNode Node = default(IXMLNode);
             RemoveUnneededInterval();
-            Node = ((IXMLNode)(AM.GetMetaData())).GetChildNodes().GetNode((OleVariant)("SieExtendedTypeInfo"));
+            Node = AM.GetMetaData().GetChildNodes().GetNode("SieExtendedTypeInfo");
             Node.GetChildNodes().Clear();
-            FGroupDataList.Write(((IXMLNode)(Node.GetChildNodes().GetNode((OleVariant)("group")))));
-            FIntervalDataList.Write(((IXMLNode)(Node.GetChildNodes().GetNode((OleVariant)("interval")))));
+            FGroupDataList.Write(Node.GetChildNodes().GetNode("group"));
+            FIntervalDataList.Write(Node.GetChildNodes().GetNode("interval"));
         }
 
     }

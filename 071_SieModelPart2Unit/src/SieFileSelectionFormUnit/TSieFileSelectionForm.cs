@@ -587,7 +587,7 @@ namespace SieFileSelectionFormUnit
 			Height = TMEPSettings.GetInstance().ReadInteger("SieFileSelection", "Height", Height, false);
 			for (vIndex = 0; vIndex <= FileListView.Columns.Count - 1; vIndex++)
 			{
-				FileListView.Columns.get_Items(vIndex).Width = (TWidth) TMEPSettings.GetInstance().ReadInteger("SieFileSelection", "WidthCol" + SysUtils.IntToStr(vIndex), (int) FileListView.Columns.get_Items(vIndex).Width, false);
+				FileListView.Columns.get_Items(vIndex).Width = (TWidth) TMEPSettings.GetInstance().ReadInteger("SieFileSelection", "WidthCol" + SysUtils.IntToStr(vIndex), FileListView.Columns.get_Items(vIndex).Width, false);
 			}
 
 			RecrusiveCheckBox.Checked = TMEPSettings.GetInstance().ReadBool("SieFileSelection", "Recursive", false, false);
@@ -614,7 +614,7 @@ namespace SieFileSelectionFormUnit
 			TMEPSettings.GetInstance().WriteInteger("SieFileSelection", "Height", Height, false);
 			for (vIndex = 0; vIndex <= FileListView.Columns.Count - 1; vIndex++)
 			{
-				TMEPSettings.GetInstance().WriteInteger("SieFileSelection", "WidthCol" + SysUtils.IntToStr(vIndex), (int) FileListView.Columns.get_Items(vIndex).Width, false);
+				TMEPSettings.GetInstance().WriteInteger("SieFileSelection", "WidthCol" + SysUtils.IntToStr(vIndex), FileListView.Columns.get_Items(vIndex).Width, false);
 			}
 
 			TMEPSettings.GetInstance().WriteBool("SieFileSelection", "Recursive", RecrusiveCheckBox.Checked, false);
@@ -1898,15 +1898,15 @@ namespace SieFileSelectionFormUnit
 			if (Borland.Vcl.Units.Forms.Screen.Height > 768)
 			{
 				Width = Width + 50;
-				FileListView.get_Column(0).Width = (TWidth) ((int) FileListView.get_Column(0).Width + 25);
-				FileListView.get_Column(4).Width = (TWidth) ((int) FileListView.get_Column(4).Width + 25);
+				FileListView.get_Column(0).Width = (TWidth) (FileListView.get_Column(0).Width + 25);
+				FileListView.get_Column(4).Width = (TWidth) (FileListView.get_Column(4).Width + 25);
 				Height = 555;
 			}
 			else if (Borland.Vcl.Units.Forms.Screen.Height > 600)
 			{
 				Width = Width + 50;
-				FileListView.get_Column(0).Width = (TWidth) ((int) FileListView.get_Column(0).Width + 25);
-				FileListView.get_Column(4).Width = (TWidth) ((int) FileListView.get_Column(4).Width + 25);
+				FileListView.get_Column(0).Width = (TWidth) (FileListView.get_Column(0).Width + 25);
+				FileListView.get_Column(4).Width = (TWidth) (FileListView.get_Column(4).Width + 25);
 				Height = 525;
 			}
 			else if (Borland.Vcl.Units.Forms.Screen.Height == 600)

@@ -804,7 +804,7 @@ namespace SieModelJournalEntryUnit
             public virtual object Create(System.ComponentModel.Component AOwner)
             {
                 object result;
-                result = (object)(new TJournalEntry(AOwner));
+                result = new TJournalEntry(AOwner);
                 return result;
             }
 

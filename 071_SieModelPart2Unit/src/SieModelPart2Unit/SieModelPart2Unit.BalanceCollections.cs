@@ -44,7 +44,7 @@ namespace SieModelPart2Unit
             TOpeningBalance TemplateOpeningBalance = default;
             // The template has no owner component and exists only as a search key; it is never
             // added to the list.
-            TemplateOpeningBalance = new TOpeningBalance((System.ComponentModel.Component) null);
+            TemplateOpeningBalance = new TOpeningBalance(null);
             try
             {
                 TemplateOpeningBalance.FAccountId = AAccountId;
@@ -117,7 +117,7 @@ namespace SieModelPart2Unit
             TClosingBalance Result = default;
             int IndexFound = 0;
             TClosingBalance TemplateClosingBalance = default;
-            TemplateClosingBalance = new TClosingBalance((System.ComponentModel.Component) null);
+            TemplateClosingBalance = new TClosingBalance(null);
             try
             {
                 TemplateClosingBalance.FAccountId = AAccountId;

@@ -73,7 +73,7 @@ namespace SieModelPart2Unit {
                 // SieModelItBelongsTo must hold a TSieModel here. The same model becomes the new
                 // year's owner component and supplies its unique id, so a null or different owner
                 // fails before anything is added.
-                FinancialYear = new TFinancialYear((System.ComponentModel.Component)(this.SieModelItBelongsTo as SieModelUnit.TSieModel), (this.SieModelItBelongsTo as SieModelUnit.TSieModel)
+                FinancialYear = new TFinancialYear((this.SieModelItBelongsTo as SieModelUnit.TSieModel), (this.SieModelItBelongsTo as SieModelUnit.TSieModel)
                             .GetNewFinancialYearUniqueId2(), TFinancialYear.TypeOfFirstAccountingNumber.ofNotSpecified);
                 // The alias is set before Add, so a sorted list orders the new year by its alias.
                 FinancialYear.YearAlias = AYearAlias;

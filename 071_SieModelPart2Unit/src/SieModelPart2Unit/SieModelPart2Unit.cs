@@ -57,7 +57,7 @@ namespace SieModelPart2Unit
                 findDummy.FJournalId = AJournalId;
 
                 int Index = default(int);
-                if (this.Search((object)findDummy, ref Index))
+                if (this.Search(findDummy, ref Index))
                 {
                     result = this[Index];
                 }     

@@ -52,7 +52,7 @@ namespace SieModelPart2Unit
             int loopStart = 0;
             TSieObject TemplateObject = default;
             ReturnCode = 0;
-            TemplateObject = new TSieObject((System.ComponentModel.Component) null);
+            TemplateObject = new TSieObject(null);
             try
             {
                 // Both key fields are set, since the list orders on ObjectId and then

@@ -26,7 +26,7 @@ namespace SieModelSortedListUnit
             // Reader.Owner is set again before each component because ReadComponent takes the
             // owner from the reader at that moment.
             Reader.ReadListBegin();
-            while (!Reader.EndOfList()) { Reader.Owner = FOwner; System.ComponentModel.Component Component = Reader.ReadComponent(null); this.Add((object)Component); };
+            while (!Reader.EndOfList()) { Reader.Owner = FOwner; System.ComponentModel.Component Component = Reader.ReadComponent(null); this.Add(Component); };
             Reader.ReadListEnd();
         }
         

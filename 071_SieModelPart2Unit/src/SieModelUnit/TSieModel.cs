@@ -112,7 +112,7 @@ namespace SieModelUnit
 
         public TSieModel(Component AOwner)
         {
-            TComponentHelper.Create(this, (Component)null);
+            TComponentHelper.Create(this, null);
             this.FHighestUsedFinancialYearUniqueId2 = -1;
             this.FHighestUsedJournalUniqueId2 = -1;
             this.FHighestUsedJournalEntryUniqueId2 = -1;
@@ -293,7 +293,7 @@ namespace SieModelUnit
                     tAccount.SRUAssignmentCount++;
                     break;
                 case 1:
-                    if (Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != (int)tAccount.SRU1)
+                    if (Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != tAccount.SRU1)
                     {
                         tAccount.SRU2 = Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0);
                         tAccount.SRUAssignmentCount++;
@@ -304,7 +304,7 @@ namespace SieModelUnit
                     }
                     break;
                 case 2:
-                    if (Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != (int)tAccount.SRU1 && Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != (int)tAccount.SRU2)
+                    if (Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != tAccount.SRU1 && Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != tAccount.SRU2)
                     {
                         tAccount.SRU3 = Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0);
                         tAccount.SRUAssignmentCount++;
@@ -315,7 +315,7 @@ namespace SieModelUnit
                     }
                     break;
                 default:
-                    if (Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != (int)tAccount.SRU1 && Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != (int)tAccount.SRU2 && Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != (int)tAccount.SRU3)
+                    if (Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != tAccount.SRU1 && Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != tAccount.SRU2 && Borland.Vcl.Units.SysUtils.StrToIntDef(ASRUCode, 0) != tAccount.SRU3)
                     {
                         result = 1;
                     }
@@ -842,7 +842,7 @@ namespace SieModelUnit
             int num = 0;
             TFinancialYear tFinancialYear = null;
             TJournalEntry result = null;
-            TJournalEntry tJournalEntry = new TJournalEntry((Component)null);
+            TJournalEntry tJournalEntry = new TJournalEntry(null);
             try
             {
                 tJournalEntry.UniqueId2 = AJournalEntryUniqueId2;

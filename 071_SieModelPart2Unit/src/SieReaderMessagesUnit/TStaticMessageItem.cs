@@ -53,44 +53,44 @@ namespace SieReaderMessagesUnit
         [Borland.Delphi.TMethodAttribute(4U)]
         public static string ClassName(TStaticMessageItem.bo Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4U)]
         public static bool ClassNameIs(TStaticMessageItem.bo Self, [System.Runtime.InteropServices.In()] string Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [Borland.Delphi.TMethodAttribute(4U)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TStaticMessageItem.bo Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4U)]
         public static System.Type ClassInfo(TStaticMessageItem.bo Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4U)]
         public static bool InheritsFrom(TStaticMessageItem.bo Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [Borland.Delphi.TMethodAttribute(4U)]
         public static System.Reflection.MemberInfo MethodAddress(TStaticMessageItem.bo Self, [System.Runtime.InteropServices.In()] string AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
         
         [Borland.Delphi.TMethodAttribute(4U)]
         public static string MethodName(TStaticMessageItem.bo Self, System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
         
         public object FieldAddress([System.Runtime.InteropServices.In()] string AName)

@@ -54,7 +54,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
                         else
                         {
                             wNumber = checked((ushort)Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(AAdjustedDate, Borland.Delphi.Units.System.Pos("yy", ASieDateFormat), 2)));
-                            wNumber = checked((ushort)SieReaderMiscellaneousRoutinesUnit.AddCenturyIfMissing((int)wNumber));
+                            wNumber = checked((ushort)SieReaderMiscellaneousRoutinesUnit.AddCenturyIfMissing(wNumber));
                         }
                         ushort wMonth = checked((ushort)Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(AAdjustedDate, Borland.Delphi.Units.System.Pos("mm", ASieDateFormat), 2)));
                         ushort wDay = checked((ushort)Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(AAdjustedDate, Borland.Delphi.Units.System.Pos("dd", ASieDateFormat), 2)));
@@ -67,7 +67,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
                             }
                         }
                         Borland.Vcl.Units.SysUtils.EncodeDate(wNumber, wMonth, wDay);
-                        if (Units.SieReaderMiscellaneousRoutinesUnit.IsValidYear(Borland.Vcl.Units.SysUtils.IntToStr((int)wNumber)))
+                        if (Units.SieReaderMiscellaneousRoutinesUnit.IsValidYear(Borland.Vcl.Units.SysUtils.IntToStr(wNumber)))
                         {
                             result = true;
                         }
@@ -188,7 +188,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
                         else
                         {
                             wNumber = checked((ushort)Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(AAdjustedDate, Borland.Delphi.Units.System.Pos("yy", ASieDateFormat), 2)));
-                            wNumber = checked((ushort)SieReaderMiscellaneousRoutinesUnit.AddCenturyIfMissing((int)wNumber));
+                            wNumber = checked((ushort)SieReaderMiscellaneousRoutinesUnit.AddCenturyIfMissing(wNumber));
                         }
                         ushort wMonth = checked((ushort)Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(AAdjustedDate, Borland.Delphi.Units.System.Pos("mm", ASieDateFormat), 2)));
                         ushort wDay = checked((ushort)Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(AAdjustedDate, Borland.Delphi.Units.System.Pos("dd", ASieDateFormat), 2)));
@@ -297,7 +297,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
                             {
                                 DateAdjustedHundredYears = string.Concat(
                                     Borland.Delphi.Units.System.Copy(ADate, 1, checked(yearPosition - 1)),
-                                    Borland.Vcl.Units.SysUtils.IntToStr((int)Borland.Vcl.Units.DateUtils.YearOf(ADateTimeAdjusted)),
+                                    Borland.Vcl.Units.SysUtils.IntToStr(Borland.Vcl.Units.DateUtils.YearOf(ADateTimeAdjusted)),
                                     Borland.Delphi.Units.System.Copy(ADate, checked(yearPosition + 4), checked(((ADate != null) ? ADate.Length : 0) - yearPosition - 3)));
                                 if (Units.SieReaderMiscellaneousRoutinesUnit.IsValidDate(DateAdjustedHundredYears))
                                 {
@@ -692,7 +692,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
                         }
                         else
                         {
-                            AIntId = (long)Borland.Vcl.Units.SysUtils.StrToInt(AId);
+                            AIntId = Borland.Vcl.Units.SysUtils.StrToInt(AId);
                         }
                         result = true;
                     }

@@ -68,7 +68,7 @@ namespace SieReaderPart2Unit
 				// Low byte shifted out; the remaining 24 bits are combined with the table entry
 				// picked by that byte XOR the input byte.
 				StoreCRC = (FCRC >> 8) & 0x00FFFFFFu;
-				Disp = (uint)(ALine.Data[I - 1]);
+				Disp = ALine.Data[I - 1];
 				StepResult = (FCRC ^ Disp) & 0xFFu;
 				FCRC = StoreCRC ^ FCRCTable[Convert.ToInt32(StepResult)];
 			}

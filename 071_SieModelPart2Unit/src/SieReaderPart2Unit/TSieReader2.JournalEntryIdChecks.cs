@@ -182,8 +182,8 @@ namespace SieReaderPart2Unit
 				// @C@ is the entry's position within its run of duplicates, counted from 1. @T@ is
 				// the run length. For example, with a run starting at index 5 of three entries,
 				// the entry at index 6 gets @C@=2 and @T@=3.
-				string DuplicateSuffix = Borland.Vcl.Units.SysUtils.StringReplace(SieStringsUnit.Units.SieStringsUnit.StringToAddToDuplicateJournalEntryIdsStr, "@C@", Borland.Vcl.Units.SysUtils.IntToStr(AJournalEntryIndexForJournalEntryToChange - FirstJournalIndexWithSameOriginalJournalEntryId + 1), (Borland.Vcl.TReplaceFlags)0);
-				DuplicateSuffix = Borland.Vcl.Units.SysUtils.StringReplace(DuplicateSuffix, "@T@", Borland.Vcl.Units.SysUtils.IntToStr(JournalEntriesWithSameOriginalJournalEntryId), (Borland.Vcl.TReplaceFlags)0);
+				string DuplicateSuffix = Borland.Vcl.Units.SysUtils.StringReplace(SieStringsUnit.Units.SieStringsUnit.StringToAddToDuplicateJournalEntryIdsStr, "@C@", Borland.Vcl.Units.SysUtils.IntToStr(AJournalEntryIndexForJournalEntryToChange - FirstJournalIndexWithSameOriginalJournalEntryId + 1), 0);
+				DuplicateSuffix = Borland.Vcl.Units.SysUtils.StringReplace(DuplicateSuffix, "@T@", Borland.Vcl.Units.SysUtils.IntToStr(JournalEntriesWithSameOriginalJournalEntryId), 0);
 				CounterAccountingItemId = 0;
 
 				/*Strip any trailing spaces from transaction id..*/

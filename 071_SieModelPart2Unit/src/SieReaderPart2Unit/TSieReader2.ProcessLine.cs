@@ -1917,7 +1917,7 @@ namespace SieReaderPart2Unit {
                         uint calculatedCheckSum = FCRC.CRC;
                         // The unsigned CRC is widened to long so it can be compared with the
                         // 64-bit parse without a sign problem.
-                        if ((long)calculatedCheckSum != SysUtils.StrToInt64(FTokenList.get_Strings(1))) {
+                        if (calculatedCheckSum != SysUtils.StrToInt64(FTokenList.get_Strings(1))) {
                             FSieReaderMessages.AddMessage(TSieMessageCode.smcCheckSumMismatch, new string[] { FStrCurrentLineNumber });
                         }
                         else {

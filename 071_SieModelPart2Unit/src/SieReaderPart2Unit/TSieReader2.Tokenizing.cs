@@ -32,7 +32,7 @@ namespace SieReaderPart2Unit
         private static Int32 ShowCodePageConversionForm([In] TSieReader2 Self)
         {
             String helpTopicId = Self.FHelpTopicIdForCodePageConversionForm;
-            SieCodePageConversionFormUnit.Units.SieCodePageConversionFormUnit.SieCodePageConversionForm = new SieCodePageConversionFormUnit.TSieCodePageConversionForm((Component)null, helpTopicId, Self.FShowHelpButton && !String.IsNullOrEmpty(Self.FHelpTopicIdForCodePageConversionForm), Self.FUse16ColorIcons, SieCodePageConversionFormUnit.TSieCodePageConversionForm.CreateMarker.Default);
+            SieCodePageConversionFormUnit.Units.SieCodePageConversionFormUnit.SieCodePageConversionForm = new SieCodePageConversionFormUnit.TSieCodePageConversionForm(null, helpTopicId, Self.FShowHelpButton && !String.IsNullOrEmpty(Self.FHelpTopicIdForCodePageConversionForm), Self.FUse16ColorIcons, SieCodePageConversionFormUnit.TSieCodePageConversionForm.CreateMarker.Default);
             if (Self.FSieWaitForm != null)
             {
                 Self.FSieWaitForm.Hide();
@@ -521,7 +521,7 @@ namespace SieReaderPart2Unit
                     // Called only for its exception: a month outside 1 to 12 raises and makes the
                     // period invalid.
                     SysUtils.EncodeDate(year, month, 1);
-                    if (SieReaderMiscellaneousRoutinesUnit.Units.SieReaderMiscellaneousRoutinesUnit.IsValidYear(SysUtils.IntToStr((Int32)year)))
+                    if (SieReaderMiscellaneousRoutinesUnit.Units.SieReaderMiscellaneousRoutinesUnit.IsValidYear(SysUtils.IntToStr(year)))
                     {
                         result = true;
                     }

@@ -490,26 +490,26 @@ namespace SieReaderUnit
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() { return Borland.Delphi.TObjectHelper.ClassType(this); }
         
         [Borland.Delphi.TMethodAttribute(4)]
-        public static String ClassName(bv Self) { return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self); }
+        public static String ClassName(bv Self) { return Borland.Delphi.TObjectHelper.ClassName(Self); }
         
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean ClassNameIs(bv Self, String Name) { return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name); }
+        public static System.Boolean ClassNameIs(bv Self, String Name) { return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name); }
         
         [Borland.Delphi.TMethodAttribute(4)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(bv Self) { return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self); }
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(bv Self) { return Borland.Delphi.TObjectHelper.ClassParent(Self); }
         
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Type ClassInfo(bv Self) { return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self); }
+        public static System.Type ClassInfo(bv Self) { return Borland.Delphi.TObjectHelper.ClassInfo(Self); }
         
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean InheritsFrom(bv Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) { return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass); }
+        public static System.Boolean InheritsFrom(bv Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) { return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass); }
         
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Reflection.MemberInfo MethodAddress(bv Self, String AName) { return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName); }
+        public static System.Reflection.MemberInfo MethodAddress(bv Self, String AName) { return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName); }
         
         [Borland.Delphi.TMethodAttribute(4)]
-        public static String MethodName(bv Self, System.Reflection.MemberInfo ACode) { return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode); }
+        public static String MethodName(bv Self, System.Reflection.MemberInfo ACode) { return Borland.Delphi.TObjectHelper.MethodName(Self, ACode); }
         
         public System.Object FieldAddress(String AName) { return Borland.Delphi.TObjectHelper.FieldAddress(this, AName); }
         

@@ -27,7 +27,7 @@ namespace SieWaitFormUnit
 
         [Borland.Delphi.TIdentifier("CreateSieWaitForm")]
         public TSieWaitForm(System.ComponentModel.Component AOwner, string AMessageToShow, string ACaptionToShow = "", bool AUse16ColorIcons = false, bool AShowProgressBar = true, SieWaitFormUnit.TSieWaitForm.TCreateMarker Marker = SieWaitFormUnit.TSieWaitForm.TCreateMarker.Default)
-            : base((System.ComponentModel.Component)(AOwner))
+            : base(AOwner)
         {
             Borland.Vcl.TIcon Icon;
             int Clrx;

@@ -85,7 +85,7 @@ namespace SieWriterMiscellaneousRoutinesUnit
 			int length = (text == null) ? 0 : text.Length;
 			for (int index = 1; index <= length; index++)
 			{
-				if ((int) text[index - 1] < 32)
+				if (text[index - 1] < 32)
 				{
 					text = text.Remove(index - 1, 1).Insert(index - 1, " ");
 				}
@@ -238,11 +238,11 @@ namespace SieWriterMiscellaneousRoutinesUnit
 			AccountsManagerInterfaceUnit.IFinancialYear financialYear = AMUtilitiesUnit.TAMUtilities.GetFinancialYearByBeginDate(ABeginDate, AAccountsManager);
 			if (financialYear != null)
 			{
-				int firstTaxYear = checked((int) ((long) DateUtils.YearOf(financialYear.GetEndDate()) + 1L));
+				int firstTaxYear = checked((int) (DateUtils.YearOf(financialYear.GetEndDate()) + 1L));
 				financialYear = AMUtilitiesUnit.TAMUtilities.GetFinancialYearByEndDate(AEndDate, AAccountsManager);
 				if (financialYear != null)
 				{
-					int lastTaxYear = checked((int) ((long) DateUtils.YearOf(financialYear.GetEndDate()) + 1L));
+					int lastTaxYear = checked((int) (DateUtils.YearOf(financialYear.GetEndDate()) + 1L));
 					if (AYear >= firstTaxYear && AYear <= lastTaxYear)
 					{
 						result = true;

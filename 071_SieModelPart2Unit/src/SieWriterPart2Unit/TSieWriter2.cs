@@ -36,7 +36,7 @@ namespace SieWriterPart2Unit
     internal AccountsManagerInterfaceUnit.IAccount GetAccountByUniqueId(int AUniqueId)
     {
       AccountsManagerInterfaceUnit.IAccount Result = default(AccountsManagerInterfaceUnit.IAccount);
-      Result = FAccounts.GetAccount(SysUtils.StrToInt(((Borland.Vcl.TStrings)FAccountUniqueIdToIndexList).get_Values(SysUtils.IntToStr(AUniqueId)))
+      Result = FAccounts.GetAccount(SysUtils.StrToInt(FAccountUniqueIdToIndexList.get_Values(SysUtils.IntToStr(AUniqueId)))
       	);
       return Result;
     }
@@ -1725,13 +1725,13 @@ namespace SieWriterPart2Unit
       FArrayOfJournalEntryOriginUniqueId = new int[0];
       FAccountUniqueIdToIndexList = new Borland.Vcl.THashedStringList();
       {
-        ((Borland.Vcl.TStringList)FAccountUniqueIdToIndexList).CaseSensitive = true;
-        ((Borland.Vcl.TStringList)FAccountUniqueIdToIndexList).Duplicates = Borland.Vcl.TDuplicates.dupIgnore;
+        FAccountUniqueIdToIndexList.CaseSensitive = true;
+        FAccountUniqueIdToIndexList.Duplicates = Borland.Vcl.TDuplicates.dupIgnore;
       }
       FAccountingObjectTypeUniqueIdToIdList = new Borland.Vcl.THashedStringList();
       {
-        ((Borland.Vcl.TStringList)FAccountingObjectTypeUniqueIdToIdList).CaseSensitive = true;
-        ((Borland.Vcl.TStringList)FAccountingObjectTypeUniqueIdToIdList).Duplicates = Borland.Vcl.TDuplicates.dupIgnore;
+        FAccountingObjectTypeUniqueIdToIdList.CaseSensitive = true;
+        FAccountingObjectTypeUniqueIdToIdList.Duplicates = Borland.Vcl.TDuplicates.dupIgnore;
       }
     }
     protected internal bool Disposed_;
@@ -1740,8 +1740,8 @@ namespace SieWriterPart2Unit
     {
       if (!Disposed_)
       {
-        ((Borland.Vcl.TStrings)FAccountUniqueIdToIndexList).Free();
-        ((Borland.Vcl.TStrings)FAccountingObjectTypeUniqueIdToIdList).Free();
+        FAccountUniqueIdToIndexList.Free();
+        FAccountingObjectTypeUniqueIdToIdList.Free();
         FCRCCalculator.Free();
         Disposed_ = true;
       }
@@ -1753,7 +1753,7 @@ namespace SieWriterPart2Unit
     /// </summary>
     public void WriteFile(SieWriterUnit.TSieWriter ASieWriter, bool AJournalIdAsFromIsSet, bool AJournalIdUpToIsSet, string aFixedGenDate)
     {
-      Borland.Vcl.TCursor SaveCursor = (Borland.Vcl.TCursor) 0;
+      Borland.Vcl.TCursor SaveCursor = 0;
       bool DisableEnabledOfMainForm = false;
       this.FSieWriter = ASieWriter;
       // With no accounts manager, a Swedish error message is shown and nothing is written.
@@ -1971,7 +1971,7 @@ namespace SieWriterPart2Unit
       FAccountingObjectTypeUniqueIdToIdList.Sorted = false;
       for (ObjectTypeIndex = 0; ObjectTypeIndex <= AccountingObjectTypeList.GetCount() - 1; ObjectTypeIndex++)
       {
-        ((Borland.Vcl.TStrings)FAccountingObjectTypeUniqueIdToIdList).set_Values(SysUtils.IntToStr(AccountingObjectTypeList.GetAccountingObjectType(ObjectTypeIndex).GetUniqueId()), AccountingObjectTypeList.GetAccountingObjectType(ObjectTypeIndex).GetObjectTypeId());
+        FAccountingObjectTypeUniqueIdToIdList.set_Values(SysUtils.IntToStr(AccountingObjectTypeList.GetAccountingObjectType(ObjectTypeIndex).GetUniqueId()), AccountingObjectTypeList.GetAccountingObjectType(ObjectTypeIndex).GetObjectTypeId());
       }
       FAccountingObjectTypeUniqueIdToIdList.Sorted = true;
     }
@@ -2130,7 +2130,7 @@ namespace SieWriterPart2Unit
 
         case 1:
         {
-          ObjectTypeId = SieWriterMiscellaneousRoutinesUnit.TMiscRoutines.PrepareStringForWriting(((Borland.Vcl.TStrings)FAccountingObjectTypeUniqueIdToIdList).get_Values(SysUtils.IntToStr(ALedgerEntry.GetAccountingObjectList().GetAccountingObject(0).GetAccountingObjectTypeUniqueId())), FSieWriter.AnsiInsteadOfOem, true, true);
+          ObjectTypeId = SieWriterMiscellaneousRoutinesUnit.TMiscRoutines.PrepareStringForWriting(FAccountingObjectTypeUniqueIdToIdList.get_Values(SysUtils.IntToStr(ALedgerEntry.GetAccountingObjectList().GetAccountingObject(0).GetAccountingObjectTypeUniqueId())), FSieWriter.AnsiInsteadOfOem, true, true);
           ObjectId = SieWriterMiscellaneousRoutinesUnit.TMiscRoutines.PrepareStringForWriting(ALedgerEntry.GetAccountingObjectList().GetAccountingObject(0).GetObjectId(), FSieWriter.AnsiInsteadOfOem, true, true);
           Result = Result + ObjectTypeId + PAFS(" ") + ObjectId;
           if (FSieWriter.WriteCheckSum)
@@ -2147,7 +2147,7 @@ namespace SieWriterPart2Unit
           {
             ObjectIdAndObjectTypeId = new TObjectIdAndObjectTypeId();
             ObjectIdAndObjectTypeId.AccountingObjectId = ALedgerEntry.GetAccountingObjectList().GetAccountingObject(Index).GetObjectId();
-            ObjectIdAndObjectTypeId.AccountingObjectTypeId = ((Borland.Vcl.TStrings)FAccountingObjectTypeUniqueIdToIdList).get_Values(SysUtils.IntToStr(ALedgerEntry.GetAccountingObjectList().GetAccountingObject(Index).GetAccountingObjectTypeUniqueId()));
+            ObjectIdAndObjectTypeId.AccountingObjectTypeId = FAccountingObjectTypeUniqueIdToIdList.get_Values(SysUtils.IntToStr(ALedgerEntry.GetAccountingObjectList().GetAccountingObject(Index).GetAccountingObjectTypeUniqueId()));
             AObjectIdAndObjectTypeIdList.Add(ObjectIdAndObjectTypeId);
           }
           for (Index = 0; Index <= AObjectIdAndObjectTypeIdList.Count - 1; Index++)

@@ -138,7 +138,7 @@ namespace SieWriterWaitFormUnit
 						{
 							this.TimeRemainingLabel.Visible = true;
 						}
-						long remainingMilliseconds = checked((long)System.Math.Round((double)(this.FLedgerEntryCount - AHandledLedgerEntryCount) / (double)AHandledLedgerEntryCount * (Windows.GetTickCount() - this.FStartTime)));
+						long remainingMilliseconds = checked((long)System.Math.Round((this.FLedgerEntryCount - AHandledLedgerEntryCount) / (double)AHandledLedgerEntryCount * (Windows.GetTickCount() - this.FStartTime)));
 						string remainingTime = SieWriterWaitFormUnit.TSieWriterWaitForm.FormatTime(checked((int)remainingMilliseconds));
 						object[] timeArguments = new object[1];
 						timeArguments[0] = remainingTime;

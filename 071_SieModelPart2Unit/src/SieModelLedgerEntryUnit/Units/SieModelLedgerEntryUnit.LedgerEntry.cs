@@ -490,16 +490,16 @@ namespace SieModelLedgerEntryUnit {
 			TComponentHelper.SetComponentParent(Instance, Parent);
 		}
 		protected internal virtual void AssignTo(System.MarshalByRefObject Dest) {
-			TPersistentHelper.AssignTo((TPersistent)this, Dest);
+			TPersistentHelper.AssignTo(this, Dest);
 		}
 		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest) {
 			this.AssignTo(Dest);
 		}
 		public virtual void Assign(System.MarshalByRefObject Source) {
-			TPersistentHelper.Assign((TPersistent)this, Source);
+			TPersistentHelper.Assign(this, Source);
 		}
 		public virtual Borland.Vcl.IDesignerNotify GetRootDesigner() {
-			return TPersistentHelper.GetRootDesigner((TPersistent)this);
+			return TPersistentHelper.GetRootDesigner(this);
 		}
 		public void Free() {
 			TObjectHelper.Free(this);

@@ -72,7 +72,7 @@ namespace SieModelMiscellaneousRoutinesUnit.Units
             {
                 // Precision 15 keeps every int digit exact through the double conversion, and 0
                 // decimals drops the fraction.
-                RESULT = Borland.Vcl.Units.SysUtils.FloatToStrF((double)ANumber, Borland.Vcl.TFloatFormat.ffNumber, 15, 0);
+                RESULT = Borland.Vcl.Units.SysUtils.FloatToStrF(ANumber, Borland.Vcl.TFloatFormat.ffNumber, 15, 0);
             }
             else
             {

@@ -370,9 +370,9 @@ namespace SieReaderConstantsLocalizableUnit.Units
         
         public const Char SieThousandSeparator3 = '\u00A0';
         
-        public const Byte MaxDecimalsInAmounts = ((Byte)(2));
+        public const Byte MaxDecimalsInAmounts = 2;
         
-        public const Byte MaxDecimalsInQuantities = ((Byte)(4));
+        public const Byte MaxDecimalsInQuantities = 4;
         
         public const Char SymbolPrecedingKeyWords = '#';
         
@@ -394,17 +394,17 @@ namespace SieReaderConstantsLocalizableUnit.Units
         
         public const String NormalSieType4IExtension = ".SI";
         
-        public const Byte MaxLengthForFinancialYear = ((Byte)(18));
+        public const Byte MaxLengthForFinancialYear = 18;
         
         public const String StandardReportingCurrency = "SEK";
         
         public const String ValidCompanyTypes = "AB,E,HB,KB,EK,KHF,BRF,BF,SF,I,S,FL,BAB,MB,SB,BFL,FAB,OFB,SE,SCE,TSF,X";
         
-        public const Byte MinAccountNumberLength = ((Byte)(3));
+        public const Byte MinAccountNumberLength = 3;
         
-        public const Byte MaxAccountNumberLength = ((Byte)(9));
+        public const Byte MaxAccountNumberLength = 9;
         
-        public const Byte MaxAccountNumberLengthForSpecialAccountNumbersIfRestrictedToNumericalValues = ((Byte)(18));
+        public const Byte MaxAccountNumberLengthForSpecialAccountNumbersIfRestrictedToNumericalValues = 18;
         
         public const String RtKwScbNyck = "SCBNYCK";
         

@@ -18,11 +18,11 @@ namespace SieReaderConstantsNotLocalizableUnit.Units
             nl();
         }
         
-        public const Byte SieLastYearNumber = ((Byte)(0));
+        public const Byte SieLastYearNumber = 0;
         
         public const Char SieLastYearNumberString = '0';
         
-        public const SByte SieSecondLastYearNumber = ((SByte)(-1));
+        public const SByte SieSecondLastYearNumber = (-1);
         
         public const String SieSecondLastYearNumberString = "-1";
         
@@ -98,9 +98,9 @@ namespace SieReaderConstantsNotLocalizableUnit.Units
         
         public const String RtIdBTrans = "36";
         
-        public const UInt16 AcceptedYearMin = ((UInt16)(1930));
+        public const UInt16 AcceptedYearMin = 1930;
         
-        public const UInt16 AcceptedYearMax = ((UInt16)(2030));
+        public const UInt16 AcceptedYearMax = 2030;
         
         public const Char NullChar = '\0';
         
@@ -166,9 +166,9 @@ namespace SieReaderConstantsNotLocalizableUnit.Units
         
         public const Boolean AlwaysShowAtLeastMaxDecimalsInQuantities = true;
         
-        public const Byte MaxDecimalsInCurrencyType = ((Byte)(4));
+        public const Byte MaxDecimalsInCurrencyType = 4;
         
-        public const Byte DateNA = ((Byte)(0));
+        public const Byte DateNA = 0;
         
         public const String StringToAddToDuplicateJournalEntryIdsCurrentNumberSymbol = "@C@";
         
@@ -176,9 +176,9 @@ namespace SieReaderConstantsNotLocalizableUnit.Units
         
         public const Char DelphiSymbolForHexadecimalValue = '$';
         
-        public const Byte MaxNumberOfYearsBackForHundredYearsAdjustedDatesPeriodsAndYears = ((Byte)(9));
+        public const Byte MaxNumberOfYearsBackForHundredYearsAdjustedDatesPeriodsAndYears = 9;
         
-        public const Byte MaxNumberOfYearsForwardForHundredYearsAdjustedDatesPeriodsAndYears = ((Byte)(3));
+        public const Byte MaxNumberOfYearsForwardForHundredYearsAdjustedDatesPeriodsAndYears = 3;
         
         public const Boolean HundredYearsAdjustedDatesPeriodsAndYearsAreAllowedToBeInTheFuture = true;
         public static void nl()

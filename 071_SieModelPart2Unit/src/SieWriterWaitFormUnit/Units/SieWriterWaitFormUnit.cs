@@ -23,7 +23,7 @@ namespace SieWriterWaitFormUnit.Units {
             if ((Convert.ToString(SysUtils.ThousandSeparator) != " ") && (Convert.ToString(SysUtils.ThousandSeparator) != "\u00A0")) {
                 // ffNumber with 0 decimals groups the digits; precision 15 covers every int value
                 // exactly.
-                result = SysUtils.FloatToStrF(((double)(ANumber)), TFloatFormat.ffNumber, 15, 0);
+                result = SysUtils.FloatToStrF(ANumber, TFloatFormat.ffNumber, 15, 0);
             } else {
                 result = SysUtils.IntToStr(ANumber);
             }
