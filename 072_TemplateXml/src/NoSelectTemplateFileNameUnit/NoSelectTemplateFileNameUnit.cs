@@ -44,7 +44,7 @@ namespace NoSelectTemplateFileNameUnit
       int nHiTemplateApply;
       int nLoTemplateApply;
       nLoTemplateApply = 0;
-      nHiTemplateApply = ((Borland.Vcl.TList)this.FTemplates).Count - 1;
+      nHiTemplateApply = this.FTemplates.Count - 1;
       if (nHiTemplateApply >= nLoTemplateApply)
       {
         nHiTemplateApply++;
@@ -54,9 +54,9 @@ namespace NoSelectTemplateFileNameUnit
         {
           // Templates in state tsNone are kept in FTemplates for the name check but are not
           // offered in the combo box.
-          if (((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).State != TemplateXml.TTemplateState.tsSystem)
+          if (((TemplateMetadataUnit.TTemplateMetadata)(this.FTemplates.get_Items(_TemplateApply))).State != TemplateXml.TTemplateState.tsSystem)
           {
-            this.TemplateNameComboBox.Items.Add(((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).Description);
+            this.TemplateNameComboBox.Items.Add(((TemplateMetadataUnit.TTemplateMetadata)(this.FTemplates.get_Items(_TemplateApply))).Description);
           }
           _TemplateApply++;
         }
@@ -156,7 +156,7 @@ namespace NoSelectTemplateFileNameUnit
       Result = true;
       MetaData = null;
       nLoTemplateApply = 0;
-      nHiTemplateApply = ((Borland.Vcl.TList)this.FTemplates).Count - 1;
+      nHiTemplateApply = this.FTemplates.Count - 1;
       if (nHiTemplateApply >= nLoTemplateApply)
       {
         nHiTemplateApply++;
@@ -164,10 +164,10 @@ namespace NoSelectTemplateFileNameUnit
         _TemplateApply = nLoTemplateApply;
         do
         {
-          if (global::Borland.Vcl.Units.SysUtils.AnsiSameText(TemplateName, ((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).Description))
+          if (global::Borland.Vcl.Units.SysUtils.AnsiSameText(TemplateName, ((TemplateMetadataUnit.TTemplateMetadata)(this.FTemplates.get_Items(_TemplateApply))).Description))
           {
             Result = false;
-            if (((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).State == TemplateXml.TTemplateState.tsSystem && !OverWriteSystemTemplate)
+            if (((TemplateMetadataUnit.TTemplateMetadata)(this.FTemplates.get_Items(_TemplateApply))).State == TemplateXml.TTemplateState.tsSystem && !OverWriteSystemTemplate)
             {
               global::CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 3901, global::Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(TemplateManagementStrings.Units.TemplateManagementStrings), "TemplateManagementStrings:SameTemplateNameAsSystem"), new Func<object[]>(() => { object[] X; X = new object[1]; X[0] = TemplateName; return X; }).Invoke()), "", "");
             }
@@ -175,7 +175,7 @@ namespace NoSelectTemplateFileNameUnit
             {
               if (global::CYVEVIAMessagesUnit.TMEPMessages.AskMsg(3902, global::Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(TemplateManagementStrings.Units.TemplateManagementStrings), "TemplateManagementStrings:SameTemplateName"), new Func<object[]>(() => { object[] X; X = new object[1]; X[0] = TemplateName; return X; }).Invoke()), CYVEVIAMessagesUnit.TAskMsgBtn.amcYesNo) == global::CYVEVIAMessagesUnit.TAskMsgResult.amrYes)
               {
-                MetaData = ((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).CreateCopy();
+                MetaData = ((TemplateMetadataUnit.TTemplateMetadata)(this.FTemplates.get_Items(_TemplateApply))).CreateCopy();
                 Result = true;
               }
             }

@@ -175,8 +175,8 @@ namespace SelectTemplateFileNameUnit
         [TSetElementType(typeof(TSelectTemplateFileName.TOption))]
         public enum TOptions : byte
         {
-            oOverWriteSystemTemplate = (byte)1 << ((byte)TSelectTemplateFileName.TOption.oOverWriteSystemTemplate), // (0)
-            oShowLongDescription = (byte)1 << ((byte)TSelectTemplateFileName.TOption.oShowLongDescription) // (1)
+            oOverWriteSystemTemplate = 1 << ((byte)TSelectTemplateFileName.TOption.oOverWriteSystemTemplate), // (0)
+            oShowLongDescription = 1 << ((byte)TSelectTemplateFileName.TOption.oShowLongDescription) // (1)
         }
 
 

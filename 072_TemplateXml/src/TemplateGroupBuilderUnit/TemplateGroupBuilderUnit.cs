@@ -25,7 +25,7 @@ namespace TemplateGroupBuilderUnit
       nLoLanguageApply = 0;
       // Count minus one gives the last index, so with zero languages the high bound is -1 and the
       // loop is skipped; it is raised by one below so the do-while stops after the last index.
-      nHiLanguageApply = ((Borland.Vcl.IXMLNodeCollection)this.FXml.Languages).GetCount() - 1;
+      nHiLanguageApply = this.FXml.Languages.GetCount() - 1;
       if (nHiLanguageApply >= nLoLanguageApply)
       {
         nHiLanguageApply++;
@@ -49,7 +49,7 @@ namespace TemplateGroupBuilderUnit
       int nHiTemplateApply;
       int nLoTemplateApply;
       nLoTemplateApply = 0;
-      nHiTemplateApply = ((Borland.Vcl.IXMLNodeCollection)Templates).GetCount() - 1;
+      nHiTemplateApply = Templates.GetCount() - 1;
       if (nHiTemplateApply >= nLoTemplateApply)
       {
         nHiTemplateApply++;
@@ -165,7 +165,7 @@ this.FFilesToZip.Add(Filename);
         int nHiAdditionalFileApply;
         int nLoAdditionalFileApply;
         nLoAdditionalFileApply = 0;
-        nHiAdditionalFileApply = ((Borland.Vcl.TStrings)this.FFilesToZip).Count - 1;
+        nHiAdditionalFileApply = this.FFilesToZip.Count - 1;
         if (nHiAdditionalFileApply >= nLoAdditionalFileApply)
         {
           nHiAdditionalFileApply++;
@@ -174,10 +174,10 @@ this.FFilesToZip.Add(Filename);
           do
           {
             Borland.Vcl.TFileStream FS;
-            FS = new global::Borland.Vcl.TFileStream(((Borland.Vcl.TStrings)this.FFilesToZip).get_Strings(_AdditionalFileApply), ((ushort)(0)));
+            FS = new global::Borland.Vcl.TFileStream(this.FFilesToZip.get_Strings(_AdditionalFileApply), 0);
             try
             {
-this.FZip.Zip(FS, global::Borland.Vcl.Units.SysUtils.ExtractFileName(((Borland.Vcl.TStrings)this.FFilesToZip).get_Strings(_AdditionalFileApply)));
+this.FZip.Zip(FS, global::Borland.Vcl.Units.SysUtils.ExtractFileName(this.FFilesToZip.get_Strings(_AdditionalFileApply)));
             }
             finally
             {
@@ -290,7 +290,7 @@ this.FFilesToZip.Free();
       bool Found;
       Found = false;
       nLoFileApply = 0;
-      nHiFileApply = ((Borland.Vcl.TStrings)Self.FFilesToZip).Count - 1;
+      nHiFileApply = Self.FFilesToZip.Count - 1;
       if (nHiFileApply >= nLoFileApply)
       {
         nHiFileApply++;
@@ -298,7 +298,7 @@ this.FFilesToZip.Free();
         _FileApply = nLoFileApply;
         do
         {
-          Found = global::Borland.Vcl.Units.SysUtils.AnsiSameText(((Borland.Vcl.TStrings)Self.FFilesToZip).get_Strings(_FileApply), FileName);
+          Found = global::Borland.Vcl.Units.SysUtils.AnsiSameText(Self.FFilesToZip.get_Strings(_FileApply), FileName);
           if (Found)
           {
             break;

@@ -37,7 +37,7 @@ namespace TemplateGroupCheckListBoxUnit
       int nHiLineApply;
       int nLoLineApply;
       nLoLineApply = 0;
-      nHiLineApply = ((Borland.Vcl.TCustomListBox)this).Count - 1;
+      nHiLineApply = this.Count - 1;
       if (nHiLineApply >= nLoLineApply)
       {
         nHiLineApply++;
@@ -60,7 +60,7 @@ namespace TemplateGroupCheckListBoxUnit
     {
       Borland.Vcl.TCheckBoxState Result;
       Result = Borland.Vcl.TCheckBoxState.cbUnchecked;
-      if (((Borland.Vcl.TCustomListBox)this).Items.Count > 0)
+      if (this.Items.Count > 0)
       {
         // The first line sets the state the others are compared with, so the loop starts at index
         // 1.
@@ -71,7 +71,7 @@ namespace TemplateGroupCheckListBoxUnit
         int nHiIndexApply;
         int nLoIndexApply;
         nLoIndexApply = 1;
-        nHiIndexApply = ((Borland.Vcl.TCustomListBox)this).Items.Count - 1;
+        nHiIndexApply = this.Items.Count - 1;
         if (nHiIndexApply >= nLoIndexApply)
         {
           nHiIndexApply++;
@@ -101,7 +101,7 @@ namespace TemplateGroupCheckListBoxUnit
     public System.Guid GetFileGUID(int Index)
     {
       System.Guid X;
-      X = ((TListBoxData)(((Borland.Vcl.TList)this.FListBoxData).get_Items(Index))).Id;
+      X = ((TListBoxData)(this.FListBoxData.get_Items(Index))).Id;
       return X;
     }
 

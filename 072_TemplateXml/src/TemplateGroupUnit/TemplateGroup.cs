@@ -89,7 +89,7 @@ public partial class TLanguage : System.IDisposable {
   /// AddFileMetadata can append to it at once.
   /// </summary>
   public TLanguage(String aId, String aText)
-  : this((IXMLLanguageType)null) {
+  : this(null) {
     this.FId = aId;
     this.FText = aText;
   }

@@ -181,7 +181,7 @@ namespace TemplateMetadataUnit
       public void Read(TStream Stream, [DefaultParameterValue(true)] bool ReadFileName)
       {
 
-         IXMLDocument Doc = new TXMLDocument((Component)null);
+         IXMLDocument Doc = new TXMLDocument(null);
          Doc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
          TemplateXml.IXMLMetadataType Node;
          Node = (TemplateXml.IXMLMetadataType)Doc.GetDocBinding("metadata", typeof(TemplateXml.TXMLMetadataType), "");

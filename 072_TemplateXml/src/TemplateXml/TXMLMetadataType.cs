@@ -33,7 +33,7 @@ namespace TemplateXml
 				// ordinal 1 is never recognised on read and falls back to tsSystem, even though
 				// the setter can write it.
 				for (TTemplateState index = TTemplateState.tsSystem, stop = ((TTemplateState)1); index <= stop; index++)
-				    if (SysUtils.AnsiSameText(TemplateXml.Units.TemplateXml.TemplateStateArr[(int)(byte)index], _curSate))
+				    if (SysUtils.AnsiSameText(TemplateXml.Units.TemplateXml.TemplateStateArr[(byte)index], _curSate))
 				    {
 				        // The comparison is case-insensitive, so "X" and "x" both match. The first
 				        // matching entry wins.
@@ -46,7 +46,7 @@ namespace TemplateXml
 			{
 				// The enum ordinal indexes TemplateStateArr directly. The table must hold an entry
 				// for every value that can be assigned here.
-				this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("state")).SetNodeValue(OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.TemplateStateArr[(int)(byte)value]));
+				this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("state")).SetNodeValue(OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.TemplateStateArr[(byte)value]));
 			}
 		}
 		

@@ -19,7 +19,7 @@ namespace TemplateXml
                 // The cast throws InvalidCastException if the stored node does not implement
                 // IXMLLanguageType. That happens for a child created before the "language" tag was
                 // registered, or under another tag.
-                return (IXMLLanguageType)(base.List.GetNode((object)Index));
+                return (IXMLLanguageType)(base.List.GetNode(Index));
             }
         }
 
@@ -548,7 +548,7 @@ namespace TemplateXml
             IXMLTemplatesType LList = this.Get_Templates();
             // Count is read once before the loop. Adding or removing templates while searching is
             // not expected.
-            int Count = ((IXMLNodeCollection)(LList)).GetCount();
+            int Count = LList.GetCount();
             for (int i = 0; i < Count; i++)
             {
                 IXMLTemplateType Result = LList[i];

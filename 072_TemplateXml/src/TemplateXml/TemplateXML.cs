@@ -26,19 +26,19 @@ namespace TemplateXml
 		/// document's options in the XML library.
 		/// </summary>
 		String IXMLTemplateType.Name
-		{ get { System.String result = this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("name")).GetText(); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("name")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
+		{ get { System.String result = this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("name")).GetText(); return result; } set { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("name")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
 		
 		/// <summary>
 		/// The property is named Filename, but the element it maps to is "file".
 		/// </summary>
 		String IXMLTemplateType.Filename
-		{ get { System.String result = this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("file")).GetText(); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("file")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
+		{ get { System.String result = this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("file")).GetText(); return result; } set { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("file")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
 		
 		String IXMLTemplateType.Guid
-		{ get { System.String result = this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("guid")).GetText(); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("guid")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
+		{ get { System.String result = this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("guid")).GetText(); return result; } set { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("guid")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
 		
 		String IXMLTemplateType.Category
-		{ get { System.String result = this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("category")).GetText(); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("category")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
+		{ get { System.String result = this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("category")).GetText(); return result; } set { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("category")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
 		
 		/// <summary>
 		/// The getter yields true only when the comparison of the element text with "true" returns
@@ -47,16 +47,16 @@ namespace TemplateXml
 		/// here reads back unchanged.
 		/// </summary>
 		bool IXMLTemplateType.PureWP
-		{ get { return (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).GetText(), "true") == 0); } set { if (value) { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit("true")); } else { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit("false")); } } }
+		{ get { return (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).GetText(), "true") == 0); } set { if (value) { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit("true")); } else { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit("false")); } } }
 		
 		String IXMLTemplateType.Title
-		{ get { System.String result = this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("title")).GetText(); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("title")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
+		{ get { System.String result = this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("title")).GetText(); return result; } set { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("title")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
 		
 		/// <summary>
 		/// The version is kept as free text, and no parsing or comparison happens here.
 		/// </summary>
 		String IXMLTemplateType.ChangedByAppVersion
-		{ get { System.String result = this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("changed-by-app-version")).GetText(); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("changed-by-app-version")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
+		{ get { System.String result = this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("changed-by-app-version")).GetText(); return result; } set { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("changed-by-app-version")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
 		
 		/// <summary>
 		/// Read-only: the child element is reached through ChildNodes by name and cast first to
@@ -64,7 +64,7 @@ namespace TemplateXml
 		/// TXMLUserChangesType, which is what the registration in AfterConstruction provides.
 		/// </summary>
 		TemplateXml.IXMLUserChangesType IXMLTemplateType.UserChanges
-		{ get { return (TemplateXml.IXMLUserChangesType)(Borland.Vcl.TXMLNode)(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("user-changes"))); } }
+		{ get { return (TemplateXml.IXMLUserChangesType)(Borland.Vcl.TXMLNode)(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("user-changes"))); } }
 		#endregion
 		
 		/// <summary>
@@ -497,7 +497,7 @@ namespace TemplateXml
 		/// agrees on. Writing by hand in another format may not read back.
 		/// </summary>
 		Borland.Delphi.TDateTime IXMLUserChangesType.Date
-		{ get { return TemplateXml.Units.TemplateXml.MDStringToDate(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("date")).GetText()); } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("date")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.MDDateToString(value))); } }
+		{ get { return TemplateXml.Units.TemplateXml.MDStringToDate(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("date")).GetText()); } set { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("date")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.MDDateToString(value))); } }
 		
 		/// <summary>
 		/// Time follows the same rule as Date but uses the "time" element and the MDStringToTime
@@ -505,7 +505,7 @@ namespace TemplateXml
 		/// the other.
 		/// </summary>
 		Borland.Delphi.TDateTime IXMLUserChangesType.Time
-		{ get { return TemplateXml.Units.TemplateXml.MDStringToTime(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("time")).GetText()); } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("time")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.MDTimeToString(value))); } }
+		{ get { return TemplateXml.Units.TemplateXml.MDStringToTime(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("time")).GetText()); } set { this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("time")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.MDTimeToString(value))); } }
 		#endregion
 		
 		static TXMLUserChangesType()

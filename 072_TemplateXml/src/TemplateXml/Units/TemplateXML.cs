@@ -117,7 +117,7 @@ public sealed class TemplateXml
     {
       IXMLGroupTemplateType result;
       // The document is created with no owner component.
-      IXMLDocument Doc = new TXMLDocument((System.ComponentModel.Component)null);
+      IXMLDocument Doc = new TXMLDocument(null);
       // The encoding is left unknown so that the XML declaration or byte content decides it.
       Doc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
       result = (IXMLGroupTemplateType)Doc.GetDocBinding("group-template", TXMLGrouptemplateType.Meta.Instance, TemplateXml.TargetNamespace);
