@@ -147,7 +147,7 @@ namespace WeltaTix
                 {
                     for (int i = 0; i < wpSelectionList.Count(); i++)
                     {
-                        TWpFile wpFile = (TWpFile)wpSelectionList[i];
+                        TWpFile wpFile = wpSelectionList[i];
                         TDocumentGeneratorModel dgdModel = TWpRoutines.GetTemplateFromTemplateDocIdGuid(templateDgdModelManager, wpFile.Guid);
                         if (dgdModel != null)
                             templateDgdModelManager.DeleteModel(dgdModel.Identifier);

@@ -250,7 +250,7 @@ namespace WeltaTix.Classes
                 TAuditFormMd MvFormItem = AppStorageUnit.ModelManager.GetModelWithAddress(MvFormItemMd.GetMvAddress()) as TAuditFormMd;
                 // The node caption becomes the report name. The node's address is passed as
                 // FormAddress, so the printout and the node refer to the same page.
-                return GetReport(MvFormItem as TAuditFormMd, MvFormItemMd.Caption, AppStorageUnit, MvFormItemMd, MvFormItemMd.GetMvAddress());
+                return GetReport(MvFormItem, MvFormItemMd.Caption, AppStorageUnit, MvFormItemMd, MvFormItemMd.GetMvAddress());
             }
             else
                 return null;
@@ -268,14 +268,14 @@ namespace WeltaTix.Classes
             if (Report != null)
             {
                 if (ReportBehaviour == TReportBehaviour.FrmPrintPreview)
-                    ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Preview(Report as ReportTypesUnit.IRendableReportData);
+                    ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Preview(Report);
                 else
                 {
                     // Each pass sends the same Report instance to the generator. Three copies
                     // means three separate print jobs, not one job with three copies. The null
                     // second argument is passed as-is on every pass.
                     for (int i = 0; i < NoOfPrintOuts; i++)
-                        ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Print(Report as ReportTypesUnit.IRendableReportData, null);
+                        ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Print(Report, null);
                 }
             }
         }
@@ -290,12 +290,12 @@ namespace WeltaTix.Classes
             {
                 // Preview here also shows a single copy whatever NoOfPrintOuts is.
                 if (ReportBehaviour == TReportBehaviour.FrmPrintPreview)
-                    ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Preview(Report as ReportTypesUnit.IRendableReportData);
+                    ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Preview(Report);
                 else
                 {
                     // A count of zero or less prints nothing.
                     for (int i = 0; i < NoOfPrintOuts; i++)
-                        ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Print(Report as ReportTypesUnit.IRendableReportData, null);
+                        ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Print(Report, null);
                 }
             }
         }

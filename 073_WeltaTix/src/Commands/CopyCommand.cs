@@ -39,12 +39,12 @@ namespace WeltaTix.Commands
             // WPF elements take the routed Copy command, but a VCL host is excluded because its
             // content is VCL, not WPF.
             if (Keyboard.FocusedElement is UIElement &&
-                !((System.Object)Keyboard.FocusedElement is Cyvevia.Kernel.VclFormsWpfIntegration.VclFormsHost))
+                !(Keyboard.FocusedElement is Cyvevia.Kernel.VclFormsWpfIntegration.VclFormsHost))
             {
                 ApplicationCommands.Copy.Execute(null, Keyboard.FocusedElement);
             }
             else if (Keyboard.FocusedElement is UIElement &&
-                     ((System.Object)Keyboard.FocusedElement is Cyvevia.Kernel.VclFormsWpfIntegration.VclFormsHost))
+                     (Keyboard.FocusedElement is Cyvevia.Kernel.VclFormsWpfIntegration.VclFormsHost))
             {
                 // Inside a VCL host the copy goes to the active VCL control through its window
                 // handle.

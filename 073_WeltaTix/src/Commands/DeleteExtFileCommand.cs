@@ -34,7 +34,7 @@ namespace WeltaTix.Commands
         ? Resources.InfoView_DeleteLinkQuestionFileSharde
         : Resources.InfoView_DeleteLinkQuestionNew;
 
-      TAttachedFilesExtender ext = TMvUtil.GetAttachedFilesExtender((TMd)NavigationViewInterface.TNavigationViewServices.NavigationView.ActiveItem);
+      TAttachedFilesExtender ext = TMvUtil.GetAttachedFilesExtender(NavigationViewInterface.TNavigationViewServices.NavigationView.ActiveItem);
 
       // Only external file references get a question. Other attachments are treated as an
       // automatic Yes, so they are unlinked with no prompt.

@@ -23,7 +23,7 @@ namespace WeltaTix.Commands {
                 INavigationView nav = TNavigationViewServices.NavigationView;
                 // Assumes the active navigation item is a TMd; any other item makes this cast
                 // throw.
-                TMvUtil.GetOrCreateAttachedFilesExtender((TMd)nav.ActiveItem).AddUrl(url, urlName);
+                TMvUtil.GetOrCreateAttachedFilesExtender(nav.ActiveItem).AddUrl(url, urlName);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace WeltaTix.Commands
         {
             Log.Msg("{B3061B57-E39B-48A6-8D2E-D46E0FFC5624}", TLogLevel.llFull, TLogType.ltInfo, "=> UserInformationCommand");
             LogFunctionCount.Add("{FB6A67BD-F117-48FE-AA72-517A43D63DD3}");
-            ((TCustomerInfo2011)(TMEPGlobal.GetInstance().CustomerInfo as TReCustomerInfo)).ShowAndModifyCustomerInfo("'DLG_CustomerInfo");
+            (TMEPGlobal.GetInstance().CustomerInfo as TReCustomerInfo).ShowAndModifyCustomerInfo("'DLG_CustomerInfo");
 
             Log.Msg("{F776FE92-792D-439B-8869-5084AD0AC43B}", TLogLevel.llFull, TLogType.ltInfo, "UserInformationCommand =>");
         }

@@ -156,7 +156,7 @@ namespace WeltaTix.Modules.Imports.Sie
             {
                 return ImportMadeInCurrPeriod() 
                     ? ImportItems[CurrItem()].ImportMethod 
-                    : (TImportMethod)0;
+                    : 0;
             }
         }
 

@@ -274,7 +274,7 @@ namespace WeltaTix.Modules.Imports.Sie
             IBalance am;
             for (int j = 0; j < mergedAccountList.List.Count; j++)
             {
-                AccCheckClosing accCL = (AccCheckClosing)mergedAccountList.List[j];
+                AccCheckClosing accCL = mergedAccountList.List[j];
                 if (accCL.AccAMM != null)
                 {
                     if (accCL.AccAMM.GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.B_SHEET)
@@ -314,7 +314,7 @@ namespace WeltaTix.Modules.Imports.Sie
             {
                 for (int i = 0; i < mergedAccountList.List.Count; i++)
                 {
-                    AccCheckClosing accCL = (AccCheckClosing)mergedAccountList.List[i];
+                    AccCheckClosing accCL = mergedAccountList.List[i];
                     if (accCL.IsInternal)
                     {
                         continue;
@@ -397,7 +397,7 @@ namespace WeltaTix.Modules.Imports.Sie
             IBalance aMBalance;
             for (int i = 0; i < mergedAccountList.List.Count; i++)
             {
-                AccCheckOpening accCL = (AccCheckOpening)mergedAccountList.List[i];
+                AccCheckOpening accCL = mergedAccountList.List[i];
                 if ((accCL.AccAMM != null) && (accCL.AccAMM.GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.INCOME_STATEMENT))
                 {
                     aMBalance = accCL.AccAMM.GetFinancialYearBalance(financialYear.GetUniqueId());
@@ -411,7 +411,7 @@ namespace WeltaTix.Modules.Imports.Sie
         {
             for (int i = 0; i < mergedAccountList.List.Count; i++)
             {
-                AccCheckOpening accCL = (AccCheckOpening)mergedAccountList.List[i];
+                AccCheckOpening accCL = mergedAccountList.List[i];
                 if (accCL.AccPrevResultSM != null)
                     if (accCL.AccPrevResultSM.Amount != 0) return true;
             }
