@@ -20,7 +20,7 @@ namespace WeltaTix.Commands
 
         protected static TAttachedFilesExtender Extender()
         {
-            return TMvUtil.GetOrCreateAttachedFilesExtender((TMd)TNavigationViewServices.NavigationView.ActiveItem);
+            return TMvUtil.GetOrCreateAttachedFilesExtender(TNavigationViewServices.NavigationView.ActiveItem);
         }
 
         /// <summary>Files the user picks in the open-file dialog (none on cancel).</summary>

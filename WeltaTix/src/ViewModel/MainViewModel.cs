@@ -165,7 +165,7 @@ namespace WeltaTix.ViewModel
                 {
                     ICommand command = t.make(Hint(t.key));
                     Commands[t.key] = command;
-                    top.Items.Add(new MenuItem { Header = Text("Menu_" + t.key), Command = command, CommandParameter = t.key == "Preview" ? (object)true : null }); // PrintCommand's parameter: preview
+                    top.Items.Add(new MenuItem { Header = Text("Menu_" + t.key), Command = command, CommandParameter = t.key == "Preview" ? true : null }); // PrintCommand's parameter: preview
                 }
                 menu.Items.Add(top);
             }
