@@ -33,7 +33,7 @@ namespace AMExtendedTableDescriptionUnit.Units
     public static IXMLWkmepType LoadwkmepFromString(string XML) => Getwkmep(Borland.Vcl.Units.XmlDoc.LoadXMLData(XML));
     public static IXMLWkmepType LoadwkmepFromStream(TStream Stream)
     {
-      IXMLDocument Doc = new TXMLDocument((System.ComponentModel.Component)null);
+      IXMLDocument Doc = new TXMLDocument(null);
       Doc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
       return Getwkmep(Doc);
     }

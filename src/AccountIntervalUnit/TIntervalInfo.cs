@@ -133,7 +133,7 @@ namespace AccountIntervalUnit
             {
                 IXMLNode node = nodes.Get(i);
                 if (node.GetNodeName() != "interval-info") continue;
-                TCustomIntervalInfo info = node.GetChildNodes().FindNode("group") != null ? (TCustomIntervalInfo)CreateGroupInterval() : CreateInterval();
+                TCustomIntervalInfo info = node.GetChildNodes().FindNode("group") != null ? CreateGroupInterval() : CreateInterval();
                 info.Read(node);
                 Add(info);
             }

@@ -204,7 +204,7 @@ namespace AuditAppUnit
           if (NetworkUserFileExists(this, ref Names, true))
             return false;
           if (!Forced)
-            FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate);
+            FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, Classes.fmCreate);
         }
         CreateLockDirFileAndRemoveOldDirs();
         CheckAutoSoreFilesInOldPath(TFileUtils.GetTempPath());

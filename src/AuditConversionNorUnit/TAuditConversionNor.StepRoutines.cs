@@ -22,7 +22,7 @@ namespace AuditConversionNorUnit
     {
       MvModelUnit.TGridMd Grid = new MvModelUnit.TGridMd(Id, "");
       foreach (string Col in new[] { M.cBudgetOperationCode, M.cBudgetOperationText, M.cBudgetOperationHours, M.cBudgetOperationStart, M.cBudgetOperationEnd, M.cBudgetOperationCost, M.cBudgetOperationCostLastYear })
-        Grid.AddModel(new MvModelUnit.TColMd(Col, Col == M.cBudgetOperationHours || Col == M.cBudgetOperationCost || Col == M.cBudgetOperationCostLastYear ? (MvModelUnit.TFldMd)new MvModelUnit.TFloatMd(Col) : new MvModelUnit.TStrMd(Col)), true);
+        Grid.AddModel(new MvModelUnit.TColMd(Col, Col == M.cBudgetOperationHours || Col == M.cBudgetOperationCost || Col == M.cBudgetOperationCostLastYear ? new MvModelUnit.TFloatMd(Col) : new MvModelUnit.TStrMd(Col)), true);
       return Grid;
     }
     /// <summary>2013.1: the bookkeeping principles go to the common layout (as Dan's 2013.1 step) and the assertions are converted.</summary>

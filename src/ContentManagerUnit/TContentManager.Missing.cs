@@ -21,7 +21,7 @@ namespace ContentManagerUnit
 			}
 			finally { Zip.Close(); }
 			Stream.Position = 0;
-			IXMLDocument Doc = new TXMLDocument((System.ComponentModel.Component)null);
+			IXMLDocument Doc = new TXMLDocument(null);
 			Doc.LoadFromStream(Stream);
 			AddMenuAndDocs(Doc.GetDocumentElement(), 1);
 		}

@@ -138,7 +138,7 @@ namespace Cyvevia.Engines.Delf.Base
 			if (formRoot != null && DomKnow.timestamp > formRoot.timeCreated && env.root != -1 && env.inst != -1)
 			{
 				BArg arg = cmDCBGetData(null, env);
-				if ((object)arg == (object)BArg.FAIL) return;
+				if (arg == BArg.FAIL) return;
 				arg.command = DomKnow.cmNfBRedraw;
 				DomKnow.Callback(arg);
 			}

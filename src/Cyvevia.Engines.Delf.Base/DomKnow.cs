@@ -239,7 +239,7 @@ namespace Cyvevia.Engines.Delf.Base
 			preemptiveContext = ctx;
 			Section.evalStopped = true;
 			BArg res;
-			do res = preemptiveContext.resume(); while (preemptiveContext is PreemptiveReadData && (object)res == (object)BArg.OK && readToc != null);
+			do res = preemptiveContext.resume(); while (preemptiveContext is PreemptiveReadData && res == BArg.OK && readToc != null);
 			return res;
 		}
 

@@ -8,9 +8,9 @@ namespace ExportToExcelUnit
   {
     static void SendRowsToExcelSheet(ref TExcelExportFrame Frame, Borland.Vcl.TObjectList Rows, Microsoft.Office.Interop.Excel.Worksheet Sheet, ref int Row)
     {
-      for (int i = 0; i < ((Borland.Vcl.TList)Rows).Count; i++)
+      for (int i = 0; i < Rows.Count; i++)
       {
-        var r = ((Borland.Vcl.TList)Rows).get_Items(i) as AlreVia.TRowObj;
+        var r = Rows.get_Items(i) as AlreVia.TRowObj;
         if (r.EmptyRow()) continue;
         int Col = 1;
         for (int j = 0; j < r.ColumnColl.Count; j++)

@@ -17,7 +17,7 @@ namespace JournalEntryStatementResultUnit
 				var Item = (TJournalEntryStatementResultItem)JournalEntryResultList[I];
 				var Collection = Item.LedgerEntryToShowWhenNotWholeJournalEntriesShallBeShownCollection;
 				for (int J = 0; J < Collection.Count; J++)
-					Result.Add(new TLedgerEntryInJournalEntryStatementResult { LedgerEntryToShowWhenNotWholeJournalEntriesShallBeShown = (JournalEntryTestUnit.TTaLedgerEntry)Collection[J], JournalEntryStatementResultItemItBelongsTo = Item });
+					Result.Add(new TLedgerEntryInJournalEntryStatementResult { LedgerEntryToShowWhenNotWholeJournalEntriesShallBeShown = Collection[J], JournalEntryStatementResultItemItBelongsTo = Item });
 			}
 			return Result;
 		}

@@ -131,7 +131,7 @@ namespace KeyRatioRowAttributeUnit
     public static TStringList GetAccountsWithoutAttribute(AccountVisualRows.TVisualRowManager RowManager, RowUnit.TRow ExcludeRow)
     {
       TStringList Result = new TStringList();
-      CollectAccountsWithoutTerm((RowUnit.TRow)RowManager.Root, false, ExcludeRow, Result);
+      CollectAccountsWithoutTerm(RowManager.Root, false, ExcludeRow, Result);
       return Result;
     }
 

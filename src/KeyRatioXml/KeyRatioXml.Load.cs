@@ -8,7 +8,7 @@ namespace KeyRatioXml.Units
 	{
 		public static global::KeyRatioXml.IXMLKeyRatioDefaultType LoadKeyRatioDefault(TStream Stream)
 		{
-			IXMLDocument Doc = new TXMLDocument((System.ComponentModel.Component)null);
+			IXMLDocument Doc = new TXMLDocument(null);
 			Doc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
 			return (global::KeyRatioXml.IXMLKeyRatioDefaultType)Doc.GetDocBinding("KeyRatioDefault", typeof(global::KeyRatioXml.TXMLKeyRatioDefaultType), "");
 		}

@@ -75,7 +75,7 @@ namespace EMailClientFormUnit
 		[TMethod(4u)]
 		public static bool ShowForm(__na21253d601aa31a4612b438b Self, TMail Mail)
 		{
-			var Form = new TEMailClientForm((Component)null);
+			var Form = new TEMailClientForm(null);
 			try
 			{
 				Form.ToEdit.Text = Mail.ToMailAddress; Form.CcEdit.Text = Mail.CcMailAddress; Form.BccEdit.Text = Mail.BccMailAddress;

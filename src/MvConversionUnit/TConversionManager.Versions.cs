@@ -15,7 +15,7 @@ namespace MvConversionUnit
     public void ConvertBetweenVersions(TModelManager Data, string FileName, string FromVersion, string ToVersion)
     {
       if (!Borland.Vcl.Units.SysUtils.FileExists(FileName)) return;
-      IXMLDocument XmlDocument = new TXMLDocument((Component)null);
+      IXMLDocument XmlDocument = new TXMLDocument(null);
       XmlDocument.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
       XmlDocument.LoadFromFile(FileName);
       FCnvList.Clear();

@@ -9,7 +9,7 @@ namespace MvDocumentationGuideUnit
   // the class methods as the conversion units call them, without the class reference (Self is not read)
   partial class TMvDocumentationGuideModel
   {
-    public static bool LargeDocumentation(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => LargeDocumentation((MetaClass)null, AppStorageUnit);
-    public static bool MinimalDocumentation(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => MinimalDocumentation((MetaClass)null, AppStorageUnit);
+    public static bool LargeDocumentation(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => LargeDocumentation(null, AppStorageUnit);
+    public static bool MinimalDocumentation(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => MinimalDocumentation(null, AppStorageUnit);
   }
 }

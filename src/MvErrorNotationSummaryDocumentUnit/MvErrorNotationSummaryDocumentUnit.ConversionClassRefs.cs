@@ -11,6 +11,6 @@ namespace MvErrorNotationSummaryDocumentUnit
   partial class TMvErrorNotationSummaryModel
   {
     // with the class reference the callers hold (Self is not read)
-    public static TMvErrorNotationSummaryModel GetErrorNotationSummaryModel(ln Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => GetErrorNotationSummaryModel((TMetaClass)null, AppStorageUnit);
+    public static TMvErrorNotationSummaryModel GetErrorNotationSummaryModel(ln Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => GetErrorNotationSummaryModel(null, AppStorageUnit);
   }
 }

@@ -15,14 +15,14 @@ namespace MvFundamentalDataViewUnit
     {
       AuditPrilaRio.TAuditAkRegManager Manager = AuditPrilaRio.TAuditAkRegManager.GetInstance(AuditPrilaRio.TAuditAkRegManager.wb.ccz);
       string Module = DorviLio.TAkRegSystemManager.GetInstance(DorviLio.TAkRegSystemManager.MetaClass.Instance).FindSystemName(DorviLio.TAkRegSystem.arsInfoDelfi);
-      string OrgNo = Borland.Vcl.Units.SysUtils.Trim(((Borland.Vcl.TCustomEdit) CIN_StrMvEdit).Text);
+      string OrgNo = Borland.Vcl.Units.SysUtils.Trim(CIN_StrMvEdit.Text);
       TZalviNorCompanyXml Company;
       if (OrgNo.Length == 9)
         Company = Manager.GetCompanyDetails(Module, OrgNo, AkRegDetails);
       else
       {
         // The user picks the company in the search form; cancelled, nothing changes.
-        TVelvoZo Found = Manager.QueryCompany(Module, ((Borland.Vcl.TCustomEdit) FirmName_StrMvEdit).Text, "", "", "", true);
+        TVelvoZo Found = Manager.QueryCompany(Module, FirmName_StrMvEdit.Text, "", "", "", true);
         TZalviNorCompanyXml Chosen = (TZalviNorCompanyXml) Found.GetItemOfClass(TZalviNorCompanyXml.MetaClass.Instance, 0);
         if (Chosen == null)
           return;

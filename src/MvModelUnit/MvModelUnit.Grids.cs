@@ -75,7 +75,7 @@ namespace MvModelUnit
           IXMLNode CX = X.GetChildNodes().GetNode(C);
           if (CX.GetNodeName() != "c") continue;
           TTreeGridNode Child = DoCreateNode();
-          ((TCustomRow)N).AddChild(Child);
+          N.AddChild(Child);
           LoadNode(Child, CX);
         }
       }
@@ -100,7 +100,7 @@ namespace RowUnit
     protected internal void DoSortChildren(Borland.Vcl.TListSortCompare Compare, bool Deep)
     {
       FChildren.Sort((a, b) => Compare(a, b));
-      if (Deep) foreach (var c in FChildren) ((TCustomRow)c).DoSortChildren(Compare, true);
+      if (Deep) foreach (var c in FChildren) c.DoSortChildren(Compare, true);
     }
   }
 

@@ -6,6 +6,6 @@ namespace MvModelUnit
   {
     public static MetaClass svcq => j.dn;
     public static MetaClass ModelXmlDocVersions => j.dn;
-    public static void AppendTextNode(object Self, Borland.Vcl.IXMLNode Parent, string TagName, string Value) => AppendTextNode((MetaClass)null, Parent, TagName, Value);
+    public static void AppendTextNode(object Self, Borland.Vcl.IXMLNode Parent, string TagName, string Value) => AppendTextNode(null, Parent, TagName, Value);
   }
 }

@@ -17,6 +17,6 @@ namespace MvNavigationTreeUnit
   partial class TMvFormItemMd
   {
     // with the class references the conversion units hold (the two classes are only handed down the search)
-    public static TMvFormItemMd FindFormItemMd_Cnv(TMvFormItemMdClass Self, MvModelUnit.TMd.MetaClass NewModelClass, string FormId, string OldDocName, MvModelUnit.TMd.MetaClass OldFormMdClass, TItemMd StartNode) => FindFormItemMd_Cnv(Self, (MvModelUnit.TMd.TMdClass)null, FormId, OldDocName, null, StartNode);
+    public static TMvFormItemMd FindFormItemMd_Cnv(TMvFormItemMdClass Self, MvModelUnit.TMd.MetaClass NewModelClass, string FormId, string OldDocName, MvModelUnit.TMd.MetaClass OldFormMdClass, TItemMd StartNode) => FindFormItemMd_Cnv(Self, null, FormId, OldDocName, null, StartNode);
   }
 }

@@ -5,6 +5,6 @@ namespace ObteVia
   public partial class TCyveviaMath
   {
     public enum TFloatKind { fkDouble }
-    public static double Epsilon(TFloatKind Kind, double X) => Epsilon((MetaTCyveviaMath)null, X);
+    public static double Epsilon(TFloatKind Kind, double X) => Epsilon(null, X);
   }
 }

@@ -24,7 +24,7 @@ namespace GarvoLia
 	{
 		internal static IXMLDocument NewQueriesDocument()
 		{
-			IXMLDocument Document = new TXMLDocument((System.ComponentModel.Component)null);
+			IXMLDocument Document = new TXMLDocument(null);
 			Document.SetActive(true);
 			Document.SetEncoding("ISO-8859-1");
 			Document.SetDocumentElement(Document.CreateElement("apta", ""));

@@ -192,7 +192,7 @@ namespace PsEval
 				int b = P;
 				while (P < S.Length && (char.IsDigit(S[P]) || S[P] == '.')) P++;
 				string N = S.Substring(b, P - b);
-				return N.Contains(".") ? (TExpression)new TFloatLiteral(double.Parse(N, CultureInfo.InvariantCulture))
+				return N.Contains(".") ? new TFloatLiteral(double.Parse(N, CultureInfo.InvariantCulture))
 					: int.TryParse(N, out int I) ? new TIntegerLiteral(I) : new TFloatLiteral(double.Parse(N, CultureInfo.InvariantCulture));
 			}
 			if (!(char.IsLetter(c) || c == '_')) throw Error("Unexpected '" + c + "'");

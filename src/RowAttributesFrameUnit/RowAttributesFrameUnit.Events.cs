@@ -13,7 +13,7 @@ namespace RowAttributesFrameUnit
     void SetRowAttribute(TFldMd Md, object Value)
     {
       if (Md.VirtualData != null)
-        ((TRowAttributeList)(object)Md.VirtualData)[GetVirtualColumnIndex((TColMd)((TMd)Md).Owner)].SetValue(FLanguage, FCurrentRow, Value);
+        ((TRowAttributeList)Md.VirtualData)[GetVirtualColumnIndex((TColMd)Md.Owner)].SetValue(FLanguage, FCurrentRow, Value);
     }
   }
 }

@@ -10,6 +10,6 @@ namespace RowExclusionAttributeUnit
 namespace RowExclusionAttributeUnit
 {
   /// <summary>The class methods as their callers call them (without the class reference).</summary>
-  partial class TRowExclusionAttributeConstructor { public static TRowExclusionAttributeConstructor GetInstance() => GetInstance((ar)null); }
+  partial class TRowExclusionAttributeConstructor { public static TRowExclusionAttributeConstructor GetInstance() => GetInstance(null); }
   partial class TRowExclusionAttributeMetaData { public static TRowExclusionAttributeMetaData GetInstance(CustomDataRows.TCustomDataRowManager aRowManager, bool AutoCreate) => GetInstance(at.pf, aRowManager, AutoCreate); }
 }

@@ -45,7 +45,7 @@ namespace SSNNumberUnit
         protected static int N(string d, int i, int n) { return int.Parse(d.Substring(i, n)); }
         protected static DateTime? Date(int y, int m, int d)
         {
-            return y >= 1800 && m >= 1 && m <= 12 && d >= 1 && d <= DateTime.DaysInMonth(y, m) ? new DateTime(y, m, d) : (DateTime?)null;
+            return y >= 1800 && m >= 1 && m <= 12 && d >= 1 && d <= DateTime.DaysInMonth(y, m) ? new DateTime(y, m, d) : null;
         }
         /// <summary>Weighted digit sum modulo 11.</summary>
         protected static int Mod11(string d, params int[] w) { int s = 0; for (int i = 0; i < w.Length; i++) s += (d[i] - '0') * w[i]; return s % 11; }

@@ -6,6 +6,6 @@ namespace SelectProcessControlsFormUnit
   {
     public class ModuleClass : _Class { }
     public static bool ShowDialog(_Class Self, MvAuditStepModelsUnit.TProcessMd ProcessMd, bool ShowControlsWithSpecialRisk, bool ShowControlsWithNoSpecialRisk, bool AddTestOfCtrlText, ref string SelectedControlsStr)
-      => ShowDialog((ModuleClass)null, ProcessMd, ShowControlsWithSpecialRisk, ShowControlsWithNoSpecialRisk, AddTestOfCtrlText, ref SelectedControlsStr);
+      => ShowDialog(null, ProcessMd, ShowControlsWithSpecialRisk, ShowControlsWithNoSpecialRisk, AddTestOfCtrlText, ref SelectedControlsStr);
   }
 }

@@ -3,6 +3,6 @@ namespace SentenceEditFormUnit
 {
 	partial class TSentenceEditForm
 	{
-		public static void ShowDlg(SentenceHandlerUnit.TSentenceList SentenceList, string StartText = "") => ShowDlg((nv)null, SentenceList, StartText);
+		public static void ShowDlg(SentenceHandlerUnit.TSentenceList SentenceList, string StartText = "") => ShowDlg(null, SentenceList, StartText);
 	}
 }

@@ -37,7 +37,7 @@ namespace SieModelUnit
     System.Collections.Generic.IEnumerable<TSortedObjectList> YearLists(bool AOpening)
     {
       for (int y = 0; y < (FinancialYearCollection?.Count ?? 0); y++)
-        yield return AOpening ? (TSortedObjectList)FinancialYearCollection[y].OpeningBalanceCollection : FinancialYearCollection[y].ClosingBalanceCollection;
+        yield return AOpening ? FinancialYearCollection[y].OpeningBalanceCollection : FinancialYearCollection[y].ClosingBalanceCollection;
     }
     public void SetSortOrderForJournalEntry(TCompareEvent ACompare, TDuplicates ADuplicates, ref TCompareEvent AOldCompare, ref TDuplicates AOldDuplicates, bool AResort)
       => SetSortOrder(AllJournalEntryLists(), ACompare, ADuplicates, ref AOldCompare, ref AOldDuplicates, AResort);

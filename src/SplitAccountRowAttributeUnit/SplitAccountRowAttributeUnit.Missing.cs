@@ -15,9 +15,9 @@ namespace SplitAccountRowAttributeUnit
       FAccountId = System.Convert.ToString(XMLNode.GetAttribute("account-id"));
       FUniqueId = System.Convert.ToString(XMLNode.GetAttribute("unique-id"));
       FRowAttributes.Read(XMLNode.RowAttributes);
-      Borland.Vcl.IXMLNode node = ((Borland.Vcl.IXMLNode)XMLNode).GetChildNodes().FindNode("split-values");
+      Borland.Vcl.IXMLNode node = XMLNode.GetChildNodes().FindNode("split-values");
       if (node != null) FSplitValues.Read(node);
-      node = ((Borland.Vcl.IXMLNode)XMLNode).GetChildNodes().FindNode("split-all");
+      node = XMLNode.GetChildNodes().FindNode("split-all");
       if (node != null)
       {
         Borland.Vcl.TStringList list = new Borland.Vcl.TStringList();

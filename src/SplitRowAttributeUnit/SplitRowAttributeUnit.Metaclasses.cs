@@ -19,7 +19,7 @@ namespace SplitRowAttributeUnit
       else throw new System.Exception("TSplitRowAttribute.ReadData: Invalid Kind");
       FFromRowId = XMLNode.GetChildNodes().GetNode("from-id").GetText();
       FToRowId = XMLNode.GetChildNodes().GetNode("to-id").GetText();
-      Borland.Vcl.IXMLNode values = ((Borland.Vcl.IXMLNode)XMLNode).GetChildNodes().FindNode("values");
+      Borland.Vcl.IXMLNode values = XMLNode.GetChildNodes().FindNode("values");
       if (values != null) FValues.Read(values);
       FRowAttributes.Read(XMLNode.RowAttributes);
     }

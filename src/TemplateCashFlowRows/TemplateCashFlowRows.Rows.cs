@@ -21,15 +21,15 @@ namespace TemplateCashFlowRows
     {
       base.DoRead(XMLDataRow);
       var Node = XMLDataRow.GetChildNodes().FindNode("cf-data");
-      CFKind = TCFData.GetCFKindFromStr(Borland.Vcl.OleVariantHelper.op_Implicit((object)Node.GetAttribute("kind")));
+      CFKind = TCFData.GetCFKindFromStr(Borland.Vcl.OleVariantHelper.op_Implicit(Node.GetAttribute("kind")));
       FData.Read(Node);
     }
 
     protected internal override void DoWrite(AccountRowManagerXml.IXMLDataRowType XMLDataRow, AccountRowManagerTypes.TDataRowManagerStates State)
     {
       base.DoWrite(XMLDataRow, State);
-      var Node = ((Borland.Vcl.IXMLNode)XMLDataRow).AddChild("cf-data", -1);
-      Node.SetAttribute("kind", (object)Borland.Vcl.OleVariantHelper.op_Implicit(CashFlowRows.Units.CashFlowRows.CFKindArr[(byte)FCFKind]));
+      var Node = XMLDataRow.AddChild("cf-data", -1);
+      Node.SetAttribute("kind", Borland.Vcl.OleVariantHelper.op_Implicit(CashFlowRows.Units.CashFlowRows.CFKindArr[(byte)FCFKind]));
       if (FData == null) CFKind = FCFKind;
       FData.Write(Node);
     }

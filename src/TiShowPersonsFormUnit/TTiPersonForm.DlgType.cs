@@ -2,6 +2,6 @@
 namespace TiShowPersonsFormUnit {
   partial class TTiPersonForm {
     public enum TDlgType { dtSelectPerson }
-    public static int ShowDlg(TDlgType DlgType, string aSsn, string aName, tiPersonLightListUnit.TtiPersonLightList aList) { return ShowDlg((MetaTTiPersonForm)null, aSsn, aName, aList); }
+    public static int ShowDlg(TDlgType DlgType, string aSsn, string aName, tiPersonLightListUnit.TtiPersonLightList aList) { return ShowDlg(null, aSsn, aName, aList); }
   }
 }
