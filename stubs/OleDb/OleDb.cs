@@ -237,7 +237,7 @@ namespace System.Data.OleDb
             if (inner.IsDBNull(ordinal)) return DBNull.Value;
             object v = inner.GetValue(ordinal);
             Type t = JetSql.ClrType(inner.GetDataTypeName(ordinal));
-            if (t == null) return v is long && (long)v >= int.MinValue && (long)v <= int.MaxValue ? (object)(int)(long)v : v;
+            if (t == null) return v is long && (long)v >= int.MinValue && (long)v <= int.MaxValue ? (int)(long)v : v;
             if (t.IsInstanceOfType(v)) return v;
             if (t == typeof(DateTime) && v is string) return DateTime.Parse((string)v, CultureInfo.InvariantCulture);
             if (t == typeof(byte[])) return v is string ? System.Text.Encoding.UTF8.GetBytes((string)v) : v;

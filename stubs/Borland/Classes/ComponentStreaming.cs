@@ -72,8 +72,8 @@ namespace Borland.Vcl
         var pt = p.PropertyType;
         if (ComponentStreaming.IsPersistent(pt)) { ReadListBegin(); ReadProperties(p.GetValue(Instance)); continue; }
         object v = pt == typeof(string) ? ReadString() : pt == typeof(bool) ? ReadBoolean()
-          : pt == typeof(Currency) ? (object)new Currency(decimal.Parse(ReadString(), CultureInfo.InvariantCulture))
-          : pt == typeof(TDateTime) ? (object)new TDateTime(ReadFloat()) : pt == typeof(double) || pt == typeof(float) ? Convert.ChangeType(ReadFloat(), pt)
+          : pt == typeof(Currency) ? new Currency(decimal.Parse(ReadString(), CultureInfo.InvariantCulture))
+          : pt == typeof(TDateTime) ? new TDateTime(ReadFloat()) : pt == typeof(double) || pt == typeof(float) ? Convert.ChangeType(ReadFloat(), pt)
           : pt.IsEnum ? Enum.ToObject(pt, ReadInt64()) : Convert.ChangeType(ReadInt64(), pt);
         p.SetValue(Instance, v);
       }

@@ -65,7 +65,7 @@ namespace Borland.Delphi
     sbyte IConvertible.ToSByte(IFormatProvider p) => (sbyte)Value;
     float IConvertible.ToSingle(IFormatProvider p) => (float)Value;
     string IConvertible.ToString(IFormatProvider p) => ToString();
-    object IConvertible.ToType(Type t, IFormatProvider p) => t == typeof(DateTime) ? (object)ToDateTime(Value) : Convert.ChangeType(Value, t, p);
+    object IConvertible.ToType(Type t, IFormatProvider p) => t == typeof(DateTime) ? ToDateTime(Value) : Convert.ChangeType(Value, t, p);
     ushort IConvertible.ToUInt16(IFormatProvider p) => (ushort)Value;
     uint IConvertible.ToUInt32(IFormatProvider p) => (uint)Value;
     ulong IConvertible.ToUInt64(IFormatProvider p) => (ulong)Value;

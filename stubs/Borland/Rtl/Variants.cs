@@ -25,7 +25,7 @@ namespace Borland.Vcl
     public static implicit operator TDateTime(TVariantValue v) => Units.Variants.VarToDateTime(v.Value);
     public static implicit operator Currency(TVariantValue v) => Empty(v.Value) ? (Currency)0L : (Currency)Convert.ToDecimal(Num(v.Value));
     public static implicit operator byte[](TVariantValue v) => v.Value as byte[];
-    static object Num(object v) => v is string s ? (object)Units.SysUtils.StrToFloat(s) : v is TDateTime d ? d.Value : v;
+    static object Num(object v) => v is string s ? Units.SysUtils.StrToFloat(s) : v is TDateTime d ? d.Value : v;
     public override string ToString() => this;
   }
 

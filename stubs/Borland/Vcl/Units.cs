@@ -112,13 +112,13 @@ namespace Borland.Vcl.Units
   {
     public static Type GetTypeData(Type TypeInfo) { return TypeInfo; }
     /// <summary>The named public property of the instance's class (null when it has none).</summary>
-    public static System.Reflection.PropertyInfo GetPropInfo(object Instance, string PropName, object AKinds = null) { return Instance == null ? null : Instance.GetType().GetProperty(PropName) ?? (System.Reflection.PropertyInfo)null; }
+    public static System.Reflection.PropertyInfo GetPropInfo(object Instance, string PropName, object AKinds = null) { return Instance == null ? null : Instance.GetType().GetProperty(PropName) ?? null; }
     /// <summary>Sets an ordinal property (int, bool, enum) or field by name.</summary>
     public static void SetOrdProp(object Instance, string PropName, long Value)
     {
       var t = Instance.GetType(); var p = t.GetProperty(PropName); var f = p == null ? t.GetField(PropName) : null;
       var type = p != null ? p.PropertyType : f.FieldType;
-      object v = type == typeof(bool) ? (object)(Value != 0) : type.IsEnum ? Enum.ToObject(type, Value) : Convert.ChangeType(Value, type);
+      object v = type == typeof(bool) ? (Value != 0) : type.IsEnum ? Enum.ToObject(type, Value) : Convert.ChangeType(Value, type);
       if (p != null) p.SetValue(Instance, v, null); else f.SetValue(Instance, v);
     }
   }

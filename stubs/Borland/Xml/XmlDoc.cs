@@ -401,13 +401,13 @@ namespace Borland.Vcl
     {
       var a = FNode.Attributes == null ? null : FNode.Attributes[AttrName];
       if (a != null) return a.Value;
-      return (Options & TXMLDocOptions.doAttrNull) != 0 ? (object)DBNull.Value : "";
+      return (Options & TXMLDocOptions.doAttrNull) != 0 ? DBNull.Value : "";
     }
     public object GetAttributeNS(string AttrName, string NamespaceURI)
     {
       var a = FNode.Attributes == null ? null : FNode.Attributes[AttrName, NamespaceURI];
       if (a != null) return a.Value;
-      return (Options & TXMLDocOptions.doAttrNull) != 0 ? (object)DBNull.Value : "";
+      return (Options & TXMLDocOptions.doAttrNull) != 0 ? DBNull.Value : "";
     }
     public void SetAttribute(string AttrName, object Value)
     {
@@ -772,16 +772,16 @@ namespace Borland.Vcl.Units
   {
     public static IXMLDocument LoadXMLDocument(string FileName)
     {
-      var d = new TXMLDocument((System.ComponentModel.Component)null); d.SetFileName(FileName); d.SetActive(true); return d;
+      var d = new TXMLDocument(null); d.SetFileName(FileName); d.SetActive(true); return d;
     }
     public static IXMLDocument LoadXMLData(string XMLData)
     {
-      var d = new TXMLDocument((System.ComponentModel.Component)null); d.LoadFromXML(XMLData); return d;
+      var d = new TXMLDocument(null); d.LoadFromXML(XMLData); return d;
     }
     /// <summary>A new active document with an XML declaration of the given version.</summary>
     public static IXMLDocument NewXMLDocument(string Version = "1.0")
     {
-      var d = new TXMLDocument((System.ComponentModel.Component)null); d.SetActive(true); d.SetVersion(Version); return d;
+      var d = new TXMLDocument(null); d.SetActive(true); d.SetVersion(Version); return d;
     }
   }
   public sealed class XmlIntf { }
