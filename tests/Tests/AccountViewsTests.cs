@@ -11,7 +11,7 @@ public class AccountViewsTests
   public void AccountGroupTakesOnlyTheYearsAccountsWithLedgers()
   {
     var (am, fy) = AccountReportsTests.Ledger();
-    var frame = new AccountGroupFrameUnit.TAccountGroupFrame(new TForm((System.ComponentModel.Component)null));
+    var frame = new AccountGroupFrameUnit.TAccountGroupFrame(new TForm(null));
     frame.AccountsManager = am;
     frame.FinancialYearUniqueId = fy.UniqueId;
     frame.InUse = true;
@@ -25,7 +25,7 @@ public class AccountViewsTests
   public void ViewerContainerShowsTheChosenAccountsLedgerLines()
   {
     var (am, fy) = AccountReportsTests.Ledger();
-    var c = new AccountViewerContainerUnit.TAccountViewerContainer(new TForm((System.ComponentModel.Component)null));
+    var c = new AccountViewerContainerUnit.TAccountViewerContainer(new TForm(null));
     c.AccountsManager = am;
     c.FinancialYearUniqueId = fy.UniqueId;
     c.UseAccountGroup = true;

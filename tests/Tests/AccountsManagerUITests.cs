@@ -26,7 +26,7 @@ public class AccountsManagerUITests
   {
     AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits(); // the address factory registers in its unit initialiser
     var a = new TAccountListReportAddress(TAccountListReportAddress.TKind.kLedgerEntryRowBalance);
-    IXMLDocument doc = new TXMLDocument((System.ComponentModel.Component)null);
+    IXMLDocument doc = new TXMLDocument(null);
     doc.SetActive(true);
     doc.SetDocumentElement(doc.CreateElement("r", ""));
     a.SaveToXmlNode(doc.GetDocumentElement());
@@ -44,7 +44,7 @@ public class AccountsManagerUITests
   {
     AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits(); // the address factory registers in its unit initialiser
     var a = new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.kLedgerEntryAccountingObjectId, 2);
-    IXMLDocument doc = new TXMLDocument((System.ComponentModel.Component)null);
+    IXMLDocument doc = new TXMLDocument(null);
     doc.SetActive(true);
     doc.SetDocumentElement(doc.CreateElement("r", ""));
     a.SaveToXmlNode(doc.GetDocumentElement());
@@ -68,7 +68,7 @@ public class AccountsListTests
     var je = am.NewJournalEntry(); je.JournalUniqueId = j.UniqueId; je.JournalEntryId = "1"; je.JournalEntryDate = new System.DateTime(2024, 3, 15); am.AddOrModifyJournalEntry(je);
     foreach (var (id, amount) in new[] { ("1910", 100m), ("3010", -100m) })
     { var le = am.NewLedgerEntry(je); le.AccountUniqueId = am.GetUniqueIdByAccountId(id); le.Amount = (Currency)amount; le.LedgerEntryDate = je.JournalEntryDate; am.AddOrModifyLedgerEntry(le); }
-    var list = new AccountsManagerUIComponents.TAccountsListComponent(new TForm((System.ComponentModel.Component)null));
+    var list = new AccountsManagerUIComponents.TAccountsListComponent(new TForm(null));
     list.AccountsManager = am;
     list.FinancialYearUniqueId = fy.UniqueId;
     var items = list.AccountsListFrame.AccountsListListView.Items;

@@ -145,8 +145,8 @@ public class AuditApp001Tests : IDisposable
     {
         var a = App();
         a.NewAppDocument();
-        Func<AuditStorageUnit.TAuditStorageUnit, MvModelUnit.TStrMd> note = s => (MvModelUnit.TStrMd)((MvModelUnit.TMd)Tests.Audit001.Item(s,
-            nameof(MvPlanningUnit.TMvPreparationMeetingModel)).FormDataNeeded()).FindModel("significant-event-text");
+        Func<AuditStorageUnit.TAuditStorageUnit, MvModelUnit.TStrMd> note = s => (MvModelUnit.TStrMd)Tests.Audit001.Item(s,
+            nameof(MvPlanningUnit.TMvPreparationMeetingModel)).FormDataNeeded().FindModel("significant-event-text");
         note(a.ActiveStorageUnit).Value = "Inventory count";
         Assert.True(a.AnythingChanged);
         TOptions.GetInstance().SetAutoStoreMin(1);

@@ -33,7 +33,7 @@ namespace Tests
         static MvAuditStepViewUnit.TAuditStepFrame StepsView(out AuditStorageUnit.TAuditStorageUnit s)
         {
             s = Audit001.NewAppFile();
-            Host001.Form.ShowView((DataModelTypes.IMEPModel)s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10"), null);
+            Host001.Form.ShowView(s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10"), null);
             return (MvAuditStepViewUnit.TAuditStepFrame)MvPages001Tests.Shown().GetInstance();
         }
 
@@ -139,7 +139,7 @@ namespace Tests
                     try
                     {
                         EnterCell(v.TimeOfControlMvEndless, 0, 2); // w2's tick: the user enters its box (it shows the step's time) and clicks it
-                        ((TWinControl)v.TimeOfControlMvCheckBox).DoEnter();
+                        v.TimeOfControlMvCheckBox.DoEnter();
                         v.TimeOfControlMvCheckBox.Toggle();
                     }
                     finally { TCustomForm.ShowModalHook = null; }
@@ -163,7 +163,7 @@ namespace Tests
         {
             var s = Audit001.NewAppFile();
             TAuditStepHandler.FindPostTypeModel(s, "10", 1).Sort = true;
-            Host001.Form.ShowView((DataModelTypes.IMEPModel)s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10"), null);
+            Host001.Form.ShowView(s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10"), null);
             var v = (MvAuditStepViewUnit.TAuditStepFrame)MvPages001Tests.Shown().GetInstance();
             try
             {

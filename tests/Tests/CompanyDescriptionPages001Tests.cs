@@ -30,7 +30,7 @@ namespace Tests
             page.MvCheckBox8.Toggle(); // to the planning memo
             MvPages001Tests.EditCell(page.FinancialReportErrorsMvEndless, 1, 1);
             MvPages001Tests.Type(page.ReasonFREMvMemo, "Bonus på årets resultat");
-            var md = (TMd)Audit001.Item(s, nameof(TInregularityAndErrorsCompanyDescriptionModel)).FormDataNeeded();
+            var md = Audit001.Item(s, nameof(TInregularityAndErrorsCompanyDescriptionModel)).FormDataNeeded();
             Assert.Equal("Inga tecken på oegentligheter", ((TStrMd)md.FindModel("conclusion-memo")).Value);
             Assert.True(((TBoolMd)md.FindModel("add-to-pm-conclusion")).Value);
             Assert.Equal("Bonus på årets resultat", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("financial-report-errors"), "reason", 1));
@@ -48,7 +48,7 @@ namespace Tests
             MvPages001Tests.Type(page.EvaluationMemo, "Systemen gicks igenom med ekonomichefen");
             MvPages001Tests.EditCell(page.ApplicationMvEndless, 0, 1);
             MvPages001Tests.Type(page.ApplicationStrMvEdit, "Fortnox");
-            md = (TMd)Audit001.Item(s, nameof(TInformationSystemCompanyDescriptionModel)).FormDataNeeded();
+            md = Audit001.Item(s, nameof(TInformationSystemCompanyDescriptionModel)).FormDataNeeded();
             Assert.Equal("Fortnox", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("applications"), "application", 1));
             Assert.Contains("(Fortnox)", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
@@ -61,8 +61,8 @@ namespace Tests
             var ratios = (TKeyRatio_Frame)Field(view.Gui, "KeyRatioPanelFrame");
             MvPages001Tests.EditCell(ratios.KeyRatioMvEndless, 1, 1);
             MvPages001Tests.Type(ratios.KeyRatioYear1FloatMvEdit, "37");
-            md = (TMd)Audit001.Item(s, nameof(TMvKeyRatioModel)).FormDataNeeded();
-            Assert.Equal(37.0, ((TFloatMd)((TColMd)((TMd)md.FindModel("year-data")).FindModel("year1"))[0]).Value);
+            md = Audit001.Item(s, nameof(TMvKeyRatioModel)).FormDataNeeded();
+            Assert.Equal(37.0, ((TFloatMd)((TColMd)md.FindModel("year-data").FindModel("year1"))[0]).Value);
             Assert.Contains("(37", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
             ratios = (TKeyRatio_Frame)Field(MvPages001Tests.Open(s, nameof(TMvKeyRatioModel)).Gui, "KeyRatioPanelFrame");
@@ -77,7 +77,7 @@ namespace Tests
             Assert.Equal("Inga fel över gränsen", ((MvErrorNotationSummaryFrameUnit.TMvErrorNotationSummaryFrame)MvPages001Tests.Open(s, nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel)).Gui).MvMemo1.Text);
             view = MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel));
             ((MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit.TEvaluationOfMaterialityAndRiskFrame)view.Gui).HideRowsWithoutBalanceMvCheckBox.Toggle();
-            md = (TMd)Audit001.Item(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel)).FormDataNeeded();
+            md = Audit001.Item(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel)).FormDataNeeded();
             Assert.True(((TBoolMd)md.FindModel("hide-posts-without-balance")).Value);
             MvPages001Tests.Close(view);
             Assert.True(((MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit.TEvaluationOfMaterialityAndRiskFrame)MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel)).Gui).HideRowsWithoutBalanceMvCheckBox.Checked);
@@ -101,8 +101,8 @@ namespace Tests
             list.YesMvCheckBox.Toggle();
             MvPages001Tests.EditCell(list.ChecklistMvEndless, 5, 1);
             MvPages001Tests.Type(list.Note_MvMemo, "Kvartalsvis");
-            var md = (TMd)Audit001.Item(s, nameof(TItEnvironmentCompanyDescriptionModel)).FormDataNeeded();
-            var checklist = (TGridMd)((TMd)md.FindModel("evaluation-checklist")).FindModel("checklist");
+            var md = Audit001.Item(s, nameof(TItEnvironmentCompanyDescriptionModel)).FormDataNeeded();
+            var checklist = (TGridMd)md.FindModel("evaluation-checklist").FindModel("checklist");
             Assert.Equal(new[] { "Finns behörighetsrutiner?", "yes", "Kvartalsvis" }, new[] { "caption", "answer", "col-note" }.Select(c => TMvUtil.GetGridCellStrValue(checklist, c, 1)));
             string printed = Audit001.Printed(() => view.Print(false));
             Assert.Contains("(Finns behörighetsrutiner?)", printed);
@@ -133,7 +133,7 @@ namespace Tests
             }
             void Enter(TMvEndless grid) { MvPages001Tests.EditCell(grid, grid.ColCount - 1, grid.RowCount - 1); MvPages001Tests.Press(grid, 13); }
             string[] Cells(string model, string grid, string col) => Enumerable.Range(1, texts.Length)
-                .Select(r => TMvUtil.GetGridCellStrValue((TGridMd)((TMd)Audit001.Item(s, model).FormDataNeeded()).FindModel(grid), col, r)).ToArray();
+                .Select(r => TMvUtil.GetGridCellStrValue((TGridMd)Audit001.Item(s, model).FormDataNeeded().FindModel(grid), col, r)).ToArray();
             string[] Shown(TMvEndless grid, int col, TWinControl field) => Enumerable.Range(1, texts.Length)
                 .Select(r => { MvPages001Tests.EditCell(grid, col, r); return field.Text; }).ToArray();
             void Printed(TAuditMvView v) { string printed = Audit001.Printed(() => v.Print(false)); Assert.All(texts, t => Assert.Contains("(" + t + ")", printed)); }

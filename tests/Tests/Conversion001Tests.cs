@@ -26,7 +26,7 @@ namespace Tests
         public void OlderAuditReportGetsItsSignDateAsTextAndTheConversionIsRecorded()
         {
             var s = Audit001.NewFile();
-            var report = (TMd)Audit001.Item(s, nameof(TMvAuditReportSveModel)).FormDataNeeded();
+            var report = Audit001.Item(s, nameof(TMvAuditReportSveModel)).FormDataNeeded();
             report.DeleteModelIfExists("sign-date-input-str", false);
             report.DeleteModelIfExists("sign-date-input", false);
             report.AddModel(new TDateMd("sign-date-input", new Borland.Delphi.TDateTime(2018, 3, 15)), true);

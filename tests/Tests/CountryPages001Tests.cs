@@ -32,7 +32,7 @@ namespace Tests
         /// audit with the older item form, a document type, which opens no page; no tree names the internal control), put into
         /// the file's tree as the trees make theirs: a form item of the model class (its form id the class's own).</summary>
         internal static void AddItem(TAuditStorageUnit s, string model) =>
-            ((TMd)s.GetTreeModel(true).GetModel(1)).AddModel(new TMvFormItemMd(model, model, 0, System.Guid.NewGuid().ToString("B").ToUpper(), false, false, TItemType.itbLevel1, true), true);
+            s.GetTreeModel(true).GetModel(1).AddModel(new TMvFormItemMd(model, model, 0, System.Guid.NewGuid().ToString("B").ToUpper(), false, false, TItemType.itbLevel1, true), true);
 
         /// <summary>Each page, by the language of a tree that offers it and its document, with what is opened before it (the risk
         /// analysis reads the fraud-risk document's conclusion when it opens; "": a document no tree offers, added to a new
@@ -119,7 +119,7 @@ namespace Tests
             MvPages001Tests.Type(page.SumMoneyFloatMvEdit, "12000");
             MvPages001Tests.Type(page.MvMemo1, "Två revisorer en vecka");
 
-            var budget = (TMd)Audit001.Item(s, nameof(MvPlanningUnit.TMvBudgetPlanningModel)).FormDataNeeded();
+            var budget = Audit001.Item(s, nameof(MvPlanningUnit.TMvBudgetPlanningModel)).FormDataNeeded();
             var grid = (TGridMd)budget.FindModel("budget-grid", false);
             Assert.Equal(new[] { "B1", "Inventering av lager" }, new[] { MvUtilsUnit.TMvUtil.GetGridCellStrValue(grid, "code", 1), MvUtilsUnit.TMvUtil.GetGridCellStrValue(grid, "text", 1) });
             Assert.Equal(12000.0, MvUtilsUnit.TMvUtil.GetGridCellFloatValue(grid, "cost", 1));

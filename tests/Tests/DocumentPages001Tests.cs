@@ -40,7 +40,7 @@ namespace Tests
 
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        static TMd Form(AuditStorageUnit.TAuditStorageUnit s, string model) => (TMd)Audit001.Item(s, model).FormDataNeeded();
+        static TMd Form(AuditStorageUnit.TAuditStorageUnit s, string model) => Audit001.Item(s, model).FormDataNeeded();
 
         [Fact]
         public void EntriesOnTheDocumentPagesReachTheModelThePrintoutAndTheReopenedPage()

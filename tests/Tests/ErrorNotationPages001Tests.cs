@@ -45,7 +45,7 @@ namespace Tests
             var s = Audit001.NewAppFile();
             var view = MvPages001Tests.Open(s, nameof(TMvWorkPaperModel));
             var paper = (TMvWorkPaperFrame)view.Gui;
-            string post = ((TMd)Audit001.Item(s, nameof(TMvWorkPaperModel)).FormDataNeeded()).Id;
+            string post = Audit001.Item(s, nameof(TMvWorkPaperModel)).FormDataNeeded().Id;
             ErrorNotations(paper, form =>
             {
                 MvPages001Tests.EditCell(form.ErrorMvEndless, 0, 1);

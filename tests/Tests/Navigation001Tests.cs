@@ -139,7 +139,7 @@ namespace Tests
             var s = Audit001.NewFile();
             var fullOnly = Audit001.Item(s, nameof(MvDescriptionListUnit.TAI_VestedInterest));
             var limited = Audit001.Item(s, nameof(MvCompanyDescriptionUnit.TBusinessDescriptionModel));
-            var guide = (TMd)Audit001.Item(s, nameof(MvDocumentationGuideUnit.TMvDocumentationGuideModel)).FormDataNeeded();
+            var guide = Audit001.Item(s, nameof(MvDocumentationGuideUnit.TMvDocumentationGuideModel)).FormDataNeeded();
             Assert.True(limited.GetVisible(s));
             Assert.False(fullOnly.GetVisible(s));
             ((TStrMd)guide.FindModel("amount-of-doc")).Value = "full";
@@ -152,7 +152,7 @@ namespace Tests
         public void UnregisteredDocumentTypeCannotBeOpened()
         {
             var s = Audit001.NewFile();
-            var item = (TMvFormItemMd)((TMd)s.GetTreeModel(true).GetModel(0)).AddModel(new TMvFormItemMd("TNoSuchModel", "Okänd", 0, "{00000000-0000-0000-0000-000000000001}", false, false, TItemType.itForm, true), true);
+            var item = (TMvFormItemMd)s.GetTreeModel(true).GetModel(0).AddModel(new TMvFormItemMd("TNoSuchModel", "Okänd", 0, "{00000000-0000-0000-0000-000000000001}", false, false, TItemType.itForm, true), true);
             var e = Assert.ThrowsAny<System.Exception>(() => item.FormDataNeeded());
             Assert.Contains("TNoSuchModel", e.Message);
         }

@@ -27,7 +27,7 @@ namespace Tests
         AuditStorageUnit.TAuditStorageUnit Choose(Func<TOwnReportOptionsForm, TCheckBox> group, string button, out TOwnReportDlgResult result, out TOwnReportOptions o)
         {
             var s = Audit001.NewAppFile();
-            var md = (TMd)Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)).FormDataNeeded();
+            var md = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)).FormDataNeeded();
             ((TStrMd)md.FindModel("significant-event-text")).Value = "Inventory count on 31 December";
             ((TBoolMd)md.FindModel("add-to-pm2")).Value = true;
             TCustomForm.ShowModalHook = f =>
@@ -83,7 +83,7 @@ namespace Tests
         public void HeadPagesDescriptionMarkedForTheAuditReportIsInTheReport()
         {
             var s = Audit001.NewAppFile();
-            var md = (TMd)Audit001.Item(s, nameof(MvClosingAuditCheckListUnit.TMvClosingAuditHeadModel)).FormDataNeeded();
+            var md = Audit001.Item(s, nameof(MvClosingAuditCheckListUnit.TMvClosingAuditHeadModel)).FormDataNeeded();
             ((TStrMd)md.FindModel("descriptiontext-memo")).Value = "Going concern reviewed";
             ((TBoolMd)md.FindModel("add-to-modified-description")).Value = true;
             TOwnReportOptions o;

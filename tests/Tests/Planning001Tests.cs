@@ -19,7 +19,7 @@ namespace Tests
         {
             var s = Audit001.NewFile();
             var md = (TMvPreparationMeetingModel)Audit001.Item(s, nameof(TMvPreparationMeetingModel)).FormDataNeeded();
-            Assert.Equal(0, ((TGridMd)((TMd)md.FindModel("significant-checklist")).FindModel("checklist")).RowCount()); // the template has no questions
+            Assert.Equal(0, ((TGridMd)md.FindModel("significant-checklist").FindModel("checklist")).RowCount()); // the template has no questions
             ((TStrMd)md.FindModel("significant-event-text")).Value = "Inventory count on 31 December";
             string pdf = Audit001.Temp("Planering.pdf");
             var m = TReportGeneratorManager.GetInstance();
@@ -38,7 +38,7 @@ namespace Tests
             foreach (var model in new[] { nameof(TMvPreparationMeetingModel), nameof(TMvRelationLetterModel), nameof(TMvEngagementLetterModel),
                 nameof(TMvEventsAndObservationsPlanningModel), nameof(TMvEventsAndObservationsPlanning2Model), nameof(TMvSummaryPlanningModel) })
                 Audit001.Item(s, model).Execute();
-            ((MvNavigationTreeUnit.TItemMd)s.GetTreeModel(true)).Idle(s);
+            s.GetTreeModel(true).Idle(s);
             Assert.False(((TMvPlanningModel)Audit001.Item(s, nameof(TMvPreparationMeetingModel)).FormDataNeeded()).GetHasData(s));
         }
 
@@ -48,7 +48,7 @@ namespace Tests
         public void ErrorSummaryPrintsItsPage()
         {
             var s = Audit001.NewFile();
-            var md = (MvModelUnit.TMd)Audit001.Item(s, nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel)).FormDataNeeded();
+            var md = Audit001.Item(s, nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel)).FormDataNeeded();
             ReReportUnit.TReReport.GetInstance();
             string pdf = Audit001.Temp("Fel.pdf");
             var m = TReportGeneratorManager.GetInstance();

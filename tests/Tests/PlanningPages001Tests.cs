@@ -38,7 +38,7 @@ namespace Tests
                 page.Print_to_PM_Conclusion_MvCheckBox.Toggle();
                 Assert.Empty(messages); // no "Wrong model type at this address"
 
-                var md = (TMd)Audit001.Item(s, nameof(TMvSummaryPlanningModel)).FormDataNeeded();
+                var md = Audit001.Item(s, nameof(TMvSummaryPlanningModel)).FormDataNeeded();
                 Assert.Equal("Risk i lagret", ((TStrMd)md.FindModel("risk")).Value);
                 Assert.Equal("Bedömning av kontroller", ((TStrMd)md.FindModel("evaluation")).Value);
                 Assert.Equal("Urval av poster", ((TStrMd)md.FindModel("selection")).Value);
@@ -77,7 +77,7 @@ namespace Tests
             Assert.True(page.SignificantMvMemo.Visible);
             MvPages001Tests.Close(view);
 
-            var md = (TMd)Audit001.Item(s, nameof(TMvPreparationMeetingModel)).FormDataNeeded();
+            var md = Audit001.Item(s, nameof(TMvPreparationMeetingModel)).FormDataNeeded();
             ((TBoolMd)md.FindModel("use-significant-checklist")).Value = true;
             page = (TMvPlanning_PreparationMeetingFrame)MvPages001Tests.Open(s, nameof(TMvPreparationMeetingModel)).Gui;
             list = (TGenericCheckListFrame)typeof(TMvPlanning_PreparationMeetingFrame).GetField("FSignificantCheckList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);

@@ -47,7 +47,7 @@ namespace Tests
             var s = Audit001.NewAppFile(); // a new file as the user makes it (its documentation guide, which the tree's visibility reads, opened at the idle)
             var meeting = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)); // the planning meeting and the page above it opened, a note written
             ((MvNavigationTreeUnit.TMvFormItemMd)meeting.Owner).FormDataNeeded(); // (a document prints once it has data)
-            ((TStrMd)((TMd)meeting.FormDataNeeded()).FindModel("significant-event-text")).Value = "Inventory count on 31 December";
+            ((TStrMd)meeting.FormDataNeeded().FindModel("significant-event-text")).Value = "Inventory count on 31 December";
             DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(PrintJobs001Tests.PlainImages)); // 073's is WPF
             string pdf = Audit001.Temp("Dokumentation.pdf"), printed = null;
             ReportPreviewPanelUnit.TPreviewPanel preview = null;

@@ -29,7 +29,7 @@ namespace Tests
         {
             var s = Audit001.NewFile();
             var item = Audit001.Item(s, nameof(TMvPreparationMeetingModel));
-            ((TStrMd)((TMd)item.FormDataNeeded()).FindModel("significant-event-text")).Value = Note;
+            ((TStrMd)item.FormDataNeeded().FindModel("significant-event-text")).Value = Note;
             item.Execute();
             var model = Host001.Form.Model; // 073's view manager makes the shown model's view
             IMEPView view = model.GetModelManagerInterface().CreateView(null, model, Host001.Form.ShownOptions, null);
@@ -151,7 +151,7 @@ namespace Tests
         {
             var s = CountryPages001Tests.FileIn(CountryPages001Tests.Danish);
             var md = (AuditFormMdUnit.TAuditFormMd)Audit001.Item(s, model).FormDataNeeded();
-            var g = (TGridMd)((TMd)md).FindModel(grid, false);
+            var g = (TGridMd)md.FindModel(grid, false);
             g.AddRow();
             ((TStrMd)((TColMd)g.GetModelWithAddress(column))[0]).Value = text;
             return Audit001.Printed(() => md.Print(s, CyveviaSystemTypes.TReportBehaviour.rbPrint, 1));

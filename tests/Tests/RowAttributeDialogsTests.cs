@@ -121,7 +121,7 @@ namespace Tests
     public void SplitOfADeletedRowIsRemovedFromTheOtherRow()
     {
       var (sales, costs, result, vrm) = Statement();
-      ((AccountRows.TDataRowManager)sales.RowManager).DeleteRow(sales);
+      sales.RowManager.DeleteRow(sales);
       vrm.Summation();
       var tree = new AccountRowManagerTreeFrameUnit.TAccountRowManagerTreeFrame(null);
       tree.VisualRowManager = vrm;
@@ -141,7 +141,7 @@ namespace Tests
     {
       var (sales, costs, result, vrm) = Statement();
       WithDialog<SplitRowAttributeFormUnit.TSplitRowAttributeForm>(() => SplitRowAttributeUnit.TSplitRowAttribute.SplitWithDlg(SplitRowAttributeUnit.TSplitRowAttribute.fx.ug,
-        (AccountRows.TDataRowManager)sales.RowManager, vrm.Language, vrm.FindVisualRow(sales, true), costs), form =>
+        sales.RowManager, vrm.Language, vrm.FindVisualRow(sales, true), costs), form =>
       {
         Assert.Empty(MvPages001Tests.Unbound(form));
         Assert.Equal("Kostnader", form.RowComboBox.Text);

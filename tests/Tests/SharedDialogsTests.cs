@@ -49,7 +49,7 @@ public class SharedDialogsTests
 	{
 		var r = WithModal(f =>
 		{
-			var b = (TRadioButton)((TWinControl)f).FindChildControl("RadioButton2");
+			var b = (TRadioButton)f.FindChildControl("RadioButton2");
 			b.OnClick(b);
 			((TRadioButtonsSelectionForm)f).OKButton.Click();
 		}, () => TRadioButtonsSelectionForm.ShowRadioButtonsSelectionDialog(TRadioButtonsSelectionForm.TMetaClass.Instance, "Pick", "Which?", new[] { "A", "B", "C" }, 0, "", true));

@@ -64,7 +64,7 @@ public class SharedUnitsTests
 	{
 		PsEval.TExpression Ident(string Name, PsEval.TParameterList P) =>
 			Name == "ANYTHINGIN" ? new PsEval.TBooleanLiteral(P.get_Param(0).ExprType == PsEval.TExprType.etChar && P.get_Param(0).AsString() == "a_b")
-			: (PsEval.TExpression)new PsEval.TFloatLiteral(P == null ? 10 : 10 - double.Parse(P.get_Param(0).AsString()));
+			: new PsEval.TFloatLiteral(P == null ? 10 : 10 - double.Parse(P.get_Param(0).AsString()));
 		var E = PsEval.Units.PsEval.CreateExpression("(a_b + a_b(1)) / 4 * -2", Ident);
 		Assert.Equal(-9.5, E.AsFloat());
 		Assert.True(PsEval.Units.PsEval.CreateExpression("ANYTHINGIN(a_b) AND NOT 1 > 2", Ident).AsBoolean());

@@ -21,7 +21,7 @@ namespace Tests
             var s = Audit001.NewAppFile();
             view = MvPages001Tests.Open(s, nameof(TMvWorkPaperModel));
             var paper = (TMvWorkPaperFrame)view.Gui;
-            TMd list = TAuditStepHandler.FindAuditPostModel(s, ((TMd)Audit001.Item(s, nameof(TMvWorkPaperModel)).FormDataNeeded()).Id).FindModel("audit-step-list");
+            TMd list = TAuditStepHandler.FindAuditPostModel(s, Audit001.Item(s, nameof(TMvWorkPaperModel)).FormDataNeeded().Id).FindModel("audit-step-list");
             steps = Enumerable.Range(0, list.ModelCount()).Select(i => (TStepMd)list.GetModel(i)).ToArray();
             return paper;
         }

@@ -88,7 +88,7 @@ namespace Tests
       frame.Init(list);
       frame.SelectAll();
       frame.CopyFromSource();
-      Assert.Equal("Close", ((TLocalizationProperty)list[1]).Target);
+      Assert.Equal("Close", list[1].Target);
     }
   }
 }
