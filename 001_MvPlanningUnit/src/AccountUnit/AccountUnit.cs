@@ -435,9 +435,7 @@ namespace AccountUnit
         /// throws.
         /// </summary>
         public int GetSru1(int Year) {
-            int Result;
-            Result = FYears[Year-1].FSru1;
-            return Result;
+            return FYears[Year-1].FSru1;
         }
         
         public void SetSru1(int Year, int SruValue) {
@@ -445,9 +443,7 @@ namespace AccountUnit
         }
         
         public int GetSru2(int Year) {
-            int Result;
-            Result = FYears[Year-1].FSru2;
-            return Result;
+            return FYears[Year-1].FSru2;
         }
         
         public void SetSru2(int Year, int SruValue) {
@@ -455,9 +451,7 @@ namespace AccountUnit
         }
         
         public double GetIB(int Year) {
-            double Result;
-            Result = FYears[Year-1].FIb;
-            return Result;
+            return FYears[Year-1].FIb;
         }
         public void SetIB(int Year, double IB)
         {
@@ -465,9 +459,7 @@ namespace AccountUnit
         }
 
         public double GetUB(int Year) {
-            double Result;
-            Result = FYears[Year-1].FUb;
-            return Result;
+            return FYears[Year-1].FUb;
         }
         
         public void SetUB(int Year, double UB) {
@@ -475,9 +467,7 @@ namespace AccountUnit
         }
         
         public string GetAccountNo() {
-            string Result;
-            Result = FAccountNo;
-            return Result;
+            return FAccountNo;
         }
         
         public void SetAccountNo([In] string Value) {
@@ -485,9 +475,7 @@ namespace AccountUnit
         }
         
         public string GetAccountName() {
-            string Result;
-            Result = FAccountName;
-            return Result;
+            return FAccountName;
         }
         
         public void SetAccountName([In] string Value)

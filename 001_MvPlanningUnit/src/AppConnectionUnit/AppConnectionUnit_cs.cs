@@ -61,9 +61,7 @@ namespace AppConnectionUnit
         /// </summary>
         public static bool EmptyApplication(ConnectionSelf Self)
         {
-            bool Result_;
-            Result_ = !(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit != null);
-            return Result_;
+            return !(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit != null);
         }
 
         /// <summary>

@@ -412,11 +412,7 @@ namespace AuditKeyRatioSveUnit
         /// </summary>
         public override double Calculate([In] string Id, int Year)
         {
-            double LValue;
-
-            LValue = TCalcFromBasKeyRatio.Calc(TCalcFromBasKeyRatio.TMeta.Instance,AppStorageUnit,Id,Year);
-
-            return LValue;
+            return TCalcFromBasKeyRatio.Calc(TCalcFromBasKeyRatio.TMeta.Instance,AppStorageUnit,Id,Year);
         }
 
         /// <summary>

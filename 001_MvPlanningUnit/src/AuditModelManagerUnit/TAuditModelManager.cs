@@ -96,9 +96,7 @@ namespace AuditModelManagerUnit
         /// </summary>
         internal string GetLocalLanguage()
         {
-            string Result;
-            Result = GetLocalString(this.LanguageID, 3);
-            return Result;
+            return GetLocalString(this.LanguageID, 3);
         }
         /// <summary>
         /// On success this returns the locale text. On failure it returns the Win32 error code as a
@@ -120,9 +118,7 @@ namespace AuditModelManagerUnit
         }
         internal TAccessManager GetAccessManager()
         {
-            TAccessManager Result;
-            Result = FAccessManager;
-            return Result;
+            return FAccessManager;
         }
         /// <summary>
         /// The key-ratio manager is created on first use, not in the constructor. It needs the
@@ -138,9 +134,7 @@ namespace AuditModelManagerUnit
         }
         internal TModelManager GetModelManager()
         {
-            TModelManager Result;
-            Result = FModelManager;
-            return Result;
+            return FModelManager;
         }
         /// <summary>
         /// The country rules are cached per language. They are rebuilt whenever the file's language
@@ -179,9 +173,7 @@ namespace AuditModelManagerUnit
         /// </summary>
         internal TDGDStyleModelManager GetStyleManager()
         {
-            TDGDStyleModelManager Result;
-            Result = (TDGDStyleModelManager)base.StorageUnit.InsertModelManager(TDGDStyleModelManager.TMeta.Instance);
-            return Result;
+            return (TDGDStyleModelManager)base.StorageUnit.InsertModelManager(TDGDStyleModelManager.TMeta.Instance);
         }
         /// <summary>
         /// The view class is picked from the model's runtime type. A model of any other type gets
@@ -220,9 +212,7 @@ namespace AuditModelManagerUnit
         }
         protected internal override IMEPView CreateWpfView(IMEPModel Model, object Options)
         {
-            IMEPView Result;
-            Result = TWpfViewFactory.CreateView(Model, Options, null);
-            return Result;
+            return TWpfViewFactory.CreateView(Model, Options, null);
         }
         /// <summary>
         /// Construction order: the model manager first, then access, then client info and import
@@ -290,9 +280,7 @@ namespace AuditModelManagerUnit
         /// </summary>
         public override bool HasDelphiView(IMEPModel Model)
         {
-            bool Result;
-            Result = !(Model is TImportControlModel);
-            return Result;
+            return !(Model is TImportControlModel);
         }
         /// <summary>
         /// Any existing client info is freed and rebuilt with fixed service and stage ids. Calling
@@ -314,36 +302,26 @@ namespace AuditModelManagerUnit
         /// </summary>
         public string GetDescription()
         {
-            string Result;
-            Result = null;
-            return Result;
+            return null;
         }
         public string GetEntryType()
         {
-            string Result;
-            Result = null;
-            return Result;
+            return null;
         }
         public bool OkToWrite()
         {
-            bool Result;
-            Result = true;
-            return Result;
+            return true;
         }
         public void WriteChildren(IWriteManager aWriteManager, IXMLEntryType aParentEntry, TWriteSettings aSettings)
         {
         }
         public TStream WriteFirst(TWriteSettings aSettings)
         {
-            TStream Result;
-            Result = null;
-            return Result;
+            return null;
         }
         public TStream WriteNext(TWriteSettings aSettings)
         {
-            TStream Result;
-            Result = null;
-            return Result;
+            return null;
         }
         public void WriteToIndex(IXMLNode aNode, TWriteSettings aSettings)
         {
@@ -399,9 +377,7 @@ namespace AuditModelManagerUnit
         /// </summary>
         public BaseAppStorageUnit.TBaseAppStorageUnit GetParentAppStorageUnit()
         {
-            BaseAppStorageUnit.TBaseAppStorageUnit Result;
-            Result = AuditApp.AuditStorageUnitList.Find(base.StorageUnit.Id);
-            return Result;
+            return AuditApp.AuditStorageUnitList.Find(base.StorageUnit.Id);
         }
         /// <summary>
         /// Returns the single root item under "/root/tree". The tree is rebuilt from the country

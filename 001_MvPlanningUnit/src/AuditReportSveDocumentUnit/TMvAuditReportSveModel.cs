@@ -225,9 +225,7 @@ namespace AuditReportSveDocumentUnit
 		[TMethod(4u)]
 		public static TMvAuditReportSveModel GetAuditReportModel(TMvAuditReportSveModel.MetaClass Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string aYear, string FormId)
 {
-			TMvAuditReportSveModel Result;
-			Result = (TMvAuditReportSveModel)(MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(aYear + Meta.Instance.GroupString() + "/" + FormId)));
-			return Result;
+			return (TMvAuditReportSveModel)(MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(aYear + Meta.Instance.GroupString() + "/" + FormId)));
 		}
 
 		/// <summary>
@@ -236,9 +234,7 @@ namespace AuditReportSveDocumentUnit
 		[TMethod(4u)]
 		public static TMvAuditReportSveModel GetAuditReportModel(TMvAuditReportSveModel.MetaClass Self, MvNavigationTreeUnit.TMvFormItemMd ItemMd)
 {
-			TMvAuditReportSveModel Result;
-			Result = GetAuditReportModel(Self, MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
-			return Result;
+			return GetAuditReportModel(Self, MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
 		}
 
 		/// <summary>

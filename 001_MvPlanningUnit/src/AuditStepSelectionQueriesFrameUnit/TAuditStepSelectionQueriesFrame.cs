@@ -328,9 +328,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 		/// </summary>
 		public GarvoLia.TAptaSelectionQueries Queries()
 		{
-			GarvoLia.TAptaSelectionQueries Result;
-			Result = ((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).AptaSelectionQueriesHandler.Queries;
-			return Result;
+			return ((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).AptaSelectionQueriesHandler.Queries;
 		}
 		/// <summary>
 		/// Runs on every application idle, so the button states follow the selection without each
@@ -652,9 +650,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string GetTextColumnStr(MetaTAuditStepSelectionQueriesFrame Self, TaStatementUnit.ITaNotifyApp TaNotifyApp, GarvoLia.TAptaSelectionQuery Query)
 		{
-			string Result;
-			Result = string.Format(AuditAppRes.Properties.Resources.AuditStepSelectionQueriesFrame_JournalEntryEntryDateString, Query.JournalEntryTextExpression.AsShortText(false, TaNotifyApp))+"\r\n"+string.Format(AuditAppRes.Properties.Resources.AuditStepSelectionQueriesFrame_LedgerEntryDateString, Query.LedgerEntryTextExpression.AsShortText(false, TaNotifyApp));
-			return Result;
+			return string.Format(AuditAppRes.Properties.Resources.AuditStepSelectionQueriesFrame_JournalEntryEntryDateString, Query.JournalEntryTextExpression.AsShortText(false, TaNotifyApp))+"\r\n"+string.Format(AuditAppRes.Properties.Resources.AuditStepSelectionQueriesFrame_LedgerEntryDateString, Query.LedgerEntryTextExpression.AsShortText(false, TaNotifyApp));
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string GetAmountColumnStr(MetaTAuditStepSelectionQueriesFrame Self, TaStatementUnit.ITaNotifyApp TaNotifyApp, AmountExpressionUnit.TLedgerEntryAmountExpression Expression)

@@ -395,10 +395,7 @@ public class TDiagramAnalysis
   
   internal static string GetTheFirstPeriod(IAccountsManager aAccountsManager, String AccountList) {
     
-    string result;
-    
-    result = null;
-    return result;
+    return null;
   }
   
   /// <summary>

@@ -44,73 +44,55 @@ namespace KeyRatioReportsHelperUnit_NoMonitor_UseFromApp
 		[return: TAliasType(typeof(TClass))]
 		public TClass ClassType()
 		{
-			TClass Result;
-			Result = (Borland.Delphi._TClass)TObjectHelper.ClassType(this);
-			return Result;
+			return (Borland.Delphi._TClass)TObjectHelper.ClassType(this);
 		}
 
 		[TMethod(4u)]
 		public static string ClassName(MetaTKeyRatioComparativeValuesReportHelper Self)
 		{
-			string Result;
-			Result = TObjectHelper.ClassName(Self);
-			return Result;
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool ClassNameIs(MetaTKeyRatioComparativeValuesReportHelper Self, [In] string Name)
 		{
-			bool Result;
-			Result = TObjectHelper.ClassNameIs(Self, Name);
-			return Result;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(TClass))]
 		public static TClass ClassParent(MetaTKeyRatioComparativeValuesReportHelper Self)
 		{
-			TClass Result;
-			Result = (Borland.Delphi._TClass)TObjectHelper.ClassParent(Self);
-			return Result;
+			return (Borland.Delphi._TClass)TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(4u)]
 		public static Type ClassInfo(MetaTKeyRatioComparativeValuesReportHelper Self)
 		{
-			Type Result;
-			Result = TObjectHelper.ClassInfo(Self);
-			return Result;
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool InheritsFrom(MetaTKeyRatioComparativeValuesReportHelper Self, TClass AClass)
 		{
-			bool Result;
-			Result = TObjectHelper.InheritsFrom(Self, AClass);
-			return Result;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaTKeyRatioComparativeValuesReportHelper Self, [In] string AName)
 		{
-			System.Reflection.MemberInfo Result;
-			Result = TObjectHelper.MethodAddress(Self, AName);
-			return Result;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(4u)]
 		public static string MethodName(MetaTKeyRatioComparativeValuesReportHelper Self, System.Reflection.MemberInfo ACode)
 		{
-			string Result;
-			Result = TObjectHelper.MethodName(Self, ACode);
-			return Result;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			object Result;
-			Result = TObjectHelper.FieldAddress(this, AName);
-			return Result;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)
@@ -146,73 +128,55 @@ namespace KeyRatioReportsHelperUnit_NoMonitor_UseFromApp
 		[return: TAliasType(typeof(TClass))]
 		public TClass ClassType()
 		{
-			TClass Result;
-			Result = (Borland.Delphi._TClass)TObjectHelper.ClassType(this);
-			return Result;
+			return (Borland.Delphi._TClass)TObjectHelper.ClassType(this);
 		}
 
 		[TMethod(4u)]
 		public static string ClassName(MetaTKeyRatioComparativeValuesListReportHelper Self)
 		{
-			string Result;
-			Result = TObjectHelper.ClassName(Self);
-			return Result;
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool ClassNameIs(MetaTKeyRatioComparativeValuesListReportHelper Self, [In] string Name)
 		{
-			bool Result;
-			Result = TObjectHelper.ClassNameIs(Self, Name);
-			return Result;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(TClass))]
 		public static TClass ClassParent(MetaTKeyRatioComparativeValuesListReportHelper Self)
 		{
-			TClass Result;
-			Result = (Borland.Delphi._TClass)TObjectHelper.ClassParent(Self);
-			return Result;
+			return (Borland.Delphi._TClass)TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(4u)]
 		public static Type ClassInfo(MetaTKeyRatioComparativeValuesListReportHelper Self)
 		{
-			Type Result;
-			Result = TObjectHelper.ClassInfo(Self);
-			return Result;
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool InheritsFrom(MetaTKeyRatioComparativeValuesListReportHelper Self, TClass AClass)
 		{
-			bool Result;
-			Result = TObjectHelper.InheritsFrom(Self, AClass);
-			return Result;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaTKeyRatioComparativeValuesListReportHelper Self, [In] string AName)
 		{
-			System.Reflection.MemberInfo Result;
-			Result = TObjectHelper.MethodAddress(Self, AName);
-			return Result;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(4u)]
 		public static string MethodName(MetaTKeyRatioComparativeValuesListReportHelper Self, System.Reflection.MemberInfo ACode)
 		{
-			string Result;
-			Result = TObjectHelper.MethodName(Self, ACode);
-			return Result;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			object Result;
-			Result = TObjectHelper.FieldAddress(this, AName);
-			return Result;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)

@@ -309,9 +309,7 @@ namespace MvAuditStepModelsUnit
 
         public int WhenListCount()
         {
-            int result;
-            result = FWhenList.Count;
-            return result;
+            return FWhenList.Count;
         }
 
         public void ClearWhenList()
@@ -464,9 +462,7 @@ namespace MvAuditStepModelsUnit
         /// </summary>
         public bool ShowOnWorkpaper(TPostMd PostMd)
         {
-            bool result;
-            result = (FActive == TActiveStages.asForcedToWorkpaper) || ((FActive == TActiveStages.asTemplate) && PostMd.KeepAuditStepFilter(this));
-            return result;
+            return (FActive == TActiveStages.asForcedToWorkpaper) || ((FActive == TActiveStages.asTemplate) && PostMd.KeepAuditStepFilter(this));
         }
 
         /// <summary>
@@ -475,9 +471,7 @@ namespace MvAuditStepModelsUnit
         /// </summary>
         public bool HasAllDataThatAreNeeded()
         {
-            bool result;
-            result = (string.CompareOrdinal(FGuid, (String.Empty)) != 0) && (string.CompareOrdinal(FHeader, (String.Empty)) != 0) && (string.CompareOrdinal(FText, (String.Empty)) != 0) && AnyWhenRefSet(this) && (string.CompareOrdinal(FPostTypeRefs, (String.Empty)) != 0);
-            return result;
+            return (string.CompareOrdinal(FGuid, (String.Empty)) != 0) && (string.CompareOrdinal(FHeader, (String.Empty)) != 0) && (string.CompareOrdinal(FText, (String.Empty)) != 0) && AnyWhenRefSet(this) && (string.CompareOrdinal(FPostTypeRefs, (String.Empty)) != 0);
         }
 
         /// <summary>
@@ -530,9 +524,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                string result;
-                result = FGuid;
-                return result;
+                return FGuid;
             }
             [param: In]
             set
@@ -547,9 +539,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                string result;
-                result = FGuidRef;
-                return result;
+                return FGuidRef;
             }
             [param: In]
             set
@@ -564,9 +554,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                string result;
-                result = FHeader;
-                return result;
+                return FHeader;
             }
             [param: In]
             set
@@ -581,9 +569,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                string result;
-                result = FText;
-                return result;
+                return FText;
             }
             [param: In]
             set
@@ -598,9 +584,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                TActiveStages result;
-                result = FActive;
-                return result;
+                return FActive;
             }
             [param: In]
             set
@@ -615,9 +599,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                TUpdateStages result;
-                result = FUpdate;
-                return result;
+                return FUpdate;
             }
             [param: In]
             set
@@ -632,9 +614,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                string result;
-                result = FPostTypeRefs;
-                return result;
+                return FPostTypeRefs;
             }
             [param: In]
             set
@@ -650,9 +630,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                TWhen result;
-                result = GetWhen(I);
-                return result;
+                return GetWhen(I);
             }
 
         }
@@ -665,9 +643,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                string result;
-                result = FVersionNumber;
-                return result;
+                return FVersionNumber;
             }
             set
             {
@@ -681,9 +657,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                TReviewType result;
-                result = FReviewType;
-                return result;
+                return FReviewType;
             }
             [param: In]
             set
@@ -698,9 +672,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                string result;
-                result = FPostConnections;
-                return result;
+                return FPostConnections;
             }
             [param: In]
             set
@@ -715,9 +687,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                TAptaSelectionQueries result;
-                result = FSelectionQueries;
-                return result;
+                return FSelectionQueries;
             }
 
         }
@@ -963,9 +933,7 @@ namespace MvAuditStepModelsUnit
         {
             get
             {
-                TObjectList result;
-                result = GetList();
-                return result;
+                return GetList();
             }
 
         }
@@ -978,73 +946,55 @@ namespace MvAuditStepModelsUnit
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
-            __na21253d601aa31a4612b438b result;
-            result = TObjectHelper.ClassType(this);
-            return result;
+            return TObjectHelper.ClassType(this);
         }
 
         [TMethod(4u)]
         public static string ClassName(TGuiReadList.fq Self)
         {
-            string result;
-            result = TObjectHelper.ClassName(Self);
-            return result;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         public static bool ClassNameIs(TGuiReadList.fq Self, [In] string Name)
         {
-            bool result;
-            result = TObjectHelper.ClassNameIs(Self, Name);
-            return result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(TGuiReadList.fq Self)
         {
-            __na21253d601aa31a4612b438b result;
-            result = TObjectHelper.ClassParent(Self);
-            return result;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
         public static System.Type ClassInfo(TGuiReadList.fq Self)
         {
-            System.Type result;
-            result = TObjectHelper.ClassInfo(Self);
-            return result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
         public static bool InheritsFrom(TGuiReadList.fq Self, __na21253d601aa31a4612b438b AClass)
         {
-            bool result;
-            result = TObjectHelper.InheritsFrom(Self, AClass);
-            return result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
         public static MemberInfo MethodAddress(TGuiReadList.fq Self, [In] string AName)
         {
-            MemberInfo result;
-            result = TObjectHelper.MethodAddress(Self, AName);
-            return result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
         public static string MethodName(TGuiReadList.fq Self, MemberInfo ACode)
         {
-            string result;
-            result = TObjectHelper.MethodName(Self, ACode);
-            return result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
         {
-            object result;
-            result = TObjectHelper.FieldAddress(this, AName);
-            return result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)

@@ -32,9 +32,7 @@ namespace MvAuditStepViewUnit {
     /// field makes them different history entries.
     /// </summary>
     public override bool Equal(TMEPNavigatorItem DocumentNavigator) {
-      bool r;
-      r = DocumentNavigator is TMvAuditStepDocumentNavigator && (((DocumentNavigator as TMvAuditStepDocumentNavigator).FPost == FPost) && ((DocumentNavigator as TMvAuditStepDocumentNavigator).FYear == FYear) && ((DocumentNavigator as TMvAuditStepDocumentNavigator).FStorageUnitId == FStorageUnitId));
-      return r;
+      return DocumentNavigator is TMvAuditStepDocumentNavigator && (((DocumentNavigator as TMvAuditStepDocumentNavigator).FPost == FPost) && ((DocumentNavigator as TMvAuditStepDocumentNavigator).FYear == FYear) && ((DocumentNavigator as TMvAuditStepDocumentNavigator).FStorageUnitId == FStorageUnitId));
     }
     /// <summary>
     /// Call only after IsValid has returned true: with the storage unit gone, Find yields null and

@@ -33,9 +33,7 @@ namespace MvSummaryReviewUnit
 
         public TMvSummaryReviewModel GetSummaryModel()
         {
-            TMvSummaryReviewModel result;
-            result = this;
-            return result;
+            return this;
         }
 
         /// <summary>

@@ -442,57 +442,39 @@ else {
   }
   public     TClass ClassType()
   {
-    TClass result;
-    result = TObjectHelper.ClassType(this);
-  return result;
+    return TObjectHelper.ClassType(this);
   }
   public static     string ClassName(  TClass Self )
   {
-    string result;
-    result = TObjectHelper.ClassName(Self);
-  return result;
+    return TObjectHelper.ClassName(Self);
   }
   public static     bool ClassNameIs(  TClass Self, [In] string Name )
   {
-    bool result;
-    result = TObjectHelper.ClassNameIs(Self, Name);
-  return result;
+    return TObjectHelper.ClassNameIs(Self, Name);
   }
   public static     TClass ClassParent(  TClass Self )
   {
-    TClass result;
-    result = TObjectHelper.ClassParent(Self);
-  return result;
+    return TObjectHelper.ClassParent(Self);
   }
   public static     System.Type ClassInfo(  TClass Self )
   {
-    System.Type result;
-    result = TObjectHelper.ClassInfo(Self);
-  return result;
+    return TObjectHelper.ClassInfo(Self);
   }
   public static     bool InheritsFrom(   TClass Self, TClass AClass )
   {
-    bool result;
-    result = TObjectHelper.InheritsFrom(Self, AClass);
-  return result;
+    return TObjectHelper.InheritsFrom(Self, AClass);
   }
   public static     System.Reflection.MemberInfo MethodAddress(  TClass Self, [In] string AName )
   {
-    System.Reflection.MemberInfo result;
-    result = TObjectHelper.MethodAddress(Self, AName);
-  return result;
+    return TObjectHelper.MethodAddress(Self, AName);
   }
   public static     string MethodName(  TClass Self, System.Reflection.MemberInfo ACode )
   {
-    string result;
-    result = TObjectHelper.MethodName(Self, ACode);
-  return result;
+    return TObjectHelper.MethodName(Self, ACode);
   }
   public     object FieldAddress( [In] string AName )
   {
-    object result;
-    result = TObjectHelper.FieldAddress(this, AName);
-  return result;
+    return TObjectHelper.FieldAddress(this, AName);
   }
   public     void Dispatch( ref object Message )
   {

@@ -105,16 +105,12 @@ namespace WpReportUnit
 
     public override int GetPageCount(string PageSequenceId)
     {
-      int Result;
-      Result = FPageCount;
-      return Result;
+      return FPageCount;
     }
 
     public override TPaperSize GetPageSize(string PageSequenceId, int PageIndex)
     {
-      TPaperSize Result;
-      Result = TPaperSize.A4Size;
-      return Result;
+      return TPaperSize.A4Size;
     }
 
     public override TPageMarginsMM GetPageMargins(string PageSequenceId, int PageIndex)
@@ -130,9 +126,7 @@ namespace WpReportUnit
 
     public override TPrinterOrientation GetPageOrientation(string PageSequenceId, int PageIndex)
     {
-      TPrinterOrientation Result;
-      Result = TPrinterOrientation.poPortrait;
-      return Result;
+      return TPrinterOrientation.poPortrait;
     }
 
     public override int GetPageNumber(string PageSequenceId, int PageIndex)
@@ -145,9 +139,7 @@ namespace WpReportUnit
 
     public override List<string> get_OutlinePath()
     {
-      List<string> Result;
-      Result = TAuditMvPrintout.GetOutlinePath(FItemMd);
-      return Result;
+      return TAuditMvPrintout.GetOutlinePath(FItemMd);
     }
 
     public override object GetAsObject()
