@@ -61,10 +61,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FFieldFocused;
-				return Result;
+				return FFieldFocused;
 			}
 			set
 			{
@@ -77,10 +74,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEnabled;
-				return Result;
+				return FEnabled;
 			}
 			set
 			{
@@ -93,10 +87,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FDisabled;
-				return Result;
+				return FDisabled;
 			}
 			set
 			{
@@ -109,10 +100,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FVIFBackground;
-				return Result;
+				return FVIFBackground;
 			}
 			set
 			{
@@ -125,10 +113,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEndlessColumnDelimiter;
-				return Result;
+				return FEndlessColumnDelimiter;
 			}
 			set
 			{
@@ -141,10 +126,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEndlessFocusedRow;
-				return Result;
+				return FEndlessFocusedRow;
 			}
 			set
 			{
@@ -157,10 +139,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEndlessFocusedRowText;
-				return Result;
+				return FEndlessFocusedRowText;
 			}
 			set
 			{
@@ -173,10 +152,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEndlessRow;
-				return Result;
+				return FEndlessRow;
 			}
 			set
 			{
@@ -189,10 +165,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEndlessRowText;
-				return Result;
+				return FEndlessRowText;
 			}
 			set
 			{
@@ -205,10 +178,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FHyperText;
-				return Result;
+				return FHyperText;
 			}
 			set
 			{
@@ -221,10 +191,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FPanelColor1;
-				return Result;
+				return FPanelColor1;
 			}
 			set
 			{
@@ -237,10 +204,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FPanelColor2;
-				return Result;
+				return FPanelColor2;
 			}
 			set
 			{
@@ -253,10 +217,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FPanelColor3;
-				return Result;
+				return FPanelColor3;
 			}
 			set
 			{
@@ -269,10 +230,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FButtonFrame;
-				return Result;
+				return FButtonFrame;
 			}
 			set
 			{
@@ -285,10 +243,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FButtonDisabledFrame;
-				return Result;
+				return FButtonDisabledFrame;
 			}
 			set
 			{
@@ -301,10 +256,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FButtonHighlightedFrame;
-				return Result;
+				return FButtonHighlightedFrame;
 			}
 			set
 			{
@@ -317,10 +269,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FButton;
-				return Result;
+				return FButton;
 			}
 			set
 			{
@@ -333,10 +282,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FButtonFocused;
-				return Result;
+				return FButtonFocused;
 			}
 			set
 			{
@@ -349,10 +295,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FButtonDown;
-				return Result;
+				return FButtonDown;
 			}
 			set
 			{
@@ -365,10 +308,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FFieldFrame;
-				return Result;
+				return FFieldFrame;
 			}
 			set
 			{
@@ -381,10 +321,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEndlessHeader;
-				return Result;
+				return FEndlessHeader;
 			}
 			set
 			{
@@ -397,10 +334,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEndlessHeaderText;
-				return Result;
+				return FEndlessHeaderText;
 			}
 			set
 			{
@@ -413,10 +347,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEndlessHeaderDelimiter;
-				return Result;
+				return FEndlessHeaderDelimiter;
 			}
 			set
 			{
@@ -429,10 +360,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FComboArrowBackground;
-				return Result;
+				return FComboArrowBackground;
 			}
 			set
 			{
@@ -445,10 +373,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FVIFBackgroundWithPanels;
-				return Result;
+				return FVIFBackgroundWithPanels;
 			}
 			set
 			{
@@ -461,10 +386,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FDisabledText;
-				return Result;
+				return FDisabledText;
 			}
 			set
 			{
@@ -477,10 +399,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FEnabledText;
-				return Result;
+				return FEnabledText;
 			}
 			set
 			{
@@ -493,10 +412,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FTransferOn;
-				return Result;
+				return FTransferOn;
 			}
 			set
 			{
@@ -509,10 +425,7 @@ namespace BelvaLin
 		{
 			get
 			{
-				TColor Result;
-	
-				Result = FTransferOff;
-				return Result;
+				return FTransferOff;
 			}
 			set
 			{
@@ -777,10 +690,7 @@ namespace BelvaLin
 	/// </summary>
 	protected internal override TEndlessScrollBarType GetEndlessScrollBarType()
 	{
-		TEndlessScrollBarType Result;
-
-		Result = TEndlessScrollBarType.estModern;
-		return Result;
+		return TEndlessScrollBarType.estModern;
 	}
 
 	/// <summary>

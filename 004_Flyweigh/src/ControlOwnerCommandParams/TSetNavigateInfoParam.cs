@@ -43,9 +43,7 @@ namespace ControlOwnerCommandParams
             {
                 // TRect is copied on return, so changing the returned rectangle leaves the stored
                 // bounds untouched. Assign Bounds again to update it.
-                TRect a;
-                a = FBounds;
-                return a;
+                return FBounds;
             }
             set => FBounds = value;
         }
@@ -55,9 +53,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                ushort a;
-                a = FFieldNo;
-                return a;
+                return FFieldNo;
             }
             set => FFieldNo = value;
         }
@@ -67,9 +63,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                ushort a;
-                a = FSequenceNo;
-                return a;
+                return FSequenceNo;
             }
             set => FSequenceNo = value;
         }
@@ -79,9 +73,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                int a;
-                a = FEndlessSequence;
-                return a;
+                return FEndlessSequence;
             }
             set => FEndlessSequence = value;
         }
@@ -91,9 +83,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                int a;
-                a = FInsideEndless;
-                return a;
+                return FInsideEndless;
             }
             set => FInsideEndless = value;
         }
@@ -103,9 +93,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                bool a;
-                a = FTabStop;
-                return a;
+                return FTabStop;
             }
             set => FTabStop = value;
         }
@@ -115,9 +103,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                bool a;
-                a = FLocked;
-                return a;
+                return FLocked;
             }
             set => FLocked = value;
         }
@@ -127,9 +113,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                bool a;
-                a = FDefaultBtn;
-                return a;
+                return FDefaultBtn;
             }
             set => FDefaultBtn = value;
         }
@@ -139,9 +123,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                ushort a;
-                a = FButtonCommand;
-                return a;
+                return FButtonCommand;
             }
             set => FButtonCommand = value;
         }
@@ -151,9 +133,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                DelfControlUnit.IDelfControl a;
-                a = FCtrl;
-                return a;
+                return FCtrl;
             }
             set => FCtrl = value;
         }
@@ -163,9 +143,7 @@ namespace ControlOwnerCommandParams
         {
             get
             {
-                int a;
-                a = FPanelParent;
-                return a;
+                return FPanelParent;
             }
             set => FPanelParent = value;
         }

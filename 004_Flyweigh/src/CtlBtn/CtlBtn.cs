@@ -203,9 +203,7 @@ namespace CtlBtn
     //  "TSpeedCtrl.GetControlHandle"
     internal IControlDataHandle GetControlHandle(int Address)
     {
-      IControlDataHandle Result;
-      Result = FControlHandle.Clone(Address);
-      return Result;
+      return FControlHandle.Clone(Address);
     }
 
     //  "TSpeedCtrl.SetCtrlFOn"
@@ -383,9 +381,7 @@ namespace CtlBtn
     //  "TSpeedCtrl.GetFieldNo"
     internal int GetFieldNo()
     {
-      int Result;
-      Result = CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
-      return Result;
+      return CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
     }
 
     //  "TSpeedCtrl.DoRedraw"
@@ -520,9 +516,7 @@ namespace CtlBtn
     {
       get
       {
-        uint GetCommandOffsetResult;
-        GetCommandOffsetResult = GetCommandOffset();
-        return GetCommandOffsetResult;
+        return GetCommandOffset();
       }
     }
 
@@ -532,9 +526,7 @@ namespace CtlBtn
     {
       get
       {
-        bool GetAttrEnabledResult;
-        GetAttrEnabledResult = GetAttrEnabled();
-        return GetAttrEnabledResult;
+        return GetAttrEnabled();
       }
     }
 
@@ -544,9 +536,7 @@ namespace CtlBtn
     {
       get
       {
-        bool GetAttrVisibleResult;
-        GetAttrVisibleResult = GetAttrVisible();
-        return GetAttrVisibleResult;
+        return GetAttrVisible();
       }
     }
 

@@ -240,18 +240,12 @@ namespace CtlEndl {
 
     internal int GetColCount()
     {
-      int result;
-
-      result = FColumnList.Count;
-      return result;
+      return FColumnList.Count;
     }
 
     internal TColumnCtrl GetColumnCtrl(int Index)
     {
-      TColumnCtrl result;
-
-      result = (TColumnCtrl)FColumnList[Index];
-      return result;
+      return (TColumnCtrl)FColumnList[Index];
     }
 
     internal int GetColumnSpacing()
@@ -288,10 +282,7 @@ namespace CtlEndl {
 
     internal ushort GetFieldX(int ACol)
     {
-      ushort result;
-
-      result = (ushort)this[ACol].CellDelfCtrl.GetFieldNo();
-      return result;
+      return (ushort)this[ACol].CellDelfCtrl.GetFieldNo();
     }
 
     internal int GetRowCount()
@@ -803,10 +794,7 @@ namespace CtlEndl {
 
     internal object GetInstance()
     {
-      object Result;
-
-      Result = this;
-      return Result;
+      return this;
     }
 
     object IDelfControl.GetInstance()
@@ -816,9 +804,7 @@ namespace CtlEndl {
 
     internal int GetFieldNo()
     {
-      int Result;
-      Result = (int)ColRowToFieldNo(FocusedColumn, FocusedRow);
-      return Result;
+      return (int)ColRowToFieldNo(FocusedColumn, FocusedRow);
     }
 
     int IDelfControl.GetFieldNo()
@@ -1193,10 +1179,7 @@ namespace CtlEndl {
 
     protected internal override System.ComponentModel.Component GetChildOwner()
     {
-      System.ComponentModel.Component Result;
-
-      Result = Forms.GetParentForm(this, true);
-      return Result;
+      return Forms.GetParentForm(this, true);
     }
 
     protected internal override void SetName([In][TComponentName] string Value)
@@ -1823,10 +1806,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = GetColCount();
-        return Result;
+        return GetColCount();
       }
     }
 
@@ -1836,10 +1816,7 @@ namespace CtlEndl {
     {
       get
       {
-        TColumnCtrl Result;
-
-        Result = GetColumnCtrl(Index);
-        return Result;
+        return GetColumnCtrl(Index);
       }
     }
 
@@ -1848,10 +1825,7 @@ namespace CtlEndl {
     {
       get
       {
-        System.ComponentModel.Component Result;
-
-        Result = FGroup;
-        return Result;
+        return FGroup;
       }
       set
       {
@@ -1864,9 +1838,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-        Result = GetRowCount();
-        return Result;
+        return GetRowCount();
       }
     }
 
@@ -1875,10 +1847,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = GetRowHeight();
-        return Result;
+        return GetRowHeight();
       }
     }
 
@@ -1887,10 +1856,7 @@ namespace CtlEndl {
     {
       get
       {
-        TEndlessScrollBar Result;
-
-        Result = FScrollbar;  
-        return Result;
+        return FScrollbar;
       }
       set
       {
@@ -1903,10 +1869,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = FUniqueEndlessId;
-        return Result;
+        return FUniqueEndlessId;
       }
       set
       {
@@ -1916,9 +1879,7 @@ namespace CtlEndl {
 
     public string GetIdent()
     {
-      string Result;
-      Result = FIdent;
-      return Result;
+      return FIdent;
     }
 
     public void SetGroup(System.ComponentModel.Component AGroup)
@@ -1932,10 +1893,7 @@ namespace CtlEndl {
     {
       get
       {
-        TBorderStyle Result;
-
-        Result = FBorderStyle;
-        return Result;
+        return FBorderStyle;
       }
       set
       {
@@ -1949,10 +1907,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = GetColumnSpacing();
-        return Result;
+        return GetColumnSpacing();
       }
       set
       {
@@ -1966,10 +1921,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = FEndlessAddress;
-        return Result;
+        return FEndlessAddress;
       }
       set
       {
@@ -1983,9 +1935,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-        Result = FRowCountAddress;
-        return Result;
+        return FRowCountAddress;
       }
       set
       {
@@ -1999,9 +1949,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-        Result = FCurrentRowAddress;
-        return Result;
+        return FCurrentRowAddress;
       }
       set
       {
@@ -2015,9 +1963,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-        Result = FMaxRowsAddress;
-        return Result;
+        return FMaxRowsAddress;
       }
       set
       {
@@ -2031,10 +1977,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = FMinRowsAddress;
-        return Result;
+        return FMinRowsAddress;
       }
       set
       {
@@ -2047,9 +1990,7 @@ namespace CtlEndl {
     {
       get
       {
-        string Result;
-        Result = FIdent;
-        return Result;
+        return FIdent;
       }
       set
       {
@@ -2063,10 +2004,7 @@ namespace CtlEndl {
     {
       get
       {
-        byte Result;
-
-        Result = FIntAdd;
-        return Result;
+        return FIntAdd;
       }
       set
       {
@@ -2080,10 +2018,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = FMaxRow;
-        return Result;
+        return FMaxRow;
       }
       set
       {
@@ -2097,10 +2032,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = FMinRow;
-        return Result;
+        return FMinRow;
       }
       set
       {
@@ -2114,10 +2046,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = FRowSpacing;
-        return Result;
+        return FRowSpacing;
       }
       set
       {
@@ -2131,10 +2060,7 @@ namespace CtlEndl {
     {
       get
       {
-        bool Result;
-
-        Result = FShowHeaders;
-        return Result;
+        return FShowHeaders;
       }
       set
       {
@@ -2148,9 +2074,7 @@ namespace CtlEndl {
     {
       get
       {
-        bool Result;
-        Result = base.TabStop;
-        return Result;
+        return base.TabStop;
       }
       set
       {
@@ -2165,10 +2089,7 @@ namespace CtlEndl {
       [return: Variant]
       get
       {
-        object Result;
-
-        Result = base.Tag;
-        return Result;
+        return base.Tag;
       }
       [param: Variant]
       set
@@ -2183,10 +2104,7 @@ namespace CtlEndl {
     {
       get
       {
-        TTextStyle Result;
-
-        Result = FTextStyle;
-        return Result;
+        return FTextStyle;
       }
       set
       {
@@ -2199,9 +2117,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-        Result = GetVisibleDiff();
-        return Result;
+        return GetVisibleDiff();
       }
     }
 
@@ -2211,10 +2127,7 @@ namespace CtlEndl {
     {
       get
       {
-        int Result;
-
-        Result = FVisualRowCount;
-        return Result;
+        return FVisualRowCount;
       }
       set
       {
@@ -2256,10 +2169,7 @@ namespace CtlEndl {
 
     private static bool IntersectRectangles(ref TRect DestRect, [In]TRect Src1Rect, [In]TRect Src2Rect)
     {
-      bool Result;
-
-      Result = Borland.Vcl.Units.Types.IntersectRect(out DestRect, Src1Rect, Src2Rect);
-      return Result;
+      return Borland.Vcl.Units.Types.IntersectRect(out DestRect, Src1Rect, Src2Rect);
     }
   } // class TEndlessCtrl
 

@@ -127,9 +127,7 @@ namespace CtlEnum
 		/// </summary>
 		internal IControlDataHandle GetControlHandle(int Address)
 		{
-			IControlDataHandle Result;
-			Result = FControlHandle.Clone(Address);
-			return Result;
+			return FControlHandle.Clone(Address);
 		}
 
 		/// <summary>
@@ -305,9 +303,7 @@ namespace CtlEnum
 
 		internal object GetInstance()
 		{
-			object Result;
-			Result = this;
-			return Result;
+			return this;
 		}
 
 		object IDelfControl.GetInstance()
@@ -317,9 +313,7 @@ namespace CtlEnum
 
 		internal int GetFieldNo()
 		{
-			int Result;
-			Result = CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName);
-			return Result;
+			return CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName);
 		}
 
 		int IDelfControl.GetFieldNo()

@@ -268,17 +268,13 @@ namespace CtlLabel
 		/* TObject GetInstance */
 		internal object GetInstance()
 		{
-			object result;
-			result = this;
-			return result;
+			return this;
 		}
 		object DelfControlUnit.IDelfControl.GetInstance() { return GetInstance(); }
 		/* Integer GetFieldNo */
 		internal int GetFieldNo()
 		{
-			int result;
-			result = 0;
-			return result;
+			return 0;
 		}
 		int DelfControlUnit.IDelfControl.GetFieldNo() { return GetFieldNo(); }
 		/* void DoInitControl(TInitControlParam Param) */

@@ -237,9 +237,7 @@ namespace CtlToggl
 		}
 		internal bool GetChecked()
 		{
-			bool Result;
-			Result =(State == TCheckBoxState.cbChecked);
-			return Result;
+			return (State == TCheckBoxState.cbChecked);
 		}
 		/// <summary>
 		/// Returns a copy of the stored handle pointing at the given address. With the DC engine
@@ -500,9 +498,7 @@ namespace CtlToggl
 		}
 		internal string GetWinRunnerFieldName()
 		{
-			string Result;
-			Result = FieldName;
-			return Result;
+			return FieldName;
 		}
 		internal void SetWinRunnerFieldName(string Value)
 		{
@@ -618,9 +614,7 @@ namespace CtlToggl
 		}
 		internal object GetInstance()
 		{
-			object Result;
-			Result = this;
-			return Result;
+			return this;
 		}
 		object IDelfControl.GetInstance()
 		{
@@ -628,9 +622,7 @@ namespace CtlToggl
 		}
 		internal int GetFieldNo()
 		{
-			int Result;
-			Result =(CtlType.Units.CtlType.GetFieldNoFromFieldName(FieldName,0));
-			return Result;
+			return (CtlType.Units.CtlType.GetFieldNoFromFieldName(FieldName,0));
 		}
 		int IDelfControl.GetFieldNo()
 		{
@@ -1015,9 +1007,7 @@ namespace CtlToggl
 		}
 		protected internal override bool GetInsideEndless()
 		{
-			bool Result;
-			Result = FInsideEndLess;
-			return Result;
+			return FInsideEndLess;
 		}
 		protected internal override void SetInsideEndless(bool Value)
 		{
@@ -1231,9 +1221,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				byte Result;
-				Result = FColumnNo;
-				return Result;
+				return FColumnNo;
 			}
 			set
 			{
@@ -1248,9 +1236,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = FHiddenInEndless;
-				return Result;
+				return FHiddenInEndless;
 			}
 			set
 			{
@@ -1265,9 +1251,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				IControlDataHandle Result;
-				Result = FControlHandle;
-				return Result;
+				return FControlHandle;
 			}
 		}
 		/// <summary>
@@ -1275,9 +1259,7 @@ namespace CtlToggl
 		/// </summary>
 		public TFont get_Font()
 		{
-			TFont Result;
-			Result = Font;
-			return Result;
+			return Font;
 		}
 		public void set_Font(TFont Value)
 		{
@@ -1285,9 +1267,7 @@ namespace CtlToggl
 		}
         public bool stored_Font()
         {
-            bool Result;
-            Result = base.stored_Font();
-            return Result;
+            return base.stored_Font();
         }
 		/// <summary>
 		/// Group
@@ -1297,9 +1277,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				Component Result;
-				Result = FGroup;
-				return Result;
+				return FGroup;
 			}
 			set
 			{
@@ -1314,9 +1292,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				string Result;
-				Result = GetSruIdent();
-				return Result;
+				return GetSruIdent();
 			}
 		}
 		/// <summary>
@@ -1327,9 +1303,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = GetAttrEnabled();
-				return Result;
+				return GetAttrEnabled();
 			}
 		}
 		/// <summary>
@@ -1340,9 +1314,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = GetAttrVisible();
-				return Result;
+				return GetAttrVisible();
 			}
 		}
 		/// <summary>
@@ -1353,17 +1325,13 @@ namespace CtlToggl
 		{
 			get
 			{
-				IDelfViewBridge Result;
-				Result = FDelfViewBridge;
-				return Result;
+				return FDelfViewBridge;
 			}
 		}
 
 		public string GetIdent()
 		{
-			string Result;
-			Result = FieldName;
-			return Result;
+			return FieldName;
 		}
 
 		[Borland.Delphi.TMethodAttribute(4)]
@@ -1411,9 +1379,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				TLeftRight Result;
-				Result = FAlignment;
-				return Result;
+				return FAlignment;
 			}
 			set
 			{
@@ -1429,9 +1395,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = FAllowGrayed;
-				return Result;
+				return FAllowGrayed;
 			}
 			set
 			{
@@ -1443,9 +1407,7 @@ namespace CtlToggl
 		/// </summary>
 		public string get_Caption()
 		{
-			string Result;
-			Result = Caption;
-			return Result;
+			return Caption;
 		}
 		public void set_Caption(string Value)
 		{
@@ -1453,18 +1415,14 @@ namespace CtlToggl
 		}
 		public bool stored_Caption()
 		{
-			bool Result;
-			Result = base.stored_Caption();
-			return Result;
+			return base.stored_Caption();
 		}
 		/// <summary>
 		/// Checked
 		/// </summary>
 		public bool get_Checked()
 		{
-			bool Result;
-			Result = GetChecked();
-			return Result;
+			return GetChecked();
 		}
 		public void set_Checked(bool Value)
 		{
@@ -1472,9 +1430,7 @@ namespace CtlToggl
 		}
 		public bool stored_Checked()
 		{
-			bool Result;
-			Result = false;
-			return Result;
+			return false;
 		}
 		/// <summary>
 		/// QQField
@@ -1484,9 +1440,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = FQQField;
-				return Result;
+				return FQQField;
 			}
 			set
 			{
@@ -1501,9 +1455,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = FLift;
-				return Result;
+				return FLift;
 			}
 			set
 			{
@@ -1518,9 +1470,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = FQExport;
-				return Result;
+				return FQExport;
 			}
 			set
 			{
@@ -1535,9 +1485,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				string Result;
-				Result = FFSHHint;
-				return Result;
+				return FFSHHint;
 			}
 			set
 			{
@@ -1549,9 +1497,7 @@ namespace CtlToggl
 		/// </summary>
 		public bool get_Enabled()
 		{
-			bool Result;
-			Result = Enabled;
-			return Result;
+			return Enabled;
 		}
 		public void set_Enabled(bool Value)
 		{
@@ -1559,9 +1505,7 @@ namespace CtlToggl
 		}
 		public bool stored_Enabled()
 		{
-			bool Result;
-			Result = base.stored_Enabled();
-			return Result;
+			return base.stored_Enabled();
 		}
 		/// <summary>
 		/// EnterOrder
@@ -1571,9 +1515,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				uint Result;
-				Result = FEnterOrder;
-				return Result;
+				return FEnterOrder;
 			}
 			set
 			{
@@ -1588,9 +1530,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				string Result;
-				Result = FFalseText;
-				return Result;
+				return FFalseText;
 			}
 			set
 			{
@@ -1602,9 +1542,7 @@ namespace CtlToggl
 		/// </summary>
 		public string get_WinRunnerFieldName()
 		{
-			string Result;
-			Result = GetWinRunnerFieldName();
-			return Result;
+			return GetWinRunnerFieldName();
 		}
 		public void set_WinRunnerFieldName(string Value)
 		{
@@ -1612,9 +1550,7 @@ namespace CtlToggl
 		}
 		public bool stored_WinRunnerFieldName()
 		{
-			bool Result;
-			Result = false;
-			return Result;
+			return false;
 		}
 		/// <summary>
 		/// LongIdent
@@ -1624,9 +1560,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				string Result;
-				Result = FLongIdent;
-				return Result;
+				return FLongIdent;
 			}
 			set
 			{
@@ -1641,9 +1575,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				TToggleKind Result;
-				Result = FKind;
-				return Result;
+				return FKind;
 			}
 			set
 			{
@@ -1659,9 +1591,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = FReadOnly;
-				return Result;
+				return FReadOnly;
 			}
 			set
 			{
@@ -1676,9 +1606,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				TSRUCtrl Result;
-				Result = FSru;
-				return Result;
+				return FSru;
 			}
 			set
 			{
@@ -1693,9 +1621,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				string Result;
-				Result = FSruCode;
-				return Result;
+				return FSruCode;
 			}
 			set
 			{
@@ -1711,9 +1637,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				TCheckBoxState Result;
-				Result = FState;
-				return Result;
+				return FState;
 			}
 			set
 			{
@@ -1729,9 +1653,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				bool Result;
-				Result = FTabStop;
-				return Result;
+				return FTabStop;
 			}
 			set
 			{
@@ -1746,9 +1668,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				object Result;
-				Result = base.Tag;
-				return Result;
+				return base.Tag;
 			}
 			set
 			{
@@ -1763,9 +1683,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				string Result;
-				Result = FTemplate;
-				return Result;
+				return FTemplate;
 			}
 			set
 			{
@@ -1780,9 +1698,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				string Result;
-				Result = FTrueText;
-				return Result;
+				return FTrueText;
 			}
 			set
 			{
@@ -1794,9 +1710,7 @@ namespace CtlToggl
 		/// </summary>
 		public bool get_Visible()
 		{
-			bool Result;
-			Result = Visible;
-			return Result;
+			return Visible;
 		}
 		public void set_Visible(bool Value)
 		{
@@ -1804,9 +1718,7 @@ namespace CtlToggl
 		}
 		public bool stored_Visible()
 		{
-			bool Result;
-			Result = base.stored_Visible();
-			return Result;
+			return base.stored_Visible();
 		}
 		/// <summary>
 		/// AltinnPath
@@ -1816,9 +1728,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				string Result;
-				Result = FAltinnPath;
-				return Result;
+				return FAltinnPath;
 			}
 			set
 			{
@@ -1834,9 +1744,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				TTextStyle Result;
-				Result = FTextStyle;
-				return Result;
+				return FTextStyle;
 			}
 			set
 			{
@@ -1852,9 +1760,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				TTextStyle Result;
-				Result = FCustomTextStyle;
-				return Result;
+				return FCustomTextStyle;
 			}
 			set
 			{
@@ -1869,9 +1775,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				TColor Result;
-				Result = FColorEnabled;
-				return Result;
+				return FColorEnabled;
 			}
 			set
 			{
@@ -1886,9 +1790,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				TColor Result;
-				Result = FColorDisabled;
-				return Result;
+				return FColorDisabled;
 			}
 			set
 			{
@@ -1900,9 +1802,7 @@ namespace CtlToggl
 		/// </summary>
 		public string get_BoolText()
 		{
-			string Result;
-			Result = FBoolText;
-			return Result;
+			return FBoolText;
 		}
 		public void set_BoolText(string Value)
 		{
@@ -1910,9 +1810,7 @@ namespace CtlToggl
 		}
         public bool stored_BoolText()
         {
-            bool Result;
-            Result = false;
-            return Result;
+            return false;
         }
         /// <summary>
 		/// ValueAddress
@@ -1923,9 +1821,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				int Result;
-				Result = FValueAddress;
-				return Result;
+				return FValueAddress;
 			}
 			set
 			{
@@ -1941,9 +1837,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				int Result;
-				Result = FEnabledAddress;
-				return Result;
+				return FEnabledAddress;
 			}
 			set
 			{
@@ -1959,9 +1853,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				int Result;
-				Result = FVisibleAddress;
-				return Result;
+				return FVisibleAddress;
 			}
 			set
 			{
@@ -1977,9 +1869,7 @@ namespace CtlToggl
 		{
 			get
 			{
-				int Result;
-				Result = FCurrentRowAddress;
-				return Result;
+				return FCurrentRowAddress;
 			}
 			set
 			{

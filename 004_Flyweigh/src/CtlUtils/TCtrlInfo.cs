@@ -128,9 +128,7 @@ namespace CtlUtils {
       Borland.Delphi.TObjectHelper.Free(this);
     }
     public object FieldAddress([System.Runtime.InteropServices.In] string AName) {
-      object Result;
-      Result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-      return Result;
+      return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     }
     public void Dispatch(ref object Message) {
       Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);

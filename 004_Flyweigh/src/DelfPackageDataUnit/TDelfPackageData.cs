@@ -26,9 +26,7 @@ namespace DelfPackageDataUnit {
 		protected internal bool Disposed_;
 		// --- Methods ------------------------------------------------------
 		internal int CompareDelfFormData(object Obj1, object Obj2) {
-			int result;
-			result = SysUtils.CompareText(((TDelfFormData)(Obj1)).FormId, ((TDelfFormData)(Obj2)).FormId);
-			return result;
+			return SysUtils.CompareText(((TDelfFormData)(Obj1)).FormId, ((TDelfFormData)(Obj2)).FormId);
 		}
 		
 		internal int CompareDelfPageData(object Obj1, object Obj2) {

@@ -13,9 +13,7 @@ public class TDelfViewBridgeFactory {
   /// aOptions must be a TDelfViewOptions; any other type makes the cast throw.
   /// </summary>
   public static IDelfViewBridge CreateBridge(TDelfModel aModel, object aOptions) {
-    IDelfViewBridge result;
-    result = new TDelfViewBridge(aModel, (DelfViewOptionsUnit.TDelfViewOptions)aOptions);
-    return result;
+    return new TDelfViewBridge(aModel, (DelfViewOptionsUnit.TDelfViewOptions)aOptions);
   } // CreateBridge
 } // end TDelfViewBridgeFactory
 

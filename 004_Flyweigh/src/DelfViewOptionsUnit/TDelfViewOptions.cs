@@ -877,9 +877,7 @@ namespace DelfViewOptionsUnit {
         
         [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType() {
-            __na21253d601aa31a4612b438b Result;
-            Result = TObjectHelper.ClassType(this);
-            return Result;
+            return TObjectHelper.ClassType(this);
         }
         
         /// <summary>
@@ -888,61 +886,45 @@ namespace DelfViewOptionsUnit {
         /// </summary>
         [TMethodAttribute(4u)]
         public static string ClassName(am Self) {
-            string Result;
-            Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
         
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(am Self, [In()] string Name) {
-            bool Result;
-            Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [TMethodAttribute(4u)]
         [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(am Self) {
-            __na21253d601aa31a4612b438b Result;
-            Result = TObjectHelper.ClassParent(Self);
-            return Result;
+            return TObjectHelper.ClassParent(Self);
         }
         
         [TMethodAttribute(4u)]
         public static Type ClassInfo(am Self) {
-            Type Result;
-            Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
         
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(am Self, __na21253d601aa31a4612b438b AClass) {
-            bool Result;
-            Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(am Self, [In()] string AName) {
-            System.Reflection.MemberInfo Result;
-            Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         
         [TMethodAttribute(4u)]
         public static string MethodName(am Self, System.Reflection.MemberInfo ACode) {
-            string Result;
-            Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
         
         /// <summary>
         /// Field lookup by name is delegated to TObjectHelper for this instance.
         /// </summary>
         public object FieldAddress([In()] string AName) {
-            object Result;
-            Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
         
         /// <summary>

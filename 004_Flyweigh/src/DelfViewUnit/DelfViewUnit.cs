@@ -111,24 +111,16 @@ public class TDelfViewCommands {
     };
   } // ShowFieldNote
   public uint GetCurrentField(ref DelfAddressUnit.IDelfAddress Address) {
-    uint result;
-    result = FView.Bridge.GetCurrentField(ref Address);
-    return result;
+    return FView.Bridge.GetCurrentField(ref Address);
   } // GetCurrentField
   public string GetCurrentPageId(ref DelfAddressUnit.IDelfAddress Address) {
-    string result;
-    result = FView.Bridge.GetCurrentPageId(ref Address);
-    return result;
+    return FView.Bridge.GetCurrentPageId(ref Address);
   } // GetCurrentPageId
   public string GetCurrentFormId(ref DelfAddressUnit.IDelfAddress Address) {
-    string result;
-    result = FView.Bridge.GetCurrentFormId(ref Address);
-    return result;
+    return FView.Bridge.GetCurrentFormId(ref Address);
   } // GetCurrentFormId
   public int GetCurrentPageIndex() {
-    int result;
-    result = FView.Bridge.GetPageIndex();
-    return result;
+    return FView.Bridge.GetPageIndex();
   } // GetCurrentPageIndex
   public void PrevNextPageExists(ref bool PrevExist, ref bool NextExist) {
     FView.Bridge.PrevNextPageExists(ref PrevExist, ref NextExist);
@@ -140,9 +132,7 @@ public class TDelfViewCommands {
     FView.FNavigator.ToggleForcedUnlock();
   } // ToggleForcedUnlock
   public bool IsForcedUnlock() {
-    bool result;
-    result = FView.FNavigator.ForcedUnlock;
-    return result;
+    return FView.FNavigator.ForcedUnlock;
   } // IsForcedUnlock
   /// <summary>
   /// Only field controls can be transfer fields; any other control kind, or no control, gives
@@ -231,9 +221,7 @@ public class TDelfViewCommands {
     return result;
   } // DateFromDatePanel
   public string GetHelpTopicId() {
-    string result;
-    result = FView.FFormProxy.HelpTopicId;
-    return result;
+    return FView.FFormProxy.HelpTopicId;
   } // GetHelpTopicId
 
   internal TDelfView FView = null;

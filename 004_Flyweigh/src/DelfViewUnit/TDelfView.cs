@@ -1423,9 +1423,7 @@ namespace DelfViewUnit
         {
             get
             {
-                TStack Result;
-                Result = FFocusNextField;
-                return Result;
+                return FFocusNextField;
             }
         }
 
@@ -1539,9 +1537,7 @@ namespace DelfViewUnit
         {
             get
             {
-                TDelfViewCommands Result;
-                Result = FCommands;
-                return Result;
+                return FCommands;
             }
         }
 
@@ -1550,9 +1546,7 @@ namespace DelfViewUnit
         {
             get
             {
-                TDelfViewFeCommands Result;
-                Result = FFeCommands;
-                return Result;
+                return FFeCommands;
             }
         }
 
@@ -1593,9 +1587,7 @@ namespace DelfViewUnit
         {
             get
             {
-                CtlProxy.TModalPanelButtons Result;
-                Result = GetFormProxyModalPanelButtons();
-                return Result;
+                return GetFormProxyModalPanelButtons();
             }
         }
 
@@ -1604,9 +1596,7 @@ namespace DelfViewUnit
         {
             get
             {
-                IDelfViewBridge Result;
-                Result = FDelfViewBridge;
-                return Result;
+                return FDelfViewBridge;
             }
         }
 
@@ -1615,9 +1605,7 @@ namespace DelfViewUnit
         {
             get
             {
-                TDelfViewOptions Result;
-                Result = FOptions;
-                return Result;
+                return FOptions;
             }
         }
 

@@ -37,9 +37,7 @@ namespace FatScrollBar
         internal TBitmap FBuffer;
         protected internal int GetInterval()
         {
-            int scrollDelay;
-            scrollDelay = FScrollTimer.Interval;
-            return scrollDelay;
+            return FScrollTimer.Interval;
         }
 
         /// <summary>

@@ -34,18 +34,12 @@ namespace MelneDex
 
 		public static UInt16 GetY([In] UInt32 FieldNo)
     {
-      UInt16 Result;
-
-      Result = (UInt16)((FieldNo & 0xFFFF0000) >> 16);
-      return Result;
+      return (UInt16)((FieldNo & 0xFFFF0000) >> 16);
     }
 
 		public static UInt16 GetX([In] UInt32 FieldNo)
     {
-      UInt16 Result;
-
-      Result = (UInt16)((FieldNo & 0xFFFF));
-      return Result;
+      return (UInt16)((FieldNo & 0xFFFF));
     }
 
 	}

@@ -7,10 +7,7 @@ namespace  Navigate
 {
 internal TSelectableObj GetSelectableObj(int Index)
 {
-TSelectableObj Result;
-
-Result=(TSelectableObj)get_Items(Index);
-return Result;
+return (TSelectableObj)get_Items(Index);
 }
 /// <summary>
 /// Sorts by SequenceNo first. When both have SequenceNo 0, sorts by FieldNo. A remaining tie is
@@ -49,10 +46,7 @@ TSelectableObj this[int Index]
 {
 get
 {
-TSelectableObj Result;
-
-Result=GetSelectableObj(Index);
-return Result;
+return GetSelectableObj(Index);
 }
 }
 public TSelectableControlList()

@@ -430,17 +430,11 @@ return Result;
 }
 public bool FindFirstSelectableControl(ref IDelfControl NewControl, ref ushort NewFieldNo)
 {
-bool Result;
-
-Result=FindFirstLastSelectableControl(ref NewControl, ref NewFieldNo, true);
-return Result;
+return FindFirstLastSelectableControl(ref NewControl, ref NewFieldNo, true);
 }
 public bool FindLastSelectableControl(ref IDelfControl NewControl, ref ushort NewFieldNo)
 {
-bool Result;
-
-Result=FindFirstLastSelectableControl(ref NewControl, ref NewFieldNo, false);
-return Result;
+return FindFirstLastSelectableControl(ref NewControl, ref NewFieldNo, false);
 }
 public bool FindTop_BottomControl(bool FindTopControl, ref IDelfControl NewControl, ref ushort NewFieldNo)
 {
@@ -553,10 +547,7 @@ bool ForcedUnlock
 {
 get
 {
-bool Result;
-
-Result=FForcedUnlock;
-return Result;
+return FForcedUnlock;
 }
 set
 {SetForcedUnlock(value);
@@ -567,10 +558,7 @@ public bool ShowFieldInfo
 {
 get
 {
-bool Result;
-
-Result=FShowFieldInfo;
-return Result;
+return FShowFieldInfo;
 }
 set
 {SetShowFieldInfo(value);
@@ -581,10 +569,7 @@ public bool UseEnter
 {
 get
 {
-bool Result;
-
-Result=FUseEnter;
-return Result;
+return FUseEnter;
 }
 set
 {
