@@ -17,16 +17,12 @@ namespace DcJalreRix
 
 		public override ICyveviaAddress NewAddress()
 		{
-			ICyveviaAddress resultField;
-			resultField = new TDcCyveviaAddress();
-			return resultField;
+			return new TDcCyveviaAddress();
 		}
 
 		public override TFrame GetAddressFrame(Component Owner)
 		{
-			TFrame resultField;
-			resultField = new TDcCyveviaAddressFrame(Owner);
-			return resultField;
+			return new TDcCyveviaAddressFrame(Owner);
 		}
 
 		public override UserControl GetAddressUserControl()
@@ -43,9 +39,7 @@ namespace DcJalreRix
 		/// </summary>
 		public static string FactoryId()
 		{
-			string resultField;
-			resultField = "DC";
-			return resultField;
+			return "DC";
 		}
 	}
 }

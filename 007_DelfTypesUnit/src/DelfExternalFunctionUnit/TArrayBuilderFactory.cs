@@ -40,9 +40,7 @@ namespace DelfExternalFunctionUnit
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewIntegerArray(MetaTArrayBuilderFactory Self)
         {
-            IArrayBuilder Result;
-            Result = new TArrayBuilder("INTEGER");
-            return Result;
+            return new TArrayBuilder("INTEGER");
         }
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewInstanceArray(MetaTArrayBuilderFactory Self)
@@ -56,30 +54,22 @@ namespace DelfExternalFunctionUnit
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewAmountArray(MetaTArrayBuilderFactory Self)
         {
-            IArrayBuilder Result;
-            Result = new TArrayBuilder("AMOUNT");
-            return Result;
+            return new TArrayBuilder("AMOUNT");
         }
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewDoubleArray(MetaTArrayBuilderFactory Self)
         {
-            IArrayBuilder Result;
-            Result = new TArrayBuilder("DOUBLE");
-            return Result;
+            return new TArrayBuilder("DOUBLE");
         }
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewBooleanArray(MetaTArrayBuilderFactory Self)
         {
-            IArrayBuilder Result;
-            Result = new TArrayBuilder("BOOLEAN");
-            return Result;
+            return new TArrayBuilder("BOOLEAN");
         }
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewCurrencyArray(MetaTArrayBuilderFactory Self)
         {
-            IArrayBuilder Result;
-            Result = new TArrayBuilder("CURRENCY");
-            return Result;
+            return new TArrayBuilder("CURRENCY");
         }
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewEnclNoArray(MetaTArrayBuilderFactory Self)
@@ -92,9 +82,7 @@ namespace DelfExternalFunctionUnit
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewDateArray(MetaTArrayBuilderFactory Self)
         {
-            IArrayBuilder Result;
-            Result = new TArrayBuilder("DATE");
-            return Result;
+            return new TArrayBuilder("DATE");
         }
         [TMethodAttribute(TMethodKind.mkClassFunction)]
         public static IArrayBuilder NewTupleArray(MetaTArrayBuilderFactory Self, ITupleBuilder TupleBuilder)

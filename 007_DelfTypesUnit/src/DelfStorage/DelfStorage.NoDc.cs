@@ -74,16 +74,12 @@ namespace DelfStorage
 
 		public string GetDescription()
 		{
-			string resultField;
-			resultField = "Delf data";
-			return resultField;
+			return "Delf data";
 		}
 
 		public bool OkToWrite()
 		{
-			bool resultField;
-			resultField = true;
-			return resultField;
+			return true;
 		}
 
 		public TStream WriteFirst(TWriteSettings aSettings)

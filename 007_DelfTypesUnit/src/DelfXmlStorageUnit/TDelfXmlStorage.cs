@@ -456,9 +456,7 @@ namespace DelfXmlStorageUnit
 
         public static bool WriteRoot(int RootId, ref string AXMLString)
         {
-            bool Result;
-            Result = WriteRoot(RootId, ref AXMLString, false);
-            return Result;
+            return WriteRoot(RootId, ref AXMLString, false);
         }
 
         /// <summary>

@@ -193,9 +193,7 @@ namespace ReadPartialDelfDataUnit
 
 		public bool ReadFileHeader(TFormInstanceObjectList FormInstanceList)
 		{
-			bool resultField;
-			resultField = TDelfInterface.GetInstance().ReadFileHeader(FPackageId, FRootId, FDelfDataFileName, FVersion, FormInstanceList);
-			return resultField;
+			return TDelfInterface.GetInstance().ReadFileHeader(FPackageId, FRootId, FDelfDataFileName, FVersion, FormInstanceList);
 		}
 
 		public bool ReadOneField(TStoragePathObj StoragePath, out TBinParamObj Value)
