@@ -99,9 +99,7 @@ namespace AssetOrDebtRowAttributeUnit
 			protected internal bool Disposed_;
 			protected internal override string GetAttributeId()
             {
-				string Result;
-				Result = Id;
-				return Result;
+				return Id;
             }
 
 			/// <summary>
@@ -565,9 +563,7 @@ namespace AssetOrDebtRowAttributeUnit
 
 			public bool GetIgnore(TError Error)
             {
-				bool Result;
-				Result = FindError(Error) != null;
-				return Result;
+				return FindError(Error) != null;
             }
 
 			/// <summary>
@@ -677,9 +673,7 @@ namespace AssetOrDebtRowAttributeUnit
 
 			public static TAssetOrDebtRowAttribute.TConstructor GetInstance()
             {
-				TAssetOrDebtRowAttribute.TConstructor Result;
-				Result = FInstance;
-				return Result;
+				return FInstance;
             }
 			public void Free()
             {
@@ -885,16 +879,12 @@ namespace AssetOrDebtRowAttributeUnit
 		#region Overrides
 		public override string GetId()
         {
-			string Result;
-			Result = Id;
-			return Result;
+			return Id;
 		}
 		
 		public override string GetDescription()
         {
-			string Result;
-			Result = "Asset or debt attribute";
-			return Result;
+			return "Asset or debt attribute";
 		}
 		
 		/// <summary>
@@ -902,9 +892,7 @@ namespace AssetOrDebtRowAttributeUnit
 		/// </summary>
 		public override string GetEqualString()
         {
-			string Result;
-			Result = SysUtils.IntToStr((sbyte)(byte)FADKind);
-			return Result;
+			return SysUtils.IntToStr((sbyte)(byte)FADKind);
 		}
 		
 		public override TRowAttributeOptions GetOptions()
@@ -923,16 +911,12 @@ namespace AssetOrDebtRowAttributeUnit
 		
 		public override IRowAttribute CreateCopy()
         {
-			IRowAttribute Result;
-			Result = new TAssetOrDebtRowAttribute(Kind, FADKind);
-			return Result;
+			return new TAssetOrDebtRowAttribute(Kind, FADKind);
 		}
 		
 		public override bool Equal(IRowAttribute CompareInfo)
         {
-			bool Result;
-			Result = (CompareInfo.GetInstance() is TAssetOrDebtRowAttribute) && ((CompareInfo.GetInstance() as TAssetOrDebtRowAttribute).ADKind == ADKind);
-			return Result;
+			return (CompareInfo.GetInstance() is TAssetOrDebtRowAttribute) && ((CompareInfo.GetInstance() as TAssetOrDebtRowAttribute).ADKind == ADKind);
 		}
 		
 		/// <summary>
@@ -987,9 +971,7 @@ namespace AssetOrDebtRowAttributeUnit
 		
 		public override TRowAttributeDataKind GetDataKind()
         {
-			TRowAttributeDataKind Result;
-			Result = TRowAttributeDataKind.radkString;
-			return Result;
+			return TRowAttributeDataKind.radkString;
 		}
 		
 		[return: Borland.Vcl.Variant]
@@ -1048,23 +1030,17 @@ namespace AssetOrDebtRowAttributeUnit
 		
 		public override Borland.Vcl.TStrings GetListValues(string aLanguage)
         {
-			Borland.Vcl.TStrings Result;
-			Result = TConstructor.FListValues;
-			return Result;
+			return TConstructor.FListValues;
 		}
 		
 		public override int GetColumnWidth()
         {
-			int Result;
-			Result = 100;
-			return Result;
+			return 100;
 		}
 		
 		public override string GetColumnCaption(string aLanguage)
         {
-			string Result;
-			Result = AssetOrDebtStrings.AttributeColumnCaption;
-			return Result;
+			return AssetOrDebtStrings.AttributeColumnCaption;
 		}
 		
 		/// <summary>
@@ -1138,9 +1114,7 @@ namespace AssetOrDebtRowAttributeUnit
 		
 		public override IRowAttributeMetaData NewMetaData()
         {
-			IRowAttributeMetaData Result;
-			Result = new TMetaData();
-			return Result;
+			return new TMetaData();
 		}
 		
 		/// <summary>
@@ -1167,9 +1141,7 @@ namespace AssetOrDebtRowAttributeUnit
         {
 			get
             {
-				TAssetOrDebtKind Result;
-				Result = FADKind;
-				return Result;
+				return FADKind;
 			}
 			set
             {
