@@ -32,10 +32,7 @@ namespace NewsletterSubscriptionUnit
     {
         internal static string GetURL()
         {
-        string Result;
-
-            Result =   "https://www.publisher.example/nyheter#nyhet";
-	        return Result;
+        return "https://www.publisher.example/nyheter#nyhet";
         }
         
         public static string EncryptCustomerId(string CustomerId)
