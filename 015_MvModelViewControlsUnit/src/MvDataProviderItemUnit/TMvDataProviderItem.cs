@@ -78,9 +78,7 @@ namespace MvDataProviderItemUnit
 
 		protected internal object GetAsObject()
 		{
-			object Result;
-			Result = this;
-			return Result;
+			return this;
 		}
 
 		object IDataProviderItem.GetAsObject() // Interface implementation
@@ -88,9 +86,7 @@ namespace MvDataProviderItemUnit
 
 		protected internal bool InitSectionData([System.Runtime.InteropServices.In] string SectionData)
 		{
-			bool Result;
-			Result = DoSectionDataEvent(SectionData, true);
-			return Result;
+			return DoSectionDataEvent(SectionData, true);
 		}
 
 		bool IDataProviderItem.InitSectionData(string SectionData) // Interface implementation
@@ -98,9 +94,7 @@ namespace MvDataProviderItemUnit
 
 		protected internal bool DoneSectionData([System.Runtime.InteropServices.In] string SectionData)
 		{
-			bool Result;
-			Result = DoSectionDataEvent(SectionData, false);
-			return Result;
+			return DoSectionDataEvent(SectionData, false);
 		}
 
 		bool IDataProviderItem.DoneSectionData(string SectionData) // Interface implementation
@@ -108,9 +102,7 @@ namespace MvDataProviderItemUnit
 
 		protected internal bool HandleFactoryId([System.Runtime.InteropServices.In] string FactoryId)
 		{
-			bool Result;
-			Result = Borland.Vcl.Units.SysUtils.CompareStr(FactoryId, TMvCyveviaAddressFactory.FactoryId()) == 0;
-			return Result;
+			return Borland.Vcl.Units.SysUtils.CompareStr(FactoryId, TMvCyveviaAddressFactory.FactoryId()) == 0;
 		}
 
 		bool IDataProviderItem.HandleFactoryId(string FactoryId) // Interface implementation
@@ -329,9 +321,7 @@ namespace MvDataProviderItemUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TSectionDataEvent get_OnSectionDataEvent()
 		{
-			TSectionDataEvent Result;
-			Result = FOnSectionDataEvent;
-			return Result;
+			return FOnSectionDataEvent;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]

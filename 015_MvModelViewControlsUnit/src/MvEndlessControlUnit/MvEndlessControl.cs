@@ -21,9 +21,7 @@ namespace MvEndlessControlUnit
         /// </summary>
         internal TMvEndlessColumn GetCol(int Index)
         {
-            TMvEndlessColumn Result;
-            Result = FList[Index] as TMvEndlessColumn;
-            return Result;
+            return FList[Index] as TMvEndlessColumn;
         }
 
         /// <summary>
@@ -38,9 +36,7 @@ namespace MvEndlessControlUnit
 
         internal int GetCount()
         {
-            int Result;
-            Result = FList.Count;
-            return Result;
+            return FList.Count;
         }
 
         /// <summary>
@@ -144,9 +140,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                TMvEndlessColumn Result;
-                Result = GetCol(Index);
-                return Result;
+                return GetCol(Index);
             }
             set
             {
@@ -159,9 +153,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                int Result;
-                Result = GetCount();
-                return Result;
+                return GetCount();
             }
         }
 
@@ -219,9 +211,7 @@ namespace MvEndlessControlUnit
 
         public TAliasType ClassType()
         {
-            TAliasType Result;
-            Result = (TAliasType)TObjectHelper.ClassType(this);
-            return Result;
+            return (TAliasType)TObjectHelper.ClassType(this);
         }
 
         /// <summary>
@@ -230,58 +220,42 @@ namespace MvEndlessControlUnit
         /// </summary>
         public static string ClassName(TMvEndlessColumnsClass Self)
         {
-            string Result;
-            Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
 
         public static bool ClassNameIs(TMvEndlessColumnsClass Self, string Name)
         {
-            bool Result;
-            Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         public static TAliasType ClassParent(TMvEndlessColumnsClass Self)
         {
-            TAliasType Result;
-            Result = (TAliasType)TObjectHelper.ClassParent(Self);
-            return Result;
+            return (TAliasType)TObjectHelper.ClassParent(Self);
         }
 
         public static Type ClassInfo(TMvEndlessColumnsClass Self)
         {
-            Type Result;
-            Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         public static bool InheritsFrom(TMvEndlessColumnsClass Self, TAliasType AClass)
         {
-            bool Result;
-            Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         public static MemberInfo MethodAddress(TMvEndlessColumnsClass Self, string AName)
         {
-            MemberInfo Result;
-            Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         public static string MethodName(TMvEndlessColumnsClass Self, MemberInfo ACode)
         {
-            string Result;
-            Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress(string AName)
         {
-            object Result;
-            Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
@@ -428,9 +402,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                TMvEndless Result;
-                Result = FEndless;
-                return Result;
+                return FEndless;
             }
             // Plain assignment; Insert, Delete and Clear keep this in step with list membership.
             set
@@ -444,9 +416,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                TAlignment Result;
-                Result = FAlignment;
-                return Result;
+                return FAlignment;
             }
             set
             {
@@ -459,9 +429,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                string Result;
-                Result = FCaption;
-                return Result;
+                return FCaption;
             }
             set
             {
@@ -474,9 +442,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                TControl Result;
-                Result = FControl;
-                return Result;
+                return FControl;
             }
             set
             {
@@ -489,9 +455,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                int Result;
-                Result = FWidth;
-                return Result;
+                return FWidth;
             }
             set
             {
@@ -504,9 +468,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                bool Result;
-                Result = FSizing;
-                return Result;
+                return FSizing;
             }
             // Unlike the other published properties, Sizing does not call Change on the control.
             set
@@ -520,9 +482,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                bool Result;
-                Result = FSplitTextInLines;
-                return Result;
+                return FSplitTextInLines;
             }
             set
             {
@@ -536,9 +496,7 @@ namespace MvEndlessControlUnit
         {
             get
             {
-                int Result;
-                Result = FTag;
-                return Result;
+                return FTag;
             }
             // Tag does not notify the control either.
             set
@@ -601,65 +559,47 @@ namespace MvEndlessControlUnit
 
         public TAliasType ClassType()
         {
-            TAliasType Result;
-            Result = (TAliasType)TObjectHelper.ClassType(this);
-            return Result;
+            return (TAliasType)TObjectHelper.ClassType(this);
         }
 
         public static string ClassName(TMvEndlessColumnClass Self)
         {
-            string Result;
-            Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
 
         public static bool ClassNameIs(TMvEndlessColumnClass Self, string Name)
         {
-            bool Result;
-            Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         public static TAliasType ClassParent(TMvEndlessColumnClass Self)
         {
-            TAliasType Result;
-            Result = (TAliasType)TObjectHelper.ClassParent(Self);
-            return Result;
+            return (TAliasType)TObjectHelper.ClassParent(Self);
         }
 
         public static Type ClassInfo(TMvEndlessColumnClass Self)
         {
-            Type Result;
-            Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         public static bool InheritsFrom(TMvEndlessColumnClass Self, TAliasType AClass)
         {
-            bool Result;
-            Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         public static MemberInfo MethodAddress(TMvEndlessColumnClass Self, string AName)
         {
-            MemberInfo Result;
-            Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         public static string MethodName(TMvEndlessColumnClass Self, MemberInfo ACode)
         {
-            string Result;
-            Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress(string AName)
         {
-            object Result;
-            Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)

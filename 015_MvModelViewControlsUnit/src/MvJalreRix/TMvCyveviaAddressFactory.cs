@@ -25,9 +25,7 @@ namespace MvJalreRix
 
 		public override ICyveviaAddress NewAddress()
 		{
-			ICyveviaAddress Result;
-			Result = new TMvCyveviaAddress();
-			return Result;
+			return new TMvCyveviaAddress();
 		}
 
 		/// <summary>
@@ -35,9 +33,7 @@ namespace MvJalreRix
 		/// </summary>
 		public override TFrame GetAddressFrame(Component Owner)
 		{
-			TFrame Result;
-			Result = new TMvCyveviaAddressFrame(Owner);
-			return Result;
+			return new TMvCyveviaAddressFrame(Owner);
 		}
 
 		/// <summary>
@@ -46,9 +42,7 @@ namespace MvJalreRix
 		/// </summary>
 		public override UserControl GetAddressUserControl()
 		{
-			UserControl Result;
-			Result = null;
-			return Result;
+			return null;
 		}
 
 		/// <summary>
@@ -57,9 +51,7 @@ namespace MvJalreRix
 		/// </summary>
 		public static string FactoryId()
 		{
-			string Result;
-			Result = "MV";
-			return Result;
+			return "MV";
 		}
 
 	}

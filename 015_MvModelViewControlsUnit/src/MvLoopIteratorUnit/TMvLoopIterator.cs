@@ -160,9 +160,7 @@ namespace MvLoopIteratorUnit
         {
             get
             {
-                TMvLoopType Result;
-                Result = FLoopType;
-                return Result;
+                return FLoopType;
             }
             set
             {

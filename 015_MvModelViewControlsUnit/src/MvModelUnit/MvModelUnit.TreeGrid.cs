@@ -72,9 +72,7 @@ namespace MvModelUnit
 
         internal TTreeGridNode GetRootNode()
         {
-            TTreeGridNode Result;
-            Result = FNodeManager.Root;
-            return Result;
+            return FNodeManager.Root;
         }
 
         internal void SetShowRootNode([In] bool Value)
@@ -84,30 +82,22 @@ namespace MvModelUnit
 
         internal bool GetShowRootNode()
         {
-            bool Result;
-            Result = FNodeManager.ShowRootNode;
-            return Result;
+            return FNodeManager.ShowRootNode;
         }
 
         internal int GetSelectedCount()
         {
-            int Result;
-            Result = FNodeManager.FSelectedNodes.Count;
-            return Result;
+            return FNodeManager.FSelectedNodes.Count;
         }
 
         internal TTreeGridNode GetSelectedNodes([In] int Index)
         {
-            TTreeGridNode Result;
-            Result = ((TTreeGridNode)(FNodeManager.FSelectedNodes.get_Items(Index)));
-            return Result;
+            return ((TTreeGridNode)(FNodeManager.FSelectedNodes.get_Items(Index)));
         }
 
         internal TTreeGridSelectionOption GetSelectionOption()
         {
-            TTreeGridSelectionOption Result;
-            Result = FNodeManager.FSelectedNodes.SelectionOption;
-            return Result;
+            return FNodeManager.FSelectedNodes.SelectionOption;
         }
 
         /// <summary>
@@ -126,9 +116,7 @@ namespace MvModelUnit
 
         internal TOnCreateTreeGridNode GetOnCreateNode()
         {
-            TOnCreateTreeGridNode Result;
-            Result = FNodeManager.get_OnCreateNode();
-            return Result;
+            return FNodeManager.get_OnCreateNode();
         }
 
         internal void SetOnCreateNode([In] TOnCreateTreeGridNode Value)
@@ -159,9 +147,7 @@ namespace MvModelUnit
             internal TOnCreateTreeGridNode FOnCreateNode;
             internal TTreeGridNode GetRootNode()
             {
-                TTreeGridNode Result;
-                Result = ((TTreeGridNode)(DoGetRoot()));
-                return Result;
+                return ((TTreeGridNode)(DoGetRoot()));
             }
 
             /// <summary>
@@ -319,17 +305,13 @@ namespace MvModelUnit
             [Browsable(false)]
             public TTreeGridNode Root 
             { 
-              get { TTreeGridNode Result;
-                Result = GetRootNode();
-                return Result; } 
+              get { return GetRootNode(); } 
             }
 
             [Browsable(false)]
             public bool ShowRootNode 
             { 
-              get { bool Result;
-                Result = FShowRootNode;
-                return Result; } 
+              get { return FShowRootNode; } 
               set { SetShowRootNode(value); } 
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
@@ -353,9 +335,7 @@ namespace MvModelUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnCreateTreeGridNode get_OnCreateNode()
         {
-            TOnCreateTreeGridNode Result;
-            Result = GetOnCreateNode();
-            return Result;
+            return GetOnCreateNode();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -367,9 +347,7 @@ namespace MvModelUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnNodeCollapsedExpanded get_OnNodeCollapsedExpanded()
         {
-            TOnNodeCollapsedExpanded Result;
-            Result = FOnNodeCollapsedExpanded;
-            return Result;
+            return FOnNodeCollapsedExpanded;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnNodeCollapsedExpanded(TOnNodeCollapsedExpanded Value)
@@ -476,9 +454,7 @@ namespace MvModelUnit
 
         public override int RowCount()
         {
-            int Result;
-            Result = FVisibleRows;
-            return Result;
+            return FVisibleRows;
         }
 
         /// <summary>
@@ -537,39 +513,29 @@ namespace MvModelUnit
         [Browsable(false)]
         public TTreeGridNode RootNode 
         { 
-          get { TTreeGridNode Result;
-            Result = GetRootNode();
-            return Result; } 
+          get { return GetRootNode(); } 
         }
         [Browsable(false)]
         public bool ShowRootNode 
         { 
-          get { bool Result;
-            Result = GetShowRootNode();
-            return Result; } 
+          get { return GetShowRootNode(); } 
           set { SetShowRootNode(value); } 
         }
         [IndexerName("SelectedNodes")]
         [Browsable(false)]
         public TTreeGridNode this[[In] int Index] 
         { 
-          get { TTreeGridNode Result;
-            Result = GetSelectedNodes(Index);
-            return Result; } 
+          get { return GetSelectedNodes(Index); } 
         }
         [Browsable(false)]
         public int SelectedCount 
         { 
-          get { int Result;
-            Result = GetSelectedCount();
-            return Result; } 
+          get { return GetSelectedCount(); } 
         }
         [Browsable(false)]
         public TTreeGridSelectionOption SelectionOption 
         { 
-          get { TTreeGridSelectionOption Result;
-            Result = GetSelectionOption();
-            return Result; } 
+          get { return GetSelectionOption(); } 
           set { SetSelectionOption(value); } 
         }
         [Browsable(false)]
@@ -600,9 +566,7 @@ namespace MvModelUnit
         /// </summary>
         internal int CompareSelectedNodes(object Item1, object Item2)
         {
-            int Result;
-            Result = (Item1 as TTreeGridNode).RowIndex - (Item2 as TTreeGridNode).RowIndex;
-            return Result;
+            return (Item1 as TTreeGridNode).RowIndex - (Item2 as TTreeGridNode).RowIndex;
         }
 
         /// <summary>
@@ -679,9 +643,7 @@ namespace MvModelUnit
         [Browsable(false)]
         public TTreeGridSelectionOption SelectionOption 
         { 
-          get { TTreeGridSelectionOption Result;
-            Result = FSelectionOption;
-            return Result; } 
+          get { return FSelectionOption; } 
           set { FSelectionOption = value; } 
         }
     }
@@ -700,16 +662,12 @@ namespace MvModelUnit
         internal bool FOwnsData;
         internal TTreeGridMd Grid()
         {
-            TTreeGridMd Result;
-            Result = ((TTreeGridMd.TNodeManager)(FRowManager)).FTreeGridMd;
-            return Result;
+            return ((TTreeGridMd.TNodeManager)(FRowManager)).FTreeGridMd;
         }
 
         internal TTreeGridMd.TNodeManager Owner()
         {
-            TTreeGridMd.TNodeManager Result;
-            Result = ((TTreeGridMd.TNodeManager)(FRowManager));
-            return Result;
+            return ((TTreeGridMd.TNodeManager)(FRowManager));
         }
 
         /// <summary>
@@ -743,16 +701,12 @@ namespace MvModelUnit
 
         internal TTreeGridNode GetParent()
         {
-            TTreeGridNode Result;
-            Result = (FParent as TTreeGridNode);
-            return Result;
+            return (FParent as TTreeGridNode);
         }
 
         internal bool GetSelected()
         {
-            bool Result;
-            Result = Owner().FSelectedNodes.Contains(this);
-            return Result;
+            return Owner().FSelectedNodes.Contains(this);
         }
 
         internal void SetSelected([In] bool Value)
@@ -868,9 +822,7 @@ namespace MvModelUnit
 
         public bool HasChildren()
         {
-            bool Result;
-            Result = base.DoHasChildren();
-            return Result;
+            return base.DoHasChildren();
         }
 
         /// <summary>
@@ -901,23 +853,17 @@ namespace MvModelUnit
 
         public TTreeGridNode GetNextRow()
         {
-            TTreeGridNode Result;
-            Result = (base.DoGetNextRow() as TTreeGridNode);
-            return Result;
+            return (base.DoGetNextRow() as TTreeGridNode);
         }
 
         public TTreeGridNode GetPrevRow()
         {
-            TTreeGridNode Result;
-            Result = (base.DoGetPrevRow() as TTreeGridNode);
-            return Result;
+            return (base.DoGetPrevRow() as TTreeGridNode);
         }
 
         public TTreeGridNode GetNextSibling()
         {
-            TTreeGridNode Result;
-            Result = (base.DoGetNextSibling() as TTreeGridNode);
-            return Result;
+            return (base.DoGetNextSibling() as TTreeGridNode);
         }
 
         /// <summary>
@@ -935,16 +881,12 @@ namespace MvModelUnit
 
         public TFldMd GetCell(int Col)
         {
-            TFldMd Result;
-            Result = ((TFldMd)(Grid().GetModel(Col).GetModel(FRowIndex)));
-            return Result;
+            return ((TFldMd)(Grid().GetModel(Col).GetModel(FRowIndex)));
         }
 
         public TFldMd GetCell(string Col)
         {
-            TFldMd Result;
-            Result = ((TFldMd)(Grid().FindModel(Col, false).GetModel(RowIndex)));
-            return Result;
+            return ((TFldMd)(Grid().FindModel(Col, false).GetModel(RowIndex)));
         }
 
         /// <summary>
@@ -972,9 +914,7 @@ namespace MvModelUnit
 
         public TTreeGridNode GetChild([In] int Index)
         {
-            TTreeGridNode Result;
-            Result = (FChildren.get_Items(Index) as TTreeGridNode);
-            return Result;
+            return (FChildren.get_Items(Index) as TTreeGridNode);
         }
 
         public void SetChild([In] int Index, [In] TTreeGridNode Value)
@@ -1019,100 +959,74 @@ namespace MvModelUnit
         [Browsable(false)]
         public int RowIndex 
         { 
-          get { int Result;
-            Result = FRowIndex;
-            return Result; } 
+          get { return FRowIndex; } 
         }
         [Browsable(false)]
         public int Level 
         { 
-          get { int Result;
-            Result = FLevel;
-            return Result; } 
+          get { return FLevel; } 
         }
         [Browsable(false)]
         public bool Expanded 
         { 
-          get { bool Result;
-            Result = FExpanded;
-            return Result; } 
+          get { return FExpanded; } 
           set { SetExpanded(value); } 
         }
         [Browsable(false)]
         public int ImageIndex 
         { 
-          get { int Result;
-            Result = FImageIndex;
-            return Result; } 
+          get { return FImageIndex; } 
           set { FImageIndex = value; } 
         }
         [Browsable(false)]
         public int StateIndex 
         { 
-          get { int Result;
-            Result = FStateIndex;
-            return Result; } 
+          get { return FStateIndex; } 
           set { FStateIndex = value; } 
         }
         [Browsable(false)]
         public TNodeDrawOptions DrawOptions 
         { 
-          get { TNodeDrawOptions Result;
-            Result = FDrawOptions;
-            return Result; } 
+          get { return FDrawOptions; } 
         }
         [Browsable(false)]
         public bool Selected 
         { 
-          get { bool Result;
-            Result = GetSelected();
-            return Result; } 
+          get { return GetSelected(); } 
           set { SetSelected(value); } 
         }
         [Browsable(false)]
         public TTreeGridNode Parent 
         { 
-          get { TTreeGridNode Result;
-            Result = GetParent();
-            return Result; } 
+          get { return GetParent(); } 
         }
         [IndexerName("Children")]
         [Browsable(false)]
         public TTreeGridNode this[[In] int Index] 
         { 
-          get { TTreeGridNode Result;
-            Result = GetChild(Index);
-            return Result; } 
+          get { return GetChild(Index); } 
           set { SetChild(Index, value); } 
         }
         [Browsable(false)]
         public int ChildCount 
         { 
-          get { int Result;
-            Result = base.ChildCount;
-            return Result; } 
+          get { return base.ChildCount; } 
         }
         [Browsable(false)]
         public int ListIndex 
         { 
-          get { int Result;
-            Result = base.ListIndex;
-            return Result; } 
+          get { return base.ListIndex; } 
         }
         [Browsable(false)]
         public object Data 
         { 
-          get { object Result;
-            Result = FData;
-            return Result; } 
+          get { return FData; } 
           set { FData = value; } 
         }
         [Browsable(false)]
         public bool OwnsData 
         { 
-          get { bool Result;
-            Result = FOwnsData;
-            return Result; } 
+          get { return FOwnsData; } 
           set { FOwnsData = value; } 
         }
     }

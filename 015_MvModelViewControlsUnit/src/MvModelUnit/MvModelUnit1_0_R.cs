@@ -240,9 +240,7 @@ public partial class TMd : System.IDisposable {
         }
     }
     protected internal virtual string GetCaption() {
-        string result;
-        result = FCaption;
-        return result;
+        return FCaption;
     }
     protected internal virtual void SetCaption([System.Runtime.InteropServices.In] string Value) {
         if(String.CompareOrdinal(FCaption,Value) != 0) {
@@ -324,19 +322,13 @@ public partial class TMd : System.IDisposable {
         return Address;
     }
     public IAddress GetAddress() {
-        IAddress result;
-        result = GetAddress(-1);
-        return result;
+        return GetAddress(-1);
     }
     public TMd GetModelWithAddress(IAddress Address) {
-        TMd result;
-        result = GetModelFromAddressAndIndex(Address,"",0);
-        return result;
+        return GetModelFromAddressAndIndex(Address,"",0);
     }
     public TMd GetModelWithAddress(string Address) {
-        TMd result;
-        result = GetModelWithAddress(new TAddress(Address,"",0));
-        return result;
+        return GetModelWithAddress(new TAddress(Address,"",0));
     }
     public virtual int ModelCount() {
         int result;
@@ -348,9 +340,7 @@ public partial class TMd : System.IDisposable {
         return result;
     }
     public virtual TMd GetModel(int Index) {
-        TMd result;
-        result = FModelList[Index] as TMd;
-        return result;
+        return FModelList[Index] as TMd;
     }
     public virtual TMd AddModel(TMd Model, [global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool NotifyObservers) {
         TMd result;
@@ -628,34 +618,22 @@ public partial class TMd : System.IDisposable {
         }
     }
     public virtual IxreVo.TAddressType GetAddressType() {
-        IxreVo.TAddressType result;
-        result = IxreVo.TAddressType.atUnknown;
-        return result;
+        return IxreVo.TAddressType.atUnknown;
     }
     public virtual bool ValueAsBoolean() {
-        bool result;
-        result = false;
-        return result;
+        return false;
     }
     public virtual int ValueAsInteger() {
-        int result;
-        result = 0;
-        return result;
+        return 0;
     }
     public virtual double ValueAsFloat() {
-        double result;
-        result = 0;
-        return result;
+        return 0;
     }
     public virtual string ValueAsString() {
-        string result;
-        result = "";
-        return result;
+        return "";
     }
     public virtual Borland.Delphi.TDateTime ValueAsDateTime() {
-        Borland.Delphi.TDateTime result;
-        result = 0;
-        return result;
+        return 0;
     }
     public static void AppendTextNode(MetaClass Self, Borland.Vcl.IXMLNode Parent, string TagName, string Value) {
         Borland.Vcl.IXMLNode Node;
@@ -705,17 +683,13 @@ public partial class TMd : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public string Id {
         get {
-            string result;
-            result = FId;
-            return result;
+            return FId;
         }
     }
     [System.ComponentModel.Browsable(false)]
     public TModelManager ModelManager {
         get {
-            TModelManager result;
-            result = FModelManager;
-            return result;
+            return FModelManager;
         }
         set {
             SetModelManager(value);
@@ -724,9 +698,7 @@ public partial class TMd : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public bool Lock {
         get {
-            bool result;
-            result = FLock;
-            return result;
+            return FLock;
         }
         set {
             SetLock(value);
@@ -735,9 +707,7 @@ public partial class TMd : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public string Caption {
         get {
-            string result;
-            result = GetCaption();
-            return result;
+            return GetCaption();
         }
         set {
             SetCaption(value);
@@ -746,9 +716,7 @@ public partial class TMd : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public bool OkToWrite {
         get {
-            bool result;
-            result = FOkToWrite;
-            return result;
+            return FOkToWrite;
         }
         set {
             FOkToWrite = value;
@@ -757,9 +725,7 @@ public partial class TMd : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public TMd Owner {
         get {
-            TMd result;
-            result = FOwner;
-            return result;
+            return FOwner;
         }
         set {
             FOwner = value;
@@ -768,9 +734,7 @@ public partial class TMd : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public bool Changed {
         get {
-            bool result;
-            result = FChanged;
-            return result;
+            return FChanged;
         }
         set {
             SetChanged(value);
@@ -780,25 +744,19 @@ public partial class TMd : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public IMvExtender this[int I]  {
         get {
-            IMvExtender result;
-            result = GetExtender(I);
-            return result;
+            return GetExtender(I);
         }
     }
     [System.ComponentModel.Browsable(false)]
     public int ExtenderCount {
         get {
-            int result;
-            result = GetExtenderCount();
-            return result;
+            return GetExtenderCount();
         }
     }
     [System.ComponentModel.Browsable(false)]
     public TModelStatusSet ModelStatusSet {
         get {
-            TModelStatusSet result;
-            result = FModelStatusSet;
-            return result;
+            return FModelStatusSet;
         }
         set {
             FModelStatusSet = value;
@@ -806,9 +764,7 @@ public partial class TMd : System.IDisposable {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TModelChangeEvent get_OnChanged() {
-        TModelChangeEvent result;
-        result = FOnChanged;
-        return result;
+        return FOnChanged;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public void set_OnChanged(TModelChangeEvent Value) {

@@ -25,9 +25,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TAlign Result;
-            Result = base.Align;
-            return Result;
+            return base.Align;
          }
          set
          {
@@ -41,9 +39,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TAlignment Result;
-            Result = base.Alignment;
-            return Result;
+            return base.Alignment;
          }
          set
          {
@@ -54,9 +50,7 @@ namespace MvModelViewControlsUnit
       [SpecialName]
       public TAnchors get_Anchors()
       {
-         TAnchors Result;
-         Result = base.Anchors;
-         return Result;
+         return base.Anchors;
       }
       
       [SpecialName]
@@ -71,9 +65,7 @@ namespace MvModelViewControlsUnit
       /// </summary>
       public bool stored_Anchors()
       {
-         bool Result;
-         Result = base.stored_Anchors();
-         return Result;
+         return base.stored_Anchors();
       }
       
       /// <summary>
@@ -85,9 +77,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            bool Result;
-            Result = base.AutoSize;
-            return Result;
+            return base.AutoSize;
          }
          set
          {
@@ -98,9 +88,7 @@ namespace MvModelViewControlsUnit
       [SpecialName]
       public TBiDiMode get_BiDiMode()
       {
-         TBiDiMode Result;
-         Result = base.BiDiMode;
-         return Result;
+         return base.BiDiMode;
       }
       
       [SpecialName]
@@ -111,17 +99,13 @@ namespace MvModelViewControlsUnit
       
       public bool stored_BiDiMode()
       {
-         bool Result;
-         Result = base.stored_BiDiMode();
-         return Result;
+         return base.stored_BiDiMode();
       }
       
       [SpecialName]
       public TColor get_Color()
       {
-         TColor Result;
-         Result = base.Color;
-         return Result;
+         return base.Color;
       }
       
       [SpecialName]
@@ -132,9 +116,7 @@ namespace MvModelViewControlsUnit
       
       public bool stored_Color()
       {
-         bool Result;
-         Result = base.stored_Color();
-         return Result;
+         return base.stored_Color();
       }
       
       [Browsable(true)]
@@ -142,9 +124,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TSizeConstraints Result;
-            Result = base.Constraints;
-            return Result;
+            return base.Constraints;
          }
          [param: In]
          set
@@ -162,9 +142,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TCursor Result;
-            Result = base.DragCursor;
-            return Result;
+            return base.DragCursor;
          }
          set
          {
@@ -178,9 +156,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TDragKind Result;
-            Result = base.DragKind;
-            return Result;
+            return base.DragKind;
          }
          set
          {
@@ -194,9 +170,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TDragMode Result;
-            Result = base.DragMode;
-            return Result;
+            return base.DragMode;
          }
          set
          {
@@ -207,9 +181,7 @@ namespace MvModelViewControlsUnit
       [SpecialName]
       public bool get_Enabled()
       {
-         bool Result;
-         Result = base.Enabled;
-         return Result;
+         return base.Enabled;
       }
       
       [SpecialName]
@@ -220,9 +192,7 @@ namespace MvModelViewControlsUnit
       
       public bool stored_Enabled()
       {
-         bool Result;
-         Result = base.stored_Enabled();
-         return Result;
+         return base.stored_Enabled();
       }
       
       [Browsable(true)]
@@ -230,9 +200,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TWinControl Result;
-            Result = base.FocusControl;
-            return Result;
+            return base.FocusControl;
          }
          set
          {
@@ -246,9 +214,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            bool Result;
-            Result = base.ParentBiDiMode;
-            return Result;
+            return base.ParentBiDiMode;
          }
          set
          {
@@ -262,9 +228,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            bool Result;
-            Result = base.ParentColor;
-            return Result;
+            return base.ParentColor;
          }
          set
          {
@@ -278,9 +242,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            bool Result;
-            Result = base.ParentFont;
-            return Result;
+            return base.ParentFont;
          }
          set
          {
@@ -294,9 +256,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            bool Result;
-            Result = base.ParentShowHint;
-            return Result;
+            return base.ParentShowHint;
          }
          set
          {
@@ -309,9 +269,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TPopupMenu Result;
-            Result = base.PopupMenu;
-            return Result;
+            return base.PopupMenu;
          }
          set
          {
@@ -325,9 +283,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            bool Result;
-            Result = base.ShowAccelChar;
-            return Result;
+            return base.ShowAccelChar;
          }
          set
          {
@@ -338,9 +294,7 @@ namespace MvModelViewControlsUnit
       [SpecialName]
       public bool get_ShowHint()
       {
-         bool Result;
-         Result = base.ShowHint;
-         return Result;
+         return base.ShowHint;
       }
       
       [SpecialName]
@@ -351,17 +305,13 @@ namespace MvModelViewControlsUnit
       
       public bool stored_ShowHint()
       {
-         bool Result;
-         Result = base.stored_ShowHint();
-         return Result;
+         return base.stored_ShowHint();
       }
       
       [SpecialName]
       public bool get_Transparent()
       {
-         bool Result;
-         Result = base.Transparent;
-         return Result;
+         return base.Transparent;
       }
       
       [SpecialName]
@@ -372,9 +322,7 @@ namespace MvModelViewControlsUnit
       
       public bool stored_Transparent()
       {
-         bool Result;
-         Result = base.stored_Transparent();
-         return Result;
+         return base.stored_Transparent();
       }
       
       [DefaultValue((short)(0))]
@@ -383,9 +331,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TTextLayout Result;
-            Result = base.Layout;
-            return Result;
+            return base.Layout;
          }
          set
          {
@@ -396,9 +342,7 @@ namespace MvModelViewControlsUnit
       [SpecialName]
       public bool get_Visible()
       {
-         bool Result;
-         Result = base.Visible;
-         return Result;
+         return base.Visible;
       }
       
       [SpecialName]
@@ -409,9 +353,7 @@ namespace MvModelViewControlsUnit
       
       public bool stored_Visible()
       {
-         bool Result;
-         Result = base.stored_Visible();
-         return Result;
+         return base.stored_Visible();
       }
       
       [DefaultValue((short)(0))]
@@ -420,9 +362,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            bool Result;
-            Result = base.WordWrap;
-            return Result;
+            return base.WordWrap;
          }
          set
          {
@@ -437,9 +377,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnClick()
       {
-         TNotifyEvent Result;
-         Result = base.OnClick;
-         return Result;
+         return base.OnClick;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -451,17 +389,13 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public bool stored_OnClick()
       {
-         bool Result;
-         Result = base.stored_OnClick();
-         return Result;
+         return base.stored_OnClick();
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TContextPopupEvent get_OnContextPopup()
       {
-         TContextPopupEvent Result;
-         Result = base.OnContextPopup;
-         return Result;
+         return base.OnContextPopup;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -473,9 +407,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnDblClick()
       {
-         TNotifyEvent Result;
-         Result = base.OnDblClick;
-         return Result;
+         return base.OnDblClick;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -487,9 +419,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TDragDropEvent get_OnDragDrop()
       {
-         TDragDropEvent Result;
-         Result = base.OnDragDrop;
-         return Result;
+         return base.OnDragDrop;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -501,9 +431,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TDragOverEvent get_OnDragOver()
       {
-         TDragOverEvent Result;
-         Result = base.OnDragOver;
-         return Result;
+         return base.OnDragOver;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -515,9 +443,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TEndDragEvent get_OnEndDock()
       {
-         TEndDragEvent Result;
-         Result = base.OnEndDock;
-         return Result;
+         return base.OnEndDock;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -529,9 +455,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TEndDragEvent get_OnEndDrag()
       {
-         TEndDragEvent Result;
-         Result = base.OnEndDrag;
-         return Result;
+         return base.OnEndDrag;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -543,9 +467,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TMouseEvent get_OnMouseDown()
       {
-         TMouseEvent Result;
-         Result = base.OnMouseDown;
-         return Result;
+         return base.OnMouseDown;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -557,9 +479,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TMouseMoveEvent get_OnMouseMove()
       {
-         TMouseMoveEvent Result;
-         Result = base.OnMouseMove;
-         return Result;
+         return base.OnMouseMove;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -571,9 +491,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TMouseEvent get_OnMouseUp()
       {
-         TMouseEvent Result;
-         Result = base.OnMouseUp;
-         return Result;
+         return base.OnMouseUp;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -585,9 +503,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnMouseEnter()
       {
-         TNotifyEvent Result;
-         Result = base.OnMouseEnter;
-         return Result;
+         return base.OnMouseEnter;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -599,9 +515,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnMouseLeave()
       {
-         TNotifyEvent Result;
-         Result = base.OnMouseLeave;
-         return Result;
+         return base.OnMouseLeave;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -613,9 +527,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TStartDockEvent get_OnStartDock()
       {
-         TStartDockEvent Result;
-         Result = base.OnStartDock;
-         return Result;
+         return base.OnStartDock;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -626,9 +538,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TStartDragEvent get_OnStartDrag()
       {
-         TStartDragEvent Result;
-         Result = base.OnStartDrag;
-         return Result;
+         return base.OnStartDrag;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -662,9 +572,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            string Result;
-            Result = GetValue();
-            return Result;
+            return GetValue();
          }
          [param: In]set
          {
@@ -678,9 +586,7 @@ namespace MvModelViewControlsUnit
       {
          get
          {
-            TAlignment Result;
-            Result = base.Alignment;
-            return Result;
+            return base.Alignment;
          }
          [param: In]set
          {
@@ -691,9 +597,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TConvertMdTextToUiTextEvent get_OnConvertMdTextToUiText()
       {
-         TConvertMdTextToUiTextEvent Result;
-         Result = FOnConvertMdTextToUiText;
-         return Result;
+         return FOnConvertMdTextToUiText;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]
@@ -724,9 +628,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       public TConvertUiTextToMdTextEvent get_OnConvertUiTextToMdText()
       {
-         TConvertUiTextToMdTextEvent Result;
-         Result = FOnConvertUiTextToMdText;
-         return Result;
+         return FOnConvertUiTextToMdText;
       }
       
       [MethodImpl(MethodImplOptions.Synchronized)]

@@ -401,9 +401,7 @@ namespace MvModelViewControlsUnit
     }
     public bool ResizeControlToCellHeight(TControl ColumnControl)
     {
-      bool Result;
-      Result = (ColumnControl is TMvMemo);
-      return Result;
+      return (ColumnControl is TMvMemo);
     }
     public string GetAddress(TControl ColumnControl)
     {

@@ -304,9 +304,7 @@ namespace MvModelViewControlsUnit
         }
         public override bool Focused()
         {
-            bool Result;
-            Result = base.Focused();
-            return Result;
+            return base.Focused();
         }
         #region Properties
         [Browsable(false)]
@@ -333,9 +331,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.AutoComplete;
-                return Result;
+                return base.AutoComplete;
             }
             set
             {
@@ -348,9 +344,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.AutoDropDown;
-                return Result;
+                return base.AutoDropDown;
             }
             set
             {
@@ -363,9 +357,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.AutoCloseUp;
-                return Result;
+                return base.AutoCloseUp;
             }
             set
             {
@@ -378,9 +370,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TBevelEdges Result;
-                Result = base.BevelEdges;
-                return Result;
+                return base.BevelEdges;
             }
             [param: In()]
             set
@@ -394,9 +384,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TBevelCut Result;
-                Result = base.BevelInner;
-                return Result;
+                return base.BevelInner;
             }
             [param: In()]
             set
@@ -410,9 +398,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TBevelKind Result;
-                Result = base.BevelKind;
-                return Result;
+                return base.BevelKind;
             }
             [param: In()]
             set
@@ -426,9 +412,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TBevelCut Result;
-                Result = base.BevelOuter;
-                return Result;
+                return base.BevelOuter;
             }
             [param: In()]
             set
@@ -442,9 +426,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TComboBoxStyle Result;
-                Result = base.Style;
-                return Result;
+                return base.Style;
             }
             set
             {
@@ -456,9 +438,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TAnchors Result;
-                Result = base.Anchors;
-                return Result;
+                return base.Anchors;
             }
             set
             {
@@ -467,17 +447,13 @@ namespace MvModelViewControlsUnit
         }
         public bool stored_Anchors()
         {
-            bool Result;
-            Result = base.stored_Anchors();
-            return Result;
+            return base.stored_Anchors();
         }
         public TBiDiMode BiDiMode
         {
             get
             {
-                TBiDiMode Result;
-                Result = base.BiDiMode;
-                return Result;
+                return base.BiDiMode;
             }
             set
             {
@@ -486,9 +462,7 @@ namespace MvModelViewControlsUnit
         }
         public bool stored_BiDiMode()
         {
-            bool Result;
-            Result = base.stored_BiDiMode();
-            return Result;
+            return base.stored_BiDiMode();
         }
         [DefaultValue((short)TEditCharCase.ecNormal)]
         [Browsable(true)]
@@ -496,9 +470,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TEditCharCase Result;
-                Result = base.CharCase;
-                return Result;
+                return base.CharCase;
             }
             set
             {
@@ -509,9 +481,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TColor Result;
-                Result = base.Color;
-                return Result;
+                return base.Color;
             }
             set
             {
@@ -520,18 +490,14 @@ namespace MvModelViewControlsUnit
         }
         public bool stored_Color()
         {
-            bool Result;
-            Result = base.stored_Color();
-            return Result;
+            return base.stored_Color();
         }
         [Browsable(true)]
         public TSizeConstraints Constraints
         {
             get
             {
-                TSizeConstraints Result;
-                Result = base.Constraints;
-                return Result;
+                return base.Constraints;
             }
             [param: In()]
             set
@@ -543,9 +509,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.Ctl3D;
-                return Result;
+                return base.Ctl3D;
             }
             set
             {
@@ -554,9 +518,7 @@ namespace MvModelViewControlsUnit
         }
         public bool stored_Ctl3D()
         {
-            bool Result;
-            Result = base.stored_Ctl3D();
-            return Result;
+            return base.stored_Ctl3D();
         }
         [Browsable(true)]
         [DefaultValue((short)(-12))]
@@ -564,9 +526,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TCursor Result;
-                Result = base.DragCursor;
-                return Result;
+                return base.DragCursor;
             }
             set
             {
@@ -579,9 +539,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TDragKind Result;
-                Result = base.DragKind;
-                return Result;
+                return base.DragKind;
             }
             set
             {
@@ -594,9 +552,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TDragMode Result;
-                Result = base.DragMode;
-                return Result;
+                return base.DragMode;
             }
             set
             {
@@ -609,9 +565,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result;
-                Result = base.DropDownCount;
-                return Result;
+                return base.DropDownCount;
             }
             [param: In()]
             set
@@ -623,9 +577,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.Enabled;
-                return Result;
+                return base.Enabled;
             }
             set
             {
@@ -634,17 +586,13 @@ namespace MvModelViewControlsUnit
         }
         public bool stored_Enabled()
         {
-            bool Result;
-            Result = base.stored_Enabled();
-            return Result;
+            return base.stored_Enabled();
         }
         public TFont Font
         {
             get
             {
-                TFont Result;
-                Result = base.Font;
-                return Result;
+                return base.Font;
             }
             set
             {
@@ -653,9 +601,7 @@ namespace MvModelViewControlsUnit
         }
         public bool stored_Font()
         {
-            bool Result;
-            Result = base.stored_Font();
-            return Result;
+            return base.stored_Font();
         }
         [Browsable(true)]
         [DefaultValue((short)TImeMode.imDontCare)]
@@ -663,9 +609,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TImeMode Result;
-                Result = base.ImeMode;
-                return Result;
+                return base.ImeMode;
             }
             set
             {
@@ -694,9 +638,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result;
-                Result = base.ItemHeight;
-                return Result;
+                return base.ItemHeight;
             }
             set
             {
@@ -709,9 +651,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result;
-                Result = base.ItemIndex;
-                return Result;
+                return base.ItemIndex;
             }
             [param: In()]
             set
@@ -725,9 +665,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result;
-                Result = base.MaxLength;
-                return Result;
+                return base.MaxLength;
             }
             set
             {
@@ -740,9 +678,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.ParentBiDiMode;
-                return Result;
+                return base.ParentBiDiMode;
             }
             set
             {
@@ -755,9 +691,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.ParentColor;
-                return Result;
+                return base.ParentColor;
             }
             set
             {
@@ -770,9 +704,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.ParentCtl3D;
-                return Result;
+                return base.ParentCtl3D;
             }
             set
             {
@@ -785,9 +717,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.ParentFont;
-                return Result;
+                return base.ParentFont;
             }
             set
             {
@@ -800,9 +730,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.ParentShowHint;
-                return Result;
+                return base.ParentShowHint;
             }
             set
             {
@@ -814,9 +742,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TPopupMenu Result;
-                Result = base.PopupMenu;
-                return Result;
+                return base.PopupMenu;
             }
             set
             {
@@ -827,9 +753,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.ShowHint;
-                return Result;
+                return base.ShowHint;
             }
             set
             {
@@ -838,9 +762,7 @@ namespace MvModelViewControlsUnit
         }
         public bool stored_ShowHint()
         {
-            bool Result;
-            Result = base.stored_ShowHint();
-            return Result;
+            return base.stored_ShowHint();
         }
         [Browsable(true)]
         [DefaultValue((short)0)]
@@ -848,9 +770,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.Sorted;
-                return Result;
+                return base.Sorted;
             }
             set
             {
@@ -863,9 +783,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TTabOrder Result;
-                Result = base.TabOrder;
-                return Result;
+                return base.TabOrder;
             }
             set
             {
@@ -878,9 +796,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.TabStop;
-                return Result;
+                return base.TabStop;
             }
             set
             {
@@ -891,9 +807,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = base.Visible;
-                return Result;
+                return base.Visible;
             }
             set
             {
@@ -902,18 +816,14 @@ namespace MvModelViewControlsUnit
         }
         public bool stored_Visible()
         {
-            bool Result;
-            Result = base.stored_Visible();
-            return Result;
+            return base.stored_Visible();
         }
         public TNotifyEvent OnChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TNotifyEvent Result;
-                Result = base.OnChange;
-                return Result;
+                return base.OnChange;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -926,9 +836,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TNotifyEvent Result;
-                Result = base.OnClick;
-                return Result;
+                return base.OnClick;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -939,18 +847,14 @@ namespace MvModelViewControlsUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public bool stored_OnClick()
         {
-            bool Result;
-            Result = base.stored_OnClick();
-            return Result;
+            return base.stored_OnClick();
         }
         public TNotifyEvent OnCloseUp
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TNotifyEvent Result;
-                Result = base.OnCloseUp;
-                return Result;
+                return base.OnCloseUp;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -963,9 +867,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TContextPopupEvent Result;
-                Result = base.OnContextPopup;
-                return Result;
+                return base.OnContextPopup;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -978,9 +880,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TNotifyEvent Result;
-                Result = base.OnDblClick;
-                return Result;
+                return base.OnDblClick;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -993,9 +893,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TDragDropEvent Result;
-                Result = base.OnDragDrop;
-                return Result;
+                return base.OnDragDrop;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1008,9 +906,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TDragOverEvent Result;
-                Result = base.OnDragOver;
-                return Result;
+                return base.OnDragOver;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1023,9 +919,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TDrawItemEvent Result;
-                Result = base.OnDrawItem;
-                return Result;
+                return base.OnDrawItem;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1039,9 +933,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TNotifyEvent Result;
-                Result = base.OnDropDown;
-                return Result;
+                return base.OnDropDown;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1054,9 +946,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TEndDragEvent Result;
-                Result = base.OnEndDock;
-                return Result;
+                return base.OnEndDock;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1069,9 +959,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TEndDragEvent Result;
-                Result = base.OnEndDrag;
-                return Result;
+                return base.OnEndDrag;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1084,9 +972,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TNotifyEvent Result;
-                Result = base.OnEnter;
-                return Result;
+                return base.OnEnter;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1099,9 +985,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TNotifyEvent Result;
-                Result = base.OnExit;
-                return Result;
+                return base.OnExit;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1114,9 +998,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TKeyEvent Result;
-                Result = base.OnKeyDown;
-                return Result;
+                return base.OnKeyDown;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1130,9 +1012,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TKeyPressEvent Result;
-                Result = base.OnKeyPress;
-                return Result;
+                return base.OnKeyPress;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1146,9 +1026,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TKeyEvent Result;
-                Result = base.OnKeyUp;
-                return Result;
+                return base.OnKeyUp;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1162,9 +1040,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TMeasureItemEvent Result;
-                Result = base.OnMeasureItem;
-                return Result;
+                return base.OnMeasureItem;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1178,9 +1054,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TNotifyEvent Result;
-                Result = base.OnSelect;
-                return Result;
+                return base.OnSelect;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1193,9 +1067,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TStartDockEvent Result;
-                Result = base.OnStartDock;
-                return Result;
+                return base.OnStartDock;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1208,9 +1080,7 @@ namespace MvModelViewControlsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TStartDragEvent Result;
-                Result = base.OnStartDrag;
-                return Result;
+                return base.OnStartDrag;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -1225,9 +1095,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                String Result;
-                Result = FAddress;
-                return Result;
+                return FAddress;
             }
             set
             {
@@ -1243,9 +1111,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = FAdjustDropDownWidth;
-                return Result;
+                return FAdjustDropDownWidth;
             }
             set
             {
@@ -1258,9 +1124,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result;
-                Result = FDrawButtonOnlyOnFocusedLine;
-                return Result;
+                return FDrawButtonOnlyOnFocusedLine;
             }
             set
             {
@@ -1270,9 +1134,7 @@ namespace MvModelViewControlsUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnPostExit()
         {
-            TNotifyEvent Result;
-            Result = FOnPostExit;
-            return Result;
+            return FOnPostExit;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPostExit(TNotifyEvent Value)

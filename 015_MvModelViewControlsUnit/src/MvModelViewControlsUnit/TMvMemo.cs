@@ -411,9 +411,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       new public bool stored_Anchors()
       {
-         bool vResult;
-         vResult = base.stored_Anchors();
-         return vResult;
+         return base.stored_Anchors();
       }//stored_Anchors
 
       //==================================================================
@@ -496,9 +494,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       new public bool stored_BiDiMode()
       {
-         bool vResult;
-         vResult = base.stored_BiDiMode();
-         return vResult;
+         return base.stored_BiDiMode();
       }//stored_BiDiMode
 
       //==================================================================
@@ -532,9 +528,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       new public bool stored_Color()
       {
-         bool vResult;
-         vResult = base.stored_Color();
-         return vResult;
+         return base.stored_Color();
       }//stored_Color
 
       //==================================================================
@@ -568,9 +562,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       new public bool stored_Ctl3D()
       {
-         bool vResult;
-         vResult = base.stored_Ctl3D();
-         return vResult;
+         return base.stored_Ctl3D();
       }//stored_Ctl3D
 
       //==================================================================
@@ -634,9 +626,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       new public bool stored_Enabled()
       {
-         bool vResult;
-         vResult = base.stored_Enabled();
-         return vResult;
+         return base.stored_Enabled();
       }//stored_Enabled
 
       //==================================================================
@@ -655,9 +645,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       new public bool stored_Font()
       {
-         bool vResult;
-         vResult = base.stored_Font();
-         return vResult;
+         return base.stored_Font();
       }//stored_Font
 
       //==================================================================
@@ -872,9 +860,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       new public bool stored_ShowHint()
       {
-         bool vResult;
-         vResult = base.stored_ShowHint();
-         return vResult;
+         return base.stored_ShowHint();
       }//stored_ShowHint
 
       //==================================================================
@@ -923,9 +909,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       new public bool stored_Visible()
       {
-         bool vResult;
-         vResult = base.stored_Visible();
-         return vResult;
+         return base.stored_Visible();
       }//stored_Visible
 
       //==================================================================
@@ -1007,9 +991,7 @@ namespace MvModelViewControlsUnit
       [MethodImpl(MethodImplOptions.Synchronized)]
       new public bool stored_OnClick()
       {
-         bool vResult;
-         vResult = base.stored_OnClick();
-         return vResult;
+         return base.stored_OnClick();
       }//stored_OnClick
 
       //==================================================================
@@ -1283,9 +1265,7 @@ namespace MvModelViewControlsUnit
       //==================================================================
       public override bool Focused()
       {
-         bool vResult;
-         vResult = base.Focused();
-         return vResult;
+         return base.Focused();
       }//Focused
 
       /// <summary>

@@ -35,9 +35,7 @@ namespace MvNorteRen
 
 		public override string GetAsDebugString()
 		{
-			string Result;
-			Result = "MV: " + FAddress;
-			return Result;
+			return "MV: " + FAddress;
 		}
 
 		/// <summary>
@@ -91,9 +89,7 @@ namespace MvNorteRen
 		/// </summary>
 		public bool IsRelative()
 		{
-			bool Result;
-			Result = ((FAddress?.Length ?? 0) > 0) && (FAddress[0] != '/');
-			return Result;
+			return ((FAddress?.Length ?? 0) > 0) && (FAddress[0] != '/');
 		}
 
 		[Browsable(false)]
@@ -101,9 +97,7 @@ namespace MvNorteRen
 		{
 			get
 			{
-				string Result;
-				Result = FAddress;
-				return Result;
+				return FAddress;
 			}
 			set
 			{

@@ -504,11 +504,7 @@ get
 
 {
 
-TSpinButton Result;
-
-Result = FButton;
-
-return Result;
+return FButton;
 
 }
 
@@ -522,11 +518,7 @@ get
 
 {
 
-TAnchors Result;
-
-Result = base.Anchors;
-
-return Result;
+return base.Anchors;
 
 }
 
@@ -544,11 +536,7 @@ public bool stored_Anchors()
 
 {
 
-bool Result;
-
-Result = base.stored_Anchors();
-
-return Result;
+return base.stored_Anchors();
 
 }
 
@@ -564,11 +552,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.AutoSelect;
-
-return Result;
+return base.AutoSelect;
 
 }
 
@@ -594,11 +578,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.AutoSize;
-
-return Result;
+return base.AutoSize;
 
 }
 
@@ -620,11 +600,7 @@ get
 
 {
 
-TColor Result;
-
-Result = base.Color;
-
-return Result;
+return base.Color;
 
 }
 
@@ -642,11 +618,7 @@ public bool stored_Color()
 
 {
 
-bool Result;
-
-Result = base.stored_Color();
-
-return Result;
+return base.stored_Color();
 
 }
 
@@ -660,11 +632,7 @@ get
 
 {
 
-TSizeConstraints Result;
-
-Result = base.Constraints;
-
-return Result;
+return base.Constraints;
 
 }
 
@@ -688,11 +656,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.Ctl3D;
-
-return Result;
+return base.Ctl3D;
 
 }
 
@@ -710,11 +674,7 @@ public bool stored_Ctl3D()
 
 {
 
-bool Result;
-
-Result = base.stored_Ctl3D();
-
-return Result;
+return base.stored_Ctl3D();
 
 }
 
@@ -730,11 +690,7 @@ get
 
 {
 
-TCursor Result;
-
-Result = base.DragCursor;
-
-return Result;
+return base.DragCursor;
 
 }
 
@@ -760,11 +716,7 @@ get
 
 {
 
-TDragMode Result;
-
-Result = base.DragMode;
-
-return Result;
+return base.DragMode;
 
 }
 
@@ -790,11 +742,7 @@ get
 
 {
 
-bool Result;
-
-Result = FEditorEnabled;
-
-return Result;
+return FEditorEnabled;
 
 }
 
@@ -816,11 +764,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.Enabled;
-
-return Result;
+return base.Enabled;
 
 }
 
@@ -838,11 +782,7 @@ public bool stored_Enabled()
 
 {
 
-bool Result;
-
-Result = base.stored_Enabled();
-
-return Result;
+return base.stored_Enabled();
 
 }
 
@@ -854,11 +794,7 @@ get
 
 {
 
-TFont Result;
-
-Result = base.Font;
-
-return Result;
+return base.Font;
 
 }
 
@@ -876,11 +812,7 @@ public bool stored_Font()
 
 {
 
-bool Result;
-
-Result = base.stored_Font();
-
-return Result;
+return base.stored_Font();
 
 }
 
@@ -896,11 +828,7 @@ get
 
 {
 
-int Result;
-
-Result = FIncrement;
-
-return Result;
+return FIncrement;
 
 }
 
@@ -928,11 +856,7 @@ get
 
 {
 
-int Result;
-
-Result = base.MaxLength;
-
-return Result;
+return base.MaxLength;
 
 }
 
@@ -956,11 +880,7 @@ get
 
 {
 
-int Result;
-
-Result = FMaxValue;
-
-return Result;
+return FMaxValue;
 
 }
 
@@ -986,11 +906,7 @@ get
 
 {
 
-int Result;
-
-Result = FMinValue;
-
-return Result;
+return FMinValue;
 
 }
 
@@ -1016,11 +932,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.ParentColor;
-
-return Result;
+return base.ParentColor;
 
 }
 
@@ -1046,11 +958,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.ParentCtl3D;
-
-return Result;
+return base.ParentCtl3D;
 
 }
 
@@ -1076,11 +984,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.ParentFont;
-
-return Result;
+return base.ParentFont;
 
 }
 
@@ -1106,11 +1010,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.ParentShowHint;
-
-return Result;
+return base.ParentShowHint;
 
 }
 
@@ -1134,11 +1034,7 @@ get
 
 {
 
-TPopupMenu Result;
-
-Result = base.PopupMenu;
-
-return Result;
+return base.PopupMenu;
 
 }
 
@@ -1164,11 +1060,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.ReadOnly;
-
-return Result;
+return base.ReadOnly;
 
 }
 
@@ -1190,11 +1082,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.ShowHint;
-
-return Result;
+return base.ShowHint;
 
 }
 
@@ -1212,11 +1100,7 @@ public bool stored_ShowHint()
 
 {
 
-bool Result;
-
-Result = base.stored_ShowHint();
-
-return Result;
+return base.stored_ShowHint();
 
 }
 
@@ -1232,11 +1116,7 @@ get
 
 {
 
-TTabOrder Result;
-
-Result = base.TabOrder;
-
-return Result;
+return base.TabOrder;
 
 }
 
@@ -1262,11 +1142,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.TabStop;
-
-return Result;
+return base.TabStop;
 
 }
 
@@ -1290,11 +1166,7 @@ get
 
 {
 
-int Result;
-
-Result = GetValue();
-
-return Result;
+return GetValue();
 
 }
 
@@ -1318,11 +1190,7 @@ get
 
 {
 
-bool Result;
-
-Result = base.Visible;
-
-return Result;
+return base.Visible;
 
 }
 
@@ -1340,11 +1208,7 @@ public bool stored_Visible()
 
 {
 
-bool Result;
-
-Result = base.stored_Visible();
-
-return Result;
+return base.stored_Visible();
 
 }
 
@@ -1358,11 +1222,7 @@ get
 
 {
 
-TNotifyEvent Result;
-
-Result = base.OnChange;
-
-return Result;
+return base.OnChange;
 
 }
 
@@ -1388,11 +1248,7 @@ get
 
 {
 
-TNotifyEvent Result;
-
-Result = base.OnClick;
-
-return Result;
+return base.OnClick;
 
 }
 
@@ -1414,11 +1270,7 @@ public bool stored_OnClick()
 
 {
 
-bool Result;
-
-Result = base.stored_OnClick();
-
-return Result;
+return base.stored_OnClick();
 
 }
 
@@ -1432,11 +1284,7 @@ get
 
 {
 
-TNotifyEvent Result;
-
-Result = base.OnDblClick;
-
-return Result;
+return base.OnDblClick;
 
 }
 
@@ -1462,11 +1310,7 @@ get
 
 {
 
-TDragDropEvent Result;
-
-Result = base.OnDragDrop;
-
-return Result;
+return base.OnDragDrop;
 
 }
 
@@ -1492,11 +1336,7 @@ get
 
 {
 
-TDragOverEvent Result;
-
-Result = base.OnDragOver;
-
-return Result;
+return base.OnDragOver;
 
 }
 
@@ -1522,11 +1362,7 @@ get
 
 {
 
-TEndDragEvent Result;
-
-Result = base.OnEndDrag;
-
-return Result;
+return base.OnEndDrag;
 
 }
 
@@ -1552,11 +1388,7 @@ get
 
 {
 
-TNotifyEvent Result;
-
-Result = base.OnEnter;
-
-return Result;
+return base.OnEnter;
 
 }
 
@@ -1582,11 +1414,7 @@ get
 
 {
 
-TNotifyEvent Result;
-
-Result = base.OnExit;
-
-return Result;
+return base.OnExit;
 
 }
 
@@ -1612,11 +1440,7 @@ get
 
 {
 
-TKeyEvent Result;
-
-Result = base.OnKeyDown;
-
-return Result;
+return base.OnKeyDown;
 
 }
 
@@ -1642,11 +1466,7 @@ get
 
 {
 
-TKeyPressEvent Result;
-
-Result = base.OnKeyPress;
-
-return Result;
+return base.OnKeyPress;
 
 }
 
@@ -1672,11 +1492,7 @@ get
 
 {
 
-TKeyEvent Result;
-
-Result = base.OnKeyUp;
-
-return Result;
+return base.OnKeyUp;
 
 }
 
@@ -1702,11 +1518,7 @@ get
 
 {
 
-TMouseEvent Result;
-
-Result = base.OnMouseDown;
-
-return Result;
+return base.OnMouseDown;
 
 }
 
@@ -1732,11 +1544,7 @@ get
 
 {
 
-TMouseMoveEvent Result;
-
-Result = base.OnMouseMove;
-
-return Result;
+return base.OnMouseMove;
 
 }
 
@@ -1762,11 +1570,7 @@ get
 
 {
 
-TMouseEvent Result;
-
-Result = base.OnMouseUp;
-
-return Result;
+return base.OnMouseUp;
 
 }
 
@@ -1792,11 +1596,7 @@ get
 
 {
 
-TStartDragEvent Result;
-
-Result = base.OnStartDrag;
-
-return Result;
+return base.OnStartDrag;
 
 }
 
