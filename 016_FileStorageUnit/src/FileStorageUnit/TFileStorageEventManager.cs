@@ -121,9 +121,7 @@ public class TFileStorageEventManager : IDisposable
             FInstance = new TFileStorageEventManager();
         }
 
-        TFileStorageEventManager Result;
-        Result = FInstance;
-        return Result;
+        return FInstance;
     }
 
     /// <summary>

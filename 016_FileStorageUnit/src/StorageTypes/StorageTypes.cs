@@ -36,15 +36,11 @@ namespace StorageTypes
 		}
 		internal int GetChildCount()
 		{
-			int result;
-			result = FChildEntries.Count;
-			return result;
+			return FChildEntries.Count;
 		}
 		internal TStorageReadEntry GetChildEntries(int Index)
 		{
-			TStorageReadEntry result;
-			result = (TStorageReadEntry) FChildEntries.get_Items(Index);
-			return result;
+			return (TStorageReadEntry) FChildEntries.get_Items(Index);
 		}
 		protected internal virtual void ReadFromIndex(IXMLNode aNode)
 		{
@@ -151,9 +147,7 @@ namespace StorageTypes
 		/// </summary>
 		public virtual TStream GetInputStream([In] int aIndex, object aInfo)
 		{
-			TStream result;
-			result = new TMemoryStream();
-			return result;
+			return new TMemoryStream();
 		}
 
 		/// <summary>
@@ -161,9 +155,7 @@ namespace StorageTypes
 		/// </summary>
 		public virtual bool ReadChildren(IReadManager aReadManager, object aInfo)
 		{
-			bool result;
-			result = false;
-			return result;
+			return false;
 		}
 
 		#region Properties
@@ -172,9 +164,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				IXMLEntryType result;
-				result = FIndexNode;
-				return result;
+				return FIndexNode;
 			}
 		}
 		[Browsable(false)]
@@ -182,9 +172,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				TStorageMetaData result;
-				result = FMetaData;
-				return result;
+				return FMetaData;
 			}
 		}
 		#endregion
@@ -196,9 +184,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				TStorageReadEntry result;
-				result = GetChildEntries(Index);
-				return result;
+				return GetChildEntries(Index);
 			}
 		}
 		[Browsable(false)]
@@ -206,9 +192,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				int result;
-				result = GetChildCount();
-				return result;
+				return GetChildCount();
 			}
 		}
 		
@@ -249,39 +233,27 @@ namespace StorageTypes
 		}
 		internal string GetDescription()
 		{
-			string result;
-			result = FDataList.get_Values("Description");
-			return result;
+			return FDataList.get_Values("Description");
 		}
 		internal TDateTime GetLastModified()
 		{
-			TDateTime result;
-			result = ParseStandardDateTimeString(FDataList.get_Values("LastModified"));
-			return result;
+			return ParseStandardDateTimeString(FDataList.get_Values("LastModified"));
 		}
 		internal string GetMetaData([In] string Name)
 		{
-			string result;
-			result = (FDataList.get_Values(Name));
-			return result;
+			return (FDataList.get_Values(Name));
 		}
 		internal string GetPassword()
 		{
-			string result;
-			result = (FDataList.get_Values("Password"));
-			return result;
+			return (FDataList.get_Values("Password"));
 		}
 		internal string GetCyveviaEnvironment()
 		{
-			string result;
-			result = FDataList.get_Values("CyveviaEnvironment");
-			return result;
+			return FDataList.get_Values("CyveviaEnvironment");
 		}
 		internal int GetCount()
 		{
-			int result;
-			result = FDataList.Count;
-			return result;
+			return FDataList.Count;
 		}
 		internal string GetKey([In] int Index)
 		{
@@ -338,9 +310,7 @@ namespace StorageTypes
 		}
 		internal AnsiString Encrypt(AnsiString Data)
 		{
-			AnsiString result;
-			result = TCrypt.SimpleEncrypt(Data);
-			return result;
+			return TCrypt.SimpleEncrypt(Data);
 		}
 		/// <summary>
 		/// A date that cannot be formatted is stored as an empty string instead of raising.
@@ -510,9 +480,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				string result;
-				result = GetDescription();
-				return result;
+				return GetDescription();
 			}
 			[param: In]
 			set
@@ -525,9 +493,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				string result;
-				result = GetPassword();
-				return result;
+				return GetPassword();
 			}
 			[param: In]
 			set
@@ -540,9 +506,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				TDateTime result;
-				result = GetCreated();
-				return result;
+				return GetCreated();
 			}
 			[param: In]
 			set
@@ -555,9 +519,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				TDateTime result;
-				result = GetLastModified();
-				return result;
+				return GetLastModified();
 			}
 			[param: In]
 			set
@@ -574,9 +536,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				string result;
-				result = GetMetaData(Name);
-				return result;
+				return GetMetaData(Name);
 			}
 			[param: In]
 			set
@@ -589,33 +549,25 @@ namespace StorageTypes
 		{
 			get
 			{
-				int result;
-				result = GetCount();
-				return result;
+				return GetCount();
 			}
 		}
 		public string get_Key([In] int Index)
 		{
 
-			string result;
-			result = GetKey(Index);
-			return result;
+			return GetKey(Index);
 		}
 		public string get_Value([In] int Index)
 		{
 
-			string result;
-			result = GetValue(Index);
-			return result;
+			return GetValue(Index);
 		}
 		[Browsable(false)]
 		public string CyveviaEnvironment
 		{
 			get
 			{
-				string result;
-				result = GetCyveviaEnvironment();
-				return result;
+				return GetCyveviaEnvironment();
 			}
 		}
 		[Browsable(false)]
@@ -623,9 +575,7 @@ namespace StorageTypes
 		{
 			get
 			{
-				bool result;
-				result = FDataModified;
-				return result;
+				return FDataModified;
 			}
 			set
 			{

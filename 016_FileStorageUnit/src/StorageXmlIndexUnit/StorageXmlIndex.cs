@@ -96,7 +96,7 @@ namespace StorageXmlIndexUnit
 		/// </summary>
 		protected internal int GetCount()
 		{
-			int result;  result = base.GetCount();  return result;
+			return base.GetCount();
 		}
 		int IXMLNodeCollection.GetCount()
 		{
@@ -105,7 +105,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode GetNode(/* [In] */ int Index)
 		{
-			IXMLNode result;  result = base.GetNode(Index);  return result;
+			return base.GetNode(Index);
 		}
 		IXMLNode IXMLNodeCollection.GetNode(int Index)
 		{
@@ -132,7 +132,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal int Remove(/* [In] */ IXMLNode AItem)
 		{
-			int result;  result = base.Remove(AItem);  return result;
+			return base.Remove(AItem);
 		}
 		int IXMLNodeCollection.Remove(IXMLNode AItem)
 		{
@@ -145,7 +145,7 @@ namespace StorageXmlIndexUnit
 		[return: OleVariant]
 		protected internal object GetAttribute(/* [In] */ string AttrName)
 		{
-			object result; result = base.GetAttribute(AttrName); return result;
+			return base.GetAttribute(AttrName);
 		}
 		object IXMLNode.GetAttribute(string AttrName)
 		{
@@ -154,9 +154,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList result;
-			result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 		IXMLNodeList IXMLNode.GetAttributeNodes()
 		{
@@ -165,9 +163,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList result;
-			result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 		IXMLNodeList IXMLNode.GetChildNodes()
 		{
@@ -177,7 +173,7 @@ namespace StorageXmlIndexUnit
 		[return: OleVariant]
 		protected internal object GetChildValue(/* [In] */[OleVariant] object IndexOrName)
 		{
-			object result; result = base.GetChildValue(IndexOrName); return result;
+			return base.GetChildValue(IndexOrName);
 		}
 		object IXMLNode.GetChildValue(object IndexOrName)
 		{
@@ -186,7 +182,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection result;  result = base.GetCollection();  return result;
+			return base.GetCollection();
 		}
 		IXMLNodeCollection IXMLNode.GetCollection()
 		{
@@ -195,7 +191,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode result;  result = base.GetDOMNode();  return result;
+			return base.GetDOMNode();
 		}
 		IDOMNode IXMLNode.GetDOMNode()
 		{
@@ -204,7 +200,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool result;  result = base.GetHasChildNodes();  return result;
+			return base.GetHasChildNodes();
 		}
 		bool IXMLNode.GetHasChildNodes()
 		{
@@ -213,7 +209,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal bool GetIsTextElement()
 		{
-			bool result;  result = base.GetIsTextElement();  return result;
+			return base.GetIsTextElement();
 		}
 		bool IXMLNode.GetIsTextElement()
 		{
@@ -222,7 +218,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetLocalName()
 		{
-			string result;  result = base.GetLocalName();  return result;
+			return base.GetLocalName();
 		}
 		string IXMLNode.GetLocalName()
 		{
@@ -231,7 +227,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetNamespaceURI()
 		{
-			string result;  result = base.GetNamespaceURI();  return result;
+			return base.GetNamespaceURI();
 		}
 		string IXMLNode.GetNamespaceURI()
 		{
@@ -240,7 +236,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetNodeName()
 		{
-			string result;  result = base.GetNodeName();  return result;
+			return base.GetNodeName();
 		}
 		string IXMLNode.GetNodeName()
 		{
@@ -249,7 +245,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType result;  result = base.GetNodeType();  return result;
+			return base.GetNodeType();
 		}
 		TNodeType IXMLNode.GetNodeType()
 		{
@@ -259,7 +255,7 @@ namespace StorageXmlIndexUnit
 		[return: OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object result; result = base.GetNodeValue(); return result;
+			return base.GetNodeValue();
 		}
 		object IXMLNode.GetNodeValue()
 		{
@@ -268,7 +264,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument result;  result = base.GetOwnerDocument();  return result;
+			return base.GetOwnerDocument();
 		}
 		IXMLDocument IXMLNode.GetOwnerDocument()
 		{
@@ -277,7 +273,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode result;  result = base.GetParentNode();  return result;
+			return base.GetParentNode();
 		}
 		IXMLNode IXMLNode.GetParentNode()
 		{
@@ -286,7 +282,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetPrefix()
 		{
-			string result;  result = base.GetPrefix();  return result;
+			return base.GetPrefix();
 		}
 		string IXMLNode.GetPrefix()
 		{
@@ -295,7 +291,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal bool GetReadOnly()
 		{
-			bool result;  result = base.GetReadOnly();  return result;
+			return base.GetReadOnly();
 		}
 		bool IXMLNode.GetReadOnly()
 		{
@@ -304,7 +300,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetText()
 		{
-			string result;  result = base.GetText();  return result;
+			return base.GetText();
 		}
 		string IXMLNode.GetText()
 		{
@@ -313,7 +309,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetXML()
 		{
-			string result;  result = base.GetXML();  return result;
+			return base.GetXML();
 		}
 		string IXMLNode.GetXML()
 		{
@@ -367,9 +363,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode AddChild(/* [In] */ string TagName, /* [In][DefaultParameterValue(-1)] */ int Index)
 		{
-			IXMLNode result;
-			result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
 		{
@@ -380,16 +374,12 @@ namespace StorageXmlIndexUnit
 		/// </summary>
 		IXMLNode IXMLNode.AddChild(/* [In] */ string TagName, /* [In] */ string NamespaceURI, /* [In][DefaultParameterValue(false)] */ bool GenPrefix, /* [In][DefaultParameterValue(-1)] */ int Index)
 		{
-			IXMLNode result;
-			result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode(bool Deep)
 		{
-			IXMLNode result;
-			result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 		IXMLNode IXMLNode.CloneNode(bool Deep)
 		{
@@ -407,9 +397,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string FindNamespaceURI(/* [In] */ string TagOrPrefix)
 		{
-			string result;
-			result = base.FindNamespaceURI(TagOrPrefix);
-			return result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
 		{
@@ -418,9 +406,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode FindNamespaceDecl(/* [In] */ string NamespaceURI)
 		{
-			IXMLNode result;
-			result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
 		{
@@ -430,7 +416,7 @@ namespace StorageXmlIndexUnit
 		[return: OleVariant]
 		protected internal object GetAttributeNS(/* [In] */ string AttrName, /* [In] */ string NamespaceURI)
 		{
-			object result; result = base.GetAttributeNS(AttrName, NamespaceURI); return result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
 		{
@@ -439,7 +425,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal bool HasAttribute(/* [In] */ string Name)
 		{
-			bool result;  result = base.HasAttribute(Name);  return result;
+			return base.HasAttribute(Name);
 		}
 		bool IXMLNode.HasAttribute(string Name)
 		{
@@ -451,14 +437,12 @@ namespace StorageXmlIndexUnit
 		/// </summary>
 		bool IXMLNode.HasAttribute(/* [In] */ string Name, /* [In] */ string NamespaceURI)
 		{
-			bool result;
-			result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode result;  result = base.NextSibling();  return result;
+			return base.NextSibling();
 		}
 		IXMLNode IXMLNode.NextSibling()
 		{
@@ -476,7 +460,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode result;  result = base.PreviousSibling();  return result;
+			return base.PreviousSibling();
 		}
 		IXMLNode IXMLNode.PreviousSibling()
 		{
@@ -564,9 +548,7 @@ namespace StorageXmlIndexUnit
 		/// </summary>
 		protected internal IXMLEntryType Add()
 		{
-			IXMLEntryType result;
-			result = (IXMLEntryType)AddItem(-1);
-			return result;
+			return (IXMLEntryType)AddItem(-1);
 		}
 		IXMLEntryType IXMLChildEntriesType.Add()
 		{
@@ -582,9 +564,7 @@ namespace StorageXmlIndexUnit
 		/// </summary>
 		protected internal IXMLEntryType Insert(/* [In] */ int Index)
 		{
-			IXMLEntryType result;
-			result = (IXMLEntryType)AddItem(Index);
-			return result;
+			return (IXMLEntryType)AddItem(Index);
 		}
 		IXMLEntryType IXMLChildEntriesType.Insert(int Index)
 		{
@@ -620,7 +600,7 @@ namespace StorageXmlIndexUnit
 		/// </summary>
 		protected internal int GetCount()
 		{
-			int result;  result = base.GetCount();  return result;
+			return base.GetCount();
 		}
 		int IXMLNodeCollection.GetCount()
 		{
@@ -629,7 +609,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode GetNode(/* [In] */ int Index)
 		{
-			IXMLNode result;  result = base.GetNode(Index);  return result;
+			return base.GetNode(Index);
 		}
 		IXMLNode IXMLNodeCollection.GetNode(int Index)
 		{
@@ -656,7 +636,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal int Remove(/* [In] */ IXMLNode AItem)
 		{
-			int result;  result = base.Remove(AItem);  return result;
+			return base.Remove(AItem);
 		}
 		int IXMLNodeCollection.Remove(IXMLNode AItem)
 		{
@@ -669,7 +649,7 @@ namespace StorageXmlIndexUnit
 		[return: OleVariant]
 		protected internal object GetAttribute(/* [In] */ string AttrName)
 		{
-			object result; result = base.GetAttribute(AttrName); return result;
+			return base.GetAttribute(AttrName);
 		}
 		object IXMLNode.GetAttribute(string AttrName)
 		{
@@ -678,9 +658,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList result;
-			result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 		IXMLNodeList IXMLNode.GetAttributeNodes()
 		{
@@ -689,9 +667,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList result;
-			result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 		IXMLNodeList IXMLNode.GetChildNodes()
 		{
@@ -701,7 +677,7 @@ namespace StorageXmlIndexUnit
 		[return: OleVariant]
 		protected internal object GetChildValue(/* [In] */[OleVariant] object IndexOrName)
 		{
-			object result; result = base.GetChildValue(IndexOrName); return result;
+			return base.GetChildValue(IndexOrName);
 		}
 		object IXMLNode.GetChildValue(object IndexOrName)
 		{
@@ -710,7 +686,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection result;  result = base.GetCollection();  return result;
+			return base.GetCollection();
 		}
 		IXMLNodeCollection IXMLNode.GetCollection()
 		{
@@ -719,7 +695,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode result;  result = base.GetDOMNode();  return result;
+			return base.GetDOMNode();
 		}
 		IDOMNode IXMLNode.GetDOMNode()
 		{
@@ -728,7 +704,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool result;  result = base.GetHasChildNodes();  return result;
+			return base.GetHasChildNodes();
 		}
 		bool IXMLNode.GetHasChildNodes()
 		{
@@ -737,7 +713,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal bool GetIsTextElement()
 		{
-			bool result;  result = base.GetIsTextElement();  return result;
+			return base.GetIsTextElement();
 		}
 		bool IXMLNode.GetIsTextElement()
 		{
@@ -746,7 +722,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetLocalName()
 		{
-			string result;  result = base.GetLocalName();  return result;
+			return base.GetLocalName();
 		}
 		string IXMLNode.GetLocalName()
 		{
@@ -755,7 +731,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetNamespaceURI()
 		{
-			string result;  result = base.GetNamespaceURI();  return result;
+			return base.GetNamespaceURI();
 		}
 		string IXMLNode.GetNamespaceURI()
 		{
@@ -764,7 +740,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetNodeName()
 		{
-			string result;  result = base.GetNodeName();  return result;
+			return base.GetNodeName();
 		}
 		string IXMLNode.GetNodeName()
 		{
@@ -773,7 +749,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType result;  result = base.GetNodeType();  return result;
+			return base.GetNodeType();
 		}
 		TNodeType IXMLNode.GetNodeType()
 		{
@@ -783,7 +759,7 @@ namespace StorageXmlIndexUnit
 		[return: OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object result; result = base.GetNodeValue(); return result;
+			return base.GetNodeValue();
 		}
 		object IXMLNode.GetNodeValue()
 		{
@@ -792,7 +768,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument result;  result = base.GetOwnerDocument();  return result;
+			return base.GetOwnerDocument();
 		}
 		IXMLDocument IXMLNode.GetOwnerDocument()
 		{
@@ -801,7 +777,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode result;  result = base.GetParentNode();  return result;
+			return base.GetParentNode();
 		}
 		IXMLNode IXMLNode.GetParentNode()
 		{
@@ -810,7 +786,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetPrefix()
 		{
-			string result;  result = base.GetPrefix();  return result;
+			return base.GetPrefix();
 		}
 		string IXMLNode.GetPrefix()
 		{
@@ -819,7 +795,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal bool GetReadOnly()
 		{
-			bool result;  result = base.GetReadOnly();  return result;
+			return base.GetReadOnly();
 		}
 		bool IXMLNode.GetReadOnly()
 		{
@@ -828,7 +804,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetText()
 		{
-			string result;  result = base.GetText();  return result;
+			return base.GetText();
 		}
 		string IXMLNode.GetText()
 		{
@@ -837,7 +813,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string GetXML()
 		{
-			string result;  result = base.GetXML();  return result;
+			return base.GetXML();
 		}
 		string IXMLNode.GetXML()
 		{
@@ -891,9 +867,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode AddChild(/* [In] */ string TagName, /* [In][DefaultParameterValue(-1)] */ int Index)
 		{
-			IXMLNode result;
-			result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
 		{
@@ -904,16 +878,12 @@ namespace StorageXmlIndexUnit
 		/// </summary>
 		IXMLNode IXMLNode.AddChild(/* [In] */ string TagName, /* [In] */ string NamespaceURI, /* [In][DefaultParameterValue(false)] */ bool GenPrefix, /* [In][DefaultParameterValue(-1)] */ int Index)
 		{
-			IXMLNode result;
-			result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode(bool Deep)
 		{
-			IXMLNode result;
-			result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 		IXMLNode IXMLNode.CloneNode(bool Deep)
 		{
@@ -931,9 +901,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal string FindNamespaceURI(/* [In] */ string TagOrPrefix)
 		{
-			string result;
-			result = base.FindNamespaceURI(TagOrPrefix);
-			return result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
 		{
@@ -942,9 +910,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode FindNamespaceDecl(/* [In] */ string NamespaceURI)
 		{
-			IXMLNode result;
-			result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
 		{
@@ -954,7 +920,7 @@ namespace StorageXmlIndexUnit
 		[return: OleVariant]
 		protected internal object GetAttributeNS(/* [In] */ string AttrName, /* [In] */ string NamespaceURI)
 		{
-			object result; result = base.GetAttributeNS(AttrName, NamespaceURI); return result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
 		{
@@ -963,7 +929,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal bool HasAttribute(/* [In] */ string Name)
 		{
-			bool result;  result = base.HasAttribute(Name);  return result;
+			return base.HasAttribute(Name);
 		}
 		bool IXMLNode.HasAttribute(string Name)
 		{
@@ -975,14 +941,12 @@ namespace StorageXmlIndexUnit
 		/// </summary>
 		bool IXMLNode.HasAttribute(/* [In] */ string Name, /* [In] */ string NamespaceURI)
 		{
-			bool result;
-			result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode result;  result = base.NextSibling();  return result;
+			return base.NextSibling();
 		}
 		IXMLNode IXMLNode.NextSibling()
 		{
@@ -1000,7 +964,7 @@ namespace StorageXmlIndexUnit
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode result;  result = base.PreviousSibling();  return result;
+			return base.PreviousSibling();
 		}
 		IXMLNode IXMLNode.PreviousSibling()
 		{
