@@ -187,9 +187,7 @@ namespace AccountIdsFrameUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent result;
-			result = FOnChange;
-			return result;
+			return FOnChange;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnChange(TNotifyEvent Value)

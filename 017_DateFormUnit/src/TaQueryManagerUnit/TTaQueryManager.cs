@@ -256,9 +256,7 @@ namespace TaQueryManagerUnit {
         }
         
         public bool NewChartOfAccountsTypeActive() {
-            bool Result;
-            Result = !OldChartOfAccountsTypeActive();
-            return Result;
+            return !OldChartOfAccountsTypeActive();
         }
         
         public bool OldChartOfAccountsTypeActive() {
@@ -277,21 +275,15 @@ namespace TaQueryManagerUnit {
         }
         
         public bool GetJournalEntryQueryReportFullSetting() {
-            bool Result;
-            Result = true;
-            return Result;
+            return true;
         }
         
         public bool GetJournalEntryQueryReportDebitAndCreditSeparated() {
-            bool Result;
-            Result = true;
-            return Result;
+            return true;
         }
         
         public bool GetShowReportTypeDialogOnlyWhenShiftKeyIsPressed() {
-            bool Result;
-            Result = true;
-            return Result;
+            return true;
         }
         
         public void SetJournalEntryQueryReportFullSetting(bool Value) {
@@ -301,9 +293,7 @@ namespace TaQueryManagerUnit {
         }
         
         public bool GetDoAdvancedValidationOfFiveDigitAccountIds() {
-            bool Result;
-            Result = false;
-            return Result;
+            return false;
         }
         
         public void SetDoAdvancedValidationOfFiveDigitAccountIds(bool Value) {
@@ -313,9 +303,7 @@ namespace TaQueryManagerUnit {
         /// Maximum length of a financial-year string; it is a constant 18.
         /// </summary>
         public int MaxLengthForFinancialYear() {
-            int Result;
-            Result = 18;
-            return Result;
+            return 18;
         }
         
         public int GetCurrentFinancialYearUniqueId() {
@@ -379,9 +367,7 @@ namespace TaQueryManagerUnit {
         }
         
         public int GetMUSRandomStartWhenLastEvaluated() {
-            int Result;
-            Result = FMUSRandomStartWhenLastEvaluated;
-            return Result;
+            return FMUSRandomStartWhenLastEvaluated;
         }
         
         public void SetMUSRandomStartWhenLastEvaluated(int Value) {
@@ -389,9 +375,7 @@ namespace TaQueryManagerUnit {
         }
         
         public int GetRandomizeSeedWhenLastEvaluated() {
-            int Result;
-            Result = FRandomizeSeedWhenLastEvaluated;
-            return Result;
+            return FRandomizeSeedWhenLastEvaluated;
         }
         
         public void SetRandomizeSeedWhenLastEvaluated(int Value) {
@@ -399,9 +383,7 @@ namespace TaQueryManagerUnit {
         }
         
         public bool GetQueryRunByResortAction() {
-            bool Result;
-            Result = FQueryRunByResortAction;
-            return Result;
+            return FQueryRunByResortAction;
         }
         
         public void SetQueryRunByResortAction(bool Value) {
@@ -413,15 +395,11 @@ namespace TaQueryManagerUnit {
         /// temp file.
         /// </summary>
         internal string GetStandardZipFileName() {
-            string Result;
-            Result = SysUtils.ExtractFilePath(Forms.Application.ExeName) + "TASystem.tqd";
-            return Result;
+            return SysUtils.ExtractFilePath(Forms.Application.ExeName) + "TASystem.tqd";
         }
         
         internal string GetOfficeZipFileName() {
-            string Result;
-            Result = SysUtils.ExtractFilePath(Forms.Application.ExeName) + "TAOffice.tqd";
-            return Result;
+            return SysUtils.ExtractFilePath(Forms.Application.ExeName) + "TAOffice.tqd";
         }
         
         [return: TFileName]
@@ -571,33 +549,23 @@ namespace TaQueryManagerUnit {
         }
         
         internal TTaQueryTreeNode GetQueryRootNode() {
-            TTaQueryTreeNode Result;
-            Result = FTaQueries.QueryRootNode;
-            return Result;
+            return FTaQueries.QueryRootNode;
         }
         
         internal TTaQueryTreeNode GetCompanyQueryFolderNode() {
-            TTaQueryTreeNode Result;
-            Result = FTaQueries.CompanyQueryFolderNode;
-            return Result;
+            return FTaQueries.CompanyQueryFolderNode;
         }
         
         internal TQueryAccessLevel GetAccessLevelForNewTemplateQueries() {
-            TQueryAccessLevel Result;
-            Result = TQueryAccessLevel.qalSystem;
-            return Result;
+            return TQueryAccessLevel.qalSystem;
         }
         
         internal string ZipFilesPassword() {
-            string Result;
-            Result = "<ZIP_FILES_PASSWORD>";
-            return Result;
+            return "<ZIP_FILES_PASSWORD>";
         }
         
         internal TTaQueryDataList GetQueryData() {
-            TTaQueryDataList Result;
-            Result = FQueryData;
-            return Result;
+            return FQueryData;
         }
         TTaQueryDataList ITaNotifyApp.GetQueryData() {
             return this.GetQueryData();
@@ -691,27 +659,21 @@ namespace TaQueryManagerUnit {
 
         // from interface IStorageWriteEntry:
         internal string GetEntryType() {
-            string Result;
-            Result = "ta-query-manager";
-            return Result;
+            return "ta-query-manager";
         }
         string IStorageWriteEntry.GetEntryType() {
             return this.GetEntryType();
         }
         
         internal string GetDescription() {
-            string Result;
-            Result = TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cTaQueryManagerStorageDescription;
-            return Result;
+            return TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cTaQueryManagerStorageDescription;
         }
         string IStorageWriteEntry.GetDescription() {
             return this.GetDescription();
         }
         
         internal bool OkToWrite() {
-            bool Result;
-            Result = true;
-            return Result;
+            return true;
         }
         bool IStorageWriteEntry.OkToWrite() {
             return this.OkToWrite();
@@ -762,9 +724,7 @@ namespace TaQueryManagerUnit {
         }
         // from interface ITaNotifyApp:
         internal TQueryAccessLevel GetCurrentAccessLevel() {
-            TQueryAccessLevel Result;
-            Result = TQueryAccessLevel.qalSystem;
-            return Result;
+            return TQueryAccessLevel.qalSystem;
         }
         
         internal TCustomVisualRowManager GetVisualRowManager(TRowManagerType RowManagerType) {
@@ -775,33 +735,25 @@ namespace TaQueryManagerUnit {
         }
         
         internal TFinancialYearsManager GetFinancialYearsManager() {
-            TFinancialYearsManager Result;
-            Result = (TFinancialYearsManager)base.StorageUnit.FindModelManager(typeof(TFinancialYearsManager));
-            return Result;
+            return (TFinancialYearsManager)base.StorageUnit.FindModelManager(typeof(TFinancialYearsManager));
         }
         
         internal bool FileIsImported() {
-            bool Result;
-            Result = true;
-            return Result;
+            return true;
         }
         bool ITaNotifyApp.FileIsImported() {
             return this.FileIsImported();
         }
         
         internal IDataProvider GetDataProvider() {
-            IDataProvider Result;
-            Result = FAppData.GetDataProvider();
-            return Result;
+            return FAppData.GetDataProvider();
         }
         IDataProvider ITaNotifyApp.GetDataProvider() {
             return this.GetDataProvider();
         }
         
         internal TJournalEntryQuerySortOrder GetJournalEntryQuerySortOrder() {
-            TJournalEntryQuerySortOrder Result;
-            Result = TJournalEntryQuerySortOrder.jeqsoJournalEntryId;
-            return Result;
+            return TJournalEntryQuerySortOrder.jeqsoJournalEntryId;
         }
         TJournalEntryQuerySortOrder ITaNotifyApp.GetJournalEntryQuerySortOrder() {
             return this.GetJournalEntryQuerySortOrder();
@@ -809,9 +761,7 @@ namespace TaQueryManagerUnit {
         // End of implementation of from interface ITaNotifyApp.
         
         public bool GetJournalEntryStatementTypeInfo(ref TReportContentsType ReportContentsType, ref TReportLayoutType ReportLayoutType, ref bool DebitAndCreditSeparated) {
-            bool Result;
-            Result = TJournalEntryStatementReportTypeForm.ShowDialog(this, ref ReportContentsType, ref ReportLayoutType, ref DebitAndCreditSeparated);
-            return Result;
+            return TJournalEntryStatementReportTypeForm.ShowDialog(this, ref ReportContentsType, ref ReportLayoutType, ref DebitAndCreditSeparated);
         }
         
         protected internal override void Init(IMEPModelManagerInitializator ModelManagerInitializator) {
@@ -819,9 +769,7 @@ namespace TaQueryManagerUnit {
         }
         
         protected internal override IMEPView CreateView(Component AOwner, IMEPModel Model, object Options, IMEPView CurrentView) {
-            IMEPView Result;
-            Result = null;
-            return Result;
+            return null;
         }
         
         [TFileName]
@@ -829,9 +777,7 @@ namespace TaQueryManagerUnit {
         public string QueryFileName {
             [return: TFileName]
             get {
-                string Result;
-                Result = FQueryFileName;
-                return Result;
+                return FQueryFileName;
             }
             [param: TFileName]
             set {
@@ -843,54 +789,42 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public TTaQueryTreeNode CompanyQueryFolderNode {
             get {
-                TTaQueryTreeNode Result;
-                Result = GetCompanyQueryFolderNode();
-                return Result;
+                return GetCompanyQueryFolderNode();
             }
         }
         
         [Browsable(false)]
         public TQueryAccessLevel CurrentAccessLevel {
             get {
-                TQueryAccessLevel Result;
-                Result = GetCurrentAccessLevel();
-                return Result;
+                return GetCurrentAccessLevel();
             }
         }
         
         [Browsable(false)]
         public TQueryAccessLevel AccessLevelForNewTemplateQueries {
             get {
-                TQueryAccessLevel Result;
-                Result = GetAccessLevelForNewTemplateQueries();
-                return Result;
+                return GetAccessLevelForNewTemplateQueries();
             }
         }
         
         [Browsable(false)]
         public IAccountsManager AccountsManager {
             get {
-                IAccountsManager Result;
-                Result = GetAccountsManager();
-                return Result;
+                return GetAccountsManager();
             }
         }
         
         [Browsable(false)]
         public TManagerStates ManagerStates {
             get {
-                TManagerStates Result;
-                Result = FManagerStates;
-                return Result;
+                return FManagerStates;
             }
         }
         
         [Browsable(false)]
         public string LastRunQueryIdIfJournalEntryQuery {
             get {
-                string Result;
-                Result = FLastRunQueryIdIfJournalEntryQuery;
-                return Result;
+                return FLastRunQueryIdIfJournalEntryQuery;
             }
             set {
                 FLastRunQueryIdIfJournalEntryQuery = value;
@@ -901,9 +835,7 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public bool JournalEntryQueryReportFullSetting {
             get {
-                bool Result;
-                Result = GetJournalEntryQueryReportFullSetting();
-                return Result;
+                return GetJournalEntryQueryReportFullSetting();
             }
             set {
                 SetJournalEntryQueryReportFullSetting(value);
@@ -913,9 +845,7 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public bool JournalEntryQueryReportDebitAndCreditSeparated {
             get {
-                bool Result;
-                Result = GetJournalEntryQueryReportDebitAndCreditSeparated();
-                return Result;
+                return GetJournalEntryQueryReportDebitAndCreditSeparated();
             }
             set {
                 SetJournalEntryQueryReportDebitAndCreditSeparated(value);
@@ -925,9 +855,7 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public bool ShowReportTypeDialogOnlyWhenShiftKeyIsPressed {
             get {
-                bool Result;
-                Result = GetShowReportTypeDialogOnlyWhenShiftKeyIsPressed();
-                return Result;
+                return GetShowReportTypeDialogOnlyWhenShiftKeyIsPressed();
             }
         }
         //  RANDOM SETTINGS
@@ -935,18 +863,14 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public bool DoAdvancedValidationOfFiveDigitAccountIds {
             get {
-                bool Result;
-                Result = GetDoAdvancedValidationOfFiveDigitAccountIds();
-                return Result;
+                return GetDoAdvancedValidationOfFiveDigitAccountIds();
             }
         }
         
         [Browsable(false)]
         public int MUSRandomStartWhenLastEvaluated {
             get {
-                int Result;
-                Result = GetMUSRandomStartWhenLastEvaluated();
-                return Result;
+                return GetMUSRandomStartWhenLastEvaluated();
             }
             set {
                 SetMUSRandomStartWhenLastEvaluated(value);
@@ -956,9 +880,7 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public int RandomizeSeedWhenLastEvaluated {
             get {
-                int Result;
-                Result = GetRandomizeSeedWhenLastEvaluated();
-                return Result;
+                return GetRandomizeSeedWhenLastEvaluated();
             }
             set {
                 SetRandomizeSeedWhenLastEvaluated(value);
@@ -968,9 +890,7 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public bool QueryRunByResortAction {
             get {
-                bool Result;
-                Result = GetQueryRunByResortAction();
-                return Result;
+                return GetQueryRunByResortAction();
             }
             set {
                 SetQueryRunByResortAction(value);
@@ -1243,9 +1163,7 @@ namespace TaQueryManagerUnit {
         }
         
         public bool InsideCompanyQueryFolderNode(TTaQueryTreeNode QueryTreeNode) {
-            bool Result;
-            Result = FTaQueries.InsideCompanyQueryFolderNode(QueryTreeNode);
-            return Result;
+            return FTaQueries.InsideCompanyQueryFolderNode(QueryTreeNode);
         }
         
         public bool AllowedAccessLevel(TQueryAccessLevel QueryAccessLevel) {
@@ -1301,15 +1219,11 @@ namespace TaQueryManagerUnit {
         }
         
         public TTaQueryTreeNode FindQueryTreeNode(string QueryId) {
-            TTaQueryTreeNode Result;
-            Result = FTaQueries.QueryRootNode.FindQueryTreeNode(QueryId);
-            return Result;
+            return FTaQueries.QueryRootNode.FindQueryTreeNode(QueryId);
         }
         
         public override bool GetAnythingChanged() {
-            bool Result;
-            Result = FAnythingChanged | base.GetAnythingChanged();
-            return Result;
+            return FAnythingChanged | base.GetAnythingChanged();
         }
         
         public override void ResetAnythingChanged() {
@@ -1348,9 +1262,7 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public IAppData AppData {
             get {
-                IAppData Result;
-                Result = FAppData;
-                return Result;
+                return FAppData;
             }
             set {
                 FAppData = value;
@@ -1360,18 +1272,14 @@ namespace TaQueryManagerUnit {
         [Browsable(false)]
         public TTaQueryDataList QueryData {
             get {
-                TTaQueryDataList Result;
-                Result = GetQueryData();
-                return Result;
+                return GetQueryData();
             }
         }
         
         [Browsable(false)]
         public TTaQueryTreeNode QueryRootNode {
             get {
-                TTaQueryTreeNode Result;
-                Result = GetQueryRootNode();
-                return Result;
+                return GetQueryRootNode();
             }
         }
         
