@@ -70,9 +70,7 @@ namespace DorviLio
 		
 		public string FindSystemName(TAkRegSystem ASystem)
 		{
-			string result;
-			result = DorviLio.Units.DorviLio.ZalviNorSystemNames[(int)ASystem];
-			return result;
+			return DorviLio.Units.DorviLio.ZalviNorSystemNames[(int)ASystem];
 		}
 		
 		public void Free()
@@ -89,65 +87,49 @@ namespace DorviLio
 		[TMethodAttribute(4)]
 		public static string ClassName(TAkRegSystemManager.MetaTAkRegSystemManager Self)
 		{
-			string result;
-			result = TObjectHelper.ClassName(Self);
-			return result;
+			return TObjectHelper.ClassName(Self);
 		}
 		
 		[TMethodAttribute(4)]
 		public static bool ClassNameIs(TAkRegSystemManager.MetaTAkRegSystemManager Self, [InAttribute()] string Name)
 		{
-			bool result;
-			result = TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
 		[TMethodAttribute(4)]
 		[return: TAliasTypeAttribute(typeof(MetaType))]
 		public static MetaType ClassParent(TAkRegSystemManager.MetaTAkRegSystemManager Self)
 		{
-			MetaType result;
-			result = TObjectHelper.ClassParent(Self);
-			return result;
+			return TObjectHelper.ClassParent(Self);
 		}
 		
 		[TMethodAttribute(4)]
 		public static Type ClassInfo(TAkRegSystemManager.MetaTAkRegSystemManager Self)
 		{
-			Type result;
-			result = TObjectHelper.ClassInfo(Self);
-			return result;
+			return TObjectHelper.ClassInfo(Self);
 		}
 		
 		[TMethodAttribute(4)]
 		public static bool InheritsFrom(TAkRegSystemManager.MetaTAkRegSystemManager Self, MetaType AClass)
 		{
-			bool result;
-			result = TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		[TMethodAttribute(4)]
 		public static MemberInfo MethodAddress(TAkRegSystemManager.MetaTAkRegSystemManager Self, [InAttribute()] string AName)
 		{
-			MemberInfo result;
-			result = TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		
 		[TMethodAttribute(4)]
 		public static string MethodName(TAkRegSystemManager.MetaTAkRegSystemManager Self, MemberInfo ACode)
 		{
-			string result;
-			result = TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress([InAttribute()] string AName)
 		{
-			object result;
-			result = TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message)

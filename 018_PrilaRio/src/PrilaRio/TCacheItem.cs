@@ -62,9 +62,7 @@ namespace PrilaRio
         {
             get
             {
-                global::VelvoZo.TVelvoZo Result;
-                Result = FVelvoZo;
-                return Result;
+                return FVelvoZo;
             }
 
             set
@@ -78,9 +76,7 @@ namespace PrilaRio
         {
             get
             {
-                webservices.TZalviNorCompanyDetail[] Result;
-                Result = FCompanyDetails;
-                return Result;
+                return FCompanyDetails;
             }
 
             set

@@ -36,9 +36,7 @@ namespace TrackingManagerUnit
 
 				Skip = true;
 			}
-			bool Result;
-            Result = Skip;
-            return Result;
+			return Skip;
         } // SkipTracking
         
 
@@ -144,10 +142,7 @@ namespace TrackingManagerUnit
 		/// </summary>
 		public static bool IsPaused(MetaTTrackingManager Self)
 		{
-			bool Result;
-			
-			Result = FPaused != 0;
-			return Result;
+			return FPaused != 0;
 		}
 
 		/// <summary>

@@ -45,14 +45,12 @@ namespace webservices
 		
 		public System.IAsyncResult BeginGetCompanyDetailsByOrgNo(string ASystemId, string AModuleId, string ACustomerNo, string AOrgNo, TAkRegCompanyDetail[] ADetails, System.AsyncCallback callback, object asyncState)
 		{
-			System.IAsyncResult result;
-			result = BeginInvoke("GetCompanyDetailsByOrgNo", new object[] {
+			return BeginInvoke("GetCompanyDetailsByOrgNo", new object[] {
 				ASystemId,
 				AModuleId,
 				ACustomerNo,
 				AOrgNo,
 				ADetails}, callback, asyncState);
-			return result;
 		}
 		
 		public string EndGetCompanyDetailsByOrgNo(System.IAsyncResult asyncResult)
@@ -108,8 +106,7 @@ namespace webservices
 		
 		public System.IAsyncResult BeginQueryCompany(string ASystemId, string AModuleId, string ACustomerNo, string AName, string AAddress, string AZipCode, string ACity, System.AsyncCallback callback, object asyncState)
 		{
-			System.IAsyncResult result;
-			result = BeginInvoke("QueryCompany", new object[] {
+			return BeginInvoke("QueryCompany", new object[] {
 				ASystemId,
 				AModuleId,
 				ACustomerNo,
@@ -117,7 +114,6 @@ namespace webservices
 				AAddress,
 				AZipCode,
 				ACity}, callback, asyncState);
-			return result;
 		}
 		
 		public string EndQueryCompany(System.IAsyncResult asyncResult)
