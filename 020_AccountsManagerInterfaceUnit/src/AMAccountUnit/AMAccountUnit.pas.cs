@@ -57,16 +57,12 @@ namespace AMAccountUnit
         protected internal bool Disposed_;
         internal int GetAccountUniqueId()
         {
-            int Result;
-                Result = this.FAccountUniqueId;
-            return Result;
+            return this.FAccountUniqueId;
         }
 
         int IAccountQuery.GetAccountUniqueId()
         {
-            int Result;
-               Result = this.GetAccountUniqueId();
-            return Result;
+            return this.GetAccountUniqueId();
         }
 
         internal void SetAccountUniqueId(int AAccountUniqueId)
@@ -81,16 +77,12 @@ namespace AMAccountUnit
 
         internal string GetAccountId()
         {
-            string Result;
-                Result = this.FAccountId;
-            return Result;
+            return this.FAccountId;
         }
 
         string IAccountQuery.GetAccountId()
         {
-            string Result;
-                Result = this.GetAccountId();
-            return Result;
+            return this.GetAccountId();
         }
 
         internal void SetAccountId([In]string AAccountId)
@@ -109,16 +101,12 @@ namespace AMAccountUnit
 
         internal string GetAccountIdAsFrom()
         {
-            string Result;
-                Result = this.FAccountIdAsFrom;
-            return Result;
+            return this.FAccountIdAsFrom;
         }
 
         string IAccountQuery.GetAccountIdAsFrom()
         {
-            string Result;
-                Result = this.GetAccountIdAsFrom();
-            return Result;
+            return this.GetAccountIdAsFrom();
         }
 
         internal void SetAccountIdAsFrom([In]string Value)
@@ -138,16 +126,12 @@ namespace AMAccountUnit
 
         internal string GetAccountIdUpTo()
         {
-            string Result;
-                Result = this.FAccountIdUpTo;
-            return Result;
+            return this.FAccountIdUpTo;
         }
 
         string IAccountQuery.GetAccountIdUpTo()
         {
-            string Result;
-                Result = this.GetAccountIdUpTo();
-            return Result;
+            return this.GetAccountIdUpTo();
         }
 
         internal void SetAccountIdUpTo([In]string Value)
@@ -165,16 +149,12 @@ namespace AMAccountUnit
 
         internal bool GetIncludeSubAccountsInInterval()
         {
-            bool Result;
-                Result = this.FIncludeSubAccountsInInterval;
-            return Result;
+            return this.FIncludeSubAccountsInInterval;
         }
 
         bool IAccountQuery.GetIncludeSubAccountsInInterval()
         {
-            bool Result;
-                Result = this.GetIncludeSubAccountsInInterval();
-            return Result;
+            return this.GetIncludeSubAccountsInInterval();
         }
 
         internal void SetIncludeSubAccountsInInterval(bool AValue)
@@ -191,16 +171,12 @@ namespace AMAccountUnit
 
         internal string GetAccountGroupId()
         {
-            string Result;
-                Result = this.FAccountGroupId;
-            return Result;
+            return this.FAccountGroupId;
         }
 
         string IAccountQuery.GetAccountGroupId()
         {
-            string Result;
-                Result = this.GetAccountGroupId();
-            return Result;
+            return this.GetAccountGroupId();
         }
 
         internal void SetAccountGroupId([In]string Value)
@@ -219,16 +195,12 @@ namespace AMAccountUnit
 
         internal string GetAccountIdIntervals()
         {
-            string Result;
-                Result = this.FAccountIdIntervals;
-            return Result;
+            return this.FAccountIdIntervals;
         }
 
         string IAccountQuery.GetAccountIdIntervals()
         {
-            string Result;
-                Result = this.GetAccountIdIntervals();
-            return Result;
+            return this.GetAccountIdIntervals();
         }
 
         internal void SetAccountIdIntervals(string Value)
@@ -249,16 +221,12 @@ namespace AMAccountUnit
 
         internal TExtendedBoolean GetInternal()
         {
-            TExtendedBoolean Result;
-                Result = this.FInternal;
-            return Result;
+            return this.FInternal;
         }
 
         TExtendedBoolean IAccountQuery.GetInternal()
         {
-            TExtendedBoolean Result;
-                Result = this.GetInternal();
-            return Result;
+            return this.GetInternal();
         }
 
         internal void SetInternal(TExtendedBoolean AValue)
@@ -273,16 +241,12 @@ namespace AMAccountUnit
 
         internal TAccountTypes GetExcludeAccountTypes()
         {
-            TAccountTypes Result;
-                Result = this.FExcludeAccountTypes;
-            return Result;
+            return this.FExcludeAccountTypes;
         }
 
         TAccountTypes IAccountQuery.GetExcludeAccountTypes()
         {
-            TAccountTypes Result;
-                Result = this.GetExcludeAccountTypes();
-            return Result;
+            return this.GetExcludeAccountTypes();
         }
 
         internal void SetExcludeAccountTypes(TAccountTypes Value)
@@ -297,16 +261,12 @@ namespace AMAccountUnit
 
         internal TAccountSortOrder GetSortOrder()
         {
-            TAccountSortOrder Result;
-                Result = this.FSortOrder;
-            return Result;
+            return this.FSortOrder;
         }
 
         TAccountSortOrder IAccountQuery.GetSortOrder()
         {
-            TAccountSortOrder Result;
-                Result = this.GetSortOrder();
-            return Result;
+            return this.GetSortOrder();
         }
 
         internal void SetSortOrder(TAccountSortOrder Value)
@@ -321,16 +281,12 @@ namespace AMAccountUnit
 
         internal TSortDirection GetSortDirection()
         {
-            TSortDirection Result;
-                Result = this.FSortDirection;
-            return Result;
+            return this.FSortDirection;
         }
 
         TSortDirection IAccountQuery.GetSortDirection()
         {
-            TSortDirection Result;
-                Result = this.GetSortDirection();
-            return Result;
+            return this.GetSortDirection();
         }
 
         internal void SetSortDirection(TSortDirection Value)
@@ -345,16 +301,12 @@ namespace AMAccountUnit
 
         internal object GetInstance()
         {
-            object Result;
-                Result = this;
-            return Result;
+            return this;
         }
 
         object IGetInstance.GetInstance()
         {
-            object Result;
-               Result = this.GetInstance();
-            return Result;
+            return this.GetInstance();
         }
 
         internal void Validate()
@@ -750,16 +702,12 @@ namespace AMAccountUnit
 
         internal IFinancialYearList GetFinancialYearList()
         {
-            IFinancialYearList Result;
-                Result = this.FFinancialYearList;
-            return Result;
+            return this.FFinancialYearList;
         }
 
         IFinancialYearList IAccountQuery.GetFinancialYearList()
         {
-            IFinancialYearList Result;
-                Result = this.GetFinancialYearList();
-            return Result;
+            return this.GetFinancialYearList();
         }
 
         internal void SetFinancialYearList(IFinancialYearList Value)
@@ -774,16 +722,12 @@ namespace AMAccountUnit
 
         internal int GetFinancialYearUniqueId()
         {
-            int Result;
-                Result = this.FFinancialYearUniqueId;
-            return Result;
+            return this.FFinancialYearUniqueId;
         }
 
         int IAccountQuery.GetFinancialYearUniqueId()
         {
-            int Result;
-                Result = this.GetFinancialYearUniqueId();
-            return Result;
+            return this.GetFinancialYearUniqueId();
         }
 
         internal void SetFinancialYearUniqueId(int Value)
@@ -798,16 +742,12 @@ namespace AMAccountUnit
 
         internal IPeriodList GetPeriodList()
         {
-            IPeriodList Result;
-                Result = this.FPeriodList;
-            return Result;
+            return this.FPeriodList;
         }
 
         IPeriodList IAccountQuery.GetPeriodList()
         {
-            IPeriodList Result;
-                Result = this.GetPeriodList();
-            return Result;
+            return this.GetPeriodList();
         }
 
         internal void SetPeriodList(IPeriodList Value)
@@ -822,16 +762,12 @@ namespace AMAccountUnit
 
         internal int GetPeriodUniqueId()
         {
-            int Result;
-                Result = this.FPeriodUniqueId;
-            return Result;
+            return this.FPeriodUniqueId;
         }
 
         int IAccountQuery.GetPeriodUniqueId()
         {
-            int Result;
-                Result = this.GetPeriodUniqueId();
-            return Result;
+            return this.GetPeriodUniqueId();
         }
 
         internal void SetPeriodUniqueId(int Value)

@@ -125,9 +125,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal Object GetInstance()
     {
-      Object Result;
-      Result = this;
-      return Result;
+      return this;
     }
 
     Object IGetInstance.GetInstance()
@@ -314,9 +312,7 @@ namespace AMAccountingObjectTypeUnit
     /// </summary>
     public static TAccountingObjectTypeQuery GetInstance(IAccountingObjectTypeQuery AccountingObjectTypeQuery)
     {
-      TAccountingObjectTypeQuery Result;
-      Result = ((TAccountingObjectTypeQuery)(((IGetInstance)(AccountingObjectTypeQuery)).GetInstance()));
-      return Result;
+      return ((TAccountingObjectTypeQuery)(((IGetInstance)(AccountingObjectTypeQuery)).GetInstance()));
     }
 
     public void Free()
@@ -327,73 +323,55 @@ namespace AMAccountingObjectTypeUnit
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
     public __na21253d601aa31a4612b438b ClassType()
     {
-      __na21253d601aa31a4612b438b Result;
-      Result = TObjectHelper.ClassType(this);
-      return Result;
+      return TObjectHelper.ClassType(this);
     }
 
     [TMethod(4u)]
     public static String ClassName(cc Self)
     {
-      String Result;
-      Result = TObjectHelper.ClassName(Self);
-      return Result;
+      return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(4u)]
     public static Boolean ClassNameIs(cc Self, [In] String Name)
     {
-      Boolean Result;
-      Result = TObjectHelper.ClassNameIs(Self, Name);
-      return Result;
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [TMethod(4u)]
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
     public static __na21253d601aa31a4612b438b ClassParent(cc Self)
     {
-      __na21253d601aa31a4612b438b Result;
-      Result = TObjectHelper.ClassParent(Self);
-      return Result;
+      return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(4u)]
     public static Type ClassInfo(cc Self)
     {
-      Type Result;
-      Result = TObjectHelper.ClassInfo(Self);
-      return Result;
+      return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(4u)]
     public static Boolean InheritsFrom(cc Self, __na21253d601aa31a4612b438b AClass)
     {
-      Boolean Result;
-      Result = TObjectHelper.InheritsFrom(Self, AClass);
-      return Result;
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(4u)]
     public static System.Reflection.MemberInfo MethodAddress(cc Self, [In] String AName)
     {
-      System.Reflection.MemberInfo Result;
-      Result = TObjectHelper.MethodAddress(Self, AName);
-      return Result;
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(4u)]
     public static String MethodName(cc Self, System.Reflection.MemberInfo ACode)
     {
-      String Result;
-      Result = TObjectHelper.MethodName(Self, ACode);
-      return Result;
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public Object FieldAddress([In] String AName)
     {
-      Object Result;
-      Result = TObjectHelper.FieldAddress(this, AName);
-      return Result;
+      return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref Object Message)
@@ -727,9 +705,7 @@ namespace AMAccountingObjectTypeUnit
 
     public static TAccountingObjectType GetInstance(IAccountingObjectType AccountingObjectType)
     {
-      TAccountingObjectType Result;
-      Result = ((TAccountingObjectType)(((IGetInstance)(AccountingObjectType)).GetInstance()));
-      return Result;
+      return ((TAccountingObjectType)(((IGetInstance)(AccountingObjectType)).GetInstance()));
     }
 
     public static void AddOrModify(IAccountingObjectType AAccountingObjectType, TAccountsDatabase DB)

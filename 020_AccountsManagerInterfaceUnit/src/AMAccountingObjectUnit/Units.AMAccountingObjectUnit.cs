@@ -58,9 +58,7 @@ namespace AMAccountingObjectUnit
 		/// </remarks>
 		internal IAccountingObject GetAccountingObject(int AIndex)
 		{
-			    IAccountingObject result;
-			    result = (IAccountingObject)FList.get_Items(AIndex);
-			    return result;
+			    return (IAccountingObject)FList.get_Items(AIndex);
 		}
 
 		/// <remarks>
@@ -76,9 +74,7 @@ namespace AMAccountingObjectUnit
 		/// </remarks>
 		internal int GetCount()
 		{
-			    int result;
-			    result = FList.Count;
-			    return result;
+			    return FList.Count;
 		}
 
 		/// <remarks>
@@ -94,9 +90,7 @@ namespace AMAccountingObjectUnit
 		/// </remarks>
 		internal object GetInstance()
 		{
-			    object result;
-			    result = this;
-			    return result;
+			    return this;
 		}
 
 		/// <remarks>

@@ -66,10 +66,7 @@ namespace AMExtendedTableDescriptionUnit
         /// </summary>
         protected internal new object GetAttribute(string AttrName)
         {
-            object Result;
-
-            Result = base.GetAttribute(AttrName);
-            return Result;
+            return base.GetAttribute(AttrName);
         }
         object IXMLNode.GetAttribute(string AttrName)
         {
@@ -77,10 +74,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new IXMLNodeList GetAttributeNodes()
         {
-            IXMLNodeList Result;
-
-            Result = base.GetAttributeNodes();
-            return Result;
+            return base.GetAttributeNodes();
         }
         IXMLNodeList IXMLNode.GetAttributeNodes()
         {
@@ -88,10 +82,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new IXMLNodeList GetChildNodes()
         {
-            IXMLNodeList Result;
-
-            Result = base.GetChildNodes();
-            return Result;
+            return base.GetChildNodes();
         }
         IXMLNodeList IXMLNode.GetChildNodes()
         {
@@ -99,10 +90,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new object GetChildValue(object IndexOrName)
         {
-            object Result;
-
-            Result = base.GetChildValue(IndexOrName);
-            return Result;
+            return base.GetChildValue(IndexOrName);
         }
         object IXMLNode.GetChildValue(object IndexOrName)
         {
@@ -110,10 +98,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new IXMLNodeCollection GetCollection()
         {
-            IXMLNodeCollection Result;
-
-            Result = base.GetCollection();
-            return Result;
+            return base.GetCollection();
         }
         IXMLNodeCollection IXMLNode.GetCollection()
         {
@@ -121,10 +106,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new IDOMNode GetDOMNode()
         {
-            IDOMNode Result;
-
-            Result = base.GetDOMNode();
-            return Result;
+            return base.GetDOMNode();
         }
         IDOMNode IXMLNode.GetDOMNode()
         {
@@ -132,10 +114,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new bool GetHasChildNodes()
         {
-            bool Result;
-
-            Result = base.GetHasChildNodes();
-            return Result;
+            return base.GetHasChildNodes();
         }
         bool IXMLNode.GetHasChildNodes()
         {
@@ -143,10 +122,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new bool GetIsTextElement()
         {
-            bool Result;
-
-            Result = base.GetIsTextElement();
-            return Result;
+            return base.GetIsTextElement();
         }
         bool IXMLNode.GetIsTextElement()
         {
@@ -154,10 +130,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new string GetLocalName()
         {
-            string Result;
-
-            Result = base.GetLocalName();
-            return Result;
+            return base.GetLocalName();
         }
         string IXMLNode.GetLocalName()
         {
@@ -165,10 +138,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new string GetNamespaceURI()
         {
-            string Result;
-
-            Result = base.GetNamespaceURI();
-            return Result;
+            return base.GetNamespaceURI();
         }
         string IXMLNode.GetNamespaceURI()
         {
@@ -176,10 +146,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new string GetNodeName()
         {
-            string Result;
-
-            Result = base.GetNodeName();
-            return Result;
+            return base.GetNodeName();
         }
         string IXMLNode.GetNodeName()
         {
@@ -187,10 +154,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new TNodeType GetNodeType()
         {
-            TNodeType Result;
-
-            Result = base.GetNodeType();
-            return Result;
+            return base.GetNodeType();
         }
         TNodeType IXMLNode.GetNodeType()
         {
@@ -198,10 +162,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new object GetNodeValue()
         {
-            object Result;
-
-            Result = base.GetNodeValue();
-            return Result;
+            return base.GetNodeValue();
         }
         object IXMLNode.GetNodeValue()
         {
@@ -209,10 +170,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new IXMLDocument GetOwnerDocument()
         {
-            IXMLDocument Result;
-
-            Result = base.GetOwnerDocument();
-            return Result;
+            return base.GetOwnerDocument();
         }
         IXMLDocument IXMLNode.GetOwnerDocument()
         {
@@ -220,10 +178,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new IXMLNode GetParentNode()
         {
-            IXMLNode Result;
-
-            Result = base.GetParentNode();
-            return Result;
+            return base.GetParentNode();
         }
         IXMLNode IXMLNode.GetParentNode()
         {
@@ -231,10 +186,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new string GetPrefix()
         {
-            string Result;
-
-            Result = base.GetPrefix();
-            return Result;
+            return base.GetPrefix();
         }
         string IXMLNode.GetPrefix()
         {
@@ -242,10 +194,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new bool GetReadOnly()
         {
-            bool Result;
-
-            Result = base.GetReadOnly();
-            return Result;
+            return base.GetReadOnly();
         }
         bool IXMLNode.GetReadOnly()
         {
@@ -253,10 +202,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new string GetText()
         {
-            string Result;
-
-            Result = base.GetText();
-            return Result;
+            return base.GetText();
         }
         string IXMLNode.GetText()
         {
@@ -264,10 +210,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new string GetXML()
         {
-            string Result;
-
-            Result = base.GetXML();
-            return Result;
+            return base.GetXML();
         }
         string IXMLNode.GetXML()
         {
@@ -318,10 +261,7 @@ namespace AMExtendedTableDescriptionUnit
         /// </summary>
         protected internal new IXMLNode AddChild(string TagName, int Index = -1)
         {
-            IXMLNode Result;
-
-            Result = base.AddChild(TagName, Index);
-            return Result;
+            return base.AddChild(TagName, Index);
         }
         IXMLNode IXMLNode.AddChild(string TagName, int Index)
         {
@@ -333,17 +273,11 @@ namespace AMExtendedTableDescriptionUnit
         /// </summary>
         IXMLNode IXMLNode.AddChild(string TagName, string NamespaceURI, bool GenPrefix, int Index)
         {
-            IXMLNode Result;
-
-            Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return Result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
         protected internal new IXMLNode CloneNode(bool Deep)
         {
-            IXMLNode Result;
-
-            Result = base.CloneNode(Deep);
-            return Result;
+            return base.CloneNode(Deep);
         }
         IXMLNode IXMLNode.CloneNode(bool Deep)
         {
@@ -359,10 +293,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new string FindNamespaceURI(string TagOrPrefix)
         {
-            string Result;
-
-            Result = base.FindNamespaceURI(TagOrPrefix);
-            return Result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         string IXMLNode.FindNamespaceURI(string TagOrPrefix)
         {
@@ -370,10 +301,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new IXMLNode FindNamespaceDecl(string NamespaceURI)
         {
-            IXMLNode Result;
-
-            Result = base.FindNamespaceDecl(NamespaceURI);
-            return Result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
         {
@@ -381,10 +309,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new object GetAttributeNS(string AttrName, string NamespaceURI)
         {
-            object Result;
-
-            Result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return Result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
         {
@@ -392,10 +317,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new bool HasAttribute(string Name)
         {
-            bool Result;
-
-            Result = base.HasAttribute(Name);
-            return Result;
+            return base.HasAttribute(Name);
         }
         bool IXMLNode.HasAttribute(string Name)
         {
@@ -407,17 +329,11 @@ namespace AMExtendedTableDescriptionUnit
         /// </summary>
         bool IXMLNode.HasAttribute(string Name, string NamespaceURI)
         {
-            bool Result;
-
-            Result = base.HasAttribute(Name, NamespaceURI);
-            return Result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
         protected internal new IXMLNode NextSibling()
         {
-            IXMLNode Result;
-
-            Result = base.NextSibling();
-            return Result;
+            return base.NextSibling();
         }
         IXMLNode IXMLNode.NextSibling()
         {
@@ -433,10 +349,7 @@ namespace AMExtendedTableDescriptionUnit
         }
         protected internal new IXMLNode PreviousSibling()
         {
-            IXMLNode Result;
-
-            Result = base.PreviousSibling();
-            return Result;
+            return base.PreviousSibling();
         }
         IXMLNode IXMLNode.PreviousSibling()
         {

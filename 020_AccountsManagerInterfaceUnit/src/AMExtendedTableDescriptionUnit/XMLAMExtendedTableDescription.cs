@@ -17,9 +17,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				string result;
-				result = AttributeNodes[Borland.Vcl.OleVariantHelper.op_Implicit("dbversion")].GetText();
-				return result;
+				return AttributeNodes[Borland.Vcl.OleVariantHelper.op_Implicit("dbversion")].GetText();
 			}
 			set
 			{
@@ -65,9 +63,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				IXMLTableType result;
-				result = (IXMLTableType)List[Borland.Vcl.OleVariantHelper.op_Implicit(Index)];
-				return result;
+				return (IXMLTableType)List[Borland.Vcl.OleVariantHelper.op_Implicit(Index)];
 			}
 		}
 
@@ -691,9 +687,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				string result;
-				result = AttributeNodes[Borland.Vcl.OleVariantHelper.op_Implicit("tablename")].GetText();
-				return result;
+				return AttributeNodes[Borland.Vcl.OleVariantHelper.op_Implicit("tablename")].GetText();
 			}
 			set
 			{
@@ -711,9 +705,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				IXMLTable_field_listType result;
-				result = (IXMLTable_field_listType)ChildNodes[Borland.Vcl.OleVariantHelper.op_Implicit("table_field_list")];
-				return result;
+				return (IXMLTable_field_listType)ChildNodes[Borland.Vcl.OleVariantHelper.op_Implicit("table_field_list")];
 			}
 		}
 
@@ -725,9 +717,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				IXMLTable_indexesType result;
-				result = (IXMLTable_indexesType)ChildNodes[Borland.Vcl.OleVariantHelper.op_Implicit("table_indexes")];
-				return result;
+				return (IXMLTable_indexesType)ChildNodes[Borland.Vcl.OleVariantHelper.op_Implicit("table_indexes")];
 			}
 		}
 

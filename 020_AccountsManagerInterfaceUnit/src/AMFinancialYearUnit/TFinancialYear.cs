@@ -18,18 +18,14 @@ namespace AMFinancialYearUnit {
     internal TDateTime FBeginDate;
     internal TDateTime FEndDate;
     internal int GetUniqueId() {
-      int result;
-      result = FUniqueId;
-      return result;
+      return FUniqueId;
     }
     int IFinancialYear.GetUniqueId() {
       return this.GetUniqueId();
     }
     [return: TDate()]
     internal TDateTime GetBeginDate() {
-      TDateTime result;
-      result = FBeginDate;
-      return result;
+      return FBeginDate;
     }
     TDateTime IFinancialYear.GetBeginDate() {
       return this.GetBeginDate();
@@ -42,9 +38,7 @@ namespace AMFinancialYearUnit {
     }
     [return: TDate()]
     internal TDateTime GetEndDate() {
-      TDateTime result;
-      result = FEndDate;
-      return result;
+      return FEndDate;
     }
     TDateTime IFinancialYear.GetEndDate() {
       return this.GetEndDate();
@@ -59,9 +53,7 @@ namespace AMFinancialYearUnit {
     /// Always returns 0, whatever periods the year has.
     /// </summary>
     internal sbyte GetLastPeriodNumber() {
-      sbyte result;
-      result = 0;
-      return result;
+      return 0;
     }
     sbyte IFinancialYear.GetLastPeriodNumber() {
       return this.GetLastPeriodNumber();
@@ -161,9 +153,7 @@ namespace AMFinancialYearUnit {
       }
     }
     internal IExtendedFieldInfo GetExtendedField(/* [In] */ string FieldName) {
-      IExtendedFieldInfo result;
-      result = FExtendedTableInfo.GetField(FieldName);
-      return result;
+      return FExtendedTableInfo.GetField(FieldName);
     }
     IExtendedFieldInfo IExtendedTableInfo.GetExtendedField(string FieldName) {
       return this.GetExtendedField(FieldName);

@@ -30,9 +30,7 @@ namespace AMFinancialYearUnit
 		// Methods
 		internal int GetFinancialYearUniqueId( )
 		{
-			int result;
-			result = FFinancialYearUniqueId;
-			return result;
+			return FFinancialYearUniqueId;
 		}
 		
 		int IFinancialYearQuery.GetFinancialYearUniqueId( )
@@ -190,9 +188,7 @@ namespace AMFinancialYearUnit
 		
 		internal int GetXFinancialYears( )
 		{
-			int result;
-			result = FXFinancialYears;
-			return result;
+			return FXFinancialYears;
 		}
 		
 		int IFinancialYearQuery.GetXFinancialYears( )

@@ -29,9 +29,7 @@ namespace AMJournalEntryOriginUnit
 
 			internal IJournalEntryOrigin GetJournalEntryOrigin(int AIndex)
 			{
-				IJournalEntryOrigin Result;
-				Result = (IJournalEntryOrigin)FList.get_Items(AIndex);
-				return Result;
+				return (IJournalEntryOrigin)FList.get_Items(AIndex);
 			}
 
 
@@ -43,9 +41,7 @@ namespace AMJournalEntryOriginUnit
 
 			internal int GetCount()
 			{
-				int Result;
-				Result = FList.Count;
-				return Result;
+				return FList.Count;
 			}
 
 			int IJournalEntryOriginList.GetCount()
@@ -55,9 +51,7 @@ namespace AMJournalEntryOriginUnit
 
 			internal object GetInstance()
 			{
-				object Result;
-				Result = this;
-				return Result;
+				return this;
 			}
 
 			object IGetInstance.GetInstance()

@@ -32,9 +32,7 @@ namespace AMJournalEntryOriginUnit
 
 			internal int GetUniqueId()
 			{
-				int Result;
-				Result = FUniqueId;
-				return Result;
+				return FUniqueId;
 			}
 
 			int IJournalEntryOrigin.GetUniqueId()
@@ -44,9 +42,7 @@ namespace AMJournalEntryOriginUnit
 
 			internal string GetApplicationId()
 			{
-				string Result;
-				Result = FApplicationId;
-				return Result;
+				return FApplicationId;
 			}
 
 			string IJournalEntryOrigin.GetApplicationId()
@@ -56,9 +52,7 @@ namespace AMJournalEntryOriginUnit
 
 			internal string GetDescription()
 			{
-				string Result;
-				Result = FDescription;
-				return Result;
+				return FDescription;
 			}
 
 			string IJournalEntryOrigin.GetDescription()
@@ -81,9 +75,7 @@ namespace AMJournalEntryOriginUnit
 
 			internal object GetInstance()
 			{
-				object Result;
-				Result = this;
-				return Result;
+				return this;
 			}
 
 			object IGetInstance.GetInstance()
@@ -162,9 +154,7 @@ namespace AMJournalEntryOriginUnit
 
 			public static TJournalEntryOrigin GetInstance(IJournalEntryOrigin JournalEntryOrigin)
 			{
-				TJournalEntryOrigin Result;
-				Result = (TJournalEntryOrigin)(((IGetInstance)JournalEntryOrigin).GetInstance());
-				return Result;
+				return (TJournalEntryOrigin)(((IGetInstance)JournalEntryOrigin).GetInstance());
 			}
 
 			public static void AddOrModify(IJournalEntryOrigin AJournalEntryOrigin, TAccountsDatabase DB)

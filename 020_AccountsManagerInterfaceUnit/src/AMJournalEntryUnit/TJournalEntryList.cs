@@ -19,27 +19,19 @@ namespace AMJournalEntryUnit
         protected internal bool Disposed_;
         internal IJournalEntry GetJournalEntry(int AIndex)
         {
-            IJournalEntry result;
-            result = (IJournalEntry)FList[AIndex];
-            return result;
+            return (IJournalEntry)FList[AIndex];
         }
         IJournalEntry IJournalEntryList.GetJournalEntry(int AIndex)
         {
-            IJournalEntry result;
-            result = GetJournalEntry(AIndex);
-            return result;
+            return GetJournalEntry(AIndex);
         }
         internal int GetCount()
         {
-            int result;
-            result = FList.Count;
-            return result;
+            return FList.Count;
         }
         int IJournalEntryList.GetCount()
         {
-            int result;
-            result = GetCount();
-            return result;
+            return GetCount();
         }
         /// <summary>
         /// Counts by subtracting each cancelled entry from the total, so an empty list gives 0 and
@@ -61,21 +53,15 @@ namespace AMJournalEntryUnit
         }
         int IJournalEntryList.GetNonCancelledCount()
         {
-            int result;
-            result = GetNonCancelledCount();
-            return result;
+            return GetNonCancelledCount();
         }
         internal object GetInstance()
         {
-            object result;
-            result = this;
-            return result;
+            return this;
         }
         object IGetInstance.GetInstance()
         {
-            object result;
-            result = GetInstance();
-            return result;
+            return GetInstance();
         }
         /// <summary>
         /// Linear scan that returns the first entry with the given UniqueId; if ids repeat, later
@@ -95,9 +81,7 @@ namespace AMJournalEntryUnit
         }
         IJournalEntry IJournalEntryList.GetJournalEntryByUniqueId(int UniqueId)
         {
-            IJournalEntry result;
-            result = GetJournalEntryByUniqueId(UniqueId);
-            return result;
+            return GetJournalEntryByUniqueId(UniqueId);
         }
         public TJournalEntryList(IAccountsManager AAccountsManager)
         {
@@ -171,9 +155,7 @@ namespace AMJournalEntryUnit
         // Methods
         public static TJournalEntryList GetInstance(IJournalEntryList JournalEntryList)
         {
-            TJournalEntryList result;
-            result = (TJournalEntryList)((IGetInstance)JournalEntryList).GetInstance();
-            return result;
+            return (TJournalEntryList)((IGetInstance)JournalEntryList).GetInstance();
         }
     }
 }

@@ -45,16 +45,12 @@ namespace AMJournalEntryUnit
 		
 		internal int GetFinancialYearUniqueId()
 		{
-			int Result;
-			Result = FFinancialYearUniqueId;
-			return Result;
+			return FFinancialYearUniqueId;
 		}
 		
 		int IJournalEntryQuery.GetFinancialYearUniqueId()
 		{
-			int Result;
-			Result = GetFinancialYearUniqueId();
-			return Result;
+			return GetFinancialYearUniqueId();
 		}
 		
 		
@@ -71,16 +67,12 @@ namespace AMJournalEntryUnit
 		
 		internal int GetFinancialYearAsFrom()
 		{
-			int Result;
-			Result = FFinancialYearAsFrom;
-			return Result;
+			return FFinancialYearAsFrom;
 		}
 		
 		int IJournalEntryQuery.GetFinancialYearAsFrom()
 		{
-			int Result;
-			Result = GetFinancialYearAsFrom();
-			return Result;
+			return GetFinancialYearAsFrom();
 		}
 		
 		
@@ -97,16 +89,12 @@ namespace AMJournalEntryUnit
 		
 		internal int GetFinancialYearUpTo()
 		{
-			int Result;
-			Result = FFinancialYearUpTo;
-			return Result;
+			return FFinancialYearUpTo;
 		}
 		
 		int IJournalEntryQuery.GetFinancialYearUpTo()
 		{
-			int Result;
-			Result = GetFinancialYearUpTo();
-			return Result;
+			return GetFinancialYearUpTo();
 		}
 		
 		
@@ -123,16 +111,12 @@ namespace AMJournalEntryUnit
 		
 		internal int GetPeriodAsFrom()
 		{
-			int Result;
-			Result = FPeriodAsFrom;
-			return Result;
+			return FPeriodAsFrom;
 		}
 		
 		int IJournalEntryQuery.GetPeriodAsFrom()
 		{
-			int Result;
-			Result = GetPeriodAsFrom();
-			return Result;
+			return GetPeriodAsFrom();
 		}
 		
 		
@@ -149,16 +133,12 @@ namespace AMJournalEntryUnit
 		
 		internal int GetPeriodUpTo()
 		{
-			int Result;
-			Result = FPeriodUpTo;
-			return Result;
+			return FPeriodUpTo;
 		}
 		
 		int IJournalEntryQuery.GetPeriodUpTo()
 		{
-			int Result;
-			Result = GetPeriodUpTo();
-			return Result;
+			return GetPeriodUpTo();
 		}
 		
 		
@@ -175,16 +155,12 @@ namespace AMJournalEntryUnit
 		
 		internal sbyte GetPeriodNumberAsFrom()
 		{
-			sbyte Result;
-			Result = FPeriodNumberAsFrom;
-			return Result;
+			return FPeriodNumberAsFrom;
 		}
 		
 		sbyte IJournalEntryQuery.GetPeriodNumberAsFrom()
 		{
-			sbyte Result;
-			Result = GetPeriodNumberAsFrom();
-			return Result;
+			return GetPeriodNumberAsFrom();
 		}
 		
 		
@@ -201,16 +177,12 @@ namespace AMJournalEntryUnit
 		
 		internal sbyte GetPeriodNumberUpTo()
 		{
-			sbyte Result;
-			Result = FPeriodNumberUpTo;
-			return Result;
+			return FPeriodNumberUpTo;
 		}
 		
 		sbyte IJournalEntryQuery.GetPeriodNumberUpTo()
 		{
-			sbyte Result;
-			Result = GetPeriodNumberUpTo();
-			return Result;
+			return GetPeriodNumberUpTo();
 		}
 		
 		
@@ -226,16 +198,12 @@ namespace AMJournalEntryUnit
 		
 		[return: TDate]internal TDateTime GetJournalEntryDateAsFrom()
 		{
-			TDateTime Result;
-			Result = FJournalEntryDateAsFrom;
-			return Result;
+			return FJournalEntryDateAsFrom;
 		}
 		
 		TDateTime IJournalEntryQuery.GetJournalEntryDateAsFrom()
 		{
-			TDateTime Result;
-			Result = GetJournalEntryDateAsFrom();
-			return Result;
+			return GetJournalEntryDateAsFrom();
 		}
 		
 		
@@ -251,16 +219,12 @@ namespace AMJournalEntryUnit
 		
 		[return: TDate]internal TDateTime GetJournalEntryDateUpTo()
 		{
-			TDateTime Result;
-			Result = FJournalEntryDateUpTo;
-			return Result;
+			return FJournalEntryDateUpTo;
 		}
 		
 		TDateTime IJournalEntryQuery.GetJournalEntryDateUpTo()
 		{
-			TDateTime Result;
-			Result = GetJournalEntryDateUpTo();
-			return Result;
+			return GetJournalEntryDateUpTo();
 		}
 		
 		
@@ -276,16 +240,12 @@ namespace AMJournalEntryUnit
 		
 		[return: TDate]internal TDateTime GetJournalEntryRegisteredDateAsFrom()
 		{
-			TDateTime Result;
-			Result = FJournalEntryRegisteredDateAsFrom;
-			return Result;
+			return FJournalEntryRegisteredDateAsFrom;
 		}
 		
 		TDateTime IJournalEntryQuery.GetJournalEntryRegisteredDateAsFrom()
 		{
-			TDateTime Result;
-			Result = GetJournalEntryRegisteredDateAsFrom();
-			return Result;
+			return GetJournalEntryRegisteredDateAsFrom();
 		}
 		
 		
@@ -301,16 +261,12 @@ namespace AMJournalEntryUnit
 		
 		[return: TDate]internal TDateTime GetJournalEntryRegisteredDateUpTo()
 		{
-			TDateTime Result;
-			Result = FJournalEntryRegisteredDateUpTo;
-			return Result;
+			return FJournalEntryRegisteredDateUpTo;
 		}
 		
 		TDateTime IJournalEntryQuery.GetJournalEntryRegisteredDateUpTo()
 		{
-			TDateTime Result;
-			Result = GetJournalEntryRegisteredDateUpTo();
-			return Result;
+			return GetJournalEntryRegisteredDateUpTo();
 		}
 		
 		
@@ -327,16 +283,12 @@ namespace AMJournalEntryUnit
 		
 		internal int GetJournalEntryUniqueId()
 		{
-			int Result;
-			Result = FJournalEntryUniqueId;
-			return Result;
+			return FJournalEntryUniqueId;
 		}
 		
 		int IJournalEntryQuery.GetJournalEntryUniqueId()
 		{
-			int Result;
-			Result = GetJournalEntryUniqueId();
-			return Result;
+			return GetJournalEntryUniqueId();
 		}
 		
 		
@@ -353,16 +305,12 @@ namespace AMJournalEntryUnit
 		
 		internal int GetJournalUniqueId()
 		{
-			int Result;
-			Result = FJournalUniqueId;
-			return Result;
+			return FJournalUniqueId;
 		}
 		
 		int IJournalEntryQuery.GetJournalUniqueId()
 		{
-			int Result;
-			Result = GetJournalUniqueId();
-			return Result;
+			return GetJournalUniqueId();
 		}
 		
 		
@@ -379,16 +327,12 @@ namespace AMJournalEntryUnit
 		
 		internal string GetJournalIdAsFrom()
 		{
-			string Result;
-			Result = FJournalIdAsFrom;
-			return Result;
+			return FJournalIdAsFrom;
 		}
 		
 		string IJournalEntryQuery.GetJournalIdAsFrom()
 		{
-			string Result;
-			Result = GetJournalIdAsFrom();
-			return Result;
+			return GetJournalIdAsFrom();
 		}
 		
 		
@@ -410,16 +354,12 @@ namespace AMJournalEntryUnit
 		
 		internal string GetJournalIdUpTo()
 		{
-			string Result;
-			Result = FJournalIdUpTo;
-			return Result;
+			return FJournalIdUpTo;
 		}
 		
 		string IJournalEntryQuery.GetJournalIdUpTo()
 		{
-			string Result;
-			Result = GetJournalIdUpTo();
-			return Result;
+			return GetJournalIdUpTo();
 		}
 		
 		
@@ -451,9 +391,7 @@ namespace AMJournalEntryUnit
 		
 		int IJournalEntryQuery.GetJournalEntryOriginUniqueId()
 		{
-			int Result;
-			Result = GetJournalEntryOriginUniqueId();
-			return Result;
+			return GetJournalEntryOriginUniqueId();
 		}
 		
 		
@@ -480,16 +418,12 @@ namespace AMJournalEntryUnit
 		
 		internal int[] GetArrayOfJournalEntryOriginUniqueId()
 		{
-			int[] Result;
-			Result = FArrayOfJournalEntryOriginUniqueId;
-			return Result;
+			return FArrayOfJournalEntryOriginUniqueId;
 		}
 		
 		int[] IJournalEntryQuery.GetArrayOfJournalEntryOriginUniqueId()
 		{
-			int[] Result;
-			Result = GetArrayOfJournalEntryOriginUniqueId();
-			return Result;
+			return GetArrayOfJournalEntryOriginUniqueId();
 		}
 		
 		
@@ -510,16 +444,12 @@ namespace AMJournalEntryUnit
 		
 		internal string GetJournalEntryId()
 		{
-			string Result;
-			Result = FJournalEntryId;
-			return Result;
+			return FJournalEntryId;
 		}
 		
 		string IJournalEntryQuery.GetJournalEntryId()
 		{
-			string Result;
-			Result = GetJournalEntryId();
-			return Result;
+			return GetJournalEntryId();
 		}
 		
 		
@@ -536,16 +466,12 @@ namespace AMJournalEntryUnit
 		
 		internal string GetJournalEntryOriginalId()
 		{
-			string Result;
-			Result = FJournalEntryOriginalId;
-			return Result;
+			return FJournalEntryOriginalId;
 		}
 		
 		string IJournalEntryQuery.GetJournalEntryOriginalId()
 		{
-			string Result;
-			Result = GetJournalEntryOriginalId();
-			return Result;
+			return GetJournalEntryOriginalId();
 		}
 		
 		
@@ -562,16 +488,12 @@ namespace AMJournalEntryUnit
 		
 		internal string GetJournalEntryOriginalIdAsFrom()
 		{
-			string Result;
-			Result = FJournalEntryOriginalIdAsFrom;
-			return Result;
+			return FJournalEntryOriginalIdAsFrom;
 		}
 		
 		string IJournalEntryQuery.GetJournalEntryOriginalIdAsFrom()
 		{
-			string Result;
-			Result = GetJournalEntryOriginalIdAsFrom();
-			return Result;
+			return GetJournalEntryOriginalIdAsFrom();
 		}
 		
 		
@@ -588,16 +510,12 @@ namespace AMJournalEntryUnit
 		
 		internal string GetJournalEntryOriginalIdUpTo()
 		{
-			string Result;
-			Result = FJournalEntryOriginalIdUpTo;
-			return Result;
+			return FJournalEntryOriginalIdUpTo;
 		}
 		
 		string IJournalEntryQuery.GetJournalEntryOriginalIdUpTo()
 		{
-			string Result;
-			Result = GetJournalEntryOriginalIdUpTo();
-			return Result;
+			return GetJournalEntryOriginalIdUpTo();
 		}
 		
 		
@@ -614,16 +532,12 @@ namespace AMJournalEntryUnit
 		
 		internal TExtendedBoolean GetCancelled()
 		{
-			TExtendedBoolean Result;
-			Result = FCancelled;
-			return Result;
+			return FCancelled;
 		}
 		
 		TExtendedBoolean IJournalEntryQuery.GetCancelled()
 		{
-			TExtendedBoolean Result;
-			Result = GetCancelled();
-			return Result;
+			return GetCancelled();
 		}
 		
 		
@@ -640,16 +554,12 @@ namespace AMJournalEntryUnit
 		
 		internal TJournalEntrySortOrder GetSortOrder()
 		{
-			TJournalEntrySortOrder Result;
-			Result = FSortOrder;
-			return Result;
+			return FSortOrder;
 		}
 		
 		TJournalEntrySortOrder IJournalEntryQuery.GetSortOrder()
 		{
-			TJournalEntrySortOrder Result;
-			Result = GetSortOrder();
-			return Result;
+			return GetSortOrder();
 		}
 		
 		
@@ -666,16 +576,12 @@ namespace AMJournalEntryUnit
 		
 		internal TSortDirection GetSortDirection()
 		{
-			TSortDirection Result;
-			Result = FSortDirection;
-			return Result;
+			return FSortDirection;
 		}
 		
 		TSortDirection IJournalEntryQuery.GetSortDirection()
 		{
-			TSortDirection Result;
-			Result = GetSortDirection();
-			return Result;
+			return GetSortDirection();
 		}
 		
 		
@@ -692,16 +598,12 @@ namespace AMJournalEntryUnit
 		
 		internal object GetInstance()
 		{
-			object Result;
-			Result = this;
-			return Result;
+			return this;
 		}
 		
 		object IGetInstance.GetInstance()
 		{
-			object Result;
-			Result = GetInstance();
-			return Result;
+			return GetInstance();
 		}
 		
 		/// <summary>
@@ -1193,16 +1095,12 @@ namespace AMJournalEntryUnit
 		
 		internal int GetMaxRecords()
 		{
-			int Result;
-			Result = FMaxRecords;
-			return Result;
+			return FMaxRecords;
 		}
 		
 		int IJournalEntryQuery.GetMaxRecords()
 		{
-			int Result;
-			Result = GetMaxRecords();
-			return Result;
+			return GetMaxRecords();
 		}
 		
 		
@@ -1247,9 +1145,7 @@ namespace AMJournalEntryUnit
 		/// </summary>
 		public static TJournalEntryQuery GetInstance(IJournalEntryQuery JournalEntryQuery)
 		{
-			TJournalEntryQuery Result;
-			Result = (TJournalEntryQuery) ((IGetInstance)JournalEntryQuery).GetInstance();
-			return Result;
+			return (TJournalEntryQuery) ((IGetInstance)JournalEntryQuery).GetInstance();
 		}
 		
 		/// <summary>

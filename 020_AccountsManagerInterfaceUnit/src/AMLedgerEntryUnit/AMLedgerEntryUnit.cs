@@ -16,39 +16,27 @@ namespace AMLedgerEntryUnit
         protected internal bool Disposed_;
         internal ILedgerEntry GetLedgerEntry(int AIndex)
         {
-            ILedgerEntry result;
-            result = (ILedgerEntry)FList[AIndex];
-            return result;
+            return (ILedgerEntry)FList[AIndex];
         }
         ILedgerEntry ILedgerEntryList.GetLedgerEntry(int AIndex)
         {
-            ILedgerEntry result;
-            result = GetLedgerEntry(AIndex);
-            return result;
+            return GetLedgerEntry(AIndex);
         }
         internal int GetCount()
         {
-            int result;
-            result = FList.Count;
-            return result;
+            return FList.Count;
         }
         int ILedgerEntryList.GetCount()
         {
-            int result;
-            result = GetCount();
-            return result;
+            return GetCount();
         }
         internal object GetInstance()
         {
-            object result;
-            result = this;
-            return result;
+            return this;
         }
         object IGetInstance.GetInstance()
         {
-            object result;
-            result = GetInstance();
-            return result;
+            return GetInstance();
         }
         /// <summary>
         /// Doubles each double quote so a JournalId containing quotes stays inside the
@@ -183,9 +171,7 @@ namespace AMLedgerEntryUnit
         // Methods
         public static TLedgerEntryList GetInstance(ILedgerEntryList LedgerEntryList)
         {
-            TLedgerEntryList result;
-            result = (TLedgerEntryList)((IGetInstance)LedgerEntryList).GetInstance();
-            return result;
+            return (TLedgerEntryList)((IGetInstance)LedgerEntryList).GetInstance();
         }
     }
 }
@@ -207,9 +193,7 @@ namespace AMLedgerEntryUnit
         /// </summary>
         protected internal string GetSerieAndNumberId()
         {
-            string result;
-            result = Borland.Vcl.Units.SysUtils.Format("%s %s", FSerie, FNumber);
-            return result;
+            return Borland.Vcl.Units.SysUtils.Format("%s %s", FSerie, FNumber);
         }
         
         // Props
@@ -218,9 +202,7 @@ namespace AMLedgerEntryUnit
         {
             get
             {
-                TDateTime result;
-                result = FDateTime;
-                return result;
+                return FDateTime;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -228,9 +210,7 @@ namespace AMLedgerEntryUnit
         {
             get
             {
-                string result;
-                result = GetSerieAndNumberId();
-                return result;
+                return GetSerieAndNumberId();
             }
         }
     }

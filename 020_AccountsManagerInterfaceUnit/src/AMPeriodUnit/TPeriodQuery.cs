@@ -25,9 +25,7 @@ namespace AMPeriodUnit {
     internal TPeriodSortOrder FSortOrder;
     internal TSortDirection FSortDirection;
     internal int GetPeriodUniqueId() {
-      int result;
-      result = FPeriodUniqueId;
-      return result;
+      return FPeriodUniqueId;
     }
     int IPeriodQuery.GetPeriodUniqueId() {
       return this.GetPeriodUniqueId();
@@ -39,9 +37,7 @@ namespace AMPeriodUnit {
       this.SetPeriodUniqueId(APeriodUniqueId);
     }
     internal int GetFinancialYearUniqueId() {
-      int result;
-      result = FFinancialYearUniqueId;
-      return result;
+      return FFinancialYearUniqueId;
     }
     int IPeriodQuery.GetFinancialYearUniqueId() {
       return this.GetFinancialYearUniqueId();
@@ -53,9 +49,7 @@ namespace AMPeriodUnit {
       this.SetFinancialYearUniqueId(AFinancialYearUniqueId);
     }
     internal IFinancialYearList GetFinancialYears() {
-      IFinancialYearList result;
-      result = FFinancialYears;
-      return result;
+      return FFinancialYears;
     }
     IFinancialYearList IPeriodQuery.GetFinancialYears() {
       return this.GetFinancialYears();
@@ -68,9 +62,7 @@ namespace AMPeriodUnit {
     }
     [return: TDate()]
     internal TDateTime GetBeginDateUpTo() {
-      TDateTime result;
-      result = FBeginDateUpTo;
-      return result;
+      return FBeginDateUpTo;
     }
     TDateTime IPeriodQuery.GetBeginDateUpTo() {
       return this.GetBeginDateUpTo();
@@ -83,9 +75,7 @@ namespace AMPeriodUnit {
     }
     [return: TDate()]
     internal TDateTime GetEndDateAsFrom() {
-      TDateTime result;
-      result = FEndDateAsFrom;
-      return result;
+      return FEndDateAsFrom;
     }
     TDateTime IPeriodQuery.GetEndDateAsFrom() {
       return this.GetEndDateAsFrom();
@@ -97,9 +87,7 @@ namespace AMPeriodUnit {
       this.SetEndDateAsFrom(ADate);
     }
     internal TPeriodSortOrder GetSortOrder() {
-      TPeriodSortOrder result;
-      result = FSortOrder;
-      return result;
+      return FSortOrder;
     }
     TPeriodSortOrder IPeriodQuery.GetSortOrder() {
       return this.GetSortOrder();
@@ -111,9 +99,7 @@ namespace AMPeriodUnit {
       this.SetSortOrder(Value);
     }
     internal TSortDirection GetSortDirection() {
-      TSortDirection result;
-      result = FSortDirection;
-      return result;
+      return FSortDirection;
     }
     TSortDirection IPeriodQuery.GetSortDirection() {
       return this.GetSortDirection();
@@ -125,9 +111,7 @@ namespace AMPeriodUnit {
       this.SetSortDirection(Value);
     }
     internal object GetInstance() {
-      object result;
-      result = this;
-      return result;
+      return this;
     }
     object IGetInstance.GetInstance() {
       return this.GetInstance();

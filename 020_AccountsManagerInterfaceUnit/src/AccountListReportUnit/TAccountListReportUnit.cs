@@ -150,9 +150,7 @@ namespace AccountListReportUnit
 
     private bool EOF()
     {
-      bool Result;
-      Result = FEof;
-      return Result;
+      return FEof;
     }
 
     private void Next()
@@ -237,9 +235,7 @@ namespace AccountListReportUnit
 
     private int[] GetJournalEntryOriginUniqueIds()
     {
-      int[] Result;
-      Result = FJournalEntryOriginUniqueIds;
-      return Result;
+      return FJournalEntryOriginUniqueIds;
     }
 
     int[] IAccountListReportQuery.GetJournalEntryOriginUniqueIds()
@@ -259,9 +255,7 @@ namespace AccountListReportUnit
 
     private int GetFinancialYearUniqueId()
     {
-      int Result;
-      Result = FFinancialYearUniqueId;
-      return Result;
+      return FFinancialYearUniqueId;
     }
 
     int IAccountListReportQuery.GetFinancialYearUniqueId()
@@ -281,9 +275,7 @@ namespace AccountListReportUnit
 
     private bool GetIncludeEmptyAccounts()
     {
-      bool Result;
-      Result = FIncludeEmptyAccounts;
-      return Result;
+      return FIncludeEmptyAccounts;
     }
 
     bool IAccountListReportQuery.GetIncludeEmptyAccounts()
@@ -303,9 +295,7 @@ namespace AccountListReportUnit
 
     private string GetAccountIdAsFrom()
     {
-      string Result;
-      Result = FAccountIdAsFrom;
-      return Result;
+      return FAccountIdAsFrom;
     }
 
     string IAccountListReportQuery.GetAccountIdAsFrom()
@@ -325,9 +315,7 @@ namespace AccountListReportUnit
 
     private string GetAccountIdUpTo()
     {
-      string Result;
-      Result = FAccountIdUpTo;
-      return Result;
+      return FAccountIdUpTo;
     }
 
     string IAccountListReportQuery.GetAccountIdUpTo()
@@ -347,9 +335,7 @@ namespace AccountListReportUnit
 
     private object GetInstance()
     {
-      object Result;
-      Result = this;
-      return Result;
+      return this;
     }
 
     object IGetInstance.GetInstance()

@@ -24,9 +24,7 @@ namespace AccountsDBCacheUnit
 
 		internal AccountsManagerInterfaceUnit.IAccountsManager GetAccountsManager()
 		{
-			AccountsManagerInterfaceUnit.IAccountsManager retval;
-			retval = (AccountsManagerInterfaceUnit.IAccountsManager)FGetAccountsManager();
-			return retval;
+			return (AccountsManagerInterfaceUnit.IAccountsManager)FGetAccountsManager();
 		}
 
 		/// <summary>
@@ -390,16 +388,12 @@ namespace AccountsDBCacheUnit
 		/// </summary>
 		public bool FinancialYearCached(int UniqueId)
 		{
-			bool retval;
-			retval = FFinancialYearsInCache.GetFinancialYearByUniqueId(UniqueId) != null;
-			return retval;
+			return FFinancialYearsInCache.GetFinancialYearByUniqueId(UniqueId) != null;
 		}
 
 		public bool PeriodCached(int UniqueId)
 		{
-			bool retval;
-			retval = FPeriodsInCache.GetPeriodByUniqueId(UniqueId) != null;
-			return retval;
+			return FPeriodsInCache.GetPeriodByUniqueId(UniqueId) != null;
 		}
 
 		[Browsable(false)]
@@ -407,9 +401,7 @@ namespace AccountsDBCacheUnit
 		{
 			get
 			{
-				AccountsManagerInterfaceUnit.IAccountsManager retval;
-				retval = GetAccountsManager();
-				return retval;
+				return GetAccountsManager();
 			}
 		}
 
@@ -418,9 +410,7 @@ namespace AccountsDBCacheUnit
 		{
 			get
 			{
-				bool retval;
-				retval = FActive;
-				return retval;
+				return FActive;
 			}
 		}
 
@@ -429,9 +419,7 @@ namespace AccountsDBCacheUnit
 		{
 			get
 			{
-				AccountsManagerInterfaceUnit.IFinancialYearList retval;
-				retval = FFinancialYears;
-				return retval;
+				return FFinancialYears;
 			}
 		}
 
@@ -440,9 +428,7 @@ namespace AccountsDBCacheUnit
 		{
 			get
 			{
-				AccountsManagerInterfaceUnit.IPeriodList retval;
-				retval = FPeriods;
-				return retval;
+				return FPeriods;
 			}
 		}
 
@@ -451,9 +437,7 @@ namespace AccountsDBCacheUnit
 		{
 			get
 			{
-				AccountsManagerInterfaceUnit.IAccountList retval;
-				retval = FAccounts;
-				return retval;
+				return FAccounts;
 			}
 		}
 
@@ -462,9 +446,7 @@ namespace AccountsDBCacheUnit
 		{
 			get
 			{
-				AccountsManagerInterfaceUnit.IBalanceList retval;
-				retval = FBalances;
-				return retval;
+				return FBalances;
 			}
 		}
 
@@ -473,9 +455,7 @@ namespace AccountsDBCacheUnit
 		{
 			get
 			{
-				AccountsManagerInterfaceUnit.IAccountingObjectList retval;
-				retval = FAccountingObjects;
-				return retval;
+				return FAccountingObjects;
 			}
 		}
 
@@ -484,9 +464,7 @@ namespace AccountsDBCacheUnit
 		{
 			get
 			{
-				AccountsManagerInterfaceUnit.IAccountingObjectTypeList retval;
-				retval = FAccountingObjectTypes;
-				return retval;
+				return FAccountingObjectTypes;
 			}
 		}
 
@@ -498,73 +476,55 @@ namespace AccountsDBCacheUnit
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType()
 		{
-			__na21253d601aa31a4612b438b retval;
-			retval = TObjectHelper.ClassType(this);
-			return retval;
+			return TObjectHelper.ClassType(this);
 		}
 
 		[TMethod(4u)]
 		public static string ClassName(MetaTAccountsDBCache Self)
 		{
-			string retval;
-			retval = TObjectHelper.ClassName(Self);
-			return retval;
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool ClassNameIs(MetaTAccountsDBCache Self, [In] string Name)
 		{
-			bool retval;
-			retval = TObjectHelper.ClassNameIs(Self, Name);
-			return retval;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(MetaTAccountsDBCache Self)
 		{
-			__na21253d601aa31a4612b438b retval;
-			retval = TObjectHelper.ClassParent(Self);
-			return retval;
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(4u)]
 		public static Type ClassInfo(MetaTAccountsDBCache Self)
 		{
-			Type retval;
-			retval = TObjectHelper.ClassInfo(Self);
-			return retval;
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool InheritsFrom(MetaTAccountsDBCache Self, __na21253d601aa31a4612b438b AClass)
 		{
-			bool retval;
-			retval = TObjectHelper.InheritsFrom(Self, AClass);
-			return retval;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaTAccountsDBCache Self, [In] string AName)
 		{
-			System.Reflection.MemberInfo retval;
-			retval = TObjectHelper.MethodAddress(Self, AName);
-			return retval;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(4u)]
 		public static string MethodName(MetaTAccountsDBCache Self, System.Reflection.MemberInfo ACode)
 		{
-			string retval;
-			retval = TObjectHelper.MethodName(Self, ACode);
-			return retval;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			object retval;
-			retval = TObjectHelper.FieldAddress(this, AName);
-			return retval;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)

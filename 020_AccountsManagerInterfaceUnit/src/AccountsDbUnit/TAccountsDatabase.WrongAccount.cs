@@ -96,73 +96,55 @@ namespace AccountsDbUnit
 			[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 			public __na21253d601aa31a4612b438b ClassType()
 			{
-				__na21253d601aa31a4612b438b retval;
-				retval = TObjectHelper.ClassType(this);
-				return retval;
+				return TObjectHelper.ClassType(this);
 			}
 
 			[TMethod(4u)]
 			public static string ClassName(MetaTWrongAccount Self)
 			{
-				string retval;
-				retval = TObjectHelper.ClassName(Self);
-				return retval;
+				return TObjectHelper.ClassName(Self);
 			}
 
 			[TMethod(4u)]
 			public static bool ClassNameIs(MetaTWrongAccount Self, [In] string Name)
 			{
-				bool retval;
-				retval = TObjectHelper.ClassNameIs(Self, Name);
-				return retval;
+				return TObjectHelper.ClassNameIs(Self, Name);
 			}
 
 			[TMethod(4u)]
 			[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 			public static __na21253d601aa31a4612b438b ClassParent(MetaTWrongAccount Self)
 			{
-				__na21253d601aa31a4612b438b retval;
-				retval = TObjectHelper.ClassParent(Self);
-				return retval;
+				return TObjectHelper.ClassParent(Self);
 			}
 
 			[TMethod(4u)]
 			public static Type ClassInfo(MetaTWrongAccount Self)
 			{
-				Type retval;
-				retval = TObjectHelper.ClassInfo(Self);
-				return retval;
+				return TObjectHelper.ClassInfo(Self);
 			}
 
 			[TMethod(4u)]
 			public static bool InheritsFrom(MetaTWrongAccount Self, __na21253d601aa31a4612b438b AClass)
 			{
-				bool retval;
-				retval = TObjectHelper.InheritsFrom(Self, AClass);
-				return retval;
+				return TObjectHelper.InheritsFrom(Self, AClass);
 			}
 
 			[TMethod(4u)]
 			public static System.Reflection.MemberInfo MethodAddress(MetaTWrongAccount Self, [In] string AName)
 			{
-				System.Reflection.MemberInfo retval;
-				retval = TObjectHelper.MethodAddress(Self, AName);
-				return retval;
+				return TObjectHelper.MethodAddress(Self, AName);
 			}
 
 			[TMethod(4u)]
 			public static string MethodName(MetaTWrongAccount Self, System.Reflection.MemberInfo ACode)
 			{
-				string retval;
-				retval = TObjectHelper.MethodName(Self, ACode);
-				return retval;
+				return TObjectHelper.MethodName(Self, ACode);
 			}
 
 			public object FieldAddress([In] string AName)
 			{
-				object retval;
-				retval = TObjectHelper.FieldAddress(this, AName);
-				return retval;
+				return TObjectHelper.FieldAddress(this, AName);
 			}
 
 			public void Dispatch(ref object Message)

@@ -63,10 +63,7 @@ namespace AccountsDbUnit
 
 		internal AccountsManagerInterfaceUnit.IAccountsManager GetAccountsManager()
 		{
-			AccountsManagerInterfaceUnit.IAccountsManager Result;
-
-			Result = (AccountsManagerInterfaceUnit.IAccountsManager)FGetAccountsManager();
-			return Result;
+			return (AccountsManagerInterfaceUnit.IAccountsManager)FGetAccountsManager();
 		}
 
 		internal string GetCreateTableSQL([In] string CreateTableSQL, [In] string TableName)
@@ -381,10 +378,7 @@ namespace AccountsDbUnit
 		/// </summary>
 		internal int CompareWrongAccount(object Item1, object Item2)
 		{
-			int Result;
-
-			Result = ((TWrongAccount)Item1).Compare((TWrongAccount)Item2);
-			return Result;
+			return ((TWrongAccount)Item1).Compare((TWrongAccount)Item2);
 		}
 
 		internal void ConvertDatabase()

@@ -53,9 +53,7 @@ namespace ExportLedgerEntriesUnit
 
 		private bool EOF()
     {
-      bool Result;
-      Result = FEof;
-      return Result;
+      return FEof;
     }
     
     private void Next()

@@ -51,9 +51,7 @@ namespace MakeJournalEntryIdsUniqueUnit
         // Funcs
         internal static string CreateUniqueJournalEntryId(TAccountsDatabase DB, int ANumberOfThisJournalEntryOriginalIdOccurrence, int AEqualJournalEntryOriginalIdCount, int AJournalUniqueIdFI, int AJournalEntryIdFI, int AJournalEntryOriginalIdFI)
         {
-            string result;
-            result = default;
-            return result;
+            return default;
         }
         
         /// <summary>

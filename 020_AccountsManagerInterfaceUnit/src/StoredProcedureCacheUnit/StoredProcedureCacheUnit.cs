@@ -36,9 +36,7 @@ namespace StoredProcedureCacheUnit
 
 		internal OleDbCommand FindCachedCommand([In] String ProcName)
 		{
-			OleDbCommand Result;
-			Result = this.FSpCache.ContainsKey(ProcName) ? this.FSpCache[ProcName] : null;
-			return Result;
+			return this.FSpCache.ContainsKey(ProcName) ? this.FSpCache[ProcName] : null;
 		}
 
 		/// <summary>
@@ -310,9 +308,7 @@ namespace StoredProcedureCacheUnit
 
 		public OleDbDataReader ExecuteSP_Reader([In] String ProcName, OleDbTransaction Transaction)
 		{
-			OleDbDataReader Result;
-			Result = ExecuteSP_Reader(ProcName, new Object[] { }, Transaction);
-			return Result;
+			return ExecuteSP_Reader(ProcName, new Object[] { }, Transaction);
 		}
 
 		/// <summary>
@@ -348,9 +344,7 @@ namespace StoredProcedureCacheUnit
 
 		public DataSet ExecuteSP_DataSet([In] String ProcName, OleDbTransaction Transaction)
 		{
-			DataSet Result;
-			Result = this.ExecuteSP_DataSet(ProcName, new Object[] { }, Transaction);
-			return Result;
+			return this.ExecuteSP_DataSet(ProcName, new Object[] { }, Transaction);
 		}
 		[Browsable(false)]
 		public OleDbConnection Connection

@@ -20,9 +20,7 @@ namespace CYVEVIA.Vcl
 
 		internal Int32 GetCommandTimeOut()
 		{
-			Int32  result;
-			result = CommandObject.CommandTimeout;
-			return result;
+			return CommandObject.CommandTimeout;
 		}
 
 		internal TCommandType GetCommandType()
@@ -36,23 +34,17 @@ namespace CYVEVIA.Vcl
 
 		internal WordBool GetPrepared()
 		{
-			WordBool  result;
-			result = CommandObject.Prepared;
-			return result;
+			return CommandObject.Prepared;
 		}
 
 		internal Borland.Vcl.Properties GetProperties()
 		{
-			Borland.Vcl.Properties  result;
-			result = CommandObject.Properties;
-			return result;
+			return CommandObject.Properties;
 		}
 
 		internal TObjectStates GetState()
 		{
-			TObjectStates  result;
-			result = ADODB.GetStates(CommandObject.State);
-			return result;
+			return ADODB.GetStates(CommandObject.State);
 		}
 
 		internal void SetCommandTimeOut(Int32 Value)
@@ -116,9 +108,7 @@ namespace CYVEVIA.Vcl
 
 		internal Borland.Vcl._Connection GetActiveConnection()
 		{
-			Borland.Vcl._Connection  result;
-			result = CommandObject.ActiveConnection;
-			return result;
+			return CommandObject.ActiveConnection;
 		}
 
 		#endregion
@@ -338,9 +328,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				Borland.Vcl._Connection  result;
-				result = GetActiveConnection();
-				return result;
+				return GetActiveConnection();
 			}
 		}
 
@@ -348,9 +336,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				string  result;
-				result = FCommandTextAlias;
-				return result;
+				return FCommandTextAlias;
 			}
 			set
 			{
@@ -362,9 +348,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				Component  result;
-				result = FComponentRef;
-				return result;
+				return FComponentRef;
 			}
 			set
 			{
@@ -458,9 +442,7 @@ namespace CYVEVIA.Vcl
 
 		public Borland.Vcl._Recordset Execute()
 		{
-			Borland.Vcl._Recordset  result;
-			result = Execute(ADODB.EmptyParam);
-			return result;
+			return Execute(ADODB.EmptyParam);
 		}
 
 		public Borland.Vcl._Recordset Execute([OleVariant]  Object Parameters)
@@ -502,9 +484,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				Borland.Vcl._Command  result;
-				result = FCommandObject;
-				return result;
+				return FCommandObject;
 			}
 		}
 
@@ -513,9 +493,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				Borland.Vcl.Properties  result;
-				result = GetProperties();
-				return result;
+				return GetProperties();
 			}
 		}
 
@@ -524,9 +502,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TObjectStates  result;
-				result = GetState();
-				return result;
+				return GetState();
 			}
 		}
 
@@ -535,9 +511,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				string  result;
-				result = FCommandText;
-				return result;
+				return FCommandText;
 			}
 			set
 			{
@@ -551,9 +525,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				Int32  result;
-				result = GetCommandTimeOut();
-				return result;
+				return GetCommandTimeOut();
 			}
 			set
 			{
@@ -567,9 +539,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TCommandType  result;
-				result = GetCommandType();
-				return result;
+				return GetCommandType();
 			}
 			set
 			{
@@ -582,9 +552,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TADOConnection  result;
-				result = FConnection;
-				return result;
+				return FConnection;
 			}
 			set
 			{
@@ -597,9 +565,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				string  result;
-				result = FConnectionString;
-				return result;
+				return FConnectionString;
 			}
 			set
 			{
@@ -613,9 +579,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TExecuteOptions  result;
-				result = FExecuteOptions;
-				return result;
+				return FExecuteOptions;
 			}
 			set
 			{
@@ -629,9 +593,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				WordBool  result;
-				result = GetPrepared();
-				return result;
+				return GetPrepared();
 			}
 			set
 			{
@@ -644,9 +606,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TParameters  result;
-				result = FParameters;
-				return result;
+				return FParameters;
 			}
 			set
 			{
@@ -660,9 +620,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				Boolean  result;
-				result = FParamCheck;
-				return result;
+				return FParamCheck;
 			}
 			set
 			{
@@ -680,9 +638,7 @@ namespace CYVEVIA.Vcl
 		[return: TComponentName]
 		public string get_Name()
 		{
-			string  result;
-			result = Borland.Vcl.TComponentHelper.GetName(this);
-			return result;
+			return Borland.Vcl.TComponentHelper.GetName(this);
 		}
 
 		protected internal virtual void SetName([In] [TComponentName]  string NewName)
@@ -721,9 +677,7 @@ namespace CYVEVIA.Vcl
 			[return: Variant]
 			get
 			{
-				object  result;
-				result = Borland.Vcl.TComponentHelper.GetTag(this);
-				return result;
+				return Borland.Vcl.TComponentHelper.GetTag(this);
 			}
 			[param: Variant]
 			set
@@ -1152,9 +1106,7 @@ namespace CYVEVIA.Vcl
 
 			public virtual object Create(Component AOwner)
 			{
-				object  result;
-				result = new TADOCommand(AOwner);
-				return result;
+				return new TADOCommand(AOwner);
 			}
 
 			/// <summary>
@@ -1182,58 +1134,44 @@ namespace CYVEVIA.Vcl
 		[TMethod(4u)]
 		public static string ClassName(MetaTADOCommand Self)
 		{
-			string  result;
-			result = TObjectHelper.ClassName(Self);
-			return result;
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool ClassNameIs(MetaTADOCommand Self, [In] string Name)
 		{
-			bool  result;
-			result = TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.TClass))]
 		public static Borland.Delphi.TClass ClassParent(MetaTADOCommand Self)
 		{
-			Borland.Delphi.TClass  result;
-			result = TObjectHelper.ClassParent(Self);
-			return result;
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(4u)]
 		public static Type ClassInfo(MetaTADOCommand Self)
 		{
-			Type  result;
-			result = TObjectHelper.ClassInfo(Self);
-			return result;
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool InheritsFrom(MetaTADOCommand Self, Borland.Delphi.TClass AClass)
 		{
-			bool  result;
-			result = TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(4u)]
 		public static MemberInfo MethodAddress(MetaTADOCommand Self, [In] string AName)
 		{
-			MemberInfo  result;
-			result = TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(4u)]
 		public static string MethodName(MetaTADOCommand Self, MemberInfo ACode)
 		{
-			string  result;
-			result = TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		#endregion

@@ -17,10 +17,7 @@ namespace CYVEVIA.Vcl
 	    {
 	      unchecked
 	      {
-	        TADOCommand Result;
-
-	        Result = (TADOCommand) GetOwner();
-	        return Result;
+	        return (TADOCommand) GetOwner();
 	      }
 	    }
 
@@ -28,10 +25,7 @@ namespace CYVEVIA.Vcl
 	    {
 	      unchecked
 	      {
-	        TParameter Result;
-
-	        Result = base.get_Items(Index) as TParameter;
-	        return Result;
+	        return base.get_Items(Index) as TParameter;
 	      }
 	    }
 
@@ -39,10 +33,7 @@ namespace CYVEVIA.Vcl
 	    {
 	      unchecked
 	      {
-	        Borland.Vcl.Parameters Result;
-
-	        Result = Command.CommandObject.Parameters;
-	        return Result;
+	        return Command.CommandObject.Parameters;
 	      }
 	    }
 
@@ -118,10 +109,7 @@ namespace CYVEVIA.Vcl
 	    {
 	      unchecked
 	      {
-	        Borland.Vcl._Parameter Result;
-
-	        Result = Command.CommandObject.CreateParameter(Name, CYVEVIA.Vcl.Units.ADODB.DataTypeValues[(int) DataType], l.ValidDirectionValues[(int) Direction], Size, Borland.Vcl.OleVariantHelper.op_Implicit(Borland.Vcl.Units.Variants.Null()));
-	        return Result;
+	        return Command.CommandObject.CreateParameter(Name, CYVEVIA.Vcl.Units.ADODB.DataTypeValues[(int) DataType], l.ValidDirectionValues[(int) Direction], Size, Borland.Vcl.OleVariantHelper.op_Implicit(Borland.Vcl.Units.Variants.Null()));
 	      }
 	    }
 
@@ -227,10 +215,7 @@ namespace CYVEVIA.Vcl
 	    {
 	      unchecked
 	      {
-	        int Result;
-
-	        Result = 2;
-	        return Result;
+	        return 2;
 	      }
 	    }
 
@@ -350,10 +335,7 @@ namespace CYVEVIA.Vcl
 	      {
 	        unchecked
 	        {
-	          /* Boolean */bool Result;
-
-	          Result = FModified;
-	          return Result;
+	          /* Boolean */return FModified;
 	        }
 	      }
 	    }
@@ -362,10 +344,7 @@ namespace CYVEVIA.Vcl
 	    {
 	      unchecked
 	      {
-	        TParameter Result;
-
-	        Result = (TParameter) Add();
-	        return Result;
+	        return (TParameter) Add();
 	      }
 	    }
 
@@ -587,10 +566,7 @@ namespace CYVEVIA.Vcl
 	      {
 	        unchecked
 	        {
-	          object/* OleVariant */ Result;
-
-	          Result = GetParamValue(ParamName);
-	          return Result;
+	          return GetParamValue(ParamName);
 	        }
 	      }
 	      set
@@ -609,9 +585,7 @@ namespace CYVEVIA.Vcl
 	      {
 	        unchecked
 	        {
-	          TADOCommand Result;
-	          Result = GetCommand();
-	          return Result;
+	          return GetCommand();
 	        }
 	      }
 	    }
@@ -621,9 +595,7 @@ namespace CYVEVIA.Vcl
 	    {
 	      unchecked
 	      {
-	        TParameter Result;
-	        Result = GetItem(Index);
-	        return Result;
+	        return GetItem(Index);
 	      }
 	    }
 
@@ -643,10 +615,7 @@ namespace CYVEVIA.Vcl
 	      {
 	        unchecked
 	        {
-	          Borland.Vcl.Parameters Result;
-
-	          Result = GetParamCollection();
-	          return Result;
+	          return GetParamCollection();
 	        }
 	      }
 	    }

@@ -77,9 +77,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TCommandType result;
-				result = base.CommandType;
-				return result;
+				return base.CommandType;
 			}
 			set
 			{

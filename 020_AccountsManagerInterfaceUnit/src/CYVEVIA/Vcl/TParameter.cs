@@ -46,26 +46,17 @@ namespace CYVEVIA.Vcl
 
 		internal TFieldType GetDataType()
 		{
-			TFieldType result;
-
-			result = ADODB.ADOTypeToFieldType(ParameterObject.Type_, true);
-			return result;
+			return ADODB.ADOTypeToFieldType(ParameterObject.Type_, true);
 		}
 
 		internal string GetName()
 		{
-			string result;
-
-			result = ParameterObject.Name;
-			return result;
+			return ParameterObject.Name;
 		}
 
 		internal byte GetNumericScale()
 		{
-			byte result;
-
-			result = ParameterObject.NumericScale;
-			return result;
+			return ParameterObject.NumericScale;
 		}
 
 		internal _Parameter GetParameter()
@@ -82,43 +73,28 @@ namespace CYVEVIA.Vcl
 
 		internal TParameterDirection GetParameterDirection()
 		{
-			TParameterDirection result;
-
-			result = (TParameterDirection)ADODB.OleEnumToOrd(ADODB.ParameterDirectionValues, ParameterObject.Direction);
-			return result;
+			return (TParameterDirection)ADODB.OleEnumToOrd(ADODB.ParameterDirectionValues, ParameterObject.Direction);
 		}
 
 		internal byte GetPrecision()
 		{
-			byte result;
-
-			result = (byte)ParameterObject.Precision;
-			return result;
+			return (byte)ParameterObject.Precision;
 		}
 
 		internal Properties GetProperties()
 		{
-			Properties result;
-
-			result = ParameterObject.Properties;
-			return result;
+			return ParameterObject.Properties;
 		}
 
 		internal int GetSize()
 		{
-			int result;
-
-			result = (int)ParameterObject.Size;
-			return result;
+			return (int)ParameterObject.Size;
 		}
 
 		[return: Variant]
 		internal Object GetValue()
 		{
-			Object result;
-
-			result = ADODB.OleVarDataToVariant(ParameterObject.Value);
-			return result;
+			return ADODB.OleVarDataToVariant(ParameterObject.Value);
 		}
 
 		internal void SetAttributes([In]TParameterAttributes Value)
@@ -245,10 +221,7 @@ namespace CYVEVIA.Vcl
 
 		protected internal override string GetDisplayName()
 		{
-			string result;
-
-			result = GetName();
-			return result;
+			return GetName();
 		}
 
 		/// <summary>
@@ -359,10 +332,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				_Parameter Result;
-
-				Result = GetParameter();
-				return Result;
+				return GetParameter();
 			}
 		}
 
