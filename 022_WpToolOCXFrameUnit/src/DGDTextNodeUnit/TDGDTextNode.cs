@@ -23,9 +23,7 @@ namespace DGDTextNodeUnit
 		/// </summary>
 		internal bool GetAnythingChanged()
 		{
-			bool Result;
-			Result = FFrame.AnythingChanged;
-			return Result;
+			return FFrame.AnythingChanged;
 		}
 
 		/// <summary>
@@ -41,9 +39,7 @@ namespace DGDTextNodeUnit
 		/// </summary>
 		internal WpToolOCXFrameUnit.TWPLayoutMode GetWP_LayoutMode()
 		{
-			WpToolOCXFrameUnit.TWPLayoutMode Result;
-			Result = FFrame.WPLayoutMode;
-			return Result;
+			return FFrame.WPLayoutMode;
 		}
 
 		/// <summary>
@@ -56,9 +52,7 @@ namespace DGDTextNodeUnit
 
 		internal bool GetShowAddFieldButton()
 		{
-			bool Result;
-			Result = FFrame.ShowAddFieldButton;
-			return Result;
+			return FFrame.ShowAddFieldButton;
 		}
 
 		internal void SetShowAddFieldButton([In]bool Value)
@@ -152,9 +146,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanInsertField()
 		{
-			bool Result;
-			Result = FFrame.CanInsertField();
-			return Result;
+			return FFrame.CanInsertField();
 		}
 
 		/// <summary>
@@ -167,9 +159,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanInsertEnumField()
 		{
-			bool Result;
-			Result = FFrame.CanInsertEnumeratField();
-			return Result;
+			return FFrame.CanInsertEnumeratField();
 		}
 
 		/// <summary>
@@ -182,9 +172,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanModifyField()
 		{
-			bool Result;
-			Result = FFrame.CanModifyField();
-			return Result;
+			return FFrame.CanModifyField();
 		}
 
 		/// <summary>
@@ -197,9 +185,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanModifyEnumField()
 		{
-			bool Result;
-			Result = FFrame.CanModifyEnumeratField();
-			return Result;
+			return FFrame.CanModifyEnumeratField();
 		}
 
 		/// <summary>
@@ -212,9 +198,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanInsertTOCField()
 		{
-			bool Result;
-			Result = FFrame.CanInsertTOCField();
-			return Result;
+			return FFrame.CanInsertTOCField();
 		}
 
 		/// <summary>
@@ -227,9 +211,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanInsertSection()
 		{
-			bool Result;
-			Result = FFrame.CanInsertSection();
-			return Result;
+			return FFrame.CanInsertSection();
 		}
 
 		/// <summary>
@@ -242,9 +224,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanModifySection()
 		{
-			bool Result;
-			Result = FFrame.CanModifySection();
-			return Result;
+			return FFrame.CanModifySection();
 		}
 
 		/// <summary>
@@ -257,9 +237,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanInsertPicture()
 		{
-			bool Result;
-			Result = FFrame.CanInsertPicture();
-			return Result;
+			return FFrame.CanInsertPicture();
 		}
 
 		/// <summary>
@@ -272,9 +250,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanShowFontDialog()
 		{
-			bool Result;
-			Result = FFrame.CanShowFontDialog();
-			return Result;
+			return FFrame.CanShowFontDialog();
 		}
 
 		/// <summary>
@@ -287,9 +263,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanShowParagraphDialog()
 		{
-			bool Result;
-			Result = FFrame.CanShowParagraphDialog();
-			return Result;
+			return FFrame.CanShowParagraphDialog();
 		}
 
 		/// <summary>
@@ -302,9 +276,7 @@ namespace DGDTextNodeUnit
 
 		public bool CanShowTabDialog()
 		{
-			bool Result;
-			Result = FFrame.CanShowTabDialog();
-			return Result;
+			return FFrame.CanShowTabDialog();
 		}
 
 

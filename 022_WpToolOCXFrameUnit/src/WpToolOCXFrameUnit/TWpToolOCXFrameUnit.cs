@@ -49,9 +49,7 @@ namespace WpToolOCXFrameUnit
 		
 		internal TWPLayoutMode GetWPLayoutMode()
 		{
-			TWPLayoutMode Result;
-			Result = (TWPLayoutMode)(byte)Frame.WPLayoutMode;
-			return Result;
+			return (TWPLayoutMode)(byte)Frame.WPLayoutMode;
 		}
 
 		internal void SetWPLayoutMode([In]TWPLayoutMode Value)
@@ -360,9 +358,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanInsertField()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(1);
-			return Result;
+			return Frame.CanExecuteCommand(1);
 		}
 
 		public override void InsertTOCField()
@@ -372,9 +368,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanInsertTOCField()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(5);
-			return Result;
+			return Frame.CanExecuteCommand(5);
 		}
 
 		public override void ModifyTOCField()
@@ -384,16 +378,12 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanModifyTOCField()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(9);
-			return Result;
+			return Frame.CanExecuteCommand(9);
 		}
 
 		public override bool CanInsertSection()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(11);
-			return Result;
+			return Frame.CanExecuteCommand(11);
 		}
 
 		public override void InsertSection()
@@ -408,9 +398,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanModifyField()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(7);
-			return Result;
+			return Frame.CanExecuteCommand(7);
 		}
 
 		public override void DeleteField()
@@ -420,9 +408,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanDeleteField()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(10);
-			return Result;
+			return Frame.CanExecuteCommand(10);
 		}
 
 		public override void ModifySection()
@@ -432,9 +418,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanModifySection()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(12);
-			return Result;
+			return Frame.CanExecuteCommand(12);
 		}
 
 		public override void DeleteSection()
@@ -444,9 +428,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanDeleteSection()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(13);
-			return Result;
+			return Frame.CanExecuteCommand(13);
 		}
 
 		public override void EditNodeSettings()
@@ -456,9 +438,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanEditNodeSettings()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(14);
-			return Result;
+			return Frame.CanExecuteCommand(14);
 		}
 
 		public override void InsertEnumeratField()
@@ -468,9 +448,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanInsertEnumeratField()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(2);
-			return Result;
+			return Frame.CanExecuteCommand(2);
 		}
 
 		public override void ModifyEnumeratField()
@@ -480,9 +458,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanModifyEnumeratField()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(8);
-			return Result;
+			return Frame.CanExecuteCommand(8);
 		}
 
 		public override void ShowFontDialog()
@@ -492,9 +468,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanShowFontDialog()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(23);
-			return Result;
+			return Frame.CanExecuteCommand(23);
 		}
 
 		public override void ShowParagraphDialog()
@@ -504,9 +478,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanShowParagraphDialog()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(24);
-			return Result;
+			return Frame.CanExecuteCommand(24);
 		}
 
 		public override void ShowTabDialog()
@@ -516,9 +488,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanShowTabDialog()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(25);
-			return Result;
+			return Frame.CanExecuteCommand(25);
 		}
 
 		public override void ToggleUsePageBreakNode()
@@ -543,9 +513,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanInsertPageBreak()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(19);
-			return Result;
+			return Frame.CanExecuteCommand(19);
 		}
 
 		public override void InsertPageNumberField()
@@ -562,9 +530,7 @@ namespace WpToolOCXFrameUnit
 
 		public override bool CanInsertPicture()
 		{
-			bool Result;
-			Result = Frame.CanExecuteCommand(20);
-			return Result;
+			return Frame.CanExecuteCommand(20);
 		}
 
 		public override void Cut()
@@ -589,9 +555,7 @@ namespace WpToolOCXFrameUnit
 
 		public bool GetStartWithPageBreak()
 		{
-			bool Result;
-			Result = Frame.StartWithPageBreak;
-			return Result;
+			return Frame.StartWithPageBreak;
 		}
 
 		[Browsable(false)]
@@ -604,9 +568,7 @@ namespace WpToolOCXFrameUnit
 
 		protected internal TFrame GetInstance()
 		{
-			TFrame Result;
-			Result = base.GetInstance();
-			return Result;
+			return base.GetInstance();
 		}
 
 		TFrame DgdFrameFactoryUnit.IDgdNodeFrame.GetInstance()
