@@ -19,8 +19,8 @@ namespace XbrlComplexTypeUnit
         internal TObjectList FList;
         new protected internal bool Disposed_ = false;
 
-        internal int GetCount() {int Result; Result = FList.Count; return Result;}
-        internal TSequenceElement GetSequenceElement(int Index) {TSequenceElement Result; Result = (TSequenceElement) FList.get_Items(Index); return Result;}
+        internal int GetCount() {return FList.Count;}
+        internal TSequenceElement GetSequenceElement(int Index) {return (TSequenceElement) FList.get_Items(Index);}
 
         public TSequenceElementList()
         {
@@ -43,9 +43,9 @@ namespace XbrlComplexTypeUnit
             FList.Add(SequenceElement);
         }
         [IndexerName("SequenceElements"), Browsable(false)]
-        public TSequenceElement this[int Index] {get {TSequenceElement Result; Result = GetSequenceElement(Index); return Result;} }
+        public TSequenceElement this[int Index] {get {return GetSequenceElement(Index);} }
         [Browsable(false)]
-        public int Count {get {int Result; Result = GetCount(); return Result;} }
+        public int Count {get {return GetCount();} }
 
         public void Free() {Borland.Delphi.TObjectHelper.Free(this);}
         [return: TAliasType(typeof(TClass))]
@@ -91,9 +91,7 @@ namespace XbrlComplexTypeUnit
 
         internal bool IsNumericItem()
         {
-          bool Result;
-          Result = XbrlUtilsUnit.TXbrlUtils.IsTypeNumericItem(FBase, null);
-          return Result;
+          return XbrlUtilsUnit.TXbrlUtils.IsTypeNumericItem(FBase, null);
         }
 
         bool XbrlPackageTypes.IXbrlComplexType.IsNumericItem()
@@ -252,23 +250,22 @@ namespace XbrlComplexTypeUnit
         }
 
         [Browsable(false)]
-        public string Name {get {string Result; Result = FName; return Result;} }
+        public string Name {get {return FName;} }
         [Browsable(false)]
-        public TXbrlComplexTypeKind Kind {get {TXbrlComplexTypeKind Result; Result = FKind; return Result;} }
+        public TXbrlComplexTypeKind Kind {get {return FKind;} }
         [Browsable(false)]
-        public string Base {get {string Result; Result = FBase; return Result;} }
+        public string Base {get {return FBase;} }
         [Browsable(false)]
-        public TStringList Enumerations {get {TStringList Result; Result = FEnumerations; return Result;} }
+        public TStringList Enumerations {get {return FEnumerations;} }
         [Browsable(false)]
-        public TSequenceElementList SequenceElements {get {TSequenceElementList Result; Result = FSequenceElements; return Result;} }
+        public TSequenceElementList SequenceElements {get {return FSequenceElements;} }
 
         public TXbrlComplexType()
         {
         }
         protected internal object GetInstance() 
         {
-          object Result; 
-          Result = base.GetInstance(); return Result;
+          return base.GetInstance();
         }
         object XbrlPackageTypes.IXbrlComplexType.GetInstance()
         {
@@ -286,7 +283,7 @@ namespace XbrlComplexTypeUnit
         /// Orders types by FRefName using WideCompareStr, so the ordering is case sensitive.
         /// </summary>
         internal int CompareEvent(object Item1, object Item2)
-        {int Result; Result = Borland.Vcl.Units.SysUtils.WideCompareStr(((TXbrlComplexType) Item1).FRefName, ((TXbrlComplexType) Item2).FRefName); return Result;}
+        {return Borland.Vcl.Units.SysUtils.WideCompareStr(((TXbrlComplexType) Item1).FRefName, ((TXbrlComplexType) Item2).FRefName);}
         /// <summary>
         /// dupError makes the list reject a second type that has the same FRefName.
         /// </summary>

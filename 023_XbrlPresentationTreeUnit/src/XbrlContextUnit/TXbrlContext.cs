@@ -153,9 +153,7 @@ namespace XbrlContextUnit
         {
             get
             {
-                string result;
-                result = FId;
-                return result;
+                return FId;
             }
         }
 
@@ -164,9 +162,7 @@ namespace XbrlContextUnit
         {
             get
             {
-                XbrlPackageTypes.TXbrlPeriodType result;
-                result = FPeriodType;
-                return result;
+                return FPeriodType;
             }
         }
 
@@ -175,9 +171,7 @@ namespace XbrlContextUnit
         {
             get
             {
-                XbrlPackageTypes.TXbrlPeriod result;
-                result = FPeriod;
-                return result;
+                return FPeriod;
             }
         }
 
@@ -186,9 +180,7 @@ namespace XbrlContextUnit
         {
             get
             {
-                bool result;
-                result = FStartPeriod;
-                return result;
+                return FStartPeriod;
             }
         }
 

@@ -20,9 +20,9 @@ namespace XbrlElementUnit
         new protected internal bool Disposed_ = false;
 
         internal int CompareEvent(object Item1, object Item2)
-        {int Result; Result = ((TXbrlElement) Item1).Compare((TXbrlElement) Item2); return Result;}
+        {return ((TXbrlElement) Item1).Compare((TXbrlElement) Item2);}
         internal int CompareRefNameEvent(object Item1, object Item2)
-        {int Result; Result = Borland.Vcl.Units.SysUtils.WideCompareStr(((TXbrlElement) Item1).FRefName, ((TXbrlElement) Item2).FRefName); return Result;}
+        {return Borland.Vcl.Units.SysUtils.WideCompareStr(((TXbrlElement) Item1).FRefName, ((TXbrlElement) Item2).FRefName);}
         /// <summary>
         /// Both lists reject duplicates. If an element clashes in only one of them, Add can leave
         /// it in one list and not the other.

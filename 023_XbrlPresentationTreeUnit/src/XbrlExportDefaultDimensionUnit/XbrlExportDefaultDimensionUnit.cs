@@ -44,9 +44,7 @@ namespace XbrlExportDefaultDimensionUnit
         {
             get
             {
-                string result;
-                result = FRef;
-                return result;
+                return FRef;
             }
         }
 
@@ -92,9 +90,7 @@ namespace XbrlExportDefaultDimensionUnit
 
         internal int GetCount()
         {
-            int result;
-            result = FList.Count;
-            return result;
+            return FList.Count;
         }
 
         public TXbrlExportDefaultDimensionList()
@@ -172,9 +168,7 @@ namespace XbrlExportDefaultDimensionUnit
         {
             get
             {
-                int result;
-                result = GetCount();
-                return result;
+                return GetCount();
             }
         }
 
