@@ -22,9 +22,7 @@ namespace FieldNoteListListUnit
         {
             get
             {
-                int result;
-                result = FList.Count;
-                return result;
+                return FList.Count;
             }
         }
         

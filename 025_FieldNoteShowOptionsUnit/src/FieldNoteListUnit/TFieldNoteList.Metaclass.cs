@@ -42,9 +42,7 @@ namespace FieldNoteListUnit
             /// </summary>
             public virtual object Create()
             {
-                object result;
-                result = null;
-                return result;
+                return null;
             }
         }
     }

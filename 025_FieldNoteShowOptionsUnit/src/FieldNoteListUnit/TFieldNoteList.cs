@@ -24,9 +24,7 @@ namespace FieldNoteListUnit
         {
             get
             {
-                int result;
-                result = FList.GetCount();
-                return result;
+                return FList.GetCount();
             }
         }
         
@@ -36,9 +34,7 @@ namespace FieldNoteListUnit
         {
             get
             {
-                FieldNoteUnit.IFieldNote result;
-                result = (FieldNoteUnit.IFieldNote)this.FList.Get(Index);
-                return result;
+                return (FieldNoteUnit.IFieldNote)this.FList.Get(Index);
             }
             [param: In]
             set
@@ -68,17 +64,13 @@ namespace FieldNoteListUnit
             }
             get
             {
-                bool result;
-                result = FAnythingChanged;
-                return result;
+                return FAnythingChanged;
             }
         }
         
         public object GetInstance()
         {
-            object result;
-            result = this;
-            return result;
+            return this;
         }
 
         /// <summary>

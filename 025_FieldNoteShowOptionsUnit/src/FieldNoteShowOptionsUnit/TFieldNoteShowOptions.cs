@@ -39,9 +39,7 @@ namespace FieldNoteShowOptionsUnit
         {
             get
             {
-                TFieldNoteKind result;
-                result = FKind;
-                return result;
+                return FKind;
             }
             set
             {
@@ -53,9 +51,7 @@ namespace FieldNoteShowOptionsUnit
         {
             get
             {
-                double result;
-                result = FValue;
-                return result;
+                return FValue;
             }
             set
             {
@@ -91,9 +87,7 @@ namespace FieldNoteShowOptionsUnit
         [MethodImpl( MethodImplOptions.Synchronized)]
         public FieldNoteUnit.TPrintFieldNote get_PrintFieldNote()
         {
-            FieldNoteUnit.TPrintFieldNote result;
-            result = FPrintFieldNote;
-            return result;
+            return FPrintFieldNote;
         }
 
         [MethodImpl( MethodImplOptions.Synchronized)]
@@ -127,9 +121,7 @@ namespace FieldNoteShowOptionsUnit
         [MethodImpl( MethodImplOptions.Synchronized)]
         public FieldNotesTypes.TPrintFieldNoteHeader get_OnPrintFieldNoteHeader()
         {
-            FieldNotesTypes.TPrintFieldNoteHeader result;
-            result = FOnPrintFieldNoteHeader;
-            return result;
+            return FOnPrintFieldNoteHeader;
         }
 
         [MethodImpl( MethodImplOptions.Synchronized)]
@@ -143,9 +135,7 @@ namespace FieldNoteShowOptionsUnit
         {
             get
             {
-                bool result;
-                result = FSumModified;
-                return result;
+                return FSumModified;
             }
             set
             {
@@ -158,9 +148,7 @@ namespace FieldNoteShowOptionsUnit
         {
             get
             {
-                FieldNotesTypes.TTransferType result;
-                result = FTransferType;
-                return result;
+                return FTransferType;
             }
             set
             {

@@ -51,9 +51,7 @@ namespace FieldNoteUnit
         {
             get
             {
-                string result;
-                result = FText;
-                return result;
+                return FText;
             }
             set
             {
@@ -65,9 +63,7 @@ namespace FieldNoteUnit
         {
             get
             {
-                double result;
-                result = FValue;
-                return result;
+                return FValue;
             }
             set
             {

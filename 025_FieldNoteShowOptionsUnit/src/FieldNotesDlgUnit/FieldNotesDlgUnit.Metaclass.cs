@@ -128,9 +128,7 @@ namespace FieldNoteUnit
             /// </summary>
             public virtual object Create()
             {
-                object result;
-                result = null;
-                return result;
+                return null;
             }
         }
     }
