@@ -95,9 +95,7 @@ namespace AccountsFrameUnit
         {
             get
             {
-                TAccountIdList Result;
-                Result = FAccountIdList;
-                return Result;
+                return FAccountIdList;
             }
         }
         public @TAccountsFrame(System.ComponentModel.Component AOwner) : base(AOwner)

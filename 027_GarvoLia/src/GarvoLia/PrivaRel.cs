@@ -27,21 +27,15 @@ namespace GarvoLia
 		}
 		internal int GetCount ()
 		{
-			int Result;
-			Result = FList.Count;
-			return Result;
+			return FList.Count;
 		}
 		internal string GetName (int I)
 		{
-			string Result;
-			Result = FList.get_Names (I);
-			return Result;
+			return FList.get_Names (I);
 		}
 		internal string GetValue (int I)
 		{
-			string Result;
-			Result = FList.get_ValueFromIndex (I);
-			return Result;
+			return FList.get_ValueFromIndex (I);
 		}
 		/// <summary>
 		/// Setting an existing name overwrites its value, so names stay unique through this path.
@@ -125,22 +119,16 @@ namespace GarvoLia
 		{
 			get
 			{
-				string Result;
-				Result = GetName (I);
-				return Result;
+				return GetName (I);
 			}
 		}
 		public string get_Value (int I)
 		{
-			string Result;
-			Result = GetValue (I);
-			return Result;
+			return GetValue (I);
 		}
 		public string get_Attribute (string Name)
 		{
-			string Result;
-			Result = GetAttribute (Name);
-			return Result;
+			return GetAttribute (Name);
 		}
 		public void set_Attribute (string Name, string Value)
 		{
@@ -151,9 +139,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				int Result;
-				Result = GetCount ();
-				return Result;
+				return GetCount ();
 			}
 		}
 		public void Free ()
@@ -333,9 +319,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				string Result;
-				Result = FId;
-				return Result;
+				return FId;
 			}
 			set
 			{
@@ -347,9 +331,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				string Result;
-				Result = FCaption;
-				return Result;
+				return FCaption;
 			}
 			set
 			{
@@ -361,9 +343,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				string Result;
-				Result = FDescription;
-				return Result;
+				return FDescription;
 			}
 			set
 			{
@@ -375,9 +355,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TJournalIdExpression Result;
-				Result = FJournalIdExpression;
-				return Result;
+				return FJournalIdExpression;
 			}
 			// Setting this replaces the reference without freeing the old expression, and the
 			// query then frees whatever object it holds at Dispose.
@@ -391,9 +369,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TJournalEntryIdExpression Result;
-				Result = FJournalEntryIdExpression;
-				return Result;
+				return FJournalEntryIdExpression;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -401,9 +377,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TJournalEntryDateExpression Result;
-				Result = FJournalEntryDateExpression;
-				return Result;
+				return FJournalEntryDateExpression;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -411,9 +385,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TLedgerEntryDateExpression Result;
-				Result = FLedgerEntryDateExpression;
-				return Result;
+				return FLedgerEntryDateExpression;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -421,9 +393,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TJournalEntryTextExpression Result;
-				Result = FJournalEntryTextExpression;
-				return Result;
+				return FJournalEntryTextExpression;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -431,9 +401,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TLedgerEntryTextExpression Result;
-				Result = FLedgerEntryTextExpression;
-				return Result;
+				return FLedgerEntryTextExpression;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -441,9 +409,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TAccountIdList Result;
-				Result = FAccountsNewCOAT;
-				return Result;
+				return FAccountsNewCOAT;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -451,9 +417,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TAccountIdList Result;
-				Result = FAccountsOldCOAT;
-				return Result;
+				return FAccountsOldCOAT;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -461,9 +425,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TLedgerEntryAmountExpression Result;
-				Result = FLedgerEntryAmountExpression;
-				return Result;
+				return FLedgerEntryAmountExpression;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -471,9 +433,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TAmountValue Result;
-				Result = FMusAmount;
-				return Result;
+				return FMusAmount;
 			}
 		}
 		[System.ComponentModel.Browsable (false)]
@@ -481,9 +441,7 @@ namespace GarvoLia
 		{
 			get
 			{
-				TSelectionQueryAttributes Result;
-				Result = FAttributes;
-				return Result;
+				return FAttributes;
 			}
 		}
 		public void Free ()

@@ -19,9 +19,7 @@ namespace GarvoLia
         protected internal bool Disposed_;
         internal int GetCount()
         {
-            int result;
-            result = FList.Count;
-            return result;
+            return FList.Count;
         }
 
         internal TAptaSelectionQuery GetItem(int I)
@@ -161,9 +159,7 @@ namespace GarvoLia
         {
             get
             {
-                int Result;
-                Result = GetCount();
-                return Result;
+                return GetCount();
             }
         }
 
@@ -173,9 +169,7 @@ namespace GarvoLia
         {
             get
             {
-                TAptaSelectionQuery Result;
-                Result = GetItem(I);
-                return Result;
+                return GetItem(I);
             }
         }
         public void Free()
@@ -185,71 +179,53 @@ namespace GarvoLia
 
         public TClass ClassType()
         {
-            TClass Result;
-            Result = TObjectHelper.ClassType(this);
-            return Result;
+            return TObjectHelper.ClassType(this);
         }
 
         [TMethod(4u)]
         public static string ClassName(TAptaSelectionQueries.__ClassType Self)
         {
-            string Result;
-            Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         public static bool ClassNameIs(TAptaSelectionQueries.__ClassType Self, [In] string Name)
         {
-            bool Result;
-            Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
         public static TClass ClassParent(TAptaSelectionQueries.__ClassType Self)
         {
-            TClass Result;
-            Result = TObjectHelper.ClassParent(Self);
-            return Result;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
         public static System.Type ClassInfo(TAptaSelectionQueries.__ClassType Self)
         {
-            System.Type Result;
-            Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
         public static bool InheritsFrom(TAptaSelectionQueries.__ClassType Self, TClass AClass)
         {
-            bool Result;
-            Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
         public static MemberInfo MethodAddress(TAptaSelectionQueries.__ClassType Self, [In] string AName)
         {
-            MemberInfo Result;
-            Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
         public static string MethodName(TAptaSelectionQueries.__ClassType Self, MemberInfo ACode)
         {
-            string Result;
-            Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
         public object FieldAddress([In] string AName)
         {
-            object Result;
-            Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
