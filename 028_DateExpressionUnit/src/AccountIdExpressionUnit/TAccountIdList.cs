@@ -21,10 +21,7 @@ namespace AccountIdExpressionUnit {
       protected internal bool Disposed_;
 
       internal int GetCount() {
-        int Result;
-
-        Result = FItemList.Count;
-        return Result;
+        return FItemList.Count;
       }  //  GetCount
 
 
@@ -73,10 +70,7 @@ namespace AccountIdExpressionUnit {
 
 
       public int Add( ICyveviaAddress Address ) {
-        int Result;
-
-        Result = FItemList.Add( Address );
-        return Result;
+        return FItemList.Add( Address );
       }  //  Add
 
 

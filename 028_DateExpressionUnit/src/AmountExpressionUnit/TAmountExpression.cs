@@ -315,9 +315,7 @@ namespace AmountExpressionUnit
 		/// </summary>
 		public bool ContainsSomething()
 		{
-			bool Result;
-		    Result = FOperator != (byte)TOperatorInExpression.oieNoExpression;
-			return Result;
+			return FOperator != (byte)TOperatorInExpression.oieNoExpression;
 		}
 		
 		/// <summary>

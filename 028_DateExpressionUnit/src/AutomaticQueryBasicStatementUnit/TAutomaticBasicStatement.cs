@@ -64,21 +64,15 @@ namespace AutomaticQueryBasicStatementUnit
         /// </summary>
         public override bool StatementContainsSomething()
         {
-            bool Result;
-            Result = true;
-            return Result;
+            return true;
         }
         public override string StatementAsTextIfEmpty()
         {
-            string Result;
-            Result = "";
-            return Result;
+            return "";
         }
         public override TaStatementUnit.TChartOfAccountsTypesStatementCanBeUsedWith ChartOfAccountsTypesStatementCanBeUsedWith()
         {
-            TaStatementUnit.TChartOfAccountsTypesStatementCanBeUsedWith Result;
-            Result = TaStatementUnit.TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwBoth;
-            return Result;
+            return TaStatementUnit.TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwBoth;
         }
     }
 

@@ -43,9 +43,7 @@ namespace CountExpressionUnit {
       /// unlike the period ledger entry count Evaluate.
       /// </summary>
       public bool Evaluate( int ABalanceOccurrenceCount ) {
-        bool Result;
-        Result = EvaluateInternal( ABalanceOccurrenceCount );
-        return Result;
+        return EvaluateInternal( ABalanceOccurrenceCount );
       }  //  Evaluate
 
 
@@ -131,9 +129,7 @@ namespace CountExpressionUnit {
 
 
       public bool Evaluate( int ALedgerEntryOccurrenceCount ) {
-        bool Result;
-        Result = EvaluateInternal( ALedgerEntryOccurrenceCount );
-        return Result;
+        return EvaluateInternal( ALedgerEntryOccurrenceCount );
       }  //  Evaluate
 
 
@@ -278,9 +274,7 @@ namespace CountExpressionUnit {
 
 
       public bool Evaluate( int APeriodBalanceOccurrenceCount ) {
-        bool Result;
-        Result = EvaluateInternal( APeriodBalanceOccurrenceCount );
-        return Result;
+        return EvaluateInternal( APeriodBalanceOccurrenceCount );
       }  //  Evaluate
 
 
@@ -352,9 +346,7 @@ namespace CountExpressionUnit {
 
 
       public bool Evaluate( int APeriodLedgerEntryOccurrenceCount ) {
-        bool Result;
-        Result = EvaluateInternal( APeriodLedgerEntryOccurrenceCount );
-        return Result;
+        return EvaluateInternal( APeriodLedgerEntryOccurrenceCount );
       }  //  Evaluate
 
 

@@ -60,15 +60,11 @@ namespace DateExpressionUnit {
         }
         
         public bool Evaluate(ITaNotifyApp AppData, IJournalEntry AJournalEntry, [DefaultParameterValue(false)] bool AOnlyApproveCurrentFinancialYearWhenNoExpression) {
-            bool RetVal;
-            RetVal = EvaluateInternal(AppData, AJournalEntry.GetJournalEntryDate(), AOnlyApproveCurrentFinancialYearWhenNoExpression);
-            return RetVal;
+            return EvaluateInternal(AppData, AJournalEntry.GetJournalEntryDate(), AOnlyApproveCurrentFinancialYearWhenNoExpression);
         }
         
         public bool Evaluate(ITaNotifyApp AppData, [TDate] TDateTime ADate, [DefaultParameterValue(false)] bool AOnlyApproveCurrentFinancialYearWhenNoExpression) {
-            bool RetVal;
-            RetVal = EvaluateInternal(AppData, ADate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
-            return RetVal;
+            return EvaluateInternal(AppData, ADate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
         }
         
         /// <summary>

@@ -27,9 +27,7 @@ namespace DateExpressionUnit {
         /// The caller supplies the contra account's transaction; only its date is tested here.
         /// </summary>
         public bool Evaluate(ITaNotifyApp AppData, TTaLedgerEntry ALedgerEntry, [DefaultParameterValue(false)] bool AOnlyApproveCurrentFinancialYearWhenNoExpression) {
-            bool RetVal;
-            RetVal = EvaluateInternal(AppData, ALedgerEntry.LedgerEntryDate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
-            return RetVal;
+            return EvaluateInternal(AppData, ALedgerEntry.LedgerEntryDate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
         }
         
         /// <summary>

@@ -26,9 +26,7 @@ namespace DateExpressionUnit {
         /// The flag only matters when there is no condition; it is passed on unchanged.
         /// </summary>
         public bool Evaluate(ITaNotifyApp AppData, TTaJournalEntry AJournalEntry, [DefaultParameterValue(false)] bool AOnlyApproveCurrentFinancialYearWhenNoExpression) {
-            bool RetVal;
-            RetVal = EvaluateInternal(AppData, AJournalEntry.JournalEntryDate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
-            return RetVal;
+            return EvaluateInternal(AppData, AJournalEntry.JournalEntryDate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
         }
         
         /// <summary>

@@ -26,9 +26,7 @@ namespace DateExpressionUnit {
         /// The flag only applies when there is no condition and is passed on unchanged.
         /// </summary>
         public bool Evaluate(ITaNotifyApp AppData, TTaLedgerEntry ALedgerEntry, [DefaultParameterValue(false)] bool AOnlyApproveCurrentFinancialYearWhenNoExpression) {
-            bool RetVal;
-            RetVal = EvaluateInternal(AppData, ALedgerEntry.LedgerEntryDate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
-            return RetVal;
+            return EvaluateInternal(AppData, ALedgerEntry.LedgerEntryDate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
         }
         
         /// <summary>

@@ -28,9 +28,7 @@ namespace DateExpressionUnit {
         /// one.
         /// </summary>
         public bool Evaluate(ITaNotifyApp AppData, TTaLedgerEntry ALedgerEntry, [DefaultParameterValue(false)] bool AOnlyApproveCurrentFinancialYearWhenNoExpression) {
-            bool RetVal;
-            RetVal = EvaluateInternal(AppData, ALedgerEntry.LedgerEntryDate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
-            return RetVal;
+            return EvaluateInternal(AppData, ALedgerEntry.LedgerEntryDate, AOnlyApproveCurrentFinancialYearWhenNoExpression);
         }
         
         /// <summary>

@@ -165,66 +165,48 @@ using TaQueryMiscellaneousRoutinesUnit;
 		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b _;
-			_ = TObjectHelper.ClassType(this);
-			return _;
+			return TObjectHelper.ClassType(this);
 		}
 
 		public static string ClassName(MetaClass Self)
 		{
-			string _;
-			_ = TObjectHelper.ClassName(Self);
-			return _;
+			return TObjectHelper.ClassName(Self);
 		}
 
 		public static bool ClassNameIs(MetaClass Self, [In] string Name)
 		{
-			bool _;
-			_ = TObjectHelper.ClassNameIs(Self, Name);
-			return _;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b _;
-			_ = TObjectHelper.ClassParent(Self);
-			return _;
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		public static System.Type ClassInfo(MetaClass Self)
 		{
-			System.Type _;
-			_ = TObjectHelper.ClassInfo(Self);
-			return _;
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
-			bool _;
-			_ = TObjectHelper.InheritsFrom(Self, AClass);
-			return _;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In] string AName)
 		{
-			System.Reflection.MemberInfo _;
-			_ = TObjectHelper.MethodAddress(Self, AName);
-			return _;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
 		{
-			string _;
-			_ = TObjectHelper.MethodName(Self, ACode);
-			return _;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			object _;
-			_ = TObjectHelper.FieldAddress(this, AName);
-			return _;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)

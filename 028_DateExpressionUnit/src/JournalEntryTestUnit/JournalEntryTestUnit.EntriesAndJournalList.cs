@@ -49,10 +49,7 @@ namespace JournalEntryTestUnit
 
         internal int GetCount()
         {
-          int Result;
-          
-          Result = FLedgerEntryList.Count;
-          return Result;
+          return FLedgerEntryList.Count;
         }
 
         /// <summary>
@@ -269,10 +266,7 @@ public int Count
 
         internal int GetCount()
         {
-          int Result;
-          
-          Result = FList.Count;
-          return Result;
+          return FList.Count;
         }
 
         internal TTaLedgerEntry GetLedgerEntry(int I)
@@ -287,10 +281,7 @@ public int Count
 
         internal bool GetOwnsObjects()
         {
-          bool Result;
-          
-          Result = FList.OwnsObjects;
-          return Result;
+          return FList.OwnsObjects;
         }
 
         /// <summary>
@@ -361,10 +352,7 @@ public int Count
         /// </summary>
         public int Remove(TTaLedgerEntry LedgerEntry)
         {
-          int Result;
-          
-          Result = FList.Remove(LedgerEntry);
-          return Result;
+          return FList.Remove(LedgerEntry);
         }
 
         /// <summary>
@@ -373,18 +361,12 @@ public int Count
         /// </summary>
         public TTaLedgerEntry Extract(TTaLedgerEntry LedgerEntry)
         {
-          TTaLedgerEntry Result;
-          
-          Result = FList.Extract(LedgerEntry) as TTaLedgerEntry;
-          return Result;
+          return FList.Extract(LedgerEntry) as TTaLedgerEntry;
         }
 
         public int IndexOf(object AObject)
         {
-          int Result;
-          
-          Result = FList.IndexOf(AObject);
-          return Result;
+          return FList.IndexOf(AObject);
         }
 		[System.Runtime.CompilerServices.IndexerName("List")]
         [System.ComponentModel.Browsable(false)]
@@ -627,10 +609,7 @@ public Currency Amount
 
         internal int GetCount()
         {
-          int Result;
-          
-          Result = FList.Count;
-          return Result;
+          return FList.Count;
         }
 
         internal TTaJournal GetJournal(int I)
@@ -644,10 +623,7 @@ public Currency Amount
 
         internal bool GetOwnsObjects()
         {
-          bool Result;
-          
-          Result = FList.OwnsObjects;
-          return Result;
+          return FList.OwnsObjects;
         }
 
         internal void SetOwnsObjects([In] bool Value)
@@ -742,10 +718,7 @@ public Currency Amount
 
         public int IndexOf(object AObject)
         {
-          int Result;
-          
-          Result = FList.IndexOf(AObject);
-          return Result;
+          return FList.IndexOf(AObject);
         }
 
 		[System.Runtime.CompilerServices.IndexerName("Journals")]
