@@ -447,17 +447,13 @@ namespace AccountGroupFrameUnit
 		
 		internal IAccount GetAccount(int I)
 		{
-			IAccount A;
-			A = FAccountList.get_Items(I) as IAccount;
-			return A;
+			return FAccountList.get_Items(I) as IAccount;
 		}
 
 		
 		internal int GetAccountCount()
 		{
-			int A;
-			A = FAccountList.Count;
-			return A;
+			return FAccountList.Count;
 		}
 
 		
@@ -725,9 +721,7 @@ namespace AccountGroupFrameUnit
 		
 		internal int GetActivePeriodIndex()
 		{
-			int Result;
-			Result = GetActivePeriodIndex(AccountGroupStringGrid.Col);
-			return Result;
+			return GetActivePeriodIndex(AccountGroupStringGrid.Col);
 		}
 
 		
@@ -761,9 +755,7 @@ namespace AccountGroupFrameUnit
 		
 		internal bool GetShowModeButtonVisible()
 		{
-			bool Result;
-			Result = FShowModeButtonVisible;
-			return Result;
+			return FShowModeButtonVisible;
 		}
 
 		
@@ -796,9 +788,7 @@ namespace AccountGroupFrameUnit
 		
 		internal bool GetInUse()
 		{
-			bool Result;
-			Result = FInUse;
-			return Result;
+			return FInUse;
 		}
 
 		
@@ -1079,9 +1069,7 @@ namespace AccountGroupFrameUnit
 		
 		internal bool GetShowToolbar()
 		{
-			bool Result;
-			Result = TopPanel.Visible;
-			return Result;
+			return TopPanel.Visible;
 		}
 
 		
@@ -1430,9 +1418,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = GetInUse();
-				return Result;
+				return GetInUse();
 			}
 			[param: In()]
 			set
@@ -1460,9 +1446,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				int Result;
-				Result = GetFinancialYearUniqueId();
-				return Result;
+				return GetFinancialYearUniqueId();
 			}
 			[param: In()]
 			set
@@ -1486,9 +1470,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				int Result;
-				Result = GetAccountCount();
-				return Result;
+				return GetAccountCount();
 			}
 		}
 		
@@ -1511,9 +1493,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = GetShowModeButtonVisible();
-				return Result;
+				return GetShowModeButtonVisible();
 			}
 			[param: In()]
 			set
@@ -1527,9 +1507,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				IAccount Result;
-				Result = GetActiveAccount();
-				return Result;
+				return GetActiveAccount();
 			}
 			[param: In()]
 			set
@@ -1543,9 +1521,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				IPeriod Result;
-				Result = GetActivePeriod();
-				return Result;
+				return GetActivePeriod();
 			}
 		}
 		
@@ -1661,9 +1637,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = GetShowToolbar();
-				return Result;
+				return GetShowToolbar();
 			}
 			[param: In()]
 			set

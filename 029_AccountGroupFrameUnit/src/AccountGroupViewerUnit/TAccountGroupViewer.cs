@@ -13,33 +13,23 @@ namespace AccountGroupViewerUnit {
 		/// </summary>
 		internal TAccountGroupFrame FFrame;
 		internal IAccount GetAccount(int I) {
-			IAccount __result;
-			__result = FFrame[I];
-			return __result;
+			return FFrame[I];
 		}
 		
 		internal int GetAccountCount() {
-			int __result;
-			__result = FFrame.AccountCount;
-			return __result;
+			return FFrame.AccountCount;
 		}
 		
 		internal IAccountsManager GetAccountsManager() {
-			IAccountsManager __result;
-			__result = FFrame.AccountsManager;
-			return __result;
+			return FFrame.AccountsManager;
 		}
 		
 		internal TAccountGroupChange GetActiveAccountChange() {
-			TAccountGroupChange __result;
-			__result = FFrame.get_OnActiveAccountChange();
-			return __result;
+			return FFrame.get_OnActiveAccountChange();
 		}
 		
 		internal TAccountGroupChange GetFinancialYearChange() {
-			TAccountGroupChange __result;
-			__result = FFrame.get_OnFinancialYearChange();
-			return __result;
+			return FFrame.get_OnFinancialYearChange();
 		}
 		
 		internal void SetAccountsManager([System.Runtime.InteropServices.In()] IAccountsManager Value) {
@@ -55,9 +45,7 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal int GetFinancialYearUniqueId() {
-			int __result;
-			__result = FFrame.FinancialYearUniqueId;
-			return __result;
+			return FFrame.FinancialYearUniqueId;
 		}
 		
 		internal void SetFinancialYearUniqueId([System.Runtime.InteropServices.In()] int Value) {
@@ -65,9 +53,7 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal TAccountGroupChange GetPeriodChange() {
-			TAccountGroupChange __result;
-			__result = FFrame.get_OnPeriodChange();
-			return __result;
+			return FFrame.get_OnPeriodChange();
 		}
 		
 		internal void SetPeriodChange([System.Runtime.InteropServices.In()] TAccountGroupChange Value) {
@@ -75,9 +61,7 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal TAccountGroupColumns GetShowColumnData() {
-			TAccountGroupColumns __result;
-			__result = FFrame.ShowColumnData;
-			return __result;
+			return FFrame.ShowColumnData;
 		}
 		
 		internal void SetShowColumnData([System.Runtime.InteropServices.In()] TAccountGroupColumns Value) {
@@ -85,15 +69,11 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal IAccount GetActiveAccount() {
-			IAccount __result;
-			__result = FFrame.ActiveAccount;
-			return __result;
+			return FFrame.ActiveAccount;
 		}
 		
 		internal IPeriod GetActivePeriod() {
-			IPeriod __result;
-			__result = FFrame.ActivePeriod;
-			return __result;
+			return FFrame.ActivePeriod;
 		}
 		
 		/// <summary>
@@ -104,9 +84,7 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal bool GetShowModeButtonVisible() {
-			bool __result;
-			__result = FFrame.ShowModeButtonVisible;
-			return __result;
+			return FFrame.ShowModeButtonVisible;
 		}
 		
 		internal void SetShowModeButtonVisible([System.Runtime.InteropServices.In()] bool Value) {
@@ -114,9 +92,7 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal bool GetInUse() {
-			bool __result;
-			__result = FFrame.InUse;
-			return __result;
+			return FFrame.InUse;
 		}
 		
 		internal void SetInUse([System.Runtime.InteropServices.In()] bool Value) {
@@ -124,9 +100,7 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal IDataProvider GetDataProvider() {
-			IDataProvider __result;
-			__result = FFrame.DataProvider;
-			return __result;
+			return FFrame.DataProvider;
 		}
 		
 		internal void SetDataProvider([System.Runtime.InteropServices.In()] IDataProvider Value) {
@@ -134,63 +108,43 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal TColor GetColorOnAccountColumns() {
-			TColor __result;
-			__result = FFrame.ColorOnAccountColumns;
-			return __result;
+			return FFrame.ColorOnAccountColumns;
 		}
 		
 		internal TColor GetColorOnClosingBalanceColumn() {
-			TColor __result;
-			__result = FFrame.ColorOnClosingBalanceColumn;
-			return __result;
+			return FFrame.ColorOnClosingBalanceColumn;
 		}
 		
 		internal TColor GetColorOnNegativePeriodValues() {
-			TColor __result;
-			__result = FFrame.ColorOnNegativePeriodValues;
-			return __result;
+			return FFrame.ColorOnNegativePeriodValues;
 		}
 		
 		internal TColor GetColorOnOpeningBalanceColumn() {
-			TColor __result;
-			__result = FFrame.ColorOnOpeningBalanceColumn;
-			return __result;
+			return FFrame.ColorOnOpeningBalanceColumn;
 		}
 		
 		internal TColor GetColorOnPositivePeriodValues() {
-			TColor __result;
-			__result = FFrame.ColorOnPositivePeriodValues;
-			return __result;
+			return FFrame.ColorOnPositivePeriodValues;
 		}
 		
 		internal int GetDecimals() {
-			int __result;
-			__result = FFrame.Decimals;
-			return __result;
+			return FFrame.Decimals;
 		}
 		
 		internal bool GetShowClosingBalance() {
-			bool __result;
-			__result = FFrame.ShowClosingBalance;
-			return __result;
+			return FFrame.ShowClosingBalance;
 		}
 		
 		internal bool GetShowInThousands() {
-			bool __result;
-			__result = FFrame.ShowInThousands;
-			return __result;
+			return FFrame.ShowInThousands;
 		}
 		
 		internal bool GetShowOpeningBalance() {
-			bool __result;
-			__result = FFrame.ShowOpeningBalance;
-			return __result;
+			return FFrame.ShowOpeningBalance;
 		}
 		
 		internal bool GetShowViewModeButton() {
-			bool __result;
-			__result = FFrame.ShowViewModeButton;
-			return __result;
+			return FFrame.ShowViewModeButton;
 		}
 		
 		internal void SetColorOnAccountColumns([System.Runtime.InteropServices.In()] TColor Value) {
@@ -234,9 +188,7 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal bool GetShowToolbar() {
-			bool __result;
-			__result = FFrame.ShowToolbar;
-			return __result;
+			return FFrame.ShowToolbar;
 		}
 		
 		internal void SetShowToolbar([System.Runtime.InteropServices.In()] bool Value) {
@@ -244,21 +196,15 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal TColor GetCaptionColor() {
-			TColor __result;
-			__result = FFrame.CaptionColor;
-			return __result;
+			return FFrame.CaptionColor;
 		}
 		
 		internal TColor GetClosingBalanceCaptionColor() {
-			TColor __result;
-			__result = FFrame.ClosingBalanceCaptionColor;
-			return __result;
+			return FFrame.ClosingBalanceCaptionColor;
 		}
 		
 		internal TColor GetOpeningBalanceCaptionColor() {
-			TColor __result;
-			__result = FFrame.OpeningBalanceCaptionColor;
-			return __result;
+			return FFrame.OpeningBalanceCaptionColor;
 		}
 		
 		/// <summary>
@@ -266,15 +212,11 @@ namespace AccountGroupViewerUnit {
 		/// one means renaming all three.
 		/// </summary>
 		internal TColor GetSelectedRowAcitvePeriodsColor() {
-			TColor __result;
-			__result = FFrame.SelectedRowAcitvePeriodsColor;
-			return __result;
+			return FFrame.SelectedRowAcitvePeriodsColor;
 		}
 		
 		internal TColor GetSelectedRowColor() {
-			TColor __result;
-			__result = FFrame.SelectedRowColor;
-			return __result;
+			return FFrame.SelectedRowColor;
 		}
 		
 		internal void SetCaptionColor([System.Runtime.InteropServices.In()] TColor Value) {
@@ -298,15 +240,11 @@ namespace AccountGroupViewerUnit {
 		}
 		
 		internal TColor GetSelectedRowClosingBalanceColor() {
-			TColor __result;
-			__result = FFrame.SelectedRowClosingBalanceColor;
-			return __result;
+			return FFrame.SelectedRowClosingBalanceColor;
 		}
 		
 		internal TColor GetSelectedRowOpeningBalanceColor() {
-			TColor __result;
-			__result = FFrame.SelectedRowOpeningBalanceColor;
-			return __result;
+			return FFrame.SelectedRowOpeningBalanceColor;
 		}
 		
 		internal void SetSelectedRowClosingBalanceColor([System.Runtime.InteropServices.In()] TColor Value) {
@@ -393,9 +331,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public IAccountsManager AccountsManager {
 			get {
-				IAccountsManager __result;
-				__result = GetAccountsManager();
-				return __result;
+				return GetAccountsManager();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -407,9 +343,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public int FinancialYearUniqueId {
 			get {
-				int __result;
-				__result = GetFinancialYearUniqueId();
-				return __result;
+				return GetFinancialYearUniqueId();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -426,27 +360,21 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public IAccount this[int I] {
 			get {
-				IAccount __result;
-				__result = GetAccount(I);
-				return __result;
+				return GetAccount(I);
 			}
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public int AccountCount {
 			get {
-				int __result;
-				__result = GetAccountCount();
-				return __result;
+				return GetAccountCount();
 			}
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public IAccount ActiveAccount {
 			get {
-				IAccount __result;
-				__result = GetActiveAccount();
-				return __result;
+				return GetActiveAccount();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -461,18 +389,14 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public IPeriod ActivePeriod {
 			get {
-				IPeriod __result;
-				__result = GetActivePeriod();
-				return __result;
+				return GetActivePeriod();
 			}
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public IDataProvider DataProvider {
 			get {
-				IDataProvider __result;
-				__result = GetDataProvider();
-				return __result;
+				return GetDataProvider();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -484,9 +408,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TAccountGroupColumns ShowColumnData {
 			get {
-				TAccountGroupColumns __result;
-				__result = GetShowColumnData();
-				return __result;
+				return GetShowColumnData();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -498,9 +420,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public bool ShowModeButtonVisible {
 			get {
-				bool __result;
-				__result = GetShowModeButtonVisible();
-				return __result;
+				return GetShowModeButtonVisible();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -512,9 +432,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public bool InUse {
 			get {
-				bool __result;
-				__result = GetInUse();
-				return __result;
+				return GetInUse();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -529,9 +447,7 @@ namespace AccountGroupViewerUnit {
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TAccountGroupChange get_OnActiveAccountChange() {
-			TAccountGroupChange __result;
-			__result = GetActiveAccountChange();
-			return __result;
+			return GetActiveAccountChange();
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -559,9 +475,7 @@ namespace AccountGroupViewerUnit {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TAccountGroupChange get_OnFinancialYearChange() {
-			TAccountGroupChange __result;
-			__result = GetFinancialYearChange();
-			return __result;
+			return GetFinancialYearChange();
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -588,9 +502,7 @@ namespace AccountGroupViewerUnit {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TAccountGroupChange get_OnPeriodChange() {
-			TAccountGroupChange __result;
-			__result = GetPeriodChange();
-			return __result;
+			return GetPeriodChange();
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -618,9 +530,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public bool ShowToolbar {
 			get {
-				bool __result;
-				__result = GetShowToolbar();
-				return __result;
+				return GetShowToolbar();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -632,9 +542,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public bool ShowOpeningBalance {
 			get {
-				bool __result;
-				__result = GetShowOpeningBalance();
-				return __result;
+				return GetShowOpeningBalance();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -646,9 +554,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public bool ShowClosingBalance {
 			get {
-				bool __result;
-				__result = GetShowClosingBalance();
-				return __result;
+				return GetShowClosingBalance();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -660,9 +566,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor ColorOnPositivePeriodValues {
 			get {
-				TColor __result;
-				__result = GetColorOnPositivePeriodValues();
-				return __result;
+				return GetColorOnPositivePeriodValues();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -674,9 +578,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor ColorOnNegativePeriodValues {
 			get {
-				TColor __result;
-				__result = GetColorOnNegativePeriodValues();
-				return __result;
+				return GetColorOnNegativePeriodValues();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -688,9 +590,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor ColorOnOpeningBalanceColumn {
 			get {
-				TColor __result;
-				__result = GetColorOnOpeningBalanceColumn();
-				return __result;
+				return GetColorOnOpeningBalanceColumn();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -702,9 +602,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor ColorOnClosingBalanceColumn {
 			get {
-				TColor __result;
-				__result = GetColorOnClosingBalanceColumn();
-				return __result;
+				return GetColorOnClosingBalanceColumn();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -716,9 +614,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor ColorOnAccountColumns {
 			get {
-				TColor __result;
-				__result = GetColorOnAccountColumns();
-				return __result;
+				return GetColorOnAccountColumns();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -730,9 +626,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public bool ShowViewModeButton {
 			get {
-				bool __result;
-				__result = GetShowViewModeButton();
-				return __result;
+				return GetShowViewModeButton();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -744,9 +638,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public bool ShowInThousands {
 			get {
-				bool __result;
-				__result = GetShowInThousands();
-				return __result;
+				return GetShowInThousands();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -761,9 +653,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public int Decimals {
 			get {
-				int __result;
-				__result = GetDecimals();
-				return __result;
+				return GetDecimals();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -775,9 +665,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor CaptionColor {
 			get {
-				TColor __result;
-				__result = GetCaptionColor();
-				return __result;
+				return GetCaptionColor();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -789,9 +677,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor OpeningBalanceCaptionColor {
 			get {
-				TColor __result;
-				__result = GetOpeningBalanceCaptionColor();
-				return __result;
+				return GetOpeningBalanceCaptionColor();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -803,9 +689,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor ClosingBalanceCaptionColor {
 			get {
-				TColor __result;
-				__result = GetClosingBalanceCaptionColor();
-				return __result;
+				return GetClosingBalanceCaptionColor();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -817,9 +701,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor SelectedRowColor {
 			get {
-				TColor __result;
-				__result = GetSelectedRowColor();
-				return __result;
+				return GetSelectedRowColor();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -831,9 +713,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor SelectedRowOpeningBalanceColor {
 			get {
-				TColor __result;
-				__result = GetSelectedRowOpeningBalanceColor();
-				return __result;
+				return GetSelectedRowOpeningBalanceColor();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -845,9 +725,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor SelectedRowClosingBalanceColor {
 			get {
-				TColor __result;
-				__result = GetSelectedRowClosingBalanceColor();
-				return __result;
+				return GetSelectedRowClosingBalanceColor();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]
@@ -859,9 +737,7 @@ namespace AccountGroupViewerUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TColor SelectedRowAcitvePeriodsColor {
 			get {
-				TColor __result;
-				__result = GetSelectedRowAcitvePeriodsColor();
-				return __result;
+				return GetSelectedRowAcitvePeriodsColor();
 			}
 			
 			[param: System.Runtime.InteropServices.In()]

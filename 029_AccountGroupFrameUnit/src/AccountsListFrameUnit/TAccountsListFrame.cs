@@ -1518,9 +1518,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				AccountsManagerInterfaceUnit.IAccountsManager Result;
-				Result = this.FAM;
-				return Result;
+				return this.FAM;
 			}
 			set
 			{
@@ -1532,9 +1530,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				AccountsManagerUIInterfaceUnit.IChartOfAccounts Result;
-				Result = this.FCOA;
-				return Result;
+				return this.FCOA;
 			}
 			set
 			{
@@ -1546,9 +1542,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.FAllowColumnSorting;
-				return Result;
+				return this.FAllowColumnSorting;
 			}
 			set
 			{
@@ -1560,9 +1554,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.FAllowKeys;
-				return Result;
+				return this.FAllowKeys;
 			}
 			set
 			{
@@ -1574,9 +1566,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				int Result;
-				Result = this.FFinancialYearUniqueId;
-				return Result;
+				return this.FFinancialYearUniqueId;
 			}
 			set
 			{
@@ -1588,9 +1578,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				int Result;
-				Result = this.FPeriodUniqueId;
-				return Result;
+				return this.FPeriodUniqueId;
 			}
 			set
 			{
@@ -1602,9 +1590,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				int Result;
-				Result = this.FPreviousFYOrPeriodUniqueId;
-				return Result;
+				return this.FPreviousFYOrPeriodUniqueId;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
@@ -1612,9 +1598,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				AccountsListFrameUnit.TALFColumns Result;
-				Result = this.GetALFColumns();
-				return Result;
+				return this.GetALFColumns();
 			}
 			set
 			{
@@ -1626,9 +1610,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.FLoading;
-				return Result;
+				return this.FLoading;
 			}
 			set
 			{
@@ -1640,9 +1622,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				ushort Result;
-				Result = this.FKeyDown;
-				return Result;
+				return this.FKeyDown;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
@@ -1650,9 +1630,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				Borland.Delphi.Currency Result;
-				Result = this.FClosingCheckSum;
-				return Result;
+				return this.FClosingCheckSum;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
@@ -1660,9 +1638,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				Borland.Delphi.Currency Result;
-				Result = this.FOpeningCheckSum;
-				return Result;
+				return this.FOpeningCheckSum;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
@@ -1670,9 +1646,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.FShowInternalAccounts;
-				return Result;
+				return this.FShowInternalAccounts;
 			}
 			set
 			{
@@ -1684,9 +1658,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.FShowCheckSums;
-				return Result;
+				return this.FShowCheckSums;
 			}
 			set
 			{
@@ -1698,9 +1670,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.FHideZeroAccounts;
-				return Result;
+				return this.FHideZeroAccounts;
 			}
 			set
 			{
@@ -1712,9 +1682,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				string Result;
-				Result = this.FRegistrySection;
-				return Result;
+				return this.FRegistrySection;
 			}
 			set
 			{
@@ -1726,9 +1694,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.GetMultiSelect();
-				return Result;
+				return this.GetMultiSelect();
 			}
 			set
 			{
@@ -1740,9 +1706,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.FShowBalanceAccounts;
-				return Result;
+				return this.FShowBalanceAccounts;
 			}
 			set
 			{
@@ -1754,9 +1718,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.FShowIncomeAccounts;
-				return Result;
+				return this.FShowIncomeAccounts;
 			}
 			set
 			{
@@ -1768,9 +1730,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				Borland.Vcl.TStringList Result;
-				Result = this.GetSelectedAccountIds();
-				return Result;
+				return this.GetSelectedAccountIds();
 			}
 			set
 			{
@@ -1782,9 +1742,7 @@ namespace AccountsListFrameUnit
 		{
 			get
 			{
-				bool Result;
-				Result = this.GetAccountListFocused();
-				return Result;
+				return this.GetAccountListFocused();
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -61,9 +61,7 @@ public partial class TConvertAccount : IDisposable
     {
         get
         {
-            AccountsManagerInterfaceUnit.IAccount Result;
-            Result = FOriginal;
-            return Result;
+            return FOriginal;
         }
     }
     [Browsable(false)]
@@ -71,9 +69,7 @@ public partial class TConvertAccount : IDisposable
     {
         get
         {
-            string Result;
-            Result = FNewId;
-            return Result;
+            return FNewId;
         }
         set
         {
@@ -85,9 +81,7 @@ public partial class TConvertAccount : IDisposable
     {
         get
         {
-            string Result;
-            Result = FNewName;
-            return Result;
+            return FNewName;
         }
         set
         {
@@ -102,9 +96,7 @@ public partial class TConvertAccount : IDisposable
     {
         get
         {
-            TStringList Result;
-            Result = FOptionalIds;
-            return Result;
+            return FOptionalIds;
         }
     }
     [Browsable(false)]
@@ -112,9 +104,7 @@ public partial class TConvertAccount : IDisposable
     {
         get
         {
-            bool Result;
-            Result = FShow;
-            return Result;
+            return FShow;
         }
         set
         {
@@ -126,9 +116,7 @@ public partial class TConvertAccount : IDisposable
     {
         get
         {
-            bool Result;
-            Result = FHasValue;
-            return Result;
+            return FHasValue;
         }
         set
         {

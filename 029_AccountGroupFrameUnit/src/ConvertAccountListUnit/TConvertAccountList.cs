@@ -27,9 +27,7 @@ return Result;
 }
 internal int GetCount()
 {
-int Result;
-Result = FList.Count;
-return Result;
+return FList.Count;
 }
 /// <summary>
 /// Pass false when the items belong to another list, as the form does, so freeing this list leaves

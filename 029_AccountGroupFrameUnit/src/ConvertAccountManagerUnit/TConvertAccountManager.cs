@@ -375,16 +375,12 @@ namespace ConvertAccountManagerUnit {
     
     public TConvertAccount GetConvertAccount([In()] 
             string OriginalAccountId) {
-      TConvertAccount Result;
-      Result = FAccounts.Find(OriginalAccountId);
-      return Result;
+      return FAccounts.Find(OriginalAccountId);
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnGetAdditionalAccounts() {
-      TNotifyEvent Result;
-      Result = FOnGetAdditionalAccounts;
-      return Result;
+      return FOnGetAdditionalAccounts;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -410,9 +406,7 @@ namespace ConvertAccountManagerUnit {
     
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnUpdateAccounts() {
-      TNotifyEvent Result;
-      Result = FOnUpdateAccounts;
-      return Result;
+      return FOnUpdateAccounts;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -437,36 +431,28 @@ namespace ConvertAccountManagerUnit {
     [Browsable(false)]
     public IAccountsManager AccountsManager {
       get {
-        IAccountsManager Result;
-        Result = FAM;
-        return Result;
+        return FAM;
       }
     }
     
     [Browsable(false)]
     public TStructuredInfo ConvertTable {
       get {
-        TStructuredInfo Result;
-        Result = FConvertTable;
-        return Result;
+        return FConvertTable;
       }
     }
     
     [Browsable(false)]
     public TStructuredInfo ConvertGroupTable {
       get {
-        TStructuredInfo Result;
-        Result = FConvertGroupTable;
-        return Result;
+        return FConvertGroupTable;
       }
     }
     
     [Browsable(false)]
     public TConvertAccountList Accounts {
       get {
-        TConvertAccountList Result;
-        Result = FAccounts;
-        return Result;
+        return FAccounts;
       }
     }
     

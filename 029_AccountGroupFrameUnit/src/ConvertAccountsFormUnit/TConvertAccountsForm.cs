@@ -140,9 +140,7 @@ void MvModelUnit.IObserver.Changed(MvModelUnit.IObserverMessage Msg)
 
 internal string GetObserverName()
 {
-string Result;
-Result = Name + " [" + TControl.ClassName(this.ClassType()) + "]";
-return Result;
+return Name + " [" + TControl.ClassName(this.ClassType()) + "]";
 }
 string MvModelUnit.IObserver.GetObserverName()
 {
@@ -237,21 +235,15 @@ return Result;
 }
 internal string GetAccountIdEvent(MvModelUnit.TStrMd Md)
 {
-string Result;
-Result = ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).Original.AccountId;
-return Result;
+return ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).Original.AccountId;
 }
 internal string GetAccountNameEvent(MvModelUnit.TStrMd Md)
 {
-string Result;
-Result = ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).Original.GetAccountName();
-return Result;
+return ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).Original.GetAccountName();
 }
 internal string GetNewAccountIdEvent(MvModelUnit.TStrMd Md)
 {
-string Result;
-Result = ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).NewId;
-return Result;
+return ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).NewId;
 }
 internal void SetNewAccountIdEvent(MvModelUnit.TStrMd Md, string Value)
 {
@@ -259,9 +251,7 @@ internal void SetNewAccountIdEvent(MvModelUnit.TStrMd Md, string Value)
 }
 internal string GetNewAccountNameEvent(MvModelUnit.TStrMd Md)
 {
-string Result;
-Result = ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).NewName;
-return Result;
+return ((ConvertAccountListUnit.TConvertAccount)(Md.VirtualData)).NewName;
 }
 internal void SetNewAccountNameEvent(MvModelUnit.TStrMd Md, string Value)
 {

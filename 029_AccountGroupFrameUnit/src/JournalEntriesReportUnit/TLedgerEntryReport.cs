@@ -279,9 +279,7 @@ namespace JournalEntriesReportUnit
 		
 		public static int ReportWidthWithoutColumnsMM()
 		{
-			int Result;
-			Result = 175;
-			return Result;
+			return 175;
 		}
 		
 		/// <summary>

@@ -2749,10 +2749,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                Boolean GetClearEnabledRet;
-                GetClearEnabledRet = FClearEnabled;
-
-                return GetClearEnabledRet;
+                return FClearEnabled;
             }
             set
             {
@@ -2765,10 +2762,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                Boolean GetFormShallBeShownRet;
-                GetFormShallBeShownRet = FFormShallBeShown;
-
-                return GetFormShallBeShownRet;
+                return FFormShallBeShown;
             }
             set
             {
@@ -2805,10 +2799,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                Boolean GetAutomaticBalanceRet;
-                GetAutomaticBalanceRet = FAutomaticBalance;
-
-                return GetAutomaticBalanceRet;
+                return FAutomaticBalance;
             }
             set
             {
@@ -2850,10 +2841,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                Int32 GetLedgercountRet;
-                GetLedgercountRet = GetLedgerCount();
-
-                return GetLedgercountRet;
+                return GetLedgerCount();
             }
         }
 

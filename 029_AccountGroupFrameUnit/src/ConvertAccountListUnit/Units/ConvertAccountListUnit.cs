@@ -50,9 +50,7 @@ namespace ConvertAccountListUnit.Units
 		/// puts equal new ids side by side.
 		/// </summary>
 		internal static int CompareByNewId(object Item1, object Item2) {
-			int CompareByNewIdResult;
-			CompareByNewIdResult = Borland.Vcl.Units.SysUtils.CompareStr(((TConvertAccount)(Item1)).NewId, ((TConvertAccount)(Item2)).NewId, TLocaleOptions.loUserLocale);
-			return CompareByNewIdResult;
+			return Borland.Vcl.Units.SysUtils.CompareStr(((TConvertAccount)(Item1)).NewId, ((TConvertAccount)(Item2)).NewId, TLocaleOptions.loUserLocale);
 		}
 		#endregion
 	}
