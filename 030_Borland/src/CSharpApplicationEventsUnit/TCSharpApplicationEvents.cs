@@ -48,9 +48,7 @@ namespace CSharpApplicationEventsUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public Borland.Vcl.TIdleEvent get_OnIdle() {
-            Borland.Vcl.TIdleEvent local;
-            local = this.FOnIdle;
-            return local;
+            return this.FOnIdle;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

@@ -74,9 +74,7 @@ namespace NjFormActionUnit
     {
       get 
       {
-        bool Result;
-        Result = FForceFocusField;
-        return Result;
+        return FForceFocusField;
       }
 
       set 
@@ -90,9 +88,7 @@ namespace NjFormActionUnit
     {
       get 
       {
-        string Result;
-        Result = FFormID;
-        return Result;
+        return FFormID;
       }
 
       set 
@@ -107,9 +103,7 @@ namespace NjFormActionUnit
     {
       get 
       {
-        int Result;
-        Result = FInstance;
-        return Result;
+        return FInstance;
       }
 
       set 
@@ -127,9 +121,7 @@ namespace NjFormActionUnit
     {
       get 
       {
-        char Result;
-        Result = FModule;
-        return Result;
+        return FModule;
       }
 
       set 
@@ -144,9 +136,7 @@ namespace NjFormActionUnit
     {
       get 
       {
-        int Result;
-        Result = FPage;
-        return Result;
+        return FPage;
       }
 
       set 
@@ -161,9 +151,7 @@ namespace NjFormActionUnit
     {
       get 
       {
-        int Result;
-        Result = FParentMultiple;
-        return Result;
+        return FParentMultiple;
       }
 
       set 
@@ -193,9 +181,7 @@ namespace NjFormActionUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNjOnShowForm get_OnShowForm()
     {
-      TNjOnShowForm Result;
-      Result = FOnShowForm;
-      return Result;
+      return FOnShowForm;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]

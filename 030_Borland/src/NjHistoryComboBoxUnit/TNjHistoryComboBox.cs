@@ -71,9 +71,7 @@ namespace NjHistoryComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
     public THistoryStoreEvent get_OnLoadHistory()
     {
-      THistoryStoreEvent Result;
-      Result = FOnLoadHistory;
-      return Result;
+      return FOnLoadHistory;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -98,9 +96,7 @@ namespace NjHistoryComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
     public THistoryStoreEvent get_OnSaveHistory()
     {
-      THistoryStoreEvent Result;
-      Result = FOnSaveHistory;
-      return Result;
+      return FOnSaveHistory;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
