@@ -348,11 +348,7 @@ namespace IxroRex
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnDelfQueryCreateForm get_OnDelfQueryCreateForm()
         {
-            TOnDelfQueryCreateForm aj;
-
-            aj = FOnDelfQueryCreateForm;
-
-            return aj;
+            return FOnDelfQueryCreateForm;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

@@ -115,65 +115,49 @@ namespace WPTemplateManagerUnit
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string ClassName(WPTemplateManagerUnit.TWPTemplateManager.j Self)
 		{
-			string __result;
-			__result = Borland.Delphi.TObjectHelper.ClassName(Self);
-			return __result;
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 	  
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool ClassNameIs(WPTemplateManagerUnit.TWPTemplateManager.j Self, [In] string Name)
 		{
-			bool __result;
-			__result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-			return __result;
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 	  
 		[Borland.Delphi.TMethodAttribute(4u)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(WPTemplateManagerUnit.TWPTemplateManager.j Self)
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b __result;
-			__result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-			return __result;
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 	  
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static System.Type ClassInfo(WPTemplateManagerUnit.TWPTemplateManager.j Self)
 		{
-			System.Type __result;
-			__result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-			return __result;
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 	  
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool InheritsFrom(WPTemplateManagerUnit.TWPTemplateManager.j Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
-			bool __result;
-			__result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-			return __result;
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 	  
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static MemberInfo MethodAddress(WPTemplateManagerUnit.TWPTemplateManager.j Self, [In] string AName)
 		{
-			MemberInfo __result;
-			__result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-			return __result;
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 	  
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string MethodName(WPTemplateManagerUnit.TWPTemplateManager.j Self, MemberInfo ACode)
 		{
-			string __result;
-			__result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-			return __result;
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 	  
 		public object FieldAddress([In] string AName)
 		{
-			object __result;
-			__result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-			return __result;
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 	  
 		public void Dispatch(ref object Message)
