@@ -156,18 +156,14 @@ public class TPrnGraphObj : TPrnObj, IDisposable {
     [Browsable(false)]
     public int Width {
         get {
-            int result;
-            result = this.FWidth;
-            return result;
+            return this.FWidth;
         }
     }
     
     [Browsable(false)]
     public int Height {
         get {
-            int result;
-            result = this.FHeight;
-            return result;
+            return this.FHeight;
         }
     }
 
@@ -197,15 +193,11 @@ public partial class TMemoLine : IDisposable {
     protected internal bool Disposed_;
     
     internal int GetCount () {
-        int GetCount_result;
-        GetCount_result = this.FItems.Count;
-        return GetCount_result;
+        return this.FItems.Count;
     }
     
     internal TLineItem GetItem ( int I ) {
-        TLineItem GetItem_result;
-        GetItem_result = this.FItems[I] as TLineItem;
-        return GetItem_result;
+        return this.FItems[I] as TLineItem;
     }
 
     public TMemoLine () {
@@ -243,18 +235,14 @@ public partial class TMemoLine : IDisposable {
     [Browsable(false)]
     public int Width {
         get {
-            int result;
-            result = this.FWidth;
-            return result;
+            return this.FWidth;
         }
     }
     
     [Browsable(false)]
     public int Count {
         get {
-            int result;
-            result = this.GetCount();
-            return result;
+            return this.GetCount();
         }
     }
     
@@ -262,9 +250,7 @@ public partial class TMemoLine : IDisposable {
     [Browsable(false)]
     public TLineItem this[int I] {
         get {
-            TLineItem result;
-            result = this.GetItem(I);
-            return result;
+            return this.GetItem(I);
         }
     }
     
@@ -287,17 +273,13 @@ public class TLineItem {
     }
     
     public virtual string ToText () {
-        string ToText_result;
-        ToText_result = "";
-        return ToText_result;
+        return "";
     }
     
     [Browsable(false)]
     public int Width {
         get {
-            int result;
-            result = this.FWidth;
-            return result;
+            return this.FWidth;
         }
     }
     
@@ -320,15 +302,11 @@ public partial class TMemoLines : IDisposable {
     protected internal bool Disposed_;
     
     internal int GetCount () {
-        int GetCount_result;
-        GetCount_result = this.FLines.Count;
-        return GetCount_result;
+        return this.FLines.Count;
     }
     
     internal TMemoLine GetItem ( int I ) {
-        TMemoLine GetItem_result;
-        GetItem_result = this.FLines[I] as TMemoLine;
-        return GetItem_result;
+        return this.FLines[I] as TMemoLine;
     }
     
     internal void NewLine () {
@@ -433,9 +411,7 @@ public partial class TMemoLines : IDisposable {
     [Browsable(false)]
     public int Count {
         get {
-            int result;
-            result = this.GetCount();
-            return result;
+            return this.GetCount();
         }
     }
     
@@ -443,9 +419,7 @@ public partial class TMemoLines : IDisposable {
     [Browsable(false)]
     public TMemoLine this[int I] {
         get {
-            TMemoLine result;
-            result = this.GetItem(I);
-            return result;
+            return this.GetItem(I);
         }
     }
     
@@ -562,17 +536,13 @@ public class TMemoText : TLineItem {
     }
     
     public override string ToText () {
-        string ToText_result;
-        ToText_result = this.FText;
-        return ToText_result;
+        return this.FText;
     }
     
     [Browsable(false)]
     public string Text {
         get {
-            string result;
-            result = this.FText;
-            return result;
+            return this.FText;
         }
     }
 
@@ -588,9 +558,7 @@ public class TMemoTab : TLineItem {
     /// A tab's text is one space, while its Width holds the pixel width it takes on the line.
     /// </summary>
     public override string ToText () {
-        string ToText_result;
-        ToText_result = " ";
-        return ToText_result;
+        return " ";
     }
 
     static TMemoTab () {

@@ -898,10 +898,7 @@ namespace FormatListUnit
 
     public string ToString(TDateTime DT)
     {
-      string
-      Result;
-      Result = TCyveviaFormatting.GetDateTimeString(DT, FFormat);
-      return Result;
+      return TCyveviaFormatting.GetDateTimeString(DT, FFormat);
     }
 
     public override TFormatFieldData Duplicate()

@@ -58,33 +58,25 @@ namespace AlreVia
 		[return: Extended]
 		internal double GetDefaultUserBottomMargin()
 		{
-			double result;
-			result = FPageMarginsList.GetPageMargins("", 1).Bottom;
-			return result;
+			return FPageMarginsList.GetPageMargins("", 1).Bottom;
 		}
 		
 		[return: Extended]
 		internal double GetDefaultUserLeftMargin()
 		{
-			double result;
-			result = FPageMarginsList.GetPageMargins("", 1).Left;
-			return result;
+			return FPageMarginsList.GetPageMargins("", 1).Left;
 		}
 		
 		[return: Extended]
 		internal double GetDefaultUserRightMargin()
 		{
-			double result;
-			result = FPageMarginsList.GetPageMargins("", 1).Right;
-			return result;
+			return FPageMarginsList.GetPageMargins("", 1).Right;
 		}
 		
 		[return: Extended]
 		internal double GetDefaultUserTopMargin()
 		{
-			double result;
-			result = FPageMarginsList.GetPageMargins("", 1).Top;
-			return result;
+			return FPageMarginsList.GetPageMargins("", 1).Top;
 		}
 		
 		/// <summary>
@@ -125,9 +117,7 @@ namespace AlreVia
 		
 		internal Borland.Vcl.TPrinterOrientation GetDefaultPageOrientation()
 		{
-			Borland.Vcl.TPrinterOrientation result;
-			result = FPageOrientationList.GetPageOrientation("", 1);
-			return result;
+			return FPageOrientationList.GetPageOrientation("", 1);
 		}
 		
 		internal void SetDefaultPageOrientation([In] Borland.Vcl.TPrinterOrientation Value)

@@ -33,9 +33,7 @@ namespace DirectoryArchiveUnit
 			/// </summary>
 			public virtual object Create(string RootPath, string ArchiveName, string MetaDataFileName)
 			{
-				object __result;
-				__result = new TDirectoryArchive(RootPath, ArchiveName, MetaDataFileName);
-				return __result;
+				return new TDirectoryArchive(RootPath, ArchiveName, MetaDataFileName);
 			}
 		}
 	}

@@ -48,9 +48,7 @@ namespace ExportAsRtfUnit
 			
 			public virtual object Create()
 			{
-				object __result;
-				__result = new TExportRtf();
-				return __result;
+				return new TExportRtf();
 			}
 		}
 	}

@@ -249,9 +249,7 @@ namespace ExportAsRtfUnit
 
         private static string GetBMFWidth(Borland.Vcl.TBitmap pict)
         {
-            string Result;
-            Result = Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(System.Math.Ceiling(pict.Width / 16.0)));
-            return Result;
+            return Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(System.Math.Ceiling(pict.Width / 16.0)));
         }
 
         private static int GetPPI(Borland.Vcl.TBitmap Bitmap)

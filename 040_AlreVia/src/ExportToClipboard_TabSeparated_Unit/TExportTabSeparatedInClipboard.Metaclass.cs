@@ -35,9 +35,7 @@ namespace ExportToClipboard_TabSeparated_Unit
 			/// </summary>
 			public virtual object Create()
 			{
-				object __result;
-				__result = new TExportTabSeparatedInClipboard();
-				return __result;
+				return new TExportTabSeparatedInClipboard();
 			}
 		}
 	}

@@ -34,9 +34,7 @@ namespace ExportToExcelUnit
 			/// </summary>
 			public virtual object Create()
 			{
-				object __result;
-				__result = new TExportExcel();
-				return __result;
+				return new TExportExcel();
 			}
 		}
 	}

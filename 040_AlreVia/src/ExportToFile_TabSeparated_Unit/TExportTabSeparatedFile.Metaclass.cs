@@ -36,9 +36,7 @@ namespace ExportToFile_TabSeparated_Unit
 			/// </summary>
 			public virtual object Create()
 			{
-				object __result;
-				__result = new TExportTabSeparatedFile();
-				return __result;
+				return new TExportTabSeparatedFile();
 			}
 		}
 	}

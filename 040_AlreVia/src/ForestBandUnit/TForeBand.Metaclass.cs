@@ -48,9 +48,7 @@ namespace ForestBandUnit
 			/// </summary>
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = null;
-				return __result;
+				return null;
 			}
 			
 			/// <summary>

@@ -65,9 +65,7 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = null;
-				return __result;
+				return null;
 			}
 		}
 	}
@@ -100,23 +98,17 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public virtual object Create()
 			{
-				object __result;
-				__result = new EForeException();
-				return __result;
+				return new EForeException();
 			}
 			
 			public virtual object Create(string message)
 			{
-				object __result;
-				__result = new EForeException(message);
-				return __result;
+				return new EForeException(message);
 			}
 			
 			public virtual object Create(string message, System.Exception innerException)
 			{
-				object __result;
-				__result = new EForeException(message, innerException);
-				return __result;
+				return new EForeException(message, innerException);
 			}
 		}
 	}
@@ -146,23 +138,17 @@ namespace ForestPrnblUnit
 			
 			public virtual object Create()
 			{
-				object __result;
-				__result = new EForeSetParamException();
-				return __result;
+				return new EForeSetParamException();
 			}
 			
 			public virtual object Create(string message)
 			{
-				object __result;
-				__result = new EForeSetParamException(message);
-				return __result;
+				return new EForeSetParamException(message);
 			}
 			
 			public virtual object Create(string message, System.Exception innerException)
 			{
-				object __result;
-				__result = new EForeSetParamException(message, innerException);
-				return __result;
+				return new EForeSetParamException(message, innerException);
 			}
 		}
 	}
@@ -192,9 +178,7 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = null;
-				return __result;
+				return null;
 			}
 			
 			/// <summary>
@@ -204,11 +188,9 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = ReportTypesUnit.TContainedInSet.ciRow | (
+				return ReportTypesUnit.TContainedInSet.ciRow | (
 				(ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciHeader | (int) ReportTypesUnit.TContainedInSet.ciBody))
 				| ReportTypesUnit.TContainedInSet.ciFooter;
-				return __result;
 			}
 			
 			/// <summary>
@@ -217,10 +199,8 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
-				ReportTypesUnit.TCompMoveSet __result;
-				__result = ReportTypesUnit.TCompMoveSet.dsMove | (
+				return ReportTypesUnit.TCompMoveSet.dsMove | (
 				(ReportTypesUnit.TCompMoveSet) ((int) ReportTypesUnit.TCompMoveSet.dsSizeLeft | (int) ReportTypesUnit.TCompMoveSet.dsSizeRight));
-				return __result;
 			}
 		}
 	}
@@ -250,9 +230,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeText(AOwner);
-				return __result;
+				return new TForeText(AOwner);
 			}
 		}
 	}
@@ -281,9 +259,7 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = null;
-				return __result;
+				return null;
 			}
 			
 			/// <summary>
@@ -292,11 +268,9 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = ReportTypesUnit.TContainedInSet.ciRow | (
+				return ReportTypesUnit.TContainedInSet.ciRow | (
 				(ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciEndless | (int) ReportTypesUnit.TContainedInSet.ciHeader | (int) ReportTypesUnit.TContainedInSet.ciBody))
 				| ReportTypesUnit.TContainedInSet.ciFooter;
-				return __result;
 			}
 		}
 	}
@@ -326,9 +300,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeNumberField(AOwner);
-				return __result;
+				return new TForeNumberField(AOwner);
 			}
 		}
 	}
@@ -357,9 +329,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeBoolField(AOwner);
-				return __result;
+				return new TForeBoolField(AOwner);
 			}
 		}
 	}
@@ -389,9 +359,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeMemoField(AOwner);
-				return __result;
+				return new TForeMemoField(AOwner);
 			}
 			
 			/// <summary>
@@ -399,10 +367,8 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = (ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciSection | (int) ReportTypesUnit.TContainedInSet.ciBody
+				return (ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciSection | (int) ReportTypesUnit.TContainedInSet.ciBody
 				);
-				return __result;
 			}
 			
 			/// <summary>
@@ -410,9 +376,7 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
-				ReportTypesUnit.TCompMoveSet __result;
-				__result = ReportTypesUnit.TCompMoveSet.dsMove;
-				return __result;
+				return ReportTypesUnit.TCompMoveSet.dsMove;
 			}
 		}
 	}
@@ -442,9 +406,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeTextField(AOwner);
-				return __result;
+				return new TForeTextField(AOwner);
 			}
 		}
 	}
@@ -470,9 +432,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForePageNo(AOwner);
-				return __result;
+				return new TForePageNo(AOwner);
 			}
 			
 			/// <summary>
@@ -480,10 +440,8 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = ReportTypesUnit.TContainedInSet.ciRow | (
+				return ReportTypesUnit.TContainedInSet.ciRow | (
 				(ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciHeader | (int) ReportTypesUnit.TContainedInSet.ciFooter));
-				return __result;
 			}
 		}
 	}
@@ -513,9 +471,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeDate(AOwner);
-				return __result;
+				return new TForeDate(AOwner);
 			}
 		}
 	}
@@ -544,9 +500,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeTime(AOwner);
-				return __result;
+				return new TForeTime(AOwner);
 			}
 		}
 	}
@@ -575,9 +529,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeParam(AOwner);
-				return __result;
+				return new TForeParam(AOwner);
 			}
 		}
 	}
@@ -603,9 +555,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeRow(AOwner);
-				return __result;
+				return new TForeRow(AOwner);
 			}
 			
 			/// <summary>
@@ -613,10 +563,8 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = (ReportTypesUnit.TContainedInSet) ((int) ((ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciSection | (int) ReportTypesUnit.TContainedInSet.ciEndless | (int) ReportTypesUnit.TContainedInSet.ciHeader))
+				return (ReportTypesUnit.TContainedInSet) ((int) ((ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciSection | (int) ReportTypesUnit.TContainedInSet.ciEndless | (int) ReportTypesUnit.TContainedInSet.ciHeader))
 				 | (int) ((ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciBody | (int) ReportTypesUnit.TContainedInSet.ciFooter)));
-				return __result;
 			}
 			
 			/// <summary>
@@ -624,9 +572,7 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
-				ReportTypesUnit.TCompMoveSet __result;
-				__result = ReportTypesUnit.TCompMoveSet.dsMove;
-				return __result;
+				return ReportTypesUnit.TCompMoveSet.dsMove;
 			}
 		}
 	}
@@ -652,9 +598,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForePageBreak(AOwner);
-				return __result;
+				return new TForePageBreak(AOwner);
 			}
 			
 			/// <summary>
@@ -662,9 +606,7 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = ReportTypesUnit.TContainedInSet.ciSection | ReportTypesUnit.TContainedInSet.ciBody;
-				return __result;
+				return ReportTypesUnit.TContainedInSet.ciSection | ReportTypesUnit.TContainedInSet.ciBody;
 			}
 			
 			/// <summary>
@@ -672,9 +614,7 @@ namespace ForestPrnblUnit
 			/// </summary>
 			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
-				ReportTypesUnit.TCompMoveSet __result;
-				__result = ReportTypesUnit.TCompMoveSet.dsMove;
-				return __result;
+				return ReportTypesUnit.TCompMoveSet.dsMove;
 			}
 		}
 	}

@@ -395,9 +395,7 @@ namespace ForestPrnblUnit {
 
 		protected internal virtual string GetPaintString()
 		{
-			string result;
-			result = FCaption;
-			return result;
+			return FCaption;
 		}
 
 		protected internal override void Paint()

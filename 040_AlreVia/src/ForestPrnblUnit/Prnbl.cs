@@ -29,9 +29,7 @@ namespace ForestPrnblUnit
         /// </summary>
         protected internal override string GetPaintString()
         {
-            string result;
-            result = "TxtFld" + ForestPrnblUnit.Units.ForestPrnblUnit.ExtractCtrlNumber(Name);
-            return result;
+            return "TxtFld" + ForestPrnblUnit.Units.ForestPrnblUnit.ExtractCtrlNumber(Name);
         }
         public override void Print()
         {
@@ -70,9 +68,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                bool result;
-                result = base.TreatAsLabel;
-                return result;
+                return base.TreatAsLabel;
             }
             set
             {
@@ -180,9 +176,7 @@ namespace ForestPrnblUnit
         /// </summary>
         protected internal override string GetPaintString()
         {
-            string result;
-            result = Name;
-            return result;
+            return Name;
         }
         public TForeField(System.ComponentModel.Component AOwner) : base(AOwner)
         {
@@ -245,9 +239,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                bool result;
-                result = FTreatAsLabel;
-                return result;
+                return FTreatAsLabel;
             }
             set
             {
@@ -259,9 +251,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                VelriVo.TCyveviaFrame result;
-                result = base.Frame;
-                return result;
+                return base.Frame;
             }
             set
             {
@@ -274,9 +264,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                ReportTypesUnit.TFontAlias result;
-                result = base.FontAlias;
-                return result;
+                return base.FontAlias;
             }
             set
             {
@@ -288,9 +276,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                int result;
-                result = base.Position;
-                return result;
+                return base.Position;
             }
             set
             {
@@ -303,9 +289,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                ReportTypesUnit.TTabAlignment result;
-                result = base.TabAlign;
-                return result;
+                return base.TabAlign;
             }
             set
             {
@@ -318,9 +302,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                bool result;
-                result = base.AutoSize;
-                return result;
+                return base.AutoSize;
             }
             set
             {
@@ -332,9 +314,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                int result;
-                result = base.MaxWidth;
-                return result;
+                return base.MaxWidth;
             }
             set
             {
@@ -346,9 +326,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                PersistantNorteRen.TPersistantCyveviaAddress result;
-                result = FAddress;
-                return result;
+                return FAddress;
             }
             set
             {
@@ -371,9 +349,7 @@ namespace ForestPrnblUnit
         /// </summary>
         protected internal override string GetPaintString()
         {
-            string result;
-            result = "BFld" + ForestPrnblUnit.Units.ForestPrnblUnit.ExtractCtrlNumber(Name);
-            return result;
+            return "BFld" + ForestPrnblUnit.Units.ForestPrnblUnit.ExtractCtrlNumber(Name);
         }
         /// <summary>
         /// Same hint as the base field, with the two boolean texts added at the end.
@@ -421,9 +397,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                string result;
-                result = FTrueText;
-                return result;
+                return FTrueText;
             }
             set
             {
@@ -435,9 +409,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                string result;
-                result = FFalseText;
-                return result;
+                return FFalseText;
             }
             set
             {
@@ -449,9 +421,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                bool result;
-                result = base.TreatAsLabel;
-                return result;
+                return base.TreatAsLabel;
             }
             set
             {
@@ -514,9 +484,7 @@ namespace ForestPrnblUnit
         /// </summary>
         protected internal override string GetPaintString()
         {
-            string result;
-            result = "NoFld" + ForestPrnblUnit.Units.ForestPrnblUnit.ExtractCtrlNumber(Name);
-            return result;
+            return "NoFld" + ForestPrnblUnit.Units.ForestPrnblUnit.ExtractCtrlNumber(Name);
         }
         /// <summary>
         /// Number fields start right-aligned. All formatting options start at their defaults with
@@ -593,9 +561,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                ReportTypesUnit.TTabAlignment result;
-                result = base.TabAlign;
-                return result;
+                return base.TabAlign;
             }
             set
             {
@@ -607,9 +573,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                byte result;
-                result = FMinDecimals;
-                return result;
+                return FMinDecimals;
             }
             [param: System.Runtime.InteropServices.In]
             set
@@ -622,9 +586,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                byte result;
-                result = FMaxDecimals;
-                return result;
+                return FMaxDecimals;
             }
             [param: System.Runtime.InteropServices.In]
             set
@@ -637,9 +599,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                CyveviaFormattingUnit.TShowThousandOptions result;
-                result = FShowThousand;
-                return result;
+                return FShowThousand;
             }
             set
             {
@@ -651,9 +611,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                string result;
-                result = FShowThousandCustom;
-                return result;
+                return FShowThousandCustom;
             }
             set
             {
@@ -665,9 +623,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                CyveviaFormattingUnit.TDecimalSeparator result;
-                result = FDecimalSeparator;
-                return result;
+                return FDecimalSeparator;
             }
             set
             {
@@ -679,9 +635,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                CyveviaFormattingUnit.TShowZero result;
-                result = FShowZero;
-                return result;
+                return FShowZero;
             }
             set
             {
@@ -693,9 +647,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                bool result;
-                result = FChangeSign;
-                return result;
+                return FChangeSign;
             }
             set
             {
@@ -707,9 +659,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                bool result;
-                result = base.TreatAsLabel;
-                return result;
+                return base.TreatAsLabel;
             }
             set
             {
@@ -726,9 +676,7 @@ namespace ForestPrnblUnit
     {
         internal string GetFormat()
         {
-            string result;
-            result = Caption;
-            return result;
+            return Caption;
         }
         /// <summary>
         /// The page-number format is kept in Caption. Setting it repaints only at design time.
@@ -770,9 +718,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                int result;
-                result = base.Position;
-                return result;
+                return base.Position;
             }
             set
             {
@@ -784,9 +730,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                VelriVo.TCyveviaFrame result;
-                result = base.Frame;
-                return result;
+                return base.Frame;
             }
             set
             {
@@ -799,9 +743,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                ReportTypesUnit.TFontAlias result;
-                result = base.FontAlias;
-                return result;
+                return base.FontAlias;
             }
             set
             {
@@ -814,9 +756,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                ReportTypesUnit.TTabAlignment result;
-                result = base.TabAlign;
-                return result;
+                return base.TabAlign;
             }
             set
             {
@@ -828,9 +768,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                string result;
-                result = GetFormat();
-                return result;
+                return GetFormat();
             }
             set
             {
@@ -848,15 +786,11 @@ namespace ForestPrnblUnit
         internal bool FDateField;
         internal string GetFormat()
         {
-            string result;
-            result = Caption;
-            return result;
+            return Caption;
         }
         internal bool IsDateField()
         {
-            bool result;
-            result = FDateField;
-            return result;
+            return FDateField;
         }
         /// <summary>
         /// The date format is kept in Caption. Setting it repaints only at design time.
@@ -874,9 +808,7 @@ namespace ForestPrnblUnit
         /// </summary>
         protected internal override string GetPaintString()
         {
-            string result;
-            result = Format;
-            return result;
+            return Format;
         }
         /// <summary>
         /// New date fields read their date from the address by default. The default format is set
@@ -935,9 +867,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                int result;
-                result = base.Position;
-                return result;
+                return base.Position;
             }
             set
             {
@@ -949,9 +879,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                VelriVo.TCyveviaFrame result;
-                result = base.Frame;
-                return result;
+                return base.Frame;
             }
             set
             {
@@ -964,9 +892,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                ReportTypesUnit.TFontAlias result;
-                result = base.FontAlias;
-                return result;
+                return base.FontAlias;
             }
             set
             {
@@ -979,9 +905,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                ReportTypesUnit.TTabAlignment result;
-                result = base.TabAlign;
-                return result;
+                return base.TabAlign;
             }
             set
             {
@@ -993,9 +917,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                bool result;
-                result = FDateField;
-                return result;
+                return FDateField;
             }
             set
             {
@@ -1007,9 +929,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                string result;
-                result = GetFormat();
-                return result;
+                return GetFormat();
             }
             set
             {
@@ -1021,9 +941,7 @@ namespace ForestPrnblUnit
         {
             get
             {
-                bool result;
-                result = base.TreatAsLabel;
-                return result;
+                return base.TreatAsLabel;
             }
             set
             {

@@ -32,9 +32,7 @@ namespace ForestPrnblUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeExpr(AOwner);
-				return __result;
+				return new TForeExpr(AOwner);
 			}
 		}
 	}

@@ -38,9 +38,7 @@ namespace ForestPrnblUnit {
 
 		public virtual string GetHintText()
 		{
-			string result;
-			result = "";
-			return result;
+			return "";
 		}
 
 		public void CallLoaded()
@@ -54,9 +52,7 @@ namespace ForestPrnblUnit {
 		public int SendToDoc(uint Msg, int WParam, int LParam)
 		{
 			// The base always returns 0 and ignores its arguments.
-			int result;
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		public void SetFontInScreenCanvas(TCanvas Canvas, TFontAlias FontAlias)

@@ -318,9 +318,7 @@ namespace ForestPrnblUnit {
 
 		public override string GetHintText()
 		{
-			string result;
-			result = GetType().Name + "\n" + ForestPrnblUnit.Units.ForestPrnblUnit.RowSpacingToStr(FRowSpacing, FSpacePt);
-			return result;
+			return GetType().Name + "\n" + ForestPrnblUnit.Units.ForestPrnblUnit.RowSpacingToStr(FRowSpacing, FSpacePt);
 		}
 
 		/// <summary>

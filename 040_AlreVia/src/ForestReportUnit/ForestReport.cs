@@ -197,17 +197,13 @@ namespace ForestReportUnit
 		/// <summary> получить id шрифта по псевдониму</summary>
 		public string MapFont(TFontAlias Font)
 		{
-			string RetVal;
-			RetVal = ForestReport.ForestFontArray[(int)Font].FontId;
-			return RetVal;
+			return ForestReport.ForestFontArray[(int)Font].FontId;
 		}
 
 		/// <summary> возвращает имя шрифта по псевдониму</summary>
 		public string FontAliasToString(TFontAlias AFontAlias)
 		{
-			string RetVal;
-			RetVal = ForestReport.ForestFontArray[(int)AFontAlias].Caption;
-			return RetVal;
+			return ForestReport.ForestFontArray[(int)AFontAlias].Caption;
 		}
 
 		public override void InitializeBeforePrint()
@@ -305,16 +301,12 @@ namespace ForestReportUnit
 
 		public bool IsDetailed()
 		{
-			bool RetVal;
-			RetVal = (((this.FReportIds[this.FListIndex] as TReportIdObject).FPrintFlags & TForestReportFlags.pfDetail) != 0);
-			return RetVal;
+			return (((this.FReportIds[this.FListIndex] as TReportIdObject).FPrintFlags & TForestReportFlags.pfDetail) != 0);
 		}
 
 		public bool IsQuick()
 		{
-			bool RetVal;
-			RetVal = (((this.FReportIds[this.FListIndex] as TReportIdObject).FPrintFlags & TForestReportFlags.pfQuick) != 0);
-			return RetVal;
+			return (((this.FReportIds[this.FListIndex] as TReportIdObject).FPrintFlags & TForestReportFlags.pfQuick) != 0);
 		}
 
 		public bool IsFRTPrint()
@@ -386,9 +378,7 @@ namespace ForestReportUnit
 		{
 			get
 			{
-				string result;
-				result = this.FReportFileName;
-				return result;
+				return this.FReportFileName;
 			}
 		}
 
@@ -397,9 +387,7 @@ namespace ForestReportUnit
 		{
 			get
 			{
-				TForestReportFlags result;
-				result = this.FPrintFlags;
-				return result;
+				return this.FPrintFlags;
 			}
 		}
 
@@ -457,9 +445,7 @@ namespace ForestReportUnit
 
 		public object FieldAddress([In] string AName)
 		{
-			object result;
-			result = TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)

@@ -47,9 +47,7 @@ namespace ForestRptUnit
         internal bool FDesignedForApplicationName;
         internal int GetLeftMargin()
         {
-            int Result;
-            Result = FLeftMargin;
-            return Result;
+            return FLeftMargin;
         }
 
         internal void SetLeftMargin(int aMargin)
@@ -71,9 +69,7 @@ namespace ForestRptUnit
 
         internal int GetRightMargin()
         {
-            int Result;
-            Result = FRightMargin;
-            return Result;
+            return FRightMargin;
         }
 
         internal void SetRightMargin(int aMargin)
@@ -91,9 +87,7 @@ namespace ForestRptUnit
 
         internal int GetBottomMargin()
         {
-            int Result;
-            Result = FBottomMargin;
-            return Result;
+            return FBottomMargin;
         }
 
         internal void SetBottomMargin(int aMargin)
@@ -111,9 +105,7 @@ namespace ForestRptUnit
 
         internal int GetTopMargin()
         {
-            int Result;
-            Result = FTopMargin;
-            return Result;
+            return FTopMargin;
         }
 
         internal void SetTopMargin(int aMargin)
@@ -295,9 +287,7 @@ namespace ForestRptUnit
         /// </summary>
         public int GetLeftMarginInPixels()
         {
-            int Result;
-            Result = (Int32)(Math.Round(FLeftMargin * Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4 + FFrame.LeftWidth() / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch));
-            return Result;
+            return (Int32)(Math.Round(FLeftMargin * Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4 + FFrame.LeftWidth() / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch));
         }
 
         /// <summary>
@@ -305,9 +295,7 @@ namespace ForestRptUnit
         /// </summary>
         public int GetRightMarginInPixels()
         {
-            int Result;
-            Result = (Int32)(Math.Round(FRightMargin * Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4 + FFrame.RightWidth() / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch));
-            return Result;
+            return (Int32)(Math.Round(FRightMargin * Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4 + FFrame.RightWidth() / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch));
         }
 
         /// <summary>
@@ -315,9 +303,7 @@ namespace ForestRptUnit
         /// </summary>
         public int GetBottomMarginInPixels()
         {
-            int Result;
-            Result = (Int32)(Math.Round(FBottomMargin * Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4 + FFrame.BottomHeight() / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch));
-            return Result;
+            return (Int32)(Math.Round(FBottomMargin * Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4 + FFrame.BottomHeight() / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch));
         }
 
         /// <summary>
@@ -325,9 +311,7 @@ namespace ForestRptUnit
         /// </summary>
         public int GetTopMarginInPixels()
         {
-            int Result;
-            Result = (Int32)(Math.Round(FTopMargin * Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4 + FFrame.TopHeight() / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch));
-            return Result;
+            return (Int32)(Math.Round(FTopMargin * Borland.Vcl.Units.Forms.Screen.PixelsPerInch / 25.4 + FFrame.TopHeight() / 300.0 * Borland.Vcl.Units.Forms.Screen.PixelsPerInch));
         }
 
         /// <summary>
@@ -356,9 +340,7 @@ namespace ForestRptUnit
         {
             get
             {
-                TForestReport Result;
-                Result = FForeReport;
-                return Result;
+                return FForeReport;
             }
             set
             {
@@ -371,9 +353,7 @@ namespace ForestRptUnit
         {
             get
             {
-                TForeStatus Result;
-                Result = FPaintStatus;
-                return Result;
+                return FPaintStatus;
             }
             set
             {
@@ -386,9 +366,7 @@ namespace ForestRptUnit
         {
             get
             {
-                string Result;
-                Result = FReportId;
-                return Result;
+                return FReportId;
             }
             set
             {
@@ -401,9 +379,7 @@ namespace ForestRptUnit
         {
             get
             {
-                string Result;
-                Result = FDescriptionQuick;
-                return Result;
+                return FDescriptionQuick;
             }
             set
             {
@@ -416,9 +392,7 @@ namespace ForestRptUnit
         {
             get
             {
-                string Result;
-                Result = FDescriptionDetail;
-                return Result;
+                return FDescriptionDetail;
             }
             set
             {
@@ -431,9 +405,7 @@ namespace ForestRptUnit
         {
             get
             {
-                bool Result;
-                Result = FIsQuick;
-                return Result;
+                return FIsQuick;
             }
             set
             {
@@ -446,9 +418,7 @@ namespace ForestRptUnit
         {
             get
             {
-                bool Result;
-                Result = FIsDetail;
-                return Result;
+                return FIsDetail;
             }
             set
             {
@@ -461,9 +431,7 @@ namespace ForestRptUnit
         {
             get
             {
-                string Result;
-                Result = FLanguage;
-                return Result;
+                return FLanguage;
             }
             set
             {
@@ -476,9 +444,7 @@ namespace ForestRptUnit
         {
             get
             {
-                int Result;
-                Result = FPage;
-                return Result;
+                return FPage;
             }
             set
             {
@@ -491,9 +457,7 @@ namespace ForestRptUnit
         {
             get
             {
-                int Result;
-                Result = GetLeftMargin();
-                return Result;
+                return GetLeftMargin();
             }
             set
             {
@@ -506,9 +470,7 @@ namespace ForestRptUnit
         {
             get
             {
-                int Result;
-                Result = GetRightMargin();
-                return Result;
+                return GetRightMargin();
             }
             set
             {
@@ -521,9 +483,7 @@ namespace ForestRptUnit
         {
             get
             {
-                int Result;
-                Result = GetBottomMargin();
-                return Result;
+                return GetBottomMargin();
             }
             set
             {
@@ -536,9 +496,7 @@ namespace ForestRptUnit
         {
             get
             {
-                int Result;
-                Result = GetTopMargin();
-                return Result;
+                return GetTopMargin();
             }
             set
             {
@@ -551,9 +509,7 @@ namespace ForestRptUnit
         {
             get
             {
-                TPrinterOrientation Result;
-                Result = FOrientation;
-                return Result;
+                return FOrientation;
             }
             set
             {
@@ -566,9 +522,7 @@ namespace ForestRptUnit
         {
             get
             {
-                TPaperSize Result;
-                Result = FSize;
-                return Result;
+                return FSize;
             }
             set
             {
@@ -581,9 +535,7 @@ namespace ForestRptUnit
         {
             get
             {
-                TCyveviaReportFrame Result;
-                Result = FFrame;
-                return Result;
+                return FFrame;
             }
             set
             {
@@ -596,9 +548,7 @@ namespace ForestRptUnit
         {
             get
             {
-                bool Result;
-                Result = FDesignedForLogo;
-                return Result;
+                return FDesignedForLogo;
             }
             set
             {
@@ -615,9 +565,7 @@ namespace ForestRptUnit
         {
             get
             {
-                bool Result;
-                Result = FDesignedForApplicationName;
-                return Result;
+                return FDesignedForApplicationName;
             }
             set
             {

@@ -35,9 +35,7 @@ namespace ForestSecUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeCustomSection(AOwner);
-				return __result;
+				return new TForeCustomSection(AOwner);
 			}
 			
 			/// <summary>
@@ -45,9 +43,7 @@ namespace ForestSecUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = ReportTypesUnit.TContainedInSet.ciSection | ReportTypesUnit.TContainedInSet.ciHeader | ReportTypesUnit.TContainedInSet.ciBody | ReportTypesUnit.TContainedInSet.ciFooter;
-				return __result;
+				return ReportTypesUnit.TContainedInSet.ciSection | ReportTypesUnit.TContainedInSet.ciHeader | ReportTypesUnit.TContainedInSet.ciBody | ReportTypesUnit.TContainedInSet.ciFooter;
 			}
 			
 			/// <summary>
@@ -55,10 +51,8 @@ namespace ForestSecUnit
 			/// </summary>
 			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
-				ReportTypesUnit.TCompMoveSet __result;
-				__result = ReportTypesUnit.TCompMoveSet.dsMove | (
+				return ReportTypesUnit.TCompMoveSet.dsMove | (
 				(ReportTypesUnit.TCompMoveSet) ((int) ReportTypesUnit.TCompMoveSet.dsSizeTop | (int) ReportTypesUnit.TCompMoveSet.dsSizeBottom));
-				return __result;
 			}
 		}
 	}

@@ -31,9 +31,7 @@ namespace ForestSecUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeLineBlock(AOwner);
-				return __result;
+				return new TForeLineBlock(AOwner);
 			}
 			
 			/// <summary>
@@ -42,10 +40,8 @@ namespace ForestSecUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = ReportTypesUnit.TContainedInSet.ciSection | (ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciHeader | (int) ReportTypesUnit.TContainedInSet.ciBody)
+				return ReportTypesUnit.TContainedInSet.ciSection | (ReportTypesUnit.TContainedInSet) ((int) ReportTypesUnit.TContainedInSet.ciHeader | (int) ReportTypesUnit.TContainedInSet.ciBody)
 				| ReportTypesUnit.TContainedInSet.ciFooter;
-				return __result;
 			}
 			
 			/// <summary>
@@ -53,10 +49,8 @@ namespace ForestSecUnit
 			/// </summary>
 			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
-				ReportTypesUnit.TCompMoveSet __result;
-				__result = ReportTypesUnit.TCompMoveSet.dsMove | (
+				return ReportTypesUnit.TCompMoveSet.dsMove | (
 				(ReportTypesUnit.TCompMoveSet) ((int) ReportTypesUnit.TCompMoveSet.dsSizeTop | (int) ReportTypesUnit.TCompMoveSet.dsSizeBottom));
-				return __result;
 			}
 		}
 	}

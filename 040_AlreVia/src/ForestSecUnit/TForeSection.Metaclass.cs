@@ -36,9 +36,7 @@ namespace ForestSecUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeSection(AOwner);
-				return __result;
+				return new TForeSection(AOwner);
 			}
 		}
 	}

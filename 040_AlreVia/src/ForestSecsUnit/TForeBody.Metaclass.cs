@@ -32,9 +32,7 @@ namespace ForestSecsUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeBody(AOwner);
-				return __result;
+				return new TForeBody(AOwner);
 			}
 			
 			/// <summary>
@@ -42,9 +40,7 @@ namespace ForestSecsUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = 0;
-				return __result;
+				return 0;
 			}
 			
 			/// <summary>
@@ -52,9 +48,7 @@ namespace ForestSecsUnit
 			/// </summary>
 			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
-				ReportTypesUnit.TCompMoveSet __result;
-				__result = ReportTypesUnit.TCompMoveSet.dsSizeTop | ReportTypesUnit.TCompMoveSet.dsSizeBottom;
-				return __result;
+				return ReportTypesUnit.TCompMoveSet.dsSizeTop | ReportTypesUnit.TCompMoveSet.dsSizeBottom;
 			}
 		}
 	}

@@ -29,9 +29,7 @@ namespace ForestSecsUnit
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object __result;
-				__result = new TForeFooter(AOwner);
-				return __result;
+				return new TForeFooter(AOwner);
 			}
 			
 			/// <summary>
@@ -40,9 +38,7 @@ namespace ForestSecsUnit
 			/// </summary>
 			public override ReportTypesUnit.TContainedInSet AllowedContainer()
 			{
-				ReportTypesUnit.TContainedInSet __result;
-				__result = 0;
-				return __result;
+				return 0;
 			}
 			
 			/// <summary>
@@ -50,9 +46,7 @@ namespace ForestSecsUnit
 			/// </summary>
 			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
 			{
-				ReportTypesUnit.TCompMoveSet __result;
-				__result = ReportTypesUnit.TCompMoveSet.dsSizeTop | ReportTypesUnit.TCompMoveSet.dsSizeBottom;
-				return __result;
+				return ReportTypesUnit.TCompMoveSet.dsSizeTop | ReportTypesUnit.TCompMoveSet.dsSizeBottom;
 			}
 		}
 	}

@@ -49,16 +49,12 @@ namespace ForestSecsUnit
         /// </summary>
         public override TSetOfPanelItems EnabelPanelItems()
         {
-            TSetOfPanelItems Result;
-            Result = TSetOfPanelItems.piPanel | TSetOfPanelItems.piNoEmptyLines | TSetOfPanelItems.piFlags | TSetOfPanelItems.piFilterExpr;
-            return Result;
+            return TSetOfPanelItems.piPanel | TSetOfPanelItems.piNoEmptyLines | TSetOfPanelItems.piFlags | TSetOfPanelItems.piFilterExpr;
         }
 
         public override string HeaderText()
         {
-            string Result;
-            Result = "HEADER";
-            return Result;
+            return "HEADER";
         }
 
         /// <summary>
@@ -70,9 +66,7 @@ namespace ForestSecsUnit
         {
             get
             {
-                bool Result;
-                Result = base.NoEmptyLines;
-                return Result;
+                return base.NoEmptyLines;
             }
             set
             {
@@ -85,9 +79,7 @@ namespace ForestSecsUnit
         {
             get
             {
-                TCyveviaReportExprEval Result;
-                Result = base.FilterExprEval;
-                return Result;
+                return base.FilterExprEval;
             }
             [param:In]
             set
@@ -101,9 +93,7 @@ namespace ForestSecsUnit
         {
             get
             {
-                TForeSectionFlagsSet Result;
-                Result = base.Flags;
-                return Result;
+                return base.Flags;
             }
             set
             {

@@ -313,10 +313,7 @@ namespace PageSequenceListUnit {
     }
 
     public int GetActivePageIndex() {
-      int result;
-
-      result = FActivePageIndex;
-      return result;
+      return FActivePageIndex;
     }
 
     /// <summary>
@@ -336,70 +333,49 @@ namespace PageSequenceListUnit {
     [Browsable(false)]
     public string Id {
       get {
-        string result;
-
-        result = FId;
-        return result;
+        return FId;
       }
     }
 
     [Browsable(false)]
     public string PageSequence {
       get {
-        string result;
-
-        result = FPageSequence;
-        return result;
+        return FPageSequence;
       }
     }
 
     [Browsable(false)]
     public TStringList Pages {
       get {
-        TStringList result;
-
-        result = FPages;
-        return result;
+        return FPages;
       }
     }
 
     [Browsable(false)]
     public bool FolderPages {
       get {
-        bool result;
-
-        result = FFolderPages;
-        return result;
+        return FFolderPages;
       }
     }
 
     [Browsable(false)]
     public int MinPageNo {
       get {
-        int result;
-
-        result = FMinPageNo;
-        return result;
+        return FMinPageNo;
       }
     }
 
     [Browsable(false)]
     public int MaxPageNo {
       get {
-        int result;
-
-        result = FMaxPageNo;
-        return result;
+        return FMaxPageNo;
       }
     }
 
     [Browsable(false)]
     public int ActivePageIndex {
       get {
-        int result;
-
-        result = FActivePageIndex;
-        return result;
+        return FActivePageIndex;
       }
     }
 
@@ -408,10 +384,7 @@ namespace PageSequenceListUnit {
     }
 
     public object FieldAddress([In] string AName) {
-      object result;
-
-      result = TObjectHelper.FieldAddress(this, AName);
-      return result;
+      return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref object Message) {

@@ -676,9 +676,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				string Result;
-				Result = "";
-				return Result;
+				return "";
 			}
 		}
 
@@ -1141,9 +1139,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				TStringList Result;
-				Result = FPrinters;
-				return Result;
+				return FPrinters;
 			}
 		}
 
@@ -1152,9 +1148,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				int Result;
-				Result = FPrinterIndex;
-				return Result;
+				return FPrinterIndex;
 			}
 		}
 
@@ -1163,9 +1157,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				int Result;
-				Result = FDefaultPrinterIndex;
-				return Result;
+				return FDefaultPrinterIndex;
 			}
 		}
 
@@ -1176,9 +1168,7 @@ namespace PrinterDeviceUnit
 			[return: THandle]
 			get
 			{
-				IntPtr Result;
-				Result = FDC;
-				return Result;
+				return FDC;
 			}
 		}
 
@@ -1187,9 +1177,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				bool Result;
-				Result = FInPrintJob;
-				return Result;
+				return FInPrintJob;
 			}
 		}
 
@@ -1198,9 +1186,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				bool Result;
-				Result = FPrinting;
-				return Result;
+				return FPrinting;
 			}
 		}
 
@@ -1209,9 +1195,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				bool Result;
-				Result = FAbortingPrintJob;
-				return Result;
+				return FAbortingPrintJob;
 			}
 		}
 
@@ -1220,9 +1204,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				bool Result;
-				Result = FAutoReadSetttings;
-				return Result;
+				return FAutoReadSetttings;
 			}
 			set
 			{
@@ -1235,9 +1217,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				bool Result;
-				Result = FDefaultPrinterIsChosen;
-				return Result;
+				return FDefaultPrinterIsChosen;
 			}
 		}
 
@@ -1246,9 +1226,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				IDialogFactory Result;
-				Result = FPrintJobDialogFactory;
-				return Result;
+				return FPrintJobDialogFactory;
 			}
 		}
 
@@ -1257,9 +1235,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				TForm Result;
-				Result = FPrintJobDialog;
-				return Result;
+				return FPrintJobDialog;
 			}
 		}
 
@@ -1270,9 +1246,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				TPageMarginsMM Result;
-				Result = FPrinterMarginsMM;
-				return Result;
+				return FPrinterMarginsMM;
 			}
 		}
 
@@ -1281,9 +1255,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				TRect Result;
-				Result = FPrinterMarginsPixels;
-				return Result;
+				return FPrinterMarginsPixels;
 			}
 		}
 
@@ -1292,9 +1264,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				TPointMM Result;
-				Result = FPrinterPaperSizeMM;
-				return Result;
+				return FPrinterPaperSizeMM;
 			}
 		}
 
@@ -1303,9 +1273,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				TPoint Result;
-				Result = FPrinterPaperSizePixels;
-				return Result;
+				return FPrinterPaperSizePixels;
 			}
 		}
 
@@ -1314,9 +1282,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				TPoint Result;
-				Result = FPrinterWritableAreaPixels;
-				return Result;
+				return FPrinterWritableAreaPixels;
 			}
 		}
 
@@ -1325,9 +1291,7 @@ namespace PrinterDeviceUnit
 		{
 			get
 			{
-				TPoint Result;
-				Result = FResolution;
-				return Result;
+				return FResolution;
 			}
 		}
 
@@ -1441,10 +1405,8 @@ namespace PrinterDeviceUnit
 		/// </summary>
 		private static bool DeviceNamesMatch(string Name1, string Name2)
 		{
-			bool Result;
-			Result = !string.IsNullOrEmpty(Name1) && !string.IsNullOrEmpty(Name2)
+			return !string.IsNullOrEmpty(Name1) && !string.IsNullOrEmpty(Name2)
 				&& (Borland.Delphi.Units.System.Pos(Name1, Name2) > 0 || Borland.Delphi.Units.System.Pos(Name2, Name1) > 0);
-			return Result;
 		}
 	} // class TPrinterDevice
 } // namespace PrinterDeviceUnit

@@ -324,10 +324,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 	  // Реализация ReportTypesUnit.IPageRenderer /// ReportTypesUnit.IPageRenderer
 	  public object GetAsObject()
 	  {
-		 object Result;
-
-		 Result = this;
-		 return Result;
+		 return this;
 	  }
 
 	  public bool StartPrintJob()
@@ -362,10 +359,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 
 	  public bool Printing()
 	  {
-		 bool Result;
-
-		 Result = ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().PrinterDevice.Printing;
-		 return Result;
+		 return ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().PrinterDevice.Printing;
 	  }
 
 	  public void OnPreviewPrintEvent(ReportTypesUnit.IRendableReportData Report, string PageSequenceId, int ActivePageNo, ReportTypesUnit.TPrintPageOption PrintPageOption)
@@ -548,18 +542,12 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 
 	  public bool IsPreviewer()
 	  {
-		 bool Result;
-
-		 Result = false;
-		 return Result;
+		 return false;
 	  }
 
 	  public bool IsExportFilter()
 	  {
-		 bool Result;
-
-		 Result = false;
-		 return Result;
+		 return false;
 	  }
 
 	  [Browsable(false)]
@@ -567,10 +555,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 		  {
 		  get
 			{
-			  bool Result;
-
-			   Result = FStartDocBetweenReports;
-			  return Result;
+			  return FStartDocBetweenReports;
 		  }
 	  set
 			{
@@ -584,10 +569,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 		  {
 		  get
 			{
-			  bool Result;
-
-			   Result = FStartDocBetweenPapers;
-			  return Result;
+			  return FStartDocBetweenPapers;
 		  }
 	  set
 			{

@@ -176,9 +176,7 @@ namespace RenderOptionsUnit
 
         public string GetPageSequence()
         {
-            string Result;
-            Result = FPageSequenceItem.PageSequence;
-            return Result;
+            return FPageSequenceItem.PageSequence;
         }
 
         [Browsable(false)]
@@ -243,9 +241,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                bool Result;
-                Result = !((!FIsLandscapeValid) && (!FValidationOff));
-                return Result;
+                return !((!FIsLandscapeValid) && (!FValidationOff));
             }
             set
             {
@@ -373,9 +369,7 @@ namespace RenderOptionsUnit
 		//===========================================================================
         public bool EqualMarginsMM(TPageMarginsMM Margins1, TPageMarginsMM Margins2)
 		{
-			bool Result;
-			Result = (Margins1.Left == Margins2.Left) && (Margins1.Top == Margins2.Top) && (Margins1.Right == Margins2.Right) && (Margins1.Bottom == Margins2.Bottom);
-			return Result;
+			return (Margins1.Left == Margins2.Left) && (Margins1.Top == Margins2.Top) && (Margins1.Right == Margins2.Right) && (Margins1.Bottom == Margins2.Bottom);
 		}
 		//---------------------------------------------------------------------------
 

@@ -14,16 +14,12 @@ namespace ReportCommonUnit
         
         internal string GetTrueProperties(int I)
         {
-            string Result;
-            Result = this.FList.get_Strings(I);
-            return Result;
+            return this.FList.get_Strings(I);
         }
         
         internal int GetTruePropertiesCount()
         {
-            int Result;
-            Result = this.FList.Count;
-            return Result;
+            return this.FList.Count;
         }
         
         public TBooleanPropertyList()
@@ -146,9 +142,7 @@ namespace ReportCommonUnit
         {
             get
             {
-                string Result;
-                Result = this.FList.CommaText;
-                return Result;
+                return this.FList.CommaText;
             }
             [param: System.Runtime.InteropServices.In()]
             set
@@ -171,9 +165,7 @@ namespace ReportCommonUnit
         {
             get
             {
-                int Result;
-                Result = this.GetTruePropertiesCount();
-                return Result;
+                return this.GetTruePropertiesCount();
             }
         }
         
@@ -183,9 +175,7 @@ namespace ReportCommonUnit
         {
             get
             {
-                string Result;
-                Result = this.GetTrueProperties(I);
-                return Result;
+                return this.GetTrueProperties(I);
             }
         }
         
@@ -703,9 +693,7 @@ namespace ReportCommonUnit
         {
             get
             {
-                string Result;
-                Result = this.FId;
-                return Result;
+                return this.FId;
             }
             set
             {
@@ -718,9 +706,7 @@ namespace ReportCommonUnit
         {
             get
             {
-                string Result;
-                Result = this.FName;
-                return Result;
+                return this.FName;
             }
             set
             {
@@ -731,9 +717,7 @@ namespace ReportCommonUnit
         [System.Runtime.CompilerServices.SpecialName()]
         public int get_Size()
         {
-            int Result;
-            Result = this.FSize;
-            return Result;
+            return this.FSize;
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
@@ -755,9 +739,7 @@ namespace ReportCommonUnit
         {
             get
             {
-                Borland.Vcl.TFontStyles Result;
-                Result = this.FStyle;
-                return Result;
+                return this.FStyle;
             }
             set
             {
@@ -770,9 +752,7 @@ namespace ReportCommonUnit
         {
             get
             {
-                Borland.Vcl.TColor Result;
-                Result = this.FColor;
-                return Result;
+                return this.FColor;
             }
             set
             {
@@ -785,9 +765,7 @@ namespace ReportCommonUnit
         {
             get
             {
-                string Result;
-                Result = this.FDefaultFontRef;
-                return Result;
+                return this.FDefaultFontRef;
             }
             set
             {

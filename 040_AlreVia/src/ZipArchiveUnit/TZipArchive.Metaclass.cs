@@ -34,10 +34,8 @@ namespace ZipArchiveUnit
 			/// </summary>
 			public virtual object Create([In] string RootPath, [In] string ArchiveName, [In] string MetaDataFileName, [In] string PassWord)
 			{
-				object __result;
-				__result = new TZipArchive(RootPath, ArchiveName, MetaDataFileName, PassWord
+				return new TZipArchive(RootPath, ArchiveName, MetaDataFileName, PassWord
 				);
-				return __result;
 			}
 		}
 	}

@@ -64,9 +64,7 @@ namespace FormatListUnit
 		
 		public System.String ToString(System.String S)
 		{
-			System.String result;
-			result = S;
-			return result;
+			return S;
 		}
 		
 		public override TFormatFieldData Duplicate()

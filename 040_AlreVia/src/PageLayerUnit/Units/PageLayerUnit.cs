@@ -497,9 +497,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				TRect Result;
-				Result = FBounds;
-				return Result;
+				return FBounds;
 			}
 			
 			set
@@ -541,9 +539,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				string Result;
-				Result = FId;
-				return Result;
+				return FId;
 			}
 			
 			set
@@ -557,9 +553,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				string Result;
-				Result = FHref;
-				return Result;
+				return FHref;
 			}
 			
 			set
@@ -573,9 +567,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				string Result;
-				Result = FForm;
-				return Result;
+				return FForm;
 			}
 			
 			set
@@ -589,9 +581,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				int Result;
-				Result = FPage;
-				return Result;
+				return FPage;
 			}
 			
 			set
@@ -605,9 +595,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				int Result;
-				Result = FDpi;
-				return Result;
+				return FDpi;
 			}
 			
 			set
@@ -621,9 +609,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				ReportCommonUnit.TBooleanPropertyList Result;
-				Result = FProperties;
-				return Result;
+				return FProperties;
 			}
 		}
 
@@ -632,9 +618,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				string Result;
-				Result = FFileExtension;
-				return Result;
+				return FFileExtension;
 			}
 		}
 
@@ -643,9 +627,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				string Result;
-				Result = FDescription;
-				return Result;
+				return FDescription;
 			}
 			
 			set
@@ -659,9 +641,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				bool Result;
-				Result = FAutoAdjustBounds;
-				return Result;
+				return FAutoAdjustBounds;
 			}
 		}
 
@@ -670,9 +650,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				IDataProvider Result;
-				Result = FDataProvider;
-				return Result;
+				return FDataProvider;
 			}
 			
 			set
@@ -686,9 +664,7 @@ namespace PageLayerUnit
 		{
 			get
 			{
-				TStringList Result;
-				Result = FLayerGroupRefList;
-				return Result;
+				return FLayerGroupRefList;
 			}
 		}
 
