@@ -261,16 +261,12 @@ public partial class TProcessRowAttribute : TCustomRowAttribute, System.IDisposa
   
   public override int GetColumnWidth()
   {
-    int tempResult_15;
-    tempResult_15 = 50;
-    return tempResult_15;
+    return 50;
   }
   
   public override string GetColumnCaption(string aLanguage)
   {
-    string tempResult_16;
-    tempResult_16 = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings), "WorkpageRowAttributeStrings:ProcessColumnCaption");
-    return tempResult_16;
+    return Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings), "WorkpageRowAttributeStrings:ProcessColumnCaption");
   }
   
   public override void ButtonClicked(object Row)
