@@ -26,9 +26,7 @@ namespace TMX_XML.Units
 		/// </summary>
 		public static IXMLTmxType GetTmx(Borland.Vcl.IXMLDocument Doc)
 		{
-			IXMLTmxType Result;
-			Result = ((IXMLTmxType)(Doc.GetDocBinding("tmx", typeof(TXMLTmxType), TargetNamespace)));
-			return Result;
+			return ((IXMLTmxType)(Doc.GetDocBinding("tmx", typeof(TXMLTmxType), TargetNamespace)));
 		}
 		
 		/// <summary>
@@ -52,9 +50,7 @@ namespace TMX_XML.Units
 		/// </summary>
 		public static IXMLTmxType NewTmx()
 		{
-			IXMLTmxType Result;
-			Result = ((IXMLTmxType)(Borland.Vcl.Units.XmlDoc.NewXMLDocument("1.0").GetDocBinding("tmx", typeof(TXMLTmxType), TargetNamespace)));
-			return Result;
+			return ((IXMLTmxType)(Borland.Vcl.Units.XmlDoc.NewXMLDocument("1.0").GetDocBinding("tmx", typeof(TXMLTmxType), TargetNamespace)));
 		}
 		
 		public static void @_InitExe()

@@ -26,9 +26,7 @@ namespace XLIFF_XML.Units
 		/// </summary>
 		public static IXMLXliffType GetXliff(Borland.Vcl.IXMLDocument Doc)
 		{
-			IXMLXliffType Result;
-			Result = ((IXMLXliffType)(Doc.GetDocBinding("xliff", typeof(TXMLXliffType), TargetNamespace)));
-			return Result;
+			return ((IXMLXliffType)(Doc.GetDocBinding("xliff", typeof(TXMLXliffType), TargetNamespace)));
 		}
 		
 		/// <summary>
