@@ -265,9 +265,7 @@ namespace KeyRatioComparativeFileModelUnit {
         [System.ComponentModel.Browsable(false)]
         public string DefaultTerms {
             get {
-                string b;
-                b = FDefaultTerms;
-                return b;
+                return FDefaultTerms;
             }
             [param: System.Runtime.InteropServices.In]
             set {

@@ -5,10 +5,7 @@ namespace KeyRatioDataModuleUnit {
     public class TKeyRatioDataModule : TDataModule {
         public Borland.Vcl.TImageList ImageList;
         public Borland.Vcl.TImageList GetImageList() {
-            Borland.Vcl.TImageList Result;
-            
-            Result = ImageList;
-            return Result;
+            return ImageList;
         }
         /// <summary>
         /// Callers pass a null owner and must free the module themselves.

@@ -15,9 +15,7 @@ namespace KeyRatioEngineModelUnit
         
         internal bool FindTerm(string aTerm)
         {
-            bool result ;
-            result = (this.GetModelWithAddress(aTerm)!=null);
-            return result;
+            return (this.GetModelWithAddress(aTerm)!=null);
         }
 
         
@@ -283,9 +281,7 @@ namespace KeyRatioEngineModelUnit
 
         public global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel FindModel(string aTerm)
         {
-            global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel result;
-            result = ((global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel)(this.GetModelWithAddress(aTerm)));
-            return result;
+            return ((global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel)(this.GetModelWithAddress(aTerm)));
         }
 
 

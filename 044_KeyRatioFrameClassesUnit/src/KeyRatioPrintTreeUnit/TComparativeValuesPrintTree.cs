@@ -104,9 +104,7 @@ namespace KeyRatioPrintTreeUnit
 
     public override bool HasSettingsDialog()
     {
-      bool result;
-      result = true;
-      return result;
+      return true;
     }
 
     /// <summary>

@@ -168,9 +168,7 @@ namespace KeyRatioPrintTreeUnit
 
     public override bool HasSettingsDialog()
     {
-      bool result;
-      result = true;
-      return result;
+      return true;
     }
 
     /// <summary>

@@ -96,9 +96,7 @@ namespace KeyRatioPrintTreeUnit
 
     public override bool HasSettingsDialog()
     {
-      bool Result;
-      Result = true;
-      return Result;
+      return true;
     }
 
     public override bool OpenSettingsDialog()

@@ -15,9 +15,7 @@ namespace KeyRatioXml {
     /// IXMLKeyRatioType in AfterConstruction.
     /// </summary>
     protected internal IXMLKeyRatioType Add() {
-      IXMLKeyRatioType Result;
-      Result = ((IXMLKeyRatioType)(this.AddItem(-1)));
-      return Result;
+      return ((IXMLKeyRatioType)(this.AddItem(-1)));
     }
 
     IXMLKeyRatioType IXMLKeyRatioDefaultType.Add() {
@@ -29,9 +27,7 @@ namespace KeyRatioXml {
     /// Add.
     /// </summary>
     protected internal IXMLKeyRatioType Insert([System.Runtime.InteropServices.In] int Index) {
-      IXMLKeyRatioType Result;
-      Result = ((IXMLKeyRatioType)(this.AddItem(Index)));
-      return Result;
+      return ((IXMLKeyRatioType)(this.AddItem(Index)));
     }
 
     IXMLKeyRatioType IXMLKeyRatioDefaultType.Insert(int Index) {

@@ -25,10 +25,7 @@ namespace KeyRatioYearModelUnit
             {
                 FValueMd = ((global::MvModelUnit.TFloatMd)(this.GetModelWithAddress("value")));
             }
-            global::MvModelUnit.TFloatMd result;
-            result =  FValueMd;
-
-            return result;
+            return FValueMd;
         }
         
         
@@ -39,10 +36,7 @@ namespace KeyRatioYearModelUnit
             {
                 FUserCommentsMd = ((global::MvModelUnit.TStrMd)(this.GetModelWithAddress("user-comts")));
             }
-            global::MvModelUnit.TStrMd result;
-            result =  FUserCommentsMd;
-
-            return result;
+            return FUserCommentsMd;
         }
         
         
@@ -50,9 +44,7 @@ namespace KeyRatioYearModelUnit
 
         {
 
-            double result;
-            result = GetValueMd().Value;
-            return result;
+            return GetValueMd().Value;
         }
         
         
@@ -60,9 +52,7 @@ namespace KeyRatioYearModelUnit
 
         {
 
-            bool result;
-            result = GetValueMd().Lock;
-            return result;
+            return GetValueMd().Lock;
         }
         
         
@@ -70,9 +60,7 @@ namespace KeyRatioYearModelUnit
 
         {
 
-            string result;
-            result = GetUserCommentsMd().Value;
-            return result;
+            return GetUserCommentsMd().Value;
         }
         
         

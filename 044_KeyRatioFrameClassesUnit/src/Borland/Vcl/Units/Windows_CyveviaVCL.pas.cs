@@ -22,9 +22,7 @@ namespace Borland.Vcl.Units
     /// </summary>
     internal static uint RGB(Byte r, Byte g, Byte b)
     {
-      uint result;
-      result = (uint)((r) | ((g) << 8) | ((b) << 16));
-      return result;
+      return (uint)((r) | ((g) << 8) | ((b) << 16));
     }
 
     /// <summary>
@@ -32,23 +30,17 @@ namespace Borland.Vcl.Units
     /// </summary>
     internal static Byte GetRValue(uint rgb)
     {
-      Byte result;
-      result = (Byte)(rgb);
-      return result;
+      return (Byte)(rgb);
     }
 
     internal static Byte GetGValue(uint rgb)
     {
-      Byte result;
-      result = (Byte)(((uint)(rgb)) >> 8);
-      return result;
+      return (Byte)(((uint)(rgb)) >> 8);
     }
 
     internal static Byte GetBValue(uint rgb)
     {
-      Byte result;
-      result = (Byte)(((uint)(rgb)) >> 16);
-      return result;
+      return (Byte)(((uint)(rgb)) >> 16);
     }
     #endregion
 
