@@ -35,9 +35,7 @@ namespace AlneTor
         /// </summary>
         public static bool GetSmtpActive()
         {
-            bool Result;
-            Result = CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadBool(@"SMTP", @"Activated", false, false);
-            return Result;
+            return CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadBool(@"SMTP", @"Activated", false, false);
         }
 
         public static void SetSmtpActive(bool Value)

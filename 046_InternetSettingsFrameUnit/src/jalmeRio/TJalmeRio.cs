@@ -26,33 +26,25 @@ namespace jalmeRio
 		// Getters / Setter
 		internal UInt32 GetBytesRecived()
 		{
-			UInt32 result;
-			result = fController.fBytesRecived;
-			return result;
+			return fController.fBytesRecived;
 		}
 		[Browsable(true)]
 		public UInt32 BytesRecived
 		{
 			get
-			{	UInt32 result;
-				result = GetBytesRecived();
-				return result;
+			{	return GetBytesRecived();
 			}
 		}
 
 		internal bool GetFinished()
 		{
-			bool result;
-			result = fController.fFinished;
-			return result;
+			return fController.fFinished;
 		}
 		[Browsable(true)]
 		public bool DownloadFinished
 		{
 			get
-			{	bool result;
-				result = GetFinished();
-				return result;
+			{	return GetFinished();
 			}
 		}
 
@@ -60,9 +52,7 @@ namespace jalmeRio
 		public string LocalFilePath
 		{
 			get
-			{	string result;
-				result = fLocalFilePath;
-				return result;
+			{	return fLocalFilePath;
 			}
 			set
 			{	fLocalFilePath = value;
@@ -71,17 +61,13 @@ namespace jalmeRio
 
 		internal bool GetTerminated()
 		{
-			bool result;
-			result = fController.fTerminated;
-			return result;
+			return fController.fTerminated;
 		}
 		[Browsable(true)]
 		public bool Terminated
 		{
 			get
-			{	bool result;
-				result =  GetTerminated();
-				return result;
+			{	return GetTerminated();
 			}
 		}
 
@@ -89,30 +75,22 @@ namespace jalmeRio
 		public UInt32 TotalBytes
 		{
 			get
-			{	UInt32 result;
-				result = GetTotalBytes();
-				return result;
+			{	return GetTotalBytes();
 			}
 		}
 		internal UInt32 GetTotalBytes()
 		{
-			UInt32 result;
-			result = fController.fTotalBytes;
-			return result;
+			return fController.fTotalBytes;
 		}
 
 		internal TJalmeRioProgressEvent GetOnProgress()
 		{
-			TJalmeRioProgressEvent result;
-			result = fController.fOnProgress;
-			return result;
+			return fController.fOnProgress;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TJalmeRioProgressEvent get_OnProgress()
-		{	TJalmeRioProgressEvent result;
-			result = GetOnProgress();
-			return result;
+		{	return GetOnProgress();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -148,9 +126,7 @@ namespace jalmeRio
 			{	SetUrl(value);
 			}
 			get
-			{	string result;
-				result = fUrl;
-				return result;
+			{	return fUrl;
 			}
 		}
 

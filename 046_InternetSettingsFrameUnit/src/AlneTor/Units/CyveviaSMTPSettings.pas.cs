@@ -10,9 +10,7 @@ namespace AlneTor.Units
         /// </summary>
         public static bool GetSmtpActive()
         {
-            bool Result;
-            Result = CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadBool("SMTP", "Activated", false);
-            return Result;
+            return CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadBool("SMTP", "Activated", false);
         }
 
         public static void SetSmtpActive(bool Value)

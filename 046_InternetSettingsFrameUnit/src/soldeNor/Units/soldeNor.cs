@@ -36,9 +36,7 @@ namespace soldeNor.Units
         /// </summary>
         public static bool ReadSoldeNor(ref TJalmeRioroxySettingsRecord Rec)
         {
-            bool Result;
-            Result = TJalmeRioroxySettings.Read(ref Rec);
-            return Result;
+            return TJalmeRioroxySettings.Read(ref Rec);
         }
 
         public static void Initialization() { }
