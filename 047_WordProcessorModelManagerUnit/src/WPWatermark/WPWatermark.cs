@@ -113,10 +113,7 @@ namespace WPWatermark
     {
       get
             {
-        TFont result;
-
-        result = FFont;
-        return result;
+        return FFont;
       }
       
       [param:In]
@@ -144,10 +141,7 @@ namespace WPWatermark
     public TColor PrintColor 
     {
       get {
-        TColor result;
-
-        result = GetPrintColor();
-        return result;
+        return GetPrintColor();
       }
     }
 
@@ -155,10 +149,7 @@ namespace WPWatermark
     public string Text 
     {
       get {
-        string result;
-
-        result = FText;
-        return result;
+        return FText;
       }
       set {
         FText = value;
@@ -169,10 +160,7 @@ namespace WPWatermark
     public TPoint Offset 
     {
       get {
-        TPoint result;
-
-        result = FOffset;
-        return result;
+        return FOffset;
       }
       set {
         FOffset = value;
@@ -192,72 +180,48 @@ namespace WPWatermark
     [TMethodAttribute(4u)]
     public static string ClassName(TClass Self)
         {
-        string result;
-
-      result = TObjectHelper.ClassName(Self);
-      return result;
+        return TObjectHelper.ClassName(Self);
     }
 
     [TMethodAttribute(4u)]
     public static bool ClassNameIs(TClass Self, [In] string Name)
         {
-        bool result;
-
-      result = TObjectHelper.ClassNameIs(Self, Name);
-      return result;
+        return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [TMethodAttribute(4u)]
     public static TClass ClassParent(TClass Self)
         {
-        TClass result;
-
-      result = TObjectHelper.ClassParent(Self);
-      return result;
+        return TObjectHelper.ClassParent(Self);
     }
 
     [TMethodAttribute(4u)]
     public static Type ClassInfo(TClass Self)
         {
-        Type result;
-
-      result = TObjectHelper.ClassInfo(Self);
-      return result;
+        return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethodAttribute(4u)]
     public static bool InheritsFrom(TClass Self, TClass AClass)
         {
-        bool result;
-
-      result = TObjectHelper.InheritsFrom(Self, AClass);
-      return result;
+        return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethodAttribute(4u)]
     public static MemberInfo MethodAddress(TClass Self, [In] string AName)
         {
-        MemberInfo result;
-
-      result = TObjectHelper.MethodAddress(Self, AName);
-      return result;
+        return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethodAttribute(4u)]
     public static string MethodName(TClass Self, MemberInfo ACode)
         {
-        string result;
-
-      result = TObjectHelper.MethodName(Self, ACode);
-      return result;
+        return TObjectHelper.MethodName(Self, ACode);
     }
 
     public Object FieldAddress([In] string AName)
         {
-        Object result;
-
-      result = TObjectHelper.FieldAddress(this, AName);
-      return result;
+        return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref Object Message)

@@ -45,9 +45,7 @@ namespace WordProcessorModelManagerUnit
 
         internal bool OkToWrite()
         {
-            bool result;
-            result = true;
-            return result;
+            return true;
         }
         bool StorageTypes.IStorageWriteEntry.OkToWrite() { return this.OkToWrite(); }
 
@@ -94,17 +92,13 @@ namespace WordProcessorModelManagerUnit
         /// </summary>
         internal Borland.Vcl.TStream WriteFirst(StorageTypes.TWriteSettings aSettings)
         {
-            Borland.Vcl.TStream result;
-            result = null;
-            return result;
+            return null;
         }
         Borland.Vcl.TStream StorageTypes.IStorageWriteEntry.WriteFirst(StorageTypes.TWriteSettings aSettings) { return this.WriteFirst(aSettings); }
 
         internal Borland.Vcl.TStream WriteNext(StorageTypes.TWriteSettings aSettings)
         {
-            Borland.Vcl.TStream result;
-            result = null;
-            return result;
+            return null;
         }
         Borland.Vcl.TStream StorageTypes.IStorageWriteEntry.WriteNext(StorageTypes.TWriteSettings aSettings) { return this.WriteNext(aSettings); }
 
@@ -119,16 +113,12 @@ namespace WordProcessorModelManagerUnit
         /// </summary>
         protected internal override DataModelTypes.IMEPView CreateView(System.ComponentModel.Component AOwner, DataModelTypes.IMEPModel Model, Object Options, DataModelTypes.IMEPView CurrentView)
         {
-            DataModelTypes.IMEPView result;
-            result = WpViewFactoryUnit.TWpViewFactory.CreateView(Model, Options, CurrentView);
-            return result;
+            return WpViewFactoryUnit.TWpViewFactory.CreateView(Model, Options, CurrentView);
         }
 
         protected internal override DataModelTypes.IMEPView CreateWpfView(DataModelTypes.IMEPModel Model, Object Options)
         {
-            DataModelTypes.IMEPView result;
-            result = WpViewFactoryUnit.TWpViewFactory.CreateView(Model, Options, null);
-            return result;
+            return WpViewFactoryUnit.TWpViewFactory.CreateView(Model, Options, null);
         }
 
         /// <summary>
@@ -142,9 +132,7 @@ namespace WordProcessorModelManagerUnit
 
         protected internal override DataModelTypes.TFreeState FreeInterface()
         {
-            DataModelTypes.TFreeState result;
-            result = base.FreeInterface();
-            return result;
+            return base.FreeInterface();
         }
 
         public TWordProcessorModelManager()
@@ -299,9 +287,7 @@ namespace WordProcessorModelManagerUnit
 
         public override bool HasDelphiView(DataModelTypes.IMEPModel Model)
         {
-            bool result;
-            result = false;
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -317,9 +303,7 @@ namespace WordProcessorModelManagerUnit
         public static bool ShowWpTextlogoDlg(TClass Self, bool ShowLogo, bool ShowPageNo, bool ShowTitle, bool ShowGraphLogo, 
             WordProcessorModelUnit.TWordProcessorModel WpModel, WordProcessorModelManagerSettingsUnit.TWordProcessorModelManagerSettings Settings)
         {
-            bool result;
-            result = Wplogo.Units.Wplogo.ShowWpTextlogoDlg(ShowLogo, ShowPageNo, ShowTitle, ShowGraphLogo, WpModel, Settings);
-            return result;
+            return Wplogo.Units.Wplogo.ShowWpTextlogoDlg(ShowLogo, ShowPageNo, ShowTitle, ShowGraphLogo, WpModel, Settings);
         }
 
         /// <summary>
