@@ -63,9 +63,7 @@ using AccountRowManagerXml;
 		[Borland.Delphi.TMethod(4u)]
 		public static TKeyRatioRowAttributeConstructor GetInstance(ConstructorFactory Self)
 		{
-		TKeyRatioRowAttributeConstructor result;
-		result = FInstance;
-		return result;
+		return FInstance;
 		}
 	
 		public RowAttributeUnit.IRowAttribute  CreateRowAttribute(string aId, AccountRowManagerTypes.TRowAttributeKind aKind)
@@ -194,9 +192,7 @@ using AccountRowManagerXml;
 	
 		internal int GetKeyRatioItemsCount()
 		{
-		int result;
-		result = FKeyRatioItems.Count;
-		return result;
+		return FKeyRatioItems.Count;
 		}
 	
 		public TKeyRatioRowAttributeMetaData() : base("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}")
