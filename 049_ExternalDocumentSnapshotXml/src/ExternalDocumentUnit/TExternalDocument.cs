@@ -281,9 +281,7 @@ namespace ExternalDocumentUnit
 
         internal string GetDescription()
         {
-            string result;
-            result = SysUtils.Format(ExternalDocumentResourceStringsUnit.Units.ExternalDocumentResourceStringsUnit.rsDescriptionInStorage, new object[] { this.Description });
-            return result;
+            return SysUtils.Format(ExternalDocumentResourceStringsUnit.Units.ExternalDocumentResourceStringsUnit.rsDescriptionInStorage, new object[] { this.Description });
         }
 
         string StorageTypes.IStorageWriteEntry.GetDescription()
@@ -293,9 +291,7 @@ namespace ExternalDocumentUnit
 
         internal string GetEntryType()
         {
-            string result;
-            result = "EXTERNAL_DOCUMENT_Data";
-            return result;
+            return "EXTERNAL_DOCUMENT_Data";
         }
 
         string StorageTypes.IStorageWriteEntry.GetEntryType()
@@ -308,9 +304,7 @@ namespace ExternalDocumentUnit
         /// </summary>
         internal bool OkToWrite()
         {
-            bool result;
-            result = true;
-            return result;
+            return true;
         }
 
         bool StorageTypes.IStorageWriteEntry.OkToWrite()
@@ -692,9 +686,7 @@ namespace ExternalDocumentUnit
 
         public string GetTopLevelGroup()
         {
-            string result;
-            result = this.GetGroupNameOnLevel(1);
-            return result;
+            return this.GetGroupNameOnLevel(1);
         }
 
         /// <summary>
@@ -754,9 +746,7 @@ namespace ExternalDocumentUnit
 
         public string GetTempFile()
         {
-            string result;
-            result = this.FTempFile;
-            return result;
+            return this.FTempFile;
         }
 
         /// <summary>
@@ -767,9 +757,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                string result;
-                result = this.FUniqueId;
-                return result;
+                return this.FUniqueId;
             }
         }
 
@@ -778,9 +766,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                TExternalDocumentType result;
-                result = this.FDocumentType;
-                return result;
+                return this.FDocumentType;
             }
         }
 
@@ -792,9 +778,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                string result;
-                result = this.FOriginalFilename;
-                return result;
+                return this.FOriginalFilename;
             }
             set
             {
@@ -810,9 +794,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                string result;
-                result = this.FFilePath;
-                return result;
+                return this.FFilePath;
             }
             set
             {
@@ -828,9 +810,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                string result;
-                result = this.FUrl;
-                return result;
+                return this.FUrl;
             }
             set
             {
@@ -846,9 +826,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                string result;
-                result = this.FDescription;
-                return result;
+                return this.FDescription;
             }
             set
             {
@@ -865,9 +843,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                string result;
-                result = this.FGroupName;
-                return result;
+                return this.FGroupName;
             }
             set
             {
@@ -919,9 +895,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                string result;
-                result = this.FExtension;
-                return result;
+                return this.FExtension;
             }
         }
 
@@ -985,9 +959,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                IXMLDocument result;
-                result = this.FMetaData;
-                return result;
+                return this.FMetaData;
             }
         }
 
