@@ -125,9 +125,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal int GetCount()															// Integer
 		{
-			int Result;
-			Result = base.GetCount();
-			return Result;
+			return base.GetCount();
 		}				
 
 		int IXMLNodeCollection.GetCount()												// Integer
@@ -137,9 +135,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IXMLNode GetNode([In] int Index)													// IXMLNode
 		{
-			IXMLNode Result;
-			Result = base.GetNode(Index);
-			return Result;
+			return base.GetNode(Index);
 		}
 
 		IXMLNode IXMLNodeCollection.GetNode(int Index)													// IXMLNode
@@ -169,9 +165,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal int Remove([In] IXMLNode AItem)														// Integer
 		{
-			int Result;
-			Result = base.Remove(AItem);
-			return Result;
+			return base.Remove(AItem);
 		}
 
 		int IXMLNodeCollection.Remove(IXMLNode AItem)													// Integer
@@ -182,9 +176,7 @@ namespace CaseLimiterXmlUnit
 		[return: OleVariant]
 		protected internal new object GetAttribute([In] string AttrName)							// Variant
 		{
-			object Result;
-			Result = base.GetAttribute(AttrName);
-			return Result;
+			return base.GetAttribute(AttrName);
 		}				
 
 		object IXMLNode.GetAttribute(string AttrName)									// Variant
@@ -194,9 +186,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IXMLNodeList GetAttributeNodes()														// IXMLNodeList
 		{
-			IXMLNodeList Result;
-			Result = base.GetAttributeNodes();
-			return Result;
+			return base.GetAttributeNodes();
 		}				
 
 		IXMLNodeList IXMLNode.GetAttributeNodes()													// IXMLNodeList
@@ -206,9 +196,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IXMLNodeList GetChildNodes()															// IXMLNodeList
 		{
-			IXMLNodeList Result;
-			Result = base.GetChildNodes();
-			return Result;
+			return base.GetChildNodes();
 		}				
 
 		IXMLNodeList IXMLNode.GetChildNodes()														// IXMLNodeList
@@ -221,9 +209,7 @@ namespace CaseLimiterXmlUnit
 													[In][OleVariant] object IndexOrName				// Variant
 													)
 		{
-			object Result;
-			Result = base.GetChildValue(IndexOrName);
-			return Result;
+			return base.GetChildValue(IndexOrName);
 		}				
 
 		object IXMLNode.GetChildValue(object IndexOrName)							// Variant
@@ -233,9 +219,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IXMLNodeCollection GetCollection()														// IXMLNodeCollection
 		{
-			IXMLNodeCollection Result;
-			Result = base.GetCollection();
-			return Result;
+			return base.GetCollection();
 		}				
 
 		IXMLNodeCollection IXMLNode.GetCollection()													// IXMLNodeCollection
@@ -245,9 +229,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IDOMNode GetDOMNode()																	// IDOMNode
 		{
-			IDOMNode Result;
-			Result = base.GetDOMNode();
-			return Result;
+			return base.GetDOMNode();
 		}				
 
 		IDOMNode IXMLNode.GetDOMNode()																// IDOMNode
@@ -257,9 +239,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal bool GetHasChildNodes()																// Boolean
 		{
-			bool Result;
-			Result = base.GetHasChildNodes();
-			return Result;
+			return base.GetHasChildNodes();
 		}				
 
 		bool IXMLNode.GetHasChildNodes()																// Boolean
@@ -269,9 +249,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal bool GetIsTextElement()																// Boolean
 		{
-			bool Result;
-			Result = base.GetIsTextElement();
-			return Result;
+			return base.GetIsTextElement();
 		}				
 
 		bool IXMLNode.GetIsTextElement()																// Boolean
@@ -281,9 +259,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal string GetLocalName()																	// WideString
 		{
-			string Result;
-			Result = base.GetLocalName();
-			return Result;
+			return base.GetLocalName();
 		}				
 
 		string IXMLNode.GetLocalName()																// WideString
@@ -293,9 +269,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal string GetNamespaceURI()															// WideString
 		{
-			string Result;
-			Result = base.GetNamespaceURI();
-			return Result;		
+			return base.GetNamespaceURI();		
 		}				
 
 		string IXMLNode.GetNamespaceURI()															// WideString
@@ -305,9 +279,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal string GetNodeName()																	// WideString
 		{
-			string Result;
-			Result = base.GetNodeName();
-			return Result;
+			return base.GetNodeName();
 		}				
 
 		string IXMLNode.GetNodeName()																// WideString
@@ -317,9 +289,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal TNodeType GetNodeType()																// TNodeType
 		{
-			TNodeType Result;
-			Result = base.GetNodeType();
-			return Result;
+			return base.GetNodeType();
 		}				
 
 		TNodeType IXMLNode.GetNodeType()															// TNodeType
@@ -330,9 +300,7 @@ namespace CaseLimiterXmlUnit
 		[return: OleVariant]
 		protected internal new object GetNodeValue()													// Variant
 		{
-			object Result;			
-			Result = base.GetNodeValue();
-			return Result;
+			return base.GetNodeValue();
 		}				
 
 		object IXMLNode.GetNodeValue()																// Variant
@@ -342,9 +310,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IXMLDocument GetOwnerDocument()														// IXMLDocument
 		{
-			IXMLDocument Result;
-			Result = base.GetOwnerDocument();
-			return Result;
+			return base.GetOwnerDocument();
 		}				
 
 		IXMLDocument IXMLNode.GetOwnerDocument()														// IXMLDocument
@@ -354,9 +320,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IXMLNode GetParentNode()																// IXMLNode
 		{
-			IXMLNode Result;
-			Result = base.GetParentNode();
-			return Result;
+			return base.GetParentNode();
 		}				
 
 		IXMLNode IXMLNode.GetParentNode()															// IXMLNode
@@ -366,9 +330,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal string GetPrefix()																	// WideString
 		{
-			string Result;
-			Result = base.GetPrefix();
-			return Result;
+			return base.GetPrefix();
 		}				
 
 		string IXMLNode.GetPrefix()																// WideString
@@ -378,9 +340,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal bool GetReadOnly()																	// Boolean
 		{
-			bool Result;
-			Result = base.GetReadOnly();
-			return Result;
+			return base.GetReadOnly();
 		}				
 
 		bool IXMLNode.GetReadOnly()																// Boolean
@@ -390,9 +350,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal string GetText()																		// WideString
 		{
-			string Result;
-			Result = base.GetText();
-			return Result;
+			return base.GetText();
 		}				
 
 		string IXMLNode.GetText()																// WideString
@@ -402,9 +360,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal string GetXML()																		// WideString
 		{
-			string Result;  
-			Result = base.GetXML();
-			return Result;
+			return base.GetXML();
 		}				
 
 		string IXMLNode.GetXML()																// WideString
@@ -477,9 +433,7 @@ namespace CaseLimiterXmlUnit
 		/// </summary>
 		protected internal IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)							// IXMLNode
 		{
-			IXMLNode Result;          
-			Result = base.AddChild(TagName, Index);
-			return Result;
+			return base.AddChild(TagName, Index);
 		}				
 
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)							// IXMLNode
@@ -488,16 +442,12 @@ namespace CaseLimiterXmlUnit
 		}				
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result;          
-			Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return Result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}				
 
 		protected internal IXMLNode CloneNode(bool Deep)															// IXMLNode
 		{
-			IXMLNode Result;
-			Result = base.CloneNode(Deep);
-			return Result;
+			return base.CloneNode(Deep);
 		}				
 
 		IXMLNode IXMLNode.CloneNode(bool Deep)														// IXMLNode
@@ -522,9 +472,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal string FindNamespaceURI([In] string TagOrPrefix)													// WideString
 		{
-			string Result;
-			Result = base.FindNamespaceURI(TagOrPrefix);
-			return Result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}				
 
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)														// WideString
@@ -534,9 +482,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)												// IXMLNode
 		{
-			IXMLNode Result;          
-			Result = base.FindNamespaceDecl(NamespaceURI);
-			return Result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}				
 
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)													// IXMLNode
@@ -550,9 +496,7 @@ namespace CaseLimiterXmlUnit
 														[In] string NamespaceURI
 														)
 		{
-			object Result;
-			Result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return Result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}				
 
 		object IXMLNode.GetAttributeNS(string AttrName, 												// WideString
@@ -564,9 +508,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal bool HasAttribute([In] string Name)																// Boolean         
 		{
-			bool Result;
-			Result = base.HasAttribute(Name);
-			return Result;
+			return base.HasAttribute(Name);
 		}				
 
 		bool IXMLNode.HasAttribute(string Name)														// WideString
@@ -575,16 +517,12 @@ namespace CaseLimiterXmlUnit
 		}				
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool Result;
-			Result = base.HasAttribute(Name, NamespaceURI);
-			return Result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}				
 
 		protected internal IXMLNode NextSibling()																	// IXMLNode
 		{
-			IXMLNode Result;
-			Result = base.NextSibling();
-			return Result;
+			return base.NextSibling();
 		}				
 
 		IXMLNode IXMLNode.NextSibling()															// IXMLNode
@@ -604,9 +542,7 @@ namespace CaseLimiterXmlUnit
 
 		protected internal IXMLNode PreviousSibling()																// IXMLNode
 		{
-			IXMLNode Result;
-			Result = base.PreviousSibling();
-			return Result;
+			return base.PreviousSibling();
 		}				
 
 		IXMLNode IXMLNode.PreviousSibling()														// IXMLNode

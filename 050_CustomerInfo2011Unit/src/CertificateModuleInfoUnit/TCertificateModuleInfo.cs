@@ -66,10 +66,7 @@ namespace CertificateModuleInfoUnit
 		{
 			get
 			{
-				string Result;
-  
-				Result = FCode;
-				return Result;
+				return FCode;
 			}// get     
 		}
 
@@ -78,10 +75,7 @@ namespace CertificateModuleInfoUnit
 		{
 			get
 			{
-				string Result;  
-  
-				Result = FName;
-				return Result;
+				return FName;
 			}// get     
 		}
 
@@ -92,10 +86,7 @@ namespace CertificateModuleInfoUnit
 			[return: TDate]
 			get
 			{
-				TDateTime Result;  
-  
-				Result = FExpireDate;
-				return Result;
+				return FExpireDate;
 			}// get     
 		}
 
@@ -104,10 +95,7 @@ namespace CertificateModuleInfoUnit
 		{
 			get
 			{
-				int Result;  
-  
-				Result = FMaxUserCount;
-				return Result;
+				return FMaxUserCount;
 			}// get     
 		}
 
@@ -116,10 +104,7 @@ namespace CertificateModuleInfoUnit
 		{
 			get
 			{
-				int Result;  
-  
-				Result = FMaxCasesCount;
-				return Result;
+				return FMaxCasesCount;
 			}// get     
 		}                        
 
