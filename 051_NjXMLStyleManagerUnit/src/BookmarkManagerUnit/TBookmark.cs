@@ -60,10 +60,7 @@ namespace BookmarkManagerUnit
         ///  </returns>
         internal TBookmarkAction GetAction(int Index)
         {
-            TBookmarkAction Result;
-    
-            Result = ((TBookmarkAction)(FActions[(Index)]));
-            return Result;
+            return ((TBookmarkAction)(FActions[(Index)]));
         }
     
         ///  <returns>
@@ -71,10 +68,7 @@ namespace BookmarkManagerUnit
         ///  </returns>
         internal int GetActionCount()
         {
-            int Result;
-    
-            Result = FActions.Count;
-            return Result;
+            return FActions.Count;
         }
     
         ///  <returns>
@@ -292,10 +286,7 @@ namespace BookmarkManagerUnit
         {
             get
             {
-                TBookmarkAction Result;
-    
-                Result = GetAction(Index);
-                return Result;
+                return GetAction(Index);
             }
         }
     
@@ -307,10 +298,7 @@ namespace BookmarkManagerUnit
         {
             get
             {
-                int Result;
-    
-                Result = GetActionCount();
-                return Result;
+                return GetActionCount();
             }
         }
     
@@ -322,10 +310,7 @@ namespace BookmarkManagerUnit
         {
             get
             {
-                string Result;
-    
-                Result = FId;
-                return Result;
+                return FId;
             }
         }
     
@@ -334,10 +319,7 @@ namespace BookmarkManagerUnit
         {
             get
             {
-                string Result;
-    
-                Result = FNodeBookmarkId;
-                return Result;
+                return FNodeBookmarkId;
             }
         }
     

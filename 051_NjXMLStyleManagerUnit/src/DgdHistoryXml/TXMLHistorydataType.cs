@@ -68,10 +68,8 @@ namespace DgdHistoryXml
 		{
 			get
 			{
-				bool Result;
-				Result = (this.AttributeNodes.GetNode("NodeDeletedUpdated").GetText()
+				return (this.AttributeNodes.GetNode("NodeDeletedUpdated").GetText()
 				== "1");
-				return Result;
 			}
 			set
 			{
@@ -108,9 +106,7 @@ namespace DgdHistoryXml
 		[return: OleVariant]
 		protected internal object GetAttribute(string AttrName)
 		{
-			object Result;
-			Result = base.GetAttribute(AttrName);
-			return Result;
+			return base.GetAttribute(AttrName);
 		}
 		
 		object IXMLNode.GetAttribute(string AttrName)
@@ -120,9 +116,7 @@ namespace DgdHistoryXml
 		
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList Result;
-			Result = base.GetAttributeNodes();
-			return Result;
+			return base.GetAttributeNodes();
 		}
 		
 		IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -132,9 +126,7 @@ namespace DgdHistoryXml
 		
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList Result;
-			Result = base.GetChildNodes();
-			return Result;
+			return base.GetChildNodes();
 		}
 		
 		IXMLNodeList IXMLNode.GetChildNodes()
@@ -145,9 +137,7 @@ namespace DgdHistoryXml
 		[return: OleVariant]
 		protected internal object GetChildValue([OleVariant] object IndexOrName)
 		{
-			object Result;
-			Result = base.GetChildValue(IndexOrName);
-			return Result;
+			return base.GetChildValue(IndexOrName);
 		}
 		
 		object IXMLNode.GetChildValue([OleVariant] object IndexOrName)
@@ -157,9 +147,7 @@ namespace DgdHistoryXml
 		
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection Result;
-			Result = base.GetCollection();
-			return Result;
+			return base.GetCollection();
 		}
 		
 		IXMLNodeCollection IXMLNode.GetCollection()
@@ -169,9 +157,7 @@ namespace DgdHistoryXml
 		
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode Result;
-			Result = base.GetDOMNode();
-			return Result;
+			return base.GetDOMNode();
 		}
 		
 		IDOMNode IXMLNode.GetDOMNode()
@@ -181,9 +167,7 @@ namespace DgdHistoryXml
 		
 		protected internal bool GetHasChildNodes()
 		{
-			bool Result;
-			Result = base.GetHasChildNodes();
-			return Result;
+			return base.GetHasChildNodes();
 		}
 		
 		bool IXMLNode.GetHasChildNodes()
@@ -193,9 +177,7 @@ namespace DgdHistoryXml
 		
 		protected internal bool GetIsTextElement()
 		{
-			bool Result;
-			Result = base.GetIsTextElement();
-			return Result;
+			return base.GetIsTextElement();
 		}
 		
 		bool IXMLNode.GetIsTextElement()
@@ -205,9 +187,7 @@ namespace DgdHistoryXml
 		
 		protected internal string GetLocalName()
 		{
-			string Result;
-			Result = base.GetLocalName();
-			return Result;
+			return base.GetLocalName();
 		}
 		
 		string IXMLNode.GetLocalName()
@@ -217,9 +197,7 @@ namespace DgdHistoryXml
 		
 		protected internal string GetNamespaceURI()
 		{
-			string Result;
-			Result = base.GetNamespaceURI();
-			return Result;
+			return base.GetNamespaceURI();
 		}
 		
 		string IXMLNode.GetNamespaceURI()
@@ -229,9 +207,7 @@ namespace DgdHistoryXml
 		
 		protected internal string GetNodeName()
 		{
-			string Result;
-			Result = base.GetNodeName();
-			return Result;
+			return base.GetNodeName();
 		}
 		
 		string IXMLNode.GetNodeName()
@@ -241,9 +217,7 @@ namespace DgdHistoryXml
 		
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType Result;
-			Result = base.GetNodeType();
-			return Result;
+			return base.GetNodeType();
 		}
 		
 		TNodeType IXMLNode.GetNodeType()
@@ -254,9 +228,7 @@ namespace DgdHistoryXml
 		[return: OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object Result;
-			Result = base.GetNodeValue();
-			return Result;
+			return base.GetNodeValue();
 		}
 		
 		object IXMLNode.GetNodeValue()
@@ -266,9 +238,7 @@ namespace DgdHistoryXml
 		
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument Result;
-			Result = base.GetOwnerDocument();
-			return Result;
+			return base.GetOwnerDocument();
 		}
 		
 		IXMLDocument IXMLNode.GetOwnerDocument()
@@ -278,9 +248,7 @@ namespace DgdHistoryXml
 		
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode Result;
-			Result = base.GetParentNode();
-			return Result;
+			return base.GetParentNode();
 		}
 		
 		IXMLNode IXMLNode.GetParentNode()
@@ -290,9 +258,7 @@ namespace DgdHistoryXml
 		
 		protected internal string GetPrefix()
 		{
-			string Result;
-			Result = base.GetPrefix();
-			return Result;
+			return base.GetPrefix();
 		}
 		
 		string IXMLNode.GetPrefix()
@@ -302,9 +268,7 @@ namespace DgdHistoryXml
 		
 		protected internal bool GetReadOnly()
 		{
-			bool Result;
-			Result = base.GetReadOnly();
-			return Result;
+			return base.GetReadOnly();
 		}
 		
 		bool IXMLNode.GetReadOnly()
@@ -314,9 +278,7 @@ namespace DgdHistoryXml
 		
 		protected internal string GetText()
 		{
-			string Result;
-			Result = base.GetText();
-			return Result;
+			return base.GetText();
 		}
 		
 		string IXMLNode.GetText()
@@ -326,9 +288,7 @@ namespace DgdHistoryXml
 		
 		protected internal string GetXML()
 		{
-			string Result;
-			Result = base.GetXML();
-			return Result;
+			return base.GetXML();
 		}
 		
 		string IXMLNode.GetXML()
@@ -395,9 +355,7 @@ namespace DgdHistoryXml
 		/// </summary>
 		protected internal IXMLNode AddChild(string TagName, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result;
-			Result = base.AddChild(TagName, Index);
-			return Result;
+			return base.AddChild(TagName, Index);
 		}
 		
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -407,16 +365,12 @@ namespace DgdHistoryXml
 		
 		IXMLNode IXMLNode.AddChild(string TagName, string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result;
-			Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return Result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 		
 		protected internal IXMLNode CloneNode(bool Deep)
 		{
-			IXMLNode Result;
-			Result = base.CloneNode(Deep);
-			return Result;
+			return base.CloneNode(Deep);
 		}
 		
 		IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -436,9 +390,7 @@ namespace DgdHistoryXml
 		
 		protected internal string FindNamespaceURI(string TagOrPrefix)
 		{
-			string Result;
-			Result = base.FindNamespaceURI(TagOrPrefix);
-			return Result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 		
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -448,9 +400,7 @@ namespace DgdHistoryXml
 		
 		protected internal IXMLNode FindNamespaceDecl(string NamespaceURI)
 		{
-			IXMLNode Result;
-			Result = base.FindNamespaceDecl(NamespaceURI);
-			return Result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 		
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -461,9 +411,7 @@ namespace DgdHistoryXml
 		[return: OleVariant]
 		protected internal object GetAttributeNS(string AttrName, string NamespaceURI)
 		{
-			object Result;
-			Result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return Result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 		
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -473,9 +421,7 @@ namespace DgdHistoryXml
 		
 		protected internal bool HasAttribute(string Name)
 		{
-			bool Result;
-			Result = base.HasAttribute(Name);
-			return Result;
+			return base.HasAttribute(Name);
 		}
 		
 		bool IXMLNode.HasAttribute(string Name)
@@ -485,16 +431,12 @@ namespace DgdHistoryXml
 		
 		bool IXMLNode.HasAttribute(string Name, string NamespaceURI)
 		{
-			bool Result;
-			Result = base.HasAttribute(Name, NamespaceURI);
-			return Result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 		
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode Result;
-			Result = base.NextSibling();
-			return Result;
+			return base.NextSibling();
 		}
 		
 		IXMLNode IXMLNode.NextSibling()
@@ -514,9 +456,7 @@ namespace DgdHistoryXml
 		
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode Result;
-			Result = base.PreviousSibling();
-			return Result;
+			return base.PreviousSibling();
 		}
 		
 		IXMLNode IXMLNode.PreviousSibling()

@@ -17,9 +17,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                bool result;
-                result = this.AttributeNodes.GetNode("silent-update").GetText() == "1";
-                return result;
+                return this.AttributeNodes.GetNode("silent-update").GetText() == "1";
             }
             set
             {
@@ -34,9 +32,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                bool result;
-                result = this.AttributeNodes.GetNode("ignore-update").GetText() == "1";
-                return result;
+                return this.AttributeNodes.GetNode("ignore-update").GetText() == "1";
             }
             set
             {
@@ -51,9 +47,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                string result;
-                result = this.ChildNodes.GetNode("node-id").GetText();
-                return result;
+                return this.ChildNodes.GetNode("node-id").GetText();
             }
             set
             {
@@ -64,9 +58,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                string result;
-                result = this.ChildNodes.GetNode("version").GetText();
-                return result;
+                return this.ChildNodes.GetNode("version").GetText();
             }
             set
             {
@@ -81,9 +73,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                bool result;
-                result = this.AttributeNodes.GetNode("deleted").GetText() == "1";
-                return result;
+                return this.AttributeNodes.GetNode("deleted").GetText() == "1";
             }
             set
             {
@@ -94,9 +84,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                string result;
-                result = this.ChildNodes.GetNode("group-id").GetText();
-                return result;
+                return this.ChildNodes.GetNode("group-id").GetText();
             }
             set
             {
@@ -107,9 +95,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                string result;
-                result = this.ChildNodes.GetNode("description-header").GetText();
-                return result;
+                return this.ChildNodes.GetNode("description-header").GetText();
             }
             set
             {
@@ -147,9 +133,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                bool result;
-                result = this.AttributeNodes.GetNode("update-row-selection").GetText() == "1";
-                return result;
+                return this.AttributeNodes.GetNode("update-row-selection").GetText() == "1";
             }
             set
             {
@@ -175,9 +159,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                string result;
-                result = this.ChildNodes.GetNode("app-ver").GetText();
-                return result;
+                return this.ChildNodes.GetNode("app-ver").GetText();
             }
             set
             {
@@ -191,9 +173,7 @@ namespace DgdHistoryXml
         {
             get
             {
-                bool result;
-                result = this.AttributeNodes.GetNode("parent-changed").GetText() == "1";
-                return result;
+                return this.AttributeNodes.GetNode("parent-changed").GetText() == "1";
             }
             set
             {
@@ -243,9 +223,7 @@ namespace DgdHistoryXml
         [return: OleVariant]
         protected internal new object GetAttribute([In] string AttrName)
         {
-            object result;
-            result = base.GetAttribute(AttrName);
-            return result;
+            return base.GetAttribute(AttrName);
         }
         [return: OleVariant]
         object IXMLNode.GetAttribute(string AttrName)
@@ -254,9 +232,7 @@ namespace DgdHistoryXml
         }
         protected internal new IXMLNodeList GetAttributeNodes()
         {
-            IXMLNodeList result;
-            result = base.GetAttributeNodes();
-            return result;
+            return base.GetAttributeNodes();
         }
         IXMLNodeList IXMLNode.GetAttributeNodes()
         {
@@ -264,9 +240,7 @@ namespace DgdHistoryXml
         }
         protected internal new IXMLNodeList GetChildNodes()
         {
-            IXMLNodeList result;
-            result = base.GetChildNodes();
-            return result;
+            return base.GetChildNodes();
         }
         IXMLNodeList IXMLNode.GetChildNodes()
         {
@@ -275,9 +249,7 @@ namespace DgdHistoryXml
         [return: OleVariant]
         protected internal new object GetChildValue([In] [OleVariant] object IndexOrName)
         {
-            object result;
-            result = base.GetChildValue(IndexOrName);
-            return result;
+            return base.GetChildValue(IndexOrName);
         }
         [return: OleVariant]
         object IXMLNode.GetChildValue(object IndexOrName)
@@ -286,9 +258,7 @@ namespace DgdHistoryXml
         }
         protected internal new IXMLNodeCollection GetCollection()
         {
-            IXMLNodeCollection result;
-            result = base.GetCollection();
-            return result;
+            return base.GetCollection();
         }
         IXMLNodeCollection IXMLNode.GetCollection()
         {
@@ -296,9 +266,7 @@ namespace DgdHistoryXml
         }
         protected internal new IDOMNode GetDOMNode()
         {
-            IDOMNode result;
-            result = base.GetDOMNode();
-            return result;
+            return base.GetDOMNode();
         }
         IDOMNode IXMLNode.GetDOMNode()
         {
@@ -306,9 +274,7 @@ namespace DgdHistoryXml
         }
         protected internal new bool GetHasChildNodes()
         {
-            bool result;
-            result = base.GetHasChildNodes();
-            return result;
+            return base.GetHasChildNodes();
         }
         bool IXMLNode.GetHasChildNodes()
         {
@@ -316,9 +282,7 @@ namespace DgdHistoryXml
         }
         protected internal new bool GetIsTextElement()
         {
-            bool result;
-            result = base.GetIsTextElement();
-            return result;
+            return base.GetIsTextElement();
         }
         bool IXMLNode.GetIsTextElement()
         {
@@ -326,9 +290,7 @@ namespace DgdHistoryXml
         }
         protected internal new string GetLocalName()
         {
-            string result;
-            result = base.GetLocalName();
-            return result;
+            return base.GetLocalName();
         }
         string IXMLNode.GetLocalName()
         {
@@ -336,9 +298,7 @@ namespace DgdHistoryXml
         }
         protected internal new string GetNamespaceURI()
         {
-            string result;
-            result = base.GetNamespaceURI();
-            return result;
+            return base.GetNamespaceURI();
         }
         string IXMLNode.GetNamespaceURI()
         {
@@ -346,9 +306,7 @@ namespace DgdHistoryXml
         }
         protected internal new string GetNodeName()
         {
-            string result;
-            result = base.GetNodeName();
-            return result;
+            return base.GetNodeName();
         }
         string IXMLNode.GetNodeName()
         {
@@ -356,9 +314,7 @@ namespace DgdHistoryXml
         }
         protected internal new TNodeType GetNodeType()
         {
-            TNodeType result;
-            result = base.GetNodeType();
-            return result;
+            return base.GetNodeType();
         }
         TNodeType IXMLNode.GetNodeType()
         {
@@ -367,9 +323,7 @@ namespace DgdHistoryXml
         [return: OleVariant]
         protected internal new object GetNodeValue()
         {
-            object result;
-            result = base.GetNodeValue();
-            return result;
+            return base.GetNodeValue();
         }
         [return: OleVariant]
         object IXMLNode.GetNodeValue()
@@ -378,9 +332,7 @@ namespace DgdHistoryXml
         }
         protected internal new IXMLDocument GetOwnerDocument()
         {
-            IXMLDocument result;
-            result = base.GetOwnerDocument();
-            return result;
+            return base.GetOwnerDocument();
         }
         IXMLDocument IXMLNode.GetOwnerDocument()
         {
@@ -388,9 +340,7 @@ namespace DgdHistoryXml
         }
         protected internal new IXMLNode GetParentNode()
         {
-            IXMLNode result;
-            result = base.GetParentNode();
-            return result;
+            return base.GetParentNode();
         }
         IXMLNode IXMLNode.GetParentNode()
         {
@@ -398,9 +348,7 @@ namespace DgdHistoryXml
         }
         protected internal new string GetPrefix()
         {
-            string result;
-            result = base.GetPrefix();
-            return result;
+            return base.GetPrefix();
         }
         string IXMLNode.GetPrefix()
         {
@@ -408,9 +356,7 @@ namespace DgdHistoryXml
         }
         protected internal new bool GetReadOnly()
         {
-            bool result;
-            result = base.GetReadOnly();
-            return result;
+            return base.GetReadOnly();
         }
         bool IXMLNode.GetReadOnly()
         {
@@ -418,9 +364,7 @@ namespace DgdHistoryXml
         }
         protected internal new string GetText()
         {
-            string result;
-            result = base.GetText();
-            return result;
+            return base.GetText();
         }
         string IXMLNode.GetText()
         {
@@ -428,9 +372,7 @@ namespace DgdHistoryXml
         }
         protected internal new string GetXML()
         {
-            string result;
-            result = base.GetXML();
-            return result;
+            return base.GetXML();
         }
         string IXMLNode.GetXML()
         {
@@ -485,9 +427,7 @@ namespace DgdHistoryXml
         /// </summary>
         protected internal new IXMLNode AddChild([In] string TagName, [In] [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode result;
-            result = base.AddChild(TagName, Index);
-            return result;
+            return base.AddChild(TagName, Index);
         }
         IXMLNode IXMLNode.AddChild(string TagName, int Index)
         {
@@ -499,15 +439,11 @@ namespace DgdHistoryXml
         /// </summary>
         IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode result;
-            result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
         protected internal new IXMLNode CloneNode(bool Deep)
         {
-            IXMLNode result;
-            result = base.CloneNode(Deep);
-            return result;
+            return base.CloneNode(Deep);
         }
         IXMLNode IXMLNode.CloneNode(bool Deep)
         {
@@ -523,9 +459,7 @@ namespace DgdHistoryXml
         }
         protected internal new string FindNamespaceURI([In] string TagOrPrefix)
         {
-            string result;
-            result = base.FindNamespaceURI(TagOrPrefix);
-            return result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         string IXMLNode.FindNamespaceURI(string TagOrPrefix)
         {
@@ -533,9 +467,7 @@ namespace DgdHistoryXml
         }
         protected internal new IXMLNode FindNamespaceDecl([In] string NamespaceURI)
         {
-            IXMLNode result;
-            result = base.FindNamespaceDecl(NamespaceURI);
-            return result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
         {
@@ -544,9 +476,7 @@ namespace DgdHistoryXml
         [return: OleVariant]
         protected internal new object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
         {
-            object result;
-            result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         [return: OleVariant]
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -558,9 +488,7 @@ namespace DgdHistoryXml
         /// </summary>
         protected internal new bool HasAttribute([In] string Name)
         {
-            bool result;
-            result = base.HasAttribute(Name);
-            return result;
+            return base.HasAttribute(Name);
         }
         bool IXMLNode.HasAttribute(string Name)
         {
@@ -572,15 +500,11 @@ namespace DgdHistoryXml
         /// </summary>
         bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
         {
-            bool result;
-            result = base.HasAttribute(Name, NamespaceURI);
-            return result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
         protected internal new IXMLNode NextSibling()
         {
-            IXMLNode result;
-            result = base.NextSibling();
-            return result;
+            return base.NextSibling();
         }
         IXMLNode IXMLNode.NextSibling()
         {
@@ -596,9 +520,7 @@ namespace DgdHistoryXml
         }
         protected internal new IXMLNode PreviousSibling()
         {
-            IXMLNode result;
-            result = base.PreviousSibling();
-            return result;
+            return base.PreviousSibling();
         }
         IXMLNode IXMLNode.PreviousSibling()
         {

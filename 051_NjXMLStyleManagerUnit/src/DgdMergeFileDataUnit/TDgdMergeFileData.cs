@@ -473,9 +473,7 @@ namespace DgdMergeFileDataUnit
         public TDgdMergeNodeData GetNodeDataTreeRoot()
         {
             unchecked {
-                TDgdMergeNodeData Result;
-                Result = ((TDgdMergeNodeData)(this.FNodeTree.Root));
-                return Result;
+                return ((TDgdMergeNodeData)(this.FNodeTree.Root));
             }
         }
         
@@ -489,9 +487,7 @@ namespace DgdMergeFileDataUnit
         public TDgdMergeNodeData GetDeletedDataTreeRoot()
         {
             unchecked {
-                TDgdMergeNodeData Result;
-                Result = ((TDgdMergeNodeData)(this.FDeletedNodeTree.Root));
-                return Result;
+                return ((TDgdMergeNodeData)(this.FDeletedNodeTree.Root));
             }
         }
         

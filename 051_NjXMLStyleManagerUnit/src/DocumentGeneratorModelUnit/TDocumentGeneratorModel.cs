@@ -87,9 +87,7 @@ namespace DocumentGeneratorModelUnit
 		
 		internal string GetEntryType()
 		{
-			string result;
-			result = "DGD_Model_V1";
-			return result;
+			return "DGD_Model_V1";
 		}
 
 		string IStorageWriteEntry.GetEntryType()
@@ -99,9 +97,7 @@ namespace DocumentGeneratorModelUnit
 		
 		internal string GetDescription()
 		{
-			string result;
-			result = SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(DocumentGeneratorStrings.Units.DocumentGeneratorStrings), "DocumentGeneratorStrings:DgdModelStorageDescription"), new object[] { Title });
-			return result;
+			return SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(DocumentGeneratorStrings.Units.DocumentGeneratorStrings), "DocumentGeneratorStrings:DgdModelStorageDescription"), new object[] { Title });
 		}
 
 		string IStorageWriteEntry.GetDescription()
@@ -111,9 +107,7 @@ namespace DocumentGeneratorModelUnit
 		
 		internal bool OkToWrite()
 		{
-			bool result;
-			result = FOkToWrite;
-			return result;
+			return FOkToWrite;
 		}
 
 		bool IStorageWriteEntry.OkToWrite()
@@ -308,9 +302,7 @@ namespace DocumentGeneratorModelUnit
 		
 		internal IExternalGroupSettings GetExternalGroupSettingsEvent(string Address)
 		{
-			IExternalGroupSettings result;
-			result = ((TDocumentGeneratorModelManager) ModelManager).GetExternalGroupSettings(this, Address);
-			return result;
+			return ((TDocumentGeneratorModelManager) ModelManager).GetExternalGroupSettings(this, Address);
 		}
 		
 		/// <summary>
@@ -473,9 +465,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				TInterfacesUsed result;
-				result = GetInterfacesUsed();
-				return result;
+				return GetInterfacesUsed();
 			}
 		}
 		
@@ -566,9 +556,7 @@ namespace DocumentGeneratorModelUnit
 		
 		public bool HasDGDStream([In] TDGDStream aDGDStream)
 		{
-			bool result;
-			result = Equals(FDGDStream, aDGDStream);
-			return result;
+			return Equals(FDGDStream, aDGDStream);
 		}
 		
 		public void LoadXMLFile([TFileName] string aFileName)
@@ -784,9 +772,7 @@ namespace DocumentGeneratorModelUnit
 		
 		public TDgdHistory.TGroup MakeMerge(out string LatestGroupId)
 		{
-			TDgdHistory.TGroup result;
-			result = MakeMerge(out LatestGroupId, TemplateMetaData.Filename, DataFileName_In_MetaData, ((TDocumentGeneratorModelManager) ModelManager).Settings.SystemTemplate);
-			return result;
+			return MakeMerge(out LatestGroupId, TemplateMetaData.Filename, DataFileName_In_MetaData, ((TDocumentGeneratorModelManager) ModelManager).Settings.SystemTemplate);
 		}
 		
 		/// <summary>
@@ -994,9 +980,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				int result;
-				result = FIdentifier;
-				return result;
+				return FIdentifier;
 			}
 			set
 			{
@@ -1009,9 +993,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				string result;
-				result = FTitle;
-				return result;
+				return FTitle;
 			}
 			set
 			{
@@ -1024,9 +1006,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				string result;
-				result = FDgdFileName;
-				return result;
+				return FDgdFileName;
 			}
 			set
 			{
@@ -1039,9 +1019,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				TDGDStream result;
-				result = GetDGDStream();
-				return result;
+				return GetDGDStream();
 			}
 		}
 		
@@ -1050,9 +1028,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				TDgdHistory result;
-				result = FDgdHistory;
-				return result;
+				return FDgdHistory;
 			}
 		}
 		
@@ -1061,9 +1037,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				uint result;
-				result = GetCurrentDgdLanguage();
-				return result;
+				return GetCurrentDgdLanguage();
 			}
 			set
 			{
@@ -1076,9 +1050,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				string result;
-				result = FSelectedDGDNodeId;
-				return result;
+				return FSelectedDGDNodeId;
 			}
 			set
 			{
@@ -1091,9 +1063,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				TTemplateMetadata result;
-				result = FMetaData;
-				return result;
+				return FMetaData;
 			}
 			set
 			{
@@ -1106,9 +1076,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				string result;
-				result = FDataFileName_In_MetaData;
-				return result;
+				return FDataFileName_In_MetaData;
 			}
 			set
 			{
@@ -1121,9 +1089,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				TSaveDocumentTemplateForm.TReuseHistoryDataState result;
-				result = FGroupReuseHistoryData;
-				return result;
+				return FGroupReuseHistoryData;
 			}
 			set
 			{
@@ -1136,9 +1102,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				TBookmarkManager result;
-				result = FBookmarkManager;
-				return result;
+				return FBookmarkManager;
 			}
 		}
 		
@@ -1147,9 +1111,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				bool result;
-				result = FUsePreCompile;
-				return result;
+				return FUsePreCompile;
 			}
 			set
 			{
@@ -1162,9 +1124,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				bool result;
-				result = FDocumentCompiled;
-				return result;
+				return FDocumentCompiled;
 			}
 			set
 			{
@@ -1177,9 +1137,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				bool result;
-				result = FDoNotCompile;
-				return result;
+				return FDoNotCompile;
 			}
 			set
 			{
@@ -1192,9 +1150,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				bool result;
-				result = FHideAllowEditingCheckBox;
-				return result;
+				return FHideAllowEditingCheckBox;
 			}
 			set
 			{
@@ -1207,9 +1163,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				int result;
-				result = FDefaultCompileInstance;
-				return result;
+				return FDefaultCompileInstance;
 			}
 			set
 			{
@@ -1222,9 +1176,7 @@ namespace DocumentGeneratorModelUnit
 		{
 			get
 			{
-				IInterfaceList result;
-				result = FAttributes;
-				return result;
+				return FAttributes;
 			}
 		}
 

@@ -887,11 +887,9 @@ namespace NjXMLStyleManagerUnit
         /// </summary>
         public override bool Equal(TXMLStyle aXMLStyle)
         {
-            bool Result;
-            Result = (aXMLStyle is TXMLParagraphStyle)
+            return (aXMLStyle is TXMLParagraphStyle)
                         && base.Equal(aXMLStyle)
                         && ParagraphEqual(aXMLStyle, true) == 0;
-            return Result;
         }
 
 

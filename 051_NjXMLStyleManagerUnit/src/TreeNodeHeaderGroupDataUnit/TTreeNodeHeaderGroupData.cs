@@ -117,10 +117,8 @@ namespace TreeNodeHeaderGroupDataUnit
 		internal double
 		GetMinHeaderHeightAsCM()
 		{
-			double result;
-			result = NjXMLStyleManagerUnit.Units.NjXMLStyleManagerUnit.StrInCmToFloat(
+			return NjXMLStyleManagerUnit.Units.NjXMLStyleManagerUnit.StrInCmToFloat(
 				PropertiesElement().GetAttributeNodes().GetNode(OleVariantHelper.op_Implicit("fo:min-height")).GetText());
-			return result;
 		}
 		
 		// /** <para>Method <c>SetBottomMarginAsCM</c></para> */

@@ -34,9 +34,7 @@ namespace DgdHistoryXml.Units
         //
         public static IXMLHistoryDataType Gethistorydata(IXMLDocument Doc)
         {
-            IXMLHistoryDataType RESULT;
-            RESULT = (IXMLHistoryDataType)Doc.GetDocBinding("history-data", typeof(TXMLHistorydataType), TargetNamespace);
-            return RESULT;
+            return (IXMLHistoryDataType)Doc.GetDocBinding("history-data", typeof(TXMLHistorydataType), TargetNamespace);
         }
 
         /// <summary>
@@ -44,9 +42,7 @@ namespace DgdHistoryXml.Units
         /// </summary>
         public static IXMLHistoryDataType Loadhistorydata(string FileName)
         {
-            IXMLHistoryDataType RESULT;
-            RESULT = (IXMLHistoryDataType)XmlDoc.LoadXMLDocument(FileName).GetDocBinding("history-data", typeof(TXMLHistorydataType), TargetNamespace);
-            return RESULT;
+            return (IXMLHistoryDataType)XmlDoc.LoadXMLDocument(FileName).GetDocBinding("history-data", typeof(TXMLHistorydataType), TargetNamespace);
         }
 
         /// <summary>
@@ -55,9 +51,7 @@ namespace DgdHistoryXml.Units
         /// </summary>
         public static IXMLHistoryDataType Newhistorydata()
         {
-            IXMLHistoryDataType RESULT;
-            RESULT = (IXMLHistoryDataType)XmlDoc.NewXMLDocument("1.0").GetDocBinding("history-data", typeof(TXMLHistorydataType), TargetNamespace);
-            return RESULT;
+            return (IXMLHistoryDataType)XmlDoc.NewXMLDocument("1.0").GetDocBinding("history-data", typeof(TXMLHistorydataType), TargetNamespace);
         }
         
         /// <summary>
