@@ -20,9 +20,7 @@ public partial class TSsnRules : IDisposable
 
 internal int GetNoOfRules()
 {
-	int NoOfRules;
-	NoOfRules = SsnRulesImpl.NoOfSsnRules();
-	return NoOfRules;
+	return SsnRulesImpl.NoOfSsnRules();
 }
 
 
