@@ -88,44 +88,32 @@ namespace ContentManagerUnit
 
         protected internal TModuleDescription GetModuleIndex(int I)
         {
-            TModuleDescription result;
-            result = FAllModules.get_Items(I) as TModuleDescription;
-            return result;
+            return FAllModules.get_Items(I) as TModuleDescription;
         }
 
         protected internal int GetModuleCount()
         {
-            int result;
-            result = FAllModules.Count;
-            return result;
+            return FAllModules.Count;
         }
 
         protected internal TTip GetTipIndex(int I)
         {
-            TTip result;
-            result = FAllTip.get_Items(I) as TTip;
-            return result;
+            return FAllTip.get_Items(I) as TTip;
         }
 
         protected internal int GetTipCount()
         {
-            int result;
-            result = FAllTip.Count;
-            return result;
+            return FAllTip.Count;
         }
 
         protected internal int GetListIndexCount()
         {
-            int result;
-            result = FDocumentTree.Count;
-            return result;
+            return FDocumentTree.Count;
         }
 
         protected internal TFileObj GetListIndex(int I)
         {
-            TFileObj result;
-            result = (TFileObj)FDocumentTree.get_Objects(I);
-            return result;
+            return (TFileObj)FDocumentTree.get_Objects(I);
         }
 
 
@@ -201,9 +189,7 @@ namespace ContentManagerUnit
         {
             get
             {
-                TStringList result;
-                result = FDocumentTree;
-                return result;
+                return FDocumentTree;
             }
             set
             {
@@ -219,9 +205,7 @@ namespace ContentManagerUnit
         {
             get
             {
-                TModuleDescription result;
-                result = GetModuleIndex(I);
-                return result;
+                return GetModuleIndex(I);
             }
         }
 
@@ -229,26 +213,20 @@ namespace ContentManagerUnit
         {
             get
             {
-                int result;
-                result = GetModuleCount();
-                return result;
+                return GetModuleCount();
             }
         }
 
         public TTip get_TipList(int I)
         {
-            TTip result;
-            result = GetTipIndex(I);
-            return result;
+            return GetTipIndex(I);
         }
 
         public int TipCount
         {
             get
             {
-                int result;
-                result = GetTipCount();
-                return result;
+                return GetTipCount();
             }
         }
 
@@ -256,17 +234,13 @@ namespace ContentManagerUnit
         {
             get
             {
-                int result;
-                result = GetListIndexCount();
-                return result;
+                return GetListIndexCount();
             }
         }
         
         public TFileObj get_ListIndex(int I)
         {
-            TFileObj result;
-            result = GetListIndex(I);
-            return result;
+            return GetListIndex(I);
         }
 
 
@@ -391,9 +365,7 @@ namespace ContentManagerUnit
 
         public bool IsOld(String Code)
         {
-            bool result;
-            result = FOldDocs.IndexOf(Code) >= 0;
-            return result;
+            return FOldDocs.IndexOf(Code) >= 0;
         }
 
         /// <summary>
@@ -741,9 +713,7 @@ namespace ContentManagerUnit
 
         public bool IsModuleActive(TModuleDescription Module)
         {
-            bool result;
-            result = FActiveModules.IndexOf(Module) >= 0;
-            return result;
+            return FActiveModules.IndexOf(Module) >= 0;
         }
 
         /// <summary>
@@ -1053,9 +1023,7 @@ namespace ContentManagerUnit
         {
             get
             {
-                bool result;
-                result = FLockEnabled;
-                return result;
+                return FLockEnabled;
             }
         }
 
@@ -1063,9 +1031,7 @@ namespace ContentManagerUnit
         {
             get
             {
-                TDateTime result;
-                result = FWarningDate;
-                return result;
+                return FWarningDate;
             }
         }
 
@@ -1073,9 +1039,7 @@ namespace ContentManagerUnit
         {
             get
             {
-                TDateTime result;
-                result = FLockDate;
-                return result;
+                return FLockDate;
             }
         }
 
@@ -1085,9 +1049,7 @@ namespace ContentManagerUnit
         {
             get
             {
-                TIsModuleActiveEvent result;
-                result = FIsModuleActive;
-                return result;
+                return FIsModuleActive;
             }
             set
             {
@@ -1099,9 +1061,7 @@ namespace ContentManagerUnit
         {
             get
             {
-                TIsHideModuleEvent result;
-                result = FIsHideModule;
-                return result;
+                return FIsHideModule;
             }
             set
             {
@@ -1113,9 +1073,7 @@ namespace ContentManagerUnit
         {
             get
             {
-                TIsDemoEvent result;
-                result = FIsDemo;
-                return result;
+                return FIsDemo;
             }
             set
             {
