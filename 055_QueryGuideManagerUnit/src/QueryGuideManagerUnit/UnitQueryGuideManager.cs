@@ -127,9 +127,7 @@ namespace QueryGuideManagerUnit
 		
 		public override string ToString()
 		{
-			string Result;
-			Result = FFormName + " " + TContentManager.GetInstance().GetText(FFormName);
-			return Result;
+			return FFormName + " " + TContentManager.GetInstance().GetText(FFormName);
 		}
 		
 		/// <summary>
