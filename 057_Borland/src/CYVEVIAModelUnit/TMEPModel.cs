@@ -60,10 +60,7 @@ namespace CYVEVIAModelUnit
 
         internal IMEPModelManager GetModelManagerInterface()
         {
-            IMEPModelManager result;
-            result = FModelManager;
-
-            return result;
+            return FModelManager;
         }
 
         IMEPModelManager IMEPModel.GetModelManagerInterface()
@@ -73,10 +70,7 @@ namespace CYVEVIAModelUnit
 
         internal object GetInstance()
         {
-            object result;
-            result = this;
-
-            return result;
+            return this;
         }
 
         object IMEPModel.GetInstance()
@@ -130,16 +124,12 @@ namespace CYVEVIAModelUnit
         /// </summary>
         internal object GetModelManager()
         {
-            object result;
-            result = GetModelManagerInterface().GetInstance();
-            return result;
+            return GetModelManagerInterface().GetInstance();
         }
 
         protected internal virtual bool GetAnythingChanged()
         {
-            bool result;
-            result = FAnythingChanged;
-            return result;
+            return FAnythingChanged;
         }
 
         bool IMEPModel.GetAnythingChanged()
@@ -163,9 +153,7 @@ namespace CYVEVIAModelUnit
         /// </summary>
         protected internal virtual bool StopNotification(int aCommand, object aValue)
         {
-            bool result;
-            result = false;
-            return result;
+            return false;
         }
 
         /// <summary>

@@ -174,9 +174,7 @@ namespace ValsaRen {
         /// This manager always reports true.
         /// </summary>
         internal bool GetIsDelphiView() {
-            bool result;
-            result = true;
-            return result;
+            return true;
         }
         
         bool DataModelTypes.IViewManager.GetIsDelphiView() {
