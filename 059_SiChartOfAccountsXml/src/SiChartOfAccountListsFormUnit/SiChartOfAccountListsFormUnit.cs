@@ -88,9 +88,7 @@ namespace SiChartOfAccountListsFormUnit
 		{
 			get
 			{
-				TStructuredInfo result;
-				result = FSI;
-				return result;
+				return FSI;
 			}
 		}
 		[BrowsableAttribute(false)]
@@ -98,9 +96,7 @@ namespace SiChartOfAccountListsFormUnit
 		{
 			get
 			{
-				System.String result;
-				result = FGuid;
-				return result;
+				return FGuid;
 			}
 		}
 		[BrowsableAttribute(false)]
@@ -108,9 +104,7 @@ namespace SiChartOfAccountListsFormUnit
 		{
 			get
 			{
-				System.Int32 result;
-				result = FSruFile;
-				return result;
+				return FSruFile;
 			}
 		}
 		[BrowsableAttribute(false)]
@@ -118,9 +112,7 @@ namespace SiChartOfAccountListsFormUnit
 		{
 			get
 			{
-				System.Boolean result;
-				result = FHideFile;
-				return result;
+				return FHideFile;
 			}
 		}
 		public void Free()
