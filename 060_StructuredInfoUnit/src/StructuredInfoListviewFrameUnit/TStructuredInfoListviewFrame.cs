@@ -226,11 +226,7 @@ public class TStructuredInfoListviewFrame : Borland.Vcl.TFrame
 
     internal int GetSelectedRow()
     {
-        int result;
-
-        result = ListView.ItemIndex;
-
-        return result;
+        return ListView.ItemIndex;
     }
 
 
@@ -309,11 +305,7 @@ public class TStructuredInfoListviewFrame : Borland.Vcl.TFrame
 
     internal bool GetSearchEnabled()
     {
-        bool result;
-
-        result = SearchEdit.Visible;
-
-        return result;
+        return SearchEdit.Visible;
     }
 
 
