@@ -179,9 +179,7 @@ namespace HostFormUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnTabOut get_OnTabOut()
 		{
-			TOnTabOut Result;
-			Result = this.FOnTabOut;
-			return Result;
+			return this.FOnTabOut;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
