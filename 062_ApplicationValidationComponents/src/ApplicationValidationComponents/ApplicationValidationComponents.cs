@@ -72,9 +72,7 @@ namespace ApplicationValidationComponents
             /// </summary>
             public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component aOwner)
             {
-                Object Result;
-                Result = new TErrorViewComponent(aOwner);
-                return Result;
+                return new TErrorViewComponent(aOwner);
             } /* .Create */
 
         } /* TErrorViewComponentMetaClass */

@@ -76,9 +76,7 @@ namespace ErrorViewFrameUnit
             /// </summary>
             public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
             {
-                Object Result;
-                Result = new TErrorViewFrame(AOwner);
-                return Result;
+                return new TErrorViewFrame(AOwner);
             } /* .Create */
 
         } /* TErrorViewFrameMetaClass */

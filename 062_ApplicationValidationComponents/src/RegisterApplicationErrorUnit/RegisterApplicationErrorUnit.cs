@@ -141,9 +141,7 @@ namespace RegisterApplicationErrorUnit
 
             public virtual Object __n44d8890f883820620ec58307()
             {
-                Object Result;
-                Result = new TApplicationErrors();
-                return Result;
+                return new TApplicationErrors();
             } /* .Create */
 
         } /* TApplicationErrorsMetaClass */
@@ -192,9 +190,7 @@ namespace RegisterApplicationErrorUnit
             Object aData, 
             Boolean aOwnsData)
             {
-                Object Result;
-                Result = new TErrorInfo(aErrorGuid, aGroupId, aTextType, aErrorText, aExplanationText, aExecuteCommand, aData, aOwnsData);
-                return Result;
+                return new TErrorInfo(aErrorGuid, aGroupId, aTextType, aErrorText, aExplanationText, aExecuteCommand, aData, aOwnsData);
             } /* .Create */
 
         } /* TErrorInfoMetaClass */
@@ -235,9 +231,7 @@ namespace RegisterApplicationErrorUnit
             /// </summary>
             public virtual Object __n44d8890f883820620ec58307(TAction Action)
             {
-                Object Result;
-                Result = new TExecuteAction(Action);
-                return Result;
+                return new TExecuteAction(Action);
             } /* .Create */
 
         } /* TExecuteActionMetaClass */

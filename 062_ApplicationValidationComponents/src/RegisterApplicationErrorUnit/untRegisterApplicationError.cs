@@ -77,18 +77,12 @@ namespace RegisterApplicationErrorUnit
 
         internal TErrorInfo GetError(Int32 I)
         {
-            TErrorInfo Result;
-
-            Result = ((TErrorInfo)(FList[I]));
-            return Result;
+            return ((TErrorInfo)(FList[I]));
         }
 
         internal Int32 GetErrorCount()
         {
-            Int32 Result;
-
-            Result = FList.Count;
-            return Result;
+            return FList.Count;
         }
 
         /// <summary>
