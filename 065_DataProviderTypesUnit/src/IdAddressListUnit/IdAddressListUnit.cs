@@ -32,17 +32,13 @@ namespace IdAddressListUnit {
 		[Browsable(false)]
 		public string Id {
 			get {
-				string Result;
-				Result = FId;
-				return Result;
+				return FId;
 			}
 		}
 		[Browsable(false)]
 		public IxreVo.ICyveviaAddress Address {
 			get {
-				IxreVo.ICyveviaAddress Result;
-				Result = FAddress;
-				return Result;
+				return FAddress;
 			}
 		}
 		
@@ -113,15 +109,11 @@ namespace IdAddressListUnit {
 		protected internal bool Disposed_;
 		
 		internal int GetCount() {
-			int Result;
-			Result = FList.Count;
-			return Result;
+			return FList.Count;
 		}
 		
 		internal TIdAddress GetItem(int I) {
-			TIdAddress Result;
-			Result = FList.get_Objects(I) as TIdAddress;
-			return Result;
+			return FList.get_Objects(I) as TIdAddress;
 		}
 		
 		public TIdAddressList() {
@@ -148,9 +140,7 @@ namespace IdAddressListUnit {
 		}
 		
 		public string GetFirstFreeId() {
-			string Result;
-			Result = FList.GetFirstFreeId();
-			return Result;
+			return FList.GetFirstFreeId();
 		}
 		
 		/// <summary>
@@ -187,17 +177,13 @@ namespace IdAddressListUnit {
 		[Browsable(false)]
 		public TIdAddress this[int I] {
 			get {
-				TIdAddress Result;
-				Result = GetItem(I);
-				return Result;
+				return GetItem(I);
 			}
 		}
 		[Browsable(false)]
 		public int Count {
 			get {
-				int Result;
-				Result = GetCount();
-				return Result;
+				return GetCount();
 			}
 		}
 		

@@ -34,17 +34,13 @@ namespace MideRex {
 		[Browsable(false)]
 		public string Id {
 			get {
-				string Result;
-				Result = FId;
-				return Result;
+				return FId;
 			}
 		}
 		[Browsable(false)]
 		public IxreVo.ICyveviaAddress Address {
 			get {
-				IxreVo.ICyveviaAddress Result;
-				Result = FAddress;
-				return Result;
+				return FAddress;
 			}
 		}
 		

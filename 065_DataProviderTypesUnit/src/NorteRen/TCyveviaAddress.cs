@@ -151,15 +151,11 @@ namespace NorteRen
 		public virtual bool GetPropertyValue(IxreVo.TPropertyId PropertyId, out string Value)
 		{
 			Value = default(string);
-			bool Result;
-			Result = false;
-			return Result;
+			return false;
 		}
 		public virtual bool SetPropertyValue(IxreVo.TPropertyId PropertyId, string Value)
 		{
-			bool Result;
-			Result = false;
-			return Result;
+			return false;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public string FactoryId { get

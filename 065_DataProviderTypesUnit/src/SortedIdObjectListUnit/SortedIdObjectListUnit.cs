@@ -43,9 +43,7 @@ namespace SortedIdObjectListUnit {
 		}
 		
 		public int Add([In] string S, object Obj) {
-			int Result;
-			Result = AddObject(S, Obj);
-			return Result;
+			return AddObject(S, Obj);
 		}
 		
 		/// <summary>

@@ -121,9 +121,7 @@ namespace ZalneVex {
 		}
 		
 		public string CurrLoopValue() {
-			string Result;
-			Result = ((DataProviderTypesUnit.TIteratorLoopValue)(FList.get_Items(FCurrRow))).LoopValue;
-			return Result;
+			return ((DataProviderTypesUnit.TIteratorLoopValue)(FList.get_Items(FCurrRow))).LoopValue;
 		}
 		
 		public void Next() {
@@ -165,17 +163,13 @@ namespace ZalneVex {
 		
 		public string ProviderId {
 			get {
-				string Result;
-				Result = FLoopAddress.ProviderId;
-				return Result;
+				return FLoopAddress.ProviderId;
 			}
 		}
 		
 		public IxreVo.ICyveviaAddress LoopAddress {
 			get {
-				IxreVo.ICyveviaAddress Result;
-				Result = FLoopAddress;
-				return Result;
+				return FLoopAddress;
 			}
 		}
 		
