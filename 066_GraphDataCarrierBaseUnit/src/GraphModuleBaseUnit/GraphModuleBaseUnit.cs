@@ -76,58 +76,42 @@ namespace GraphModuleBaseUnit
 
     protected internal int GetNoOfSeries()
     {
-        int tmpResult2;
-        tmpResult2 = DataCarrier.NoOfSeries();
-        return tmpResult2;
+        return DataCarrier.NoOfSeries();
     }
 
     protected internal int GetNoOfXValues()
     {
-        int tmpResult2;
-        tmpResult2 = DataCarrier.NoOfXValues;
-        return tmpResult2;
+        return DataCarrier.NoOfXValues;
     }
 
     protected internal double GetDivisor()
     {
-        double tmpResult2;
-        tmpResult2 = DataCarrier.Divisor;
-        return tmpResult2;
+        return DataCarrier.Divisor;
     }
 
     protected internal string GetGraphFootTitle()
     {
-        string tmpResult2;
-        tmpResult2 = DataCarrier.GraphFootTitle;
-        return tmpResult2;
+        return DataCarrier.GraphFootTitle;
     }
 
     protected internal string GetGraphTitle()
     {
-        string tmpResult2;
-        tmpResult2 = DataCarrier.GraphTitle;
-        return tmpResult2;
+        return DataCarrier.GraphTitle;
     }
 
     protected internal string GetXAxisTitle()
     {
-        string tmpResult2;
-        tmpResult2 = DataCarrier.XAxisTitle;
-        return tmpResult2;
+        return DataCarrier.XAxisTitle;
     }
 
     protected internal string[] GetXAxisValues()
     {
-        string[] tmpResult2;
-        tmpResult2 = DataCarrier.XAxisValues;
-        return tmpResult2;
+        return DataCarrier.XAxisValues;
     }
 
     protected internal string GetYAxisTitle()
     {
-        string tmpResult2;
-        tmpResult2 = DataCarrier.YAxisTitle;
-        return tmpResult2;
+        return DataCarrier.YAxisTitle;
     }
 
     protected internal void SetDivisor([In] double Value)
@@ -162,9 +146,7 @@ namespace GraphModuleBaseUnit
 
     protected internal bool GetShowLegend()
     {
-        bool tmpResult2;
-        tmpResult2 = DataCarrier.ShowLegend;
-        return tmpResult2;
+        return DataCarrier.ShowLegend;
     }
 
     protected internal void SetShowLegend([In] bool Value)
@@ -174,9 +156,7 @@ namespace GraphModuleBaseUnit
 
     protected internal GraphUtilityTypesUnit.TGraphStyle GetGraphStyle()
     {
-        GraphUtilityTypesUnit.TGraphStyle tmpResult2;
-        tmpResult2 = DataCarrier.GraphStyle;
-        return tmpResult2;
+        return DataCarrier.GraphStyle;
     }
 
     protected internal void SetGraphStyle([In] GraphUtilityTypesUnit.TGraphStyle Value)
@@ -186,9 +166,7 @@ namespace GraphModuleBaseUnit
 
     protected internal bool GetGraphIn3D()
     {
-        bool tmpResult2;
-        tmpResult2 = DataCarrier.GraphIn3D;
-        return tmpResult2;
+        return DataCarrier.GraphIn3D;
     }
 
     protected internal void SetGraphIn3D([In] bool Value)
@@ -306,9 +284,7 @@ namespace GraphModuleBaseUnit
 
     public int GetGraphHeight()
     {
-        int tmpResult2;
-        tmpResult2 = DataCarrier.GraphHeight;
-        return tmpResult2;
+        return DataCarrier.GraphHeight;
     }
 
     public void SetGraphWidth([In] int Value)
@@ -318,9 +294,7 @@ namespace GraphModuleBaseUnit
 
     public int GetGraphWidth()
     {
-        int tmpResult2;
-        tmpResult2 = DataCarrier.GraphWidth;
-        return tmpResult2;
+        return DataCarrier.GraphWidth;
     }
 
     public void SetGraphHeight([In] int Value)
@@ -333,9 +307,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            string tmpResult2;
-            tmpResult2 = FVersion;
-            return tmpResult2;
+            return FVersion;
         }
     }
 
@@ -344,9 +316,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            int tmpResult2;
-            tmpResult2 = GetNoOfSeries();
-            return tmpResult2;
+            return GetNoOfSeries();
         }
     }
 
@@ -355,9 +325,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            int tmpResult2;
-            tmpResult2 = GetNoOfXValues();
-            return tmpResult2;
+            return GetNoOfXValues();
         }
     }
 
@@ -366,9 +334,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            double tmpResult2;
-            tmpResult2 = GetDivisor();
-            return tmpResult2;
+            return GetDivisor();
         }
         [param: In]
         set
@@ -382,9 +348,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            string tmpResult2;
-            tmpResult2 = GetGraphTitle();
-            return tmpResult2;
+            return GetGraphTitle();
         }
         [param: In]
         set
@@ -398,9 +362,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            string tmpResult2;
-            tmpResult2 = GetGraphFootTitle();
-            return tmpResult2;
+            return GetGraphFootTitle();
         }
         [param: In]
         set
@@ -414,9 +376,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            string tmpResult2;
-            tmpResult2 = GetXAxisTitle();
-            return tmpResult2;
+            return GetXAxisTitle();
         }
         [param: In]
         set
@@ -430,9 +390,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            string tmpResult2;
-            tmpResult2 = GetYAxisTitle();
-            return tmpResult2;
+            return GetYAxisTitle();
         }
         [param: In]
         set
@@ -446,9 +404,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            string[] tmpResult2;
-            tmpResult2 = GetXAxisValues();
-            return tmpResult2;
+            return GetXAxisValues();
         }
         [param: In]
         set
@@ -462,9 +418,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            bool tmpResult2;
-            tmpResult2 = GetShowLegend();
-            return tmpResult2;
+            return GetShowLegend();
         }
         [param: In]
         set
@@ -478,9 +432,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            GraphUtilityTypesUnit.TGraphStyle tmpResult2;
-            tmpResult2 = GetGraphStyle();
-            return tmpResult2;
+            return GetGraphStyle();
         }
         [param: In]
         set
@@ -494,9 +446,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            bool tmpResult2;
-            tmpResult2 = GetGraphIn3D();
-            return tmpResult2;
+            return GetGraphIn3D();
         }
         [param: In]
         set
@@ -510,9 +460,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            int tmpResult2;
-            tmpResult2 = GetGraphWidth();
-            return tmpResult2;
+            return GetGraphWidth();
         }
         [param: In]
         set
@@ -526,9 +474,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            int tmpResult2;
-            tmpResult2 = GetGraphHeight();
-            return tmpResult2;
+            return GetGraphHeight();
         }
         [param: In]
         set
@@ -542,9 +488,7 @@ namespace GraphModuleBaseUnit
     {
         get
         {
-            string tmpResult2;
-            tmpResult2 = FHelpTopicId;
-            return tmpResult2;
+            return FHelpTopicId;
         }
         set
         {
