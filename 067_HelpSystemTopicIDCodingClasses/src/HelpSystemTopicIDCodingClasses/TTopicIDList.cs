@@ -304,9 +304,7 @@ namespace HelpSystemTopicIDCodingClasses
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TListSortCompare get_SortCompare()
         {
-            Borland.Vcl.TListSortCompare _retval;
-            _retval = FSortCompare;
-            return _retval;
+            return FSortCompare;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -347,9 +345,7 @@ namespace HelpSystemTopicIDCodingClasses
 
             public virtual object Create(string aFileName)
             {
-                object _retval;
-                _retval = new TTopicIDList(aFileName);
-                return _retval;
+                return new TTopicIDList(aFileName);
             }
         };
     };

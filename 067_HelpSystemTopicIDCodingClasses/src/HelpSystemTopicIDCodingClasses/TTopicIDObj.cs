@@ -20,9 +20,7 @@ namespace HelpSystemTopicIDCodingClasses
         {
             get
             {
-                string _retval;
-                _retval = FTopicID;
-                return _retval;
+                return FTopicID;
             }
         }
 
@@ -31,9 +29,7 @@ namespace HelpSystemTopicIDCodingClasses
         {
             get
             {
-                string _retval;
-                _retval = FUrlString;
-                return _retval;
+                return FUrlString;
             }
             set
             {
@@ -46,9 +42,7 @@ namespace HelpSystemTopicIDCodingClasses
         {
             get
             {
-                int _retval;
-                _retval = FMapNumber;
-                return _retval;
+                return FMapNumber;
             }
             set
             {
@@ -128,9 +122,7 @@ namespace HelpSystemTopicIDCodingClasses
 
             public virtual object Create([System.Runtime.InteropServices.In] string ATopicIDString, [System.Runtime.InteropServices.In] string AUrlString, int AMapNumber)
             {
-                object _retval;
-                _retval = new TTopicIDObj(ATopicIDString, AUrlString, AMapNumber);
-                return _retval;
+                return new TTopicIDObj(ATopicIDString, AUrlString, AMapNumber);
             }
         };
 
@@ -153,73 +145,55 @@ namespace HelpSystemTopicIDCodingClasses
         [return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassType(this);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [TMethod(0x04)]
         static public string ClassName(TTopicIDObjClass Self)
         {
-            string _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassName(Self);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [TMethod(0x04)]
         static public bool ClassNameIs(TTopicIDObjClass Self, [System.Runtime.InteropServices.In] string Name)
         {
-            bool _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(0x04)]
         [return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         static public Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TTopicIDObjClass Self)
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassParent(Self);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(0x04)]
         static public System.Type ClassInfo(TTopicIDObjClass Self)
         {
-            System.Type _retval;
-            _retval = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(0x04)]
         static public bool InheritsFrom(TTopicIDObjClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            bool _retval;
-            _retval = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(0x04)]
         static public System.Reflection.MemberInfo MethodAddress(TTopicIDObjClass Self, [System.Runtime.InteropServices.In] string AName)
         {
-            System.Reflection.MemberInfo _retval;
-            _retval = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(0x04)]
         static public string MethodName(TTopicIDObjClass Self, System.Reflection.MemberInfo ACode)
         {
-            string _retval;
-            _retval = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public Object FieldAddress([System.Runtime.InteropServices.In] string AName)
         {
-            Object _retval;
-            _retval = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-            return _retval;
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref Object Message)

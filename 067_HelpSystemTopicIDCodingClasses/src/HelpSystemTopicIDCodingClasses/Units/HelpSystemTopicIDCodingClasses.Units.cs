@@ -28,9 +28,7 @@ namespace HelpSystemTopicIDCodingClasses.Units
         /// </summary>
         internal static int ContextCollCompare(object Key1, object Key2)
         {
-            int _retval;
-            _retval = Borland.Vcl.Units.SysUtils.AnsiCompareText((Key1 as TTopicIDObj).FTopicID, (Key2 as TTopicIDObj).FTopicID);
-            return _retval;
+            return Borland.Vcl.Units.SysUtils.AnsiCompareText((Key1 as TTopicIDObj).FTopicID, (Key2 as TTopicIDObj).FTopicID);
         }
 
         static public void initialization()
