@@ -20,9 +20,7 @@ namespace AccountRowManagerXml {
         /// every call, so the value always reflects the current document.
         /// </summary>
         protected internal string get_MenuName() {
-            string Result;
-            Result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("name")).GetText();
-            return Result;
+            return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("name")).GetText();
         }
         
         /// <summary>
@@ -30,9 +28,7 @@ namespace AccountRowManagerXml {
         /// name.
         /// </summary>
         protected internal string get_AttributeId() {
-            string Result;
-            Result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("id")).GetText();
-            return Result;
+            return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("id")).GetText();
         }
         
         /// <summary>

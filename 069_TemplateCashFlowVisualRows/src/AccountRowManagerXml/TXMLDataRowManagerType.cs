@@ -18,9 +18,7 @@ namespace AccountRowManagerXml {
         /// </summary>
         string IXMLDataRowManagerType.XmlVersion {
             get {
-                string Result;
-                Result = ((string)(this.GetAttribute("xml-version")));
-                return Result;
+                return ((string)(this.GetAttribute("xml-version")));
             }
             set {
                 this.SetAttribute("xml-version", value);
@@ -39,9 +37,7 @@ namespace AccountRowManagerXml {
         
         IXMLDataRowsType IXMLDataRowManagerType.DataRows {
             get {
-                IXMLDataRowsType Result;
-                Result = ((IXMLDataRowsType)(this.ChildNodes.GetNode("datarows")));
-                return Result;
+                return ((IXMLDataRowsType)(this.ChildNodes.GetNode("datarows")));
             }
         }
         
@@ -51,9 +47,7 @@ namespace AccountRowManagerXml {
         /// </summary>
         string IXMLDataRowManagerType.RoundRow {
             get {
-                string Result;
-                Result = this.ChildNodes.GetNode("roundrow").GetText();
-                return Result;
+                return this.ChildNodes.GetNode("roundrow").GetText();
             }
             set {
                 this.ChildNodes.GetNode("roundrow").SetNodeValue(value);
@@ -91,9 +85,7 @@ namespace AccountRowManagerXml {
         /// </summary>
         string IXMLDataRowManagerType.YearNetProfitLossRow {
             get {
-                string Result;
-                Result = this.ChildNodes.GetNode("yearnetprofitlossrow").GetText();
-                return Result;
+                return this.ChildNodes.GetNode("yearnetprofitlossrow").GetText();
             }
             set {
                 this.ChildNodes.GetNode("yearnetprofitlossrow").SetNodeValue(value);
@@ -102,9 +94,7 @@ namespace AccountRowManagerXml {
         
         IXMLUsedCOAType IXMLDataRowManagerType.UsedCOA {
             get {
-                IXMLUsedCOAType Result;
-                Result = ((IXMLUsedCOAType)(this.ChildNodes.GetNode("used-coa")));
-                return Result;
+                return ((IXMLUsedCOAType)(this.ChildNodes.GetNode("used-coa")));
             }
         }
         
@@ -114,17 +104,13 @@ namespace AccountRowManagerXml {
         /// </summary>
         IXMLUsedCOAIdType IXMLDataRowManagerType.UsedCOAId {
             get {
-                IXMLUsedCOAIdType Result;
-                Result = ((IXMLUsedCOAIdType)(this.ChildNodes.GetNode("used-coa-id")));
-                return Result;
+                return ((IXMLUsedCOAIdType)(this.ChildNodes.GetNode("used-coa-id")));
             }
         }
         
         IXMLRowAttributesType IXMLDataRowManagerType.UsedRowAttribute {
             get {
-                IXMLRowAttributesType Result;
-                Result = ((IXMLRowAttributesType)(this.ChildNodes.GetNode("used-row-attribute")));
-                return Result;
+                return ((IXMLRowAttributesType)(this.ChildNodes.GetNode("used-row-attribute")));
             }
         }
         
@@ -134,9 +120,7 @@ namespace AccountRowManagerXml {
         /// </summary>
         string IXMLDataRowManagerType.Languages {
             get {
-                string Result;
-                Result = this.ChildNodes.GetNode("languages").GetText();
-                return Result;
+                return this.ChildNodes.GetNode("languages").GetText();
             }
             set {
                 this.ChildNodes.GetNode("languages").SetNodeValue(value);
@@ -145,17 +129,13 @@ namespace AccountRowManagerXml {
         
         IXMLAttributesMetaData IXMLDataRowManagerType.AttributesMetaData {
             get {
-                IXMLAttributesMetaData Result;
-                Result = ((IXMLAttributesMetaData)(this.ChildNodes.GetNode("attributes-meta-data")));
-                return Result;
+                return ((IXMLAttributesMetaData)(this.ChildNodes.GetNode("attributes-meta-data")));
             }
         }
         
         IXMLAttributeMenuItems IXMLDataRowManagerType.AttributeMenuItems {
             get {
-                IXMLAttributeMenuItems Result;
-                Result = ((IXMLAttributeMenuItems)(this.ChildNodes.GetNode("attribute-menu-items")));
-                return Result;
+                return ((IXMLAttributeMenuItems)(this.ChildNodes.GetNode("attribute-menu-items")));
             }
         }
         
@@ -164,9 +144,7 @@ namespace AccountRowManagerXml {
         /// </summary>
         string IXMLDataRowManagerType.Caption {
             get {
-                string Result;
-                Result = this.ChildNodes.GetNode("caption").GetText();
-                return Result;
+                return this.ChildNodes.GetNode("caption").GetText();
             }
             set {
                 this.ChildNodes.GetNode("caption").SetNodeValue(value);

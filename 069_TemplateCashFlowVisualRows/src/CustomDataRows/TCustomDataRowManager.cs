@@ -344,10 +344,7 @@ namespace CustomDataRows
 		
 		public bool OkToRebuild()
 		{
-			bool Result;
-			
-			Result = FRebuildsCount == 0;
-			return Result;
+			return FRebuildsCount == 0;
 		}
 		
 		public TCustomDataRow AddRow(TCustomDataRow aCurrentRow, AccountRowManagerTypes.TRowZone aZone, bool UseSubRows, [In] [Optional] AccountRowManagerXml.IXMLDataRowType DefaultData)

@@ -86,9 +86,7 @@ namespace CustomVisualRows {
     }
 
     internal protected override TRowAttributeList GetRowAttributes() {
-    	TRowAttributeList Result;
-        Result = FDataRow.RowAttributes;
-        return Result;
+    	return FDataRow.RowAttributes;
     }
 
     internal protected override void SetRowAttributes([In]TRowAttributeList Value) {
@@ -117,9 +115,7 @@ namespace CustomVisualRows {
     }
 
     internal protected override string GetDataRowId() {
-    	string Result;
-        Result = FDataRow.ID;
-        return Result;
+    	return FDataRow.ID;
     }
 
     /// <summary>
@@ -291,15 +287,11 @@ namespace CustomVisualRows {
     }
 
     public override bool GetShowValues() {
-    	bool Result;
-        Result = DataRow.AccountsAllowed();
-        return Result;
+    	return DataRow.AccountsAllowed();
     }
 
     public override TCustomVisualRowProxy CreateRowProxy() {
-    	TCustomVisualRowProxy Result;
-        Result = new TVisualRowProxy(DataRow);
-        return Result;
+    	return new TVisualRowProxy(DataRow);
     }
 
     /// <summary>
@@ -465,10 +457,8 @@ namespace CustomVisualRows {
     }
 
     public override string GetEmptyCaption() {
-    	string Result;
-        Result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), 
+    	return Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), 
                     "AccountRowManagerStrings:SumWithoutCaption");
-        return Result;
     }
 
     public override string GetLanguageCaption([In]string Language) {
@@ -486,9 +476,7 @@ namespace CustomVisualRows {
     }
 
     public override TCustomVisualRowProxy CreateRowProxy() {
-    	TCustomVisualRowProxy Result;
-        Result = new TVisualSumRowProxy(((TCustomVisualDataRow)Parent).DataRow, FTotalSum);
-        return Result;
+    	return new TVisualSumRowProxy(((TCustomVisualDataRow)Parent).DataRow, FTotalSum);
     }
 
     [Browsable(false)]

@@ -472,9 +472,7 @@ namespace CustomVisualRows
         public virtual bool PrintRow(
             TCyveviaReport CyveviaReport)
         {
-            bool Result;
-            Result = false;
-            return Result;
+            return false;
         }
         [Browsable(false)]
         public string DataRowId

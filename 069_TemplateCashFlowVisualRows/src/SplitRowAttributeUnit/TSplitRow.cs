@@ -129,9 +129,7 @@ namespace SplitRowAttributeUnit {
         }
         
         protected internal override TRowAttributeList GetRowAttributes() {
-            TRowAttributeList Result;
-            Result = this.FRowAttribute.RowAttributes;
-            return Result;
+            return this.FRowAttribute.RowAttributes;
         }
         
         /// <summary>
@@ -164,9 +162,7 @@ namespace SplitRowAttributeUnit {
         /// Assumes the parent is a visual data row whose data row can be handed to the proxy.
         /// </summary>
         public override TCustomVisualRowProxy CreateRowProxy() {
-            TCustomVisualRowProxy Result;
-            Result = new TSplitRowProxy(((TCustomVisualDataRow)(this.Parent)).DataRow, this.FRowAttribute.FSplitKind, this.FRowAttribute.FFromRowId, this.FRowAttribute.FToRowId);
-            return Result;
+            return new TSplitRowProxy(((TCustomVisualDataRow)(this.Parent)).DataRow, this.FRowAttribute.FSplitKind, this.FRowAttribute.FFromRowId, this.FRowAttribute.FToRowId);
         }
         
         public override void RefreshAttributeObservers([InAttribute()] string AttributeId, [InAttribute()] TValueChangedNotification Observer) {
@@ -177,26 +173,20 @@ namespace SplitRowAttributeUnit {
         }
         
         public override string GetAlternateCaption() {
-            string Result;
-            Result = this.FAlternateCaption;
-            return Result;
+            return this.FAlternateCaption;
         }
         
         /// <summary>
         /// The row counts as a value row only while its shown values contain something.
         /// </summary>
         public override bool IsValueRow() {
-            bool Result;
-            Result = this.VisualValues.HasValues();
-            return Result;
+            return this.VisualValues.HasValues();
         }
         
         [Browsable(false)]
         public TSplitRowAttribute RowAttribute {
             get {
-                TSplitRowAttribute Result;
-                Result = this.FRowAttribute;
-                return Result;
+                return this.FRowAttribute;
             }
         }
         

@@ -261,16 +261,12 @@ namespace SplitRowAttributeUnit
 		
 		public override string GetId()
 		{
-			string result;
-			result = "{D1C1E640-33BB-4999-BA66-BC4D287E8229}";
-			return result;
+			return "{D1C1E640-33BB-4999-BA66-BC4D287E8229}";
 		}
 		
 		public override string GetDescription()
 		{
-			string result;
-			result = "Split row";
-			return result;
+			return "Split row";
 		}
 		
 		public override string GetEqualString()
@@ -284,9 +280,7 @@ namespace SplitRowAttributeUnit
 		
 		public override TRowAttributeOptions GetOptions()
 		{
-			TRowAttributeOptions result;
-			result = TRowAttributeOptions.raoRow | TRowAttributeOptions.raoDontSaveAsTemplate;
-			return result;
+			return TRowAttributeOptions.raoRow | TRowAttributeOptions.raoDontSaveAsTemplate;
 		}
 		
 		public override IRowAttribute CreateCopy()

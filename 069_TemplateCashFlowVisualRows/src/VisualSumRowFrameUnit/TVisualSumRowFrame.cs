@@ -66,9 +66,7 @@ namespace VisualSumRowFrameUnit {
         }
         
         public TCustomFrame GetInstance() {
-            TCustomFrame Result;
-            Result = this;
-            return Result;
+            return this;
         }
         
         /// <summary>
