@@ -1345,9 +1345,7 @@ namespace SieFileSelectionFormUnit
 		/// </summary>
 		internal bool IsValidSieType(System.String ASieType)
 		{
-			bool tempIsValidSieType;
-			tempIsValidSieType = DelphiSystem.Pos("," + SysUtils.Trim(ASieType) + ",", ",1,2,3,4,4E,4I,") != 0 && DelphiSystem.Pos(",", ASieType) == 0;
-			return tempIsValidSieType;
+			return DelphiSystem.Pos("," + SysUtils.Trim(ASieType) + ",", ",1,2,3,4,4E,4I,") != 0 && DelphiSystem.Pos(",", ASieType) == 0;
 		}
 
 		/// <summary>

@@ -164,9 +164,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                object result;
-                result = this.FJournalItBelongsTo;
-                return result;
+                return this.FJournalItBelongsTo;
             }
         }
 
@@ -179,9 +177,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                TLedgerEntryCollection result;
-                result = this.FLedgerEntryCollection;
-                return result;
+                return this.FLedgerEntryCollection;
             }
         }
 
@@ -190,9 +186,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                string result;
-                result = this.FUniqueId;
-                return result;
+                return this.FUniqueId;
             }
 
             set
@@ -209,9 +203,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                int result;
-                result = this.FUniqueId2;
-                return result;
+                return this.FUniqueId2;
             }
 
             set
@@ -225,9 +217,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                string result;
-                result = this.FJournalEntryId;
-                return result;
+                return this.FJournalEntryId;
             }
 
             set
@@ -241,9 +231,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                string result;
-                result = this.FJournalEntryOriginalId;
-                return result;
+                return this.FJournalEntryOriginalId;
             }
 
             set
@@ -257,9 +245,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                string result;
-                result = this.FJournalEntryText;
-                return result;
+                return this.FJournalEntryText;
             }
 
             set
@@ -278,9 +264,7 @@ namespace SieModelJournalEntryUnit
             [return: TDate]
             get
             {
-                TDateTime result;
-                result = this.FJournalEntryDate;
-                return result;
+                return this.FJournalEntryDate;
             }
 
             [param: TDate]
@@ -300,9 +284,7 @@ namespace SieModelJournalEntryUnit
             [return: TDate]
             get
             {
-                TDateTime result;
-                result = this.FJournalEntryRegisteredDate;
-                return result;
+                return this.FJournalEntryRegisteredDate;
             }
 
             [param: TDate]
@@ -317,9 +299,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                string result;
-                result = this.FJournalEntrySignature;
-                return result;
+                return this.FJournalEntrySignature;
             }
 
             set
@@ -333,9 +313,7 @@ namespace SieModelJournalEntryUnit
         {
             get
             {
-                TVATTransference result;
-                result = this.FVATTransference;
-                return result;
+                return this.FVATTransference;
             }
 
             set
@@ -358,9 +336,7 @@ namespace SieModelJournalEntryUnit
         [return: TComponentName()]
         public string get_Name()
         {
-            string result;
-            result = GetName();
-            return result;
+            return GetName();
         }
 
         protected internal virtual void SetName([In] [TComponentName()] string NewName)
@@ -405,9 +381,7 @@ namespace SieModelJournalEntryUnit
             [return: Variant()]
             get
             {
-                object result;
-                result = GetTag();
-                return result;
+                return GetTag();
             }
 
             [param: Variant()]
@@ -803,9 +777,7 @@ namespace SieModelJournalEntryUnit
 
             public virtual object Create(System.ComponentModel.Component AOwner)
             {
-                object result;
-                result = new TJournalEntry(AOwner);
-                return result;
+                return new TJournalEntry(AOwner);
             }
 
             /// <summary>
@@ -813,9 +785,7 @@ namespace SieModelJournalEntryUnit
             /// </summary>
             public virtual object CreateWithUniqueId(System.ComponentModel.Component AOwner, int AUniqueId2, [In] [DefaultParameterValue(TUniqueIdType.Guid)] TUniqueIdType uit)
             {
-                object result;
-                result = new TJournalEntry(AOwner, AUniqueId2, uit);
-                return result;
+                return new TJournalEntry(AOwner, AUniqueId2, uit);
             }
 
             protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)

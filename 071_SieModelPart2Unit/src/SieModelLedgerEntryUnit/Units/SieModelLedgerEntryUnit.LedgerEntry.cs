@@ -35,14 +35,10 @@ namespace SieModelLedgerEntryUnit {
 			}
 		}
 		internal bool GetNormal() {
-			bool Result;
-			Result = FStatus == TLedgerEntryStatus.lesNormal;
-			return Result;
+			return FStatus == TLedgerEntryStatus.lesNormal;
 		}
 		internal bool GetAdded() {
-			bool Result;
-			Result = FStatus == TLedgerEntryStatus.lesAdded;
-			return Result;
+			return FStatus == TLedgerEntryStatus.lesAdded;
 		}
 		/// <summary>
 		/// Order numbers start at 0 and continue from the last ledger entry in the owner's
@@ -117,33 +113,25 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool Normal {
 			get {
-				bool Result;
-				Result = GetNormal();
-				return Result;
+				return GetNormal();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public bool Added {
 			get {
-				bool Result;
-				Result = GetAdded();
-				return Result;
+				return GetAdded();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public object JournalEntryItBelongsTo {
 			get {
-				object Result;
-				Result = FJournalEntryItBelongsTo;
-				return Result;
+				return FJournalEntryItBelongsTo;
 			}
 		}
 		[System.ComponentModel.Browsable(true)]
 		public string UniqueId {
 			get {
-				string Result;
-				Result = FUniqueId;
-				return Result;
+				return FUniqueId;
 			}
 			set {
 				FUniqueId = value;
@@ -152,9 +140,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public int UniqueId2 {
 			get {
-				int Result;
-				Result = FUniqueId2;
-				return Result;
+				return FUniqueId2;
 			}
 			set {
 				FUniqueId2 = value;
@@ -163,17 +149,13 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public int OrderNumberWithinJournalEntry {
 			get {
-				int Result;
-				Result = FOrderNumberWithinJournalEntry;
-				return Result;
+				return FOrderNumberWithinJournalEntry;
 			}
 		}
 		[System.ComponentModel.Browsable(true)]
 		public string AccountId {
 			get {
-				string Result;
-				Result = FAccountId;
-				return Result;
+				return FAccountId;
 			}
 			set {
 				FAccountId = value;
@@ -182,9 +164,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public int IntAccountId {
 			get {
-				int Result;
-				Result = GetIntAccountId();
-				return Result;
+				return GetIntAccountId();
 			}
 			set {
 				SetIntAccountId(value);
@@ -193,9 +173,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public string Text {
 			get {
-				string Result;
-				Result = FText;
-				return Result;
+				return FText;
 			}
 			set {
 				FText = value;
@@ -206,9 +184,7 @@ namespace SieModelLedgerEntryUnit {
 		public TDateTime Date {
 			[return: Borland.Delphi.TDate()]
 			get {
-				TDateTime Result;
-				Result = FDate;
-				return Result;
+				return FDate;
 			}
 			[param: Borland.Delphi.TDate()]
 			set {
@@ -218,9 +194,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public Currency Amount {
 			get {
-				Currency Result;
-				Result = FAmount;
-				return Result;
+				return FAmount;
 			}
 			set {
 				FAmount = value;
@@ -229,9 +203,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public Currency Quantity {
 			get {
-				Currency Result;
-				Result = FQuantity;
-				return Result;
+				return FQuantity;
 			}
 			set {
 				FQuantity = value;
@@ -240,9 +212,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public string Signature {
 			get {
-				string Result;
-				Result = FSignature;
-				return Result;
+				return FSignature;
 			}
 			set {
 				FSignature = value;
@@ -251,9 +221,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public TLedgerEntryStatus Status {
 			get {
-				TLedgerEntryStatus Result;
-				Result = FStatus;
-				return Result;
+				return FStatus;
 			}
 			set {
 				SetStatus(value);
@@ -262,9 +230,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.ComponentModel.Browsable(true)]
 		public string ExtendedComment {
 			get {
-				string Result;
-				Result = FExtendedComment;
-				return Result;
+				return FExtendedComment;
 			}
 			set {
 				FExtendedComment = value;
@@ -277,9 +243,7 @@ namespace SieModelLedgerEntryUnit {
 		[System.Runtime.CompilerServices.SpecialName]
 		[return: Borland.Vcl.TComponentName()]
 		public string get_Name() {
-			string Result;
-			Result = GetName();
-			return Result;
+			return GetName();
 		}
 		protected internal virtual void SetName([System.Runtime.InteropServices.In][Borland.Vcl.TComponentName()] string NewName) {
 			TComponentHelper.SetName(this, NewName);
@@ -303,9 +267,7 @@ namespace SieModelLedgerEntryUnit {
 		public object Tag {
 			[return: Borland.Vcl.Variant()]
 			get {
-				object Result;
-				Result = GetTag();
-				return Result;
+				return GetTag();
 			}
 			[param: Borland.Vcl.Variant()]
 			set {
@@ -567,18 +529,14 @@ namespace SieModelLedgerEntryUnit {
 				FInstanceTypeHandle = typeof(TLedgerEntry).TypeHandle;
 			}
 			public virtual object CreateLedgerEntry(TComponent AOwner) {
-				object Result;
-				Result = new TLedgerEntry(AOwner);
-				return Result;
+				return new TLedgerEntry(AOwner);
 			}
 			/// <summary>
 			/// Forwards to the unique-id constructor, so the same owner requirement applies: the
 			/// owner must be a journal entry and must not be null.
 			/// </summary>
 			public virtual object CreateLedgerEntryWithUniqueId(TComponent AOwner, int AUniqueId2, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue(TLedgerEntry.ct.ctNone)] TLedgerEntry.ct ACreationType) {
-				object Result;
-				Result = new TLedgerEntry(AOwner, AUniqueId2, ACreationType);
-				return Result;
+				return new TLedgerEntry(AOwner, AUniqueId2, ACreationType);
 			}
 			protected internal virtual void UpdateRegistry(bool Register, [System.Runtime.InteropServices.In] string ClassID, [System.Runtime.InteropServices.In] string ProgID) {
 				TComponentHelper.UpdateRegistry(this, Register, ClassID, ProgID);
