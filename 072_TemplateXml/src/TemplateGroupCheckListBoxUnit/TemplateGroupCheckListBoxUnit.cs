@@ -100,9 +100,7 @@ namespace TemplateGroupCheckListBoxUnit
     /// </summary>
     public System.Guid GetFileGUID(int Index)
     {
-      System.Guid X;
-      X = ((TListBoxData)(this.FListBoxData.get_Items(Index))).Id;
-      return X;
+      return ((TListBoxData)(this.FListBoxData.get_Items(Index))).Id;
     }
 
     static TTemplateGroupCheckListBox()

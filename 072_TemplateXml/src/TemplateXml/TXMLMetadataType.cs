@@ -55,9 +55,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				string result;
-				result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("based-on-name")).GetText();
-				return result;
+				return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("based-on-name")).GetText();
 			}
 			set
 			{
@@ -70,9 +68,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				string result;
-				result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("name")).GetText();
-				return result;
+				return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("name")).GetText();
 			}
 			set
 			{
@@ -85,9 +81,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				string result;
-				result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("file-version")).GetText();
-				return result;
+				return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("file-version")).GetText();
 			}
 			set
 			{
@@ -100,9 +94,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				string result;
-				result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("description")).GetText();
-				return result;
+				return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("description")).GetText();
 			}
 			set
 			{
@@ -160,9 +152,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				string result;
-				result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("template-type")).GetText();
-				return result;
+				return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("template-type")).GetText();
 			}
 			set
 			{
@@ -175,9 +165,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				string result;
-				result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("app-version")).GetText();
-				return result;
+				return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("app-version")).GetText();
 			}
 			set
 			{
@@ -190,9 +178,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				string result;
-				result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("law-of-template")).GetText();
-				return result;
+				return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("law-of-template")).GetText();
 			}
 			set
 			{
@@ -209,9 +195,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				Borland.Delphi.TDateTime result;
-				result = TemplateXml.Units.TemplateXml.MDStringToDate(this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("creation-date")).GetText());
-				return result;
+				return TemplateXml.Units.TemplateXml.MDStringToDate(this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("creation-date")).GetText());
 			}
 			set
 			{
@@ -224,9 +208,7 @@ namespace TemplateXml
 		{
 			get
 			{
-				string result;
-				result = this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("filename")).GetText();
-				return result;
+				return this.ChildNodes.GetNode(OleVariantHelper.op_Implicit("filename")).GetText();
 			}
 			set
 			{
@@ -270,9 +252,7 @@ namespace TemplateXml
 		[return: OleVariant]
 		protected internal new object GetAttribute([In] string AttrName)
 		{
-			object result;
-			result = base.GetAttribute(AttrName);
-			return result;
+			return base.GetAttribute(AttrName);
 		}
 		
 		[return: OleVariant]
@@ -283,9 +263,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNodeList GetAttributeNodes()
 		{
-			Borland.Vcl.IXMLNodeList result;
-			result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 		
 		Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetAttributeNodes()
@@ -295,9 +273,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNodeList GetChildNodes()
 		{
-			Borland.Vcl.IXMLNodeList result;
-			result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 		
 		Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetChildNodes()
@@ -312,9 +288,7 @@ namespace TemplateXml
 		[return: OleVariant]
 		protected internal new object GetChildValue([In, OleVariant] object IndexOrName)
 		{
-			object result;
-			result = base.GetChildValue(IndexOrName);
-			return result;
+			return base.GetChildValue(IndexOrName);
 		}
 		
 		[return: OleVariant]
@@ -325,9 +299,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNodeCollection GetCollection()
 		{
-			Borland.Vcl.IXMLNodeCollection result;
-			result = base.GetCollection();
-			return result;
+			return base.GetCollection();
 		}
 		
 		Borland.Vcl.IXMLNodeCollection Borland.Vcl.IXMLNode.GetCollection()
@@ -337,9 +309,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IDOMNode GetDOMNode()
 		{
-			Borland.Vcl.IDOMNode result;
-			result = base.GetDOMNode();
-			return result;
+			return base.GetDOMNode();
 		}
 		
 		Borland.Vcl.IDOMNode Borland.Vcl.IXMLNode.GetDOMNode()
@@ -349,9 +319,7 @@ namespace TemplateXml
 		
 		protected internal new bool GetHasChildNodes()
 		{
-			bool result;
-			result = base.GetHasChildNodes();
-			return result;
+			return base.GetHasChildNodes();
 		}
 		
 		bool Borland.Vcl.IXMLNode.GetHasChildNodes()
@@ -361,9 +329,7 @@ namespace TemplateXml
 		
 		protected internal new bool GetIsTextElement()
 		{
-			bool result;
-			result = base.GetIsTextElement();
-			return result;
+			return base.GetIsTextElement();
 		}
 		
 		bool Borland.Vcl.IXMLNode.GetIsTextElement()
@@ -373,9 +339,7 @@ namespace TemplateXml
 		
 		protected internal new string GetLocalName()
 		{
-			string result;
-			result = base.GetLocalName();
-			return result;
+			return base.GetLocalName();
 		}
 		
 		string Borland.Vcl.IXMLNode.GetLocalName()
@@ -385,9 +349,7 @@ namespace TemplateXml
 		
 		protected internal new string GetNamespaceURI()
 		{
-			string result;
-			result = base.GetNamespaceURI();
-			return result;
+			return base.GetNamespaceURI();
 		}
 		
 		string Borland.Vcl.IXMLNode.GetNamespaceURI()
@@ -397,9 +359,7 @@ namespace TemplateXml
 		
 		protected internal new string GetNodeName()
 		{
-			string result;
-			result = base.GetNodeName();
-			return result;
+			return base.GetNodeName();
 		}
 		
 		string Borland.Vcl.IXMLNode.GetNodeName()
@@ -409,9 +369,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.TNodeType GetNodeType()
 		{
-			Borland.Vcl.TNodeType result;
-			result = base.GetNodeType();
-			return result;
+			return base.GetNodeType();
 		}
 		
 		Borland.Vcl.TNodeType Borland.Vcl.IXMLNode.GetNodeType()
@@ -422,9 +380,7 @@ namespace TemplateXml
 		[return: OleVariant]
 		protected internal new object GetNodeValue()
 		{
-			object result;
-			result = base.GetNodeValue();
-			return result;
+			return base.GetNodeValue();
 		}
 		
 		[return: OleVariant]
@@ -435,9 +391,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLDocument GetOwnerDocument()
 		{
-			Borland.Vcl.IXMLDocument result;
-			result = base.GetOwnerDocument();
-			return result;
+			return base.GetOwnerDocument();
 		}
 		
 		Borland.Vcl.IXMLDocument Borland.Vcl.IXMLNode.GetOwnerDocument()
@@ -447,9 +401,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNode GetParentNode()
 		{
-			Borland.Vcl.IXMLNode result;
-			result = base.GetParentNode();
-			return result;
+			return base.GetParentNode();
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.GetParentNode()
@@ -459,9 +411,7 @@ namespace TemplateXml
 		
 		protected internal new string GetPrefix()
 		{
-			string result;
-			result = base.GetPrefix();
-			return result;
+			return base.GetPrefix();
 		}
 		
 		string Borland.Vcl.IXMLNode.GetPrefix()
@@ -471,9 +421,7 @@ namespace TemplateXml
 		
 		protected internal new bool GetReadOnly()
 		{
-			bool result;
-			result = base.GetReadOnly();
-			return result;
+			return base.GetReadOnly();
 		}
 		
 		bool Borland.Vcl.IXMLNode.GetReadOnly()
@@ -483,9 +431,7 @@ namespace TemplateXml
 		
 		protected internal new string GetText()
 		{
-			string result;
-			result = base.GetText();
-			return result;
+			return base.GetText();
 		}
 		
 		string Borland.Vcl.IXMLNode.GetText()
@@ -495,9 +441,7 @@ namespace TemplateXml
 		
 		protected internal new string GetXML()
 		{
-			string result;
-			result = base.GetXML();
-			return result;
+			return base.GetXML();
 		}
 		
 		string Borland.Vcl.IXMLNode.GetXML()
@@ -560,9 +504,7 @@ namespace TemplateXml
 		/// </summary>
 		protected internal new Borland.Vcl.IXMLNode AddChild([In] string TagName, [In, DefaultParameterValue(-1)] int Index)
 		{
-			Borland.Vcl.IXMLNode result;
-			result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([In] string TagName, [In, DefaultParameterValue(-1)] int Index)
@@ -575,16 +517,12 @@ namespace TemplateXml
 		/// </summary>
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [In, DefaultParameterValue(false)] bool GenPrefix, [In, DefaultParameterValue(-1)] int Index)
 		{
-			Borland.Vcl.IXMLNode result;
-			result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 		
 		protected internal new Borland.Vcl.IXMLNode CloneNode([In] bool Deep)
 		{
-			Borland.Vcl.IXMLNode result;
-			result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.CloneNode(bool Deep)
@@ -604,9 +542,7 @@ namespace TemplateXml
 		
 		protected internal new string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string result;
-			result = base.FindNamespaceURI(TagOrPrefix);
-			return result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 		
 		string Borland.Vcl.IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -616,9 +552,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			Borland.Vcl.IXMLNode result;
-			result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -629,9 +563,7 @@ namespace TemplateXml
 		[return: OleVariant]
 		protected internal new object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object result;
-			result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 		
 		[return: OleVariant]
@@ -642,9 +574,7 @@ namespace TemplateXml
 		
 		protected internal new bool HasAttribute([In] string Name)
 		{
-			bool result;
-			result = base.HasAttribute(Name);
-			return result;
+			return base.HasAttribute(Name);
 		}
 		
 		bool Borland.Vcl.IXMLNode.HasAttribute(string Name)
@@ -658,16 +588,12 @@ namespace TemplateXml
 		/// </summary>
 		bool Borland.Vcl.IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool result;
-			result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 		
 		protected internal new Borland.Vcl.IXMLNode NextSibling()
 		{
-			Borland.Vcl.IXMLNode result;
-			result = base.NextSibling();
-			return result;
+			return base.NextSibling();
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.NextSibling()
@@ -687,9 +613,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNode PreviousSibling()
 		{
-			Borland.Vcl.IXMLNode result;
-			result = base.PreviousSibling();
-			return result;
+			return base.PreviousSibling();
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.PreviousSibling()
