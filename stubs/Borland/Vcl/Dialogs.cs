@@ -117,7 +117,7 @@ namespace Borland.Vcl.Units
     public static Func<string, int> MessageHook;
     /// <summary>The Yes and No buttons (the Dialogs unit's mbYesNo set).</summary>
     public static readonly TMsgDlgButtons mbYesNo = TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo;
-    static readonly int[] BtnResults = { 6, 7, 1, 2, 3, 4, 5, 8, 9, 10, 0 };
+    static readonly int[] BtnResults = { Controls.mrYes, Controls.mrNo, Controls.mrOk, Controls.mrCancel, Controls.mrAbort, Controls.mrRetry, Controls.mrIgnore, Controls.mrAll, Controls.mrNoToAll, Controls.mrYesToAll, Controls.mrNone };
     static readonly TMsgDlgBtn[] DefaultOrder = { TMsgDlgBtn.mbOK, TMsgDlgBtn.mbYes, TMsgDlgBtn.mbRetry, TMsgDlgBtn.mbAbort, TMsgDlgBtn.mbIgnore, TMsgDlgBtn.mbNo, TMsgDlgBtn.mbCancel, TMsgDlgBtn.mbAll, TMsgDlgBtn.mbYesToAll, TMsgDlgBtn.mbNoToAll };
     static TMsgDlgButtons ToSet(TMsgDlgBtn[] Buttons) { TMsgDlgButtons s = 0; foreach (var b in Buttons ?? new TMsgDlgBtn[0]) s |= (TMsgDlgButtons)(1 << (int)b); return s; }
     public static int MessageDlg(string Msg, TMsgDlgType DlgType, TMsgDlgButtons Buttons, int HelpCtx)
