@@ -44,7 +44,7 @@ namespace AddUrlFormUnit
 			AddUrlForm = new TAddUrlForm(null);
 			try
 			{
-				if (AddUrlForm.ShowModal() == 1)
+				if (AddUrlForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
 				{
 					Url = AddUrlForm.UrlEdit.Text;
 					Description = AddUrlForm.DescriptionEdit.Text;

@@ -79,7 +79,7 @@ namespace ApplicationsConnectedToProcessFormUnit
 					}
 					// 1 is the OK modal result; any other result leaves the stored connections as
 					// they were.
-					if (Dialog.ShowModal() == 1) {
+					if (Dialog.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
 						N4 = 0;
 						// The row count is read again but is expected to match the list box, since
 						// the grid is not changed while the dialog is open.

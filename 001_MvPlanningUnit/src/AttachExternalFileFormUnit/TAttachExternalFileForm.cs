@@ -92,7 +92,7 @@ namespace AttachExternalFileFormUnit
 					AttachExternalFileForm.DescriptionEdit.Text = Borland.Vcl.Units.SysUtils.ExtractFileName(FilePath);
 					// Out values are assigned only on OK (modal result 1). On cancel, Description,
 					// AsLink and YearIndep keep the caller's values.
-					if (AttachExternalFileForm.ShowModal() == 1)
+					if (AttachExternalFileForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
 					{
 						Description = AttachExternalFileForm.DescriptionEdit.Text;
 						AsLink = AttachExternalFileForm.AsLinkCheckBox.@Checked;

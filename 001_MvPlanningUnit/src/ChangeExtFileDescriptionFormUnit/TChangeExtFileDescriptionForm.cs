@@ -25,7 +25,7 @@ namespace ChangeExtFileDescriptionFormUnit
 			aForm.Description_Edit.Text = InDescription;
 			try
 			{
-				if (aForm.ShowModal() == 1 && !string.IsNullOrEmpty(aForm.Description_Edit.Text))
+				if (aForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk && !string.IsNullOrEmpty(aForm.Description_Edit.Text))
 				{
 					InDescription = aForm.Description_Edit.Text;
 					Result = true;

@@ -135,7 +135,7 @@ namespace ExternalDocRefFormUnit
 		      // Pre-fills the description so an existing reference can be edited; the click
 		      // handler then leaves that text alone.
 		      form.DescriptionEdit.Text = Description;
-		      result= form.ShowModal() == 1;
+		      result= form.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 		      if (result) {
         	        UniqueId = form.UniqueId;
         	        Description = form.DescriptionEdit.Text;

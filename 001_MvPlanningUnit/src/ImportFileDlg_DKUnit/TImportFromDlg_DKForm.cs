@@ -30,7 +30,7 @@ namespace ImportFileDlg_DKUnit
 				TImportFrom Selection = TImportFrom.ifTextFile;
 				ImportFromForm.ClosingTheBooksRadioButton.Checked = Selection == TImportFrom.ifTextFile;
 				ImportFromForm.SieFileRadioButton.Checked = Selection == TImportFrom.ifSieFile;
-				if (ImportFromForm.ShowModal() == 1)
+				if (ImportFromForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
 					if (ImportFromForm.ClosingTheBooksRadioButton.Checked)
 						Result = TImportFrom.ifTextFile;
 					else if (ImportFromForm.SieFileRadioButton.Checked)

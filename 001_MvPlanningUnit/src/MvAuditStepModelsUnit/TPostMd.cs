@@ -69,7 +69,7 @@ namespace MvAuditStepModelsUnit
                 // non-blank maximum control risk and the documentation option is on. In every
                 // other case the new value is taken without asking. If the dialog returns anything
                 // other than 6, nothing changes and the value stays linked to the claims.
-                if (FLockControlRisk || AccountClaimList.GetMaxControlRisk() == TControlRisk.crBlank || !ShowWarningDialog || Borland.Vcl.Units.Dialogs.MessageDlg("V\xE4rdet ber\xE4knas med h\xE4nsyn till r\xE4kenskapsp\xE5st\xE5enden. Vill du bryta kopplingen?", Borland.Vcl.TMsgDlgType.mtInformation, (Borland.Vcl.TMsgDlgButtons)3, 0) == 6)
+                if (FLockControlRisk || AccountClaimList.GetMaxControlRisk() == TControlRisk.crBlank || !ShowWarningDialog || Borland.Vcl.Units.Dialogs.MessageDlg("V\xE4rdet ber\xE4knas med h\xE4nsyn till r\xE4kenskapsp\xE5st\xE5enden. Vill du bryta kopplingen?", Borland.Vcl.TMsgDlgType.mtInformation, Borland.Vcl.Units.Dialogs.mbYesNo, 0) == Borland.Vcl.Units.Controls.mrYes)
                 {
                     FControlRisk = Value;
                     // Setting a value by hand always locks it, so later reads return FControlRisk
@@ -174,11 +174,11 @@ namespace MvAuditStepModelsUnit
                         // A claim changing its risk while this value is locked offers to restore
                         // the link. Only a dialog result of 6 clears the lock. The observers are
                         // notified and Changed is set in every case, whatever the answer.
-                        if (FLockInherentRisk && Borland.Vcl.Units.Dialogs.MessageDlg(System.String.Concat("Kopplingen mot raden ", this.Id, " \xE4r bruten. Vill du \xE5terst\xE4lla kopplingen?"), Borland.Vcl.TMsgDlgType.mtInformation, (Borland.Vcl.TMsgDlgButtons)3, 0) == 6) FLockInherentRisk = false;
+                        if (FLockInherentRisk && Borland.Vcl.Units.Dialogs.MessageDlg(System.String.Concat("Kopplingen mot raden ", this.Id, " \xE4r bruten. Vill du \xE5terst\xE4lla kopplingen?"), Borland.Vcl.TMsgDlgType.mtInformation, Borland.Vcl.Units.Dialogs.mbYesNo, 0) == Borland.Vcl.Units.Controls.mrYes) FLockInherentRisk = false;
                     }
                 else if (CompareStr(WhatHappend, "ControlRisk changed") == 0)
                     {
-                        if (FLockControlRisk && Borland.Vcl.Units.Dialogs.MessageDlg(System.String.Concat("Kopplingen mot raden ", this.Id, " \xE4r bruten. Vill du \xE5terst\xE4lla kopplingen?"), Borland.Vcl.TMsgDlgType.mtInformation, (Borland.Vcl.TMsgDlgButtons)3, 0) == 6) FLockControlRisk = false;
+                        if (FLockControlRisk && Borland.Vcl.Units.Dialogs.MessageDlg(System.String.Concat("Kopplingen mot raden ", this.Id, " \xE4r bruten. Vill du \xE5terst\xE4lla kopplingen?"), Borland.Vcl.TMsgDlgType.mtInformation, Borland.Vcl.Units.Dialogs.mbYesNo, 0) == Borland.Vcl.Units.Controls.mrYes) FLockControlRisk = false;
                     }
                 // This runs for any message from a TAccountClaim, including ones other than the
                 // two risk changes. It always marks the item changed.
@@ -1130,7 +1130,7 @@ namespace MvAuditStepModelsUnit
             // The dialog runs only when the three conditions above all fail, so the user is asked
             // only while the risk is still linked, the claims give a non-blank maximum and the
             // documentation option is on. The link may be broken only when the dialog returns 6.
-            return result || Borland.Vcl.Units.Dialogs.MessageDlg("V\xE4rdet ber\xE4knas med h\xE4nsyn till r\xE4kenskapsp\xE5st\xE5enden. Vill du bryta kopplingen?", Borland.Vcl.TMsgDlgType.mtInformation, (Borland.Vcl.TMsgDlgButtons)3, 0) == 6;
+            return result || Borland.Vcl.Units.Dialogs.MessageDlg("V\xE4rdet ber\xE4knas med h\xE4nsyn till r\xE4kenskapsp\xE5st\xE5enden. Vill du bryta kopplingen?", Borland.Vcl.TMsgDlgType.mtInformation, Borland.Vcl.Units.Dialogs.mbYesNo, 0) == Borland.Vcl.Units.Controls.mrYes;
         }
 
         /// <summary>

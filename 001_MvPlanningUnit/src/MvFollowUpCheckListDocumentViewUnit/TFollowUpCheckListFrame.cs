@@ -111,7 +111,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         dialogType = TMsgDlgType.mtInformation;
         // A result of 6 is the VCL mrYes result. Only on Yes are all rows of the audit memo
         // checklist deleted.
-        if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(messageText, dialogType, new TMsgDlgBtn[]{TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo}, 0) == 6)
+        if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(messageText, dialogType, new TMsgDlgBtn[]{TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo}, 0) == Borland.Vcl.Units.Controls.mrYes)
         {
             questionsMd = (MvModelUnit.TGridMd)this.FollowUpCheckListView.GetModel("followup-endless");
             questionsMd?.DeleteAllRows();

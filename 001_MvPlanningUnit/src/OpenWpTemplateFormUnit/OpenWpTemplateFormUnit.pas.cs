@@ -197,7 +197,7 @@ namespace OpenWpTemplateFormUnit
         OpenWordProcessorTemplateForm.Caption = Header;
         OpenWordProcessorTemplateForm.HelpKeyword = KeyStr;
         TWpTemplateFunctions.Instance.AddMallToCollection(OpenWordProcessorTemplateForm.SelectCollection, TemplateTypes, ref TemplateText);
-        if (OpenWordProcessorTemplateForm.ShowModal() == 1)
+        if (OpenWordProcessorTemplateForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
         {
           // Relies on a row being selected when the dialog closes with result 1; an index of -1
           // would not be a valid item.

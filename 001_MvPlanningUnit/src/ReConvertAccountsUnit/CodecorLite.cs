@@ -197,7 +197,7 @@ namespace TemporarySveSieOptionDlgUnit
                 Dlg.ImportPrevYearCheckBox.Checked = ImportPrevYear;
                 // Only a modal result of 1 counts as accepted; the caller's ImportPrevYear is left
                 // unchanged on cancel.
-                Result = Dlg.ShowModal() == 1;
+                Result = Dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
                 if (Result)
                     ImportPrevYear = Dlg.ImportPrevYearCheckBox.Checked;
             }

@@ -69,7 +69,7 @@ namespace RptName
                 GetRptNameForm.Edit.Text = RptName;
                 GetRptNameForm.YearDepCheckBox.Checked = YearDep;
                 GetRptNameForm.FYear = Year;
-                Result = (GetRptNameForm.ShowModal() == 1);
+                Result = (GetRptNameForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk);
                 if ((Result))
                 {
                     RptName = GetRptNameForm.Edit.Text;

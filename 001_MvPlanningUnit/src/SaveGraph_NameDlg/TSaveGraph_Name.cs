@@ -17,7 +17,7 @@ public partial class TSaveGraph_Name: Borland.Vcl.TForm {
         TSaveGraph_Name dialog = new TSaveGraph_Name(null);
         try {
             dialog.Graph_Name_Edit.Text = "";
-            if (dialog.ShowModal() == 1) {
+            if (dialog.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
                 if (!string.IsNullOrEmpty(dialog.Graph_Name_Edit.Text)) {
                     // A non-empty name is returned as typed. Callers receive it
                     // as it is.

@@ -24,7 +24,7 @@ namespace SelectHelpTextOptionsFormUnit
                 // Radio item order must match the ordinal order of THelpTextOptions, since the
                 // enum value is used directly as the item index.
                 SelectHelpTextOptionsForm.HelpOptionsRadioGroup.ItemIndex = (int)Options;
-                _ShowDlg = SelectHelpTextOptionsForm.ShowModal() == 1;
+                _ShowDlg = SelectHelpTextOptionsForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
                 if (_ShowDlg)
                 {
                     Options = (THelpTextOptions)(byte)SelectHelpTextOptionsForm.HelpOptionsRadioGroup.ItemIndex;

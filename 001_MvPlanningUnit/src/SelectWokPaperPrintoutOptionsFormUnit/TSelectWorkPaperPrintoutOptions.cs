@@ -30,7 +30,7 @@ namespace SelectWokPaperPrintoutOptionsFormUnit
             {
                 _.LongText_CheckBox.Checked = Options == TWorkPaperPrintoutOptions.aspoNormalWLongText;
                 // A modal result of 1 counts as confirmation; any other close leaves Result false.
-                Result = _.ShowModal() == 1;
+                Result = _.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 
                 if (Result)
                     if (_.LongText_CheckBox.Checked) Options = TWorkPaperPrintoutOptions.aspoNormalWLongText;

@@ -427,7 +427,7 @@
                     // Choosing the first button only queues the assignment form to open, and
                     // nothing is signed in that case. Any other answer signs anyway, with the
                     // placeholder position.
-                    if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(AuditAppRes.Properties.Resources.SignatureFrame_FailToFindUsersInAssignmentList, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[2] { TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo }, 0) == 6)
+                    if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(AuditAppRes.Properties.Resources.SignatureFrame_FailToFindUsersInAssignmentList, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[2] { TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo }, 0) == Borland.Vcl.Units.Controls.mrYes)
                     {
                         // The cast assumes AppStorageUnit is a TAuditStorageUnit.
                         AssignmentItemModel = TMvFormItemMd.FindMvForm_FromModelClass(((TAuditStorageUnit) AppStorageUnit).GetTreeModel(true), typeof(TMvAssignmentEntryModel).Name);
@@ -561,7 +561,7 @@
                 {
                     // Choosing the first button only queues the assignment form, and nothing is
                     // signed then.
-                    if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(AuditAppRes.Properties.Resources.SignatureFrame_FailToFindUsersInAssignmentList, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[2] { TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo }, 0) == 6)
+                    if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(AuditAppRes.Properties.Resources.SignatureFrame_FailToFindUsersInAssignmentList, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[2] { TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo }, 0) == Borland.Vcl.Units.Controls.mrYes)
                     {
                         AssignmentItemModel = TMvFormItemMd.FindMvForm_FromModelClass(((TAuditStorageUnit) AppStorageUnit).GetTreeModel(true), typeof(TMvAssignmentEntryModel).Name);
                         if (AssignmentItemModel != null)

@@ -594,7 +594,7 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
             UpdateFinancialYearForm.Init(aFinancialYears, OkToMakeCurrentYearShorter, BlockAllChanges, HelpText);
             // Only a save with result 1 writes the grid back to the manager; cancel and an
             // unchanged close leave it untouched.
-            ShowDlg = UpdateFinancialYearForm.ShowModal() == 1;
+            ShowDlg = UpdateFinancialYearForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
             if (ShowDlg)
             {
                 // The wait cursor is popped in finally so a failure while saving does not leave it

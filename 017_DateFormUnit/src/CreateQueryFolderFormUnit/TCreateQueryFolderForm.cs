@@ -55,7 +55,7 @@ namespace CreateQueryFolderFormUnit
 				FolderNameEdit.SetFocus();
 				// Setting ModalResult back to 0 keeps the dialog open after an OK click that fails
 				// validation, so the user can correct the name.
-				ModalResult = 0;
+				ModalResult = Borland.Vcl.Units.Controls.mrNone;
 			}
 		}
 
@@ -197,7 +197,7 @@ namespace CreateQueryFolderFormUnit
 			try
 			{
 				CreateQueryFolderForm.Init(TaQueryManager, NewFolderName, CurrentNodeIsAFolder, CanBePlacedBefore, CanBePlacedAfter, CanBePlacedBelow, AOwnerForm);
-				Result = CreateQueryFolderForm.ShowModal() == 1;
+				Result = CreateQueryFolderForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (Result)
 				{
 					CreateQueryFolderForm.GetData(ref NewFolderName, ref AddOption);

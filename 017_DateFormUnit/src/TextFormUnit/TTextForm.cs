@@ -52,7 +52,7 @@ namespace TextFormUnit {
 			if (!this.FUiHandler.OkPressedValidate())
 			{
 				// Setting ModalResult to 0 keeps the dialog open when validation fails.
-				this.ModalResult = 0;
+				this.ModalResult = Borland.Vcl.Units.Controls.mrNone;
 			}
 		}
 		#endregion

@@ -37,7 +37,7 @@ namespace PageNumberFieldSettingFormUnit
             {
                 FormObject.Init(aFormat);
                 // A modal result of 1 is OK; any other close, Cancel included, returns false.
-                bool RET = (FormObject.ShowModal() == 1);
+                bool RET = (FormObject.ShowModal() == Borland.Vcl.Units.Controls.mrOk);
                 if (RET)
                 {
                     FormObject.GetData(ref aFormat);

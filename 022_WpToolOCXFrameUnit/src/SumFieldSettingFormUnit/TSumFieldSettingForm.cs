@@ -98,7 +98,7 @@ namespace SumFieldSettingFormUnit
             try
             {
                 FormObject.Init(aFieldFormat, UseAddress, aXMLAddress, aTreatAsLabel);
-                bool RET = (FormObject.ShowModal() == 1);
+                bool RET = (FormObject.ShowModal() == Borland.Vcl.Units.Controls.mrOk);
                 if (RET)
                 {
                     FormObject.GetData(ref aFieldFormat, ref UseAddress, ref aXMLAddress, ref aTreatAsLabel);

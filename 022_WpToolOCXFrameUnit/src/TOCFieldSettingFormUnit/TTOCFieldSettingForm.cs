@@ -75,7 +75,7 @@ namespace TOCFieldSettingFormUnit
             try
             {
                 FormObject.Init(aTextEntry, aLevel);
-                bool RET = (FormObject.ShowModal() == 1);
+                bool RET = (FormObject.ShowModal() == Borland.Vcl.Units.Controls.mrOk);
                 if (RET)
                 {
                     FormObject.GetData(ref aTextEntry, ref aLevel);

@@ -380,7 +380,7 @@ namespace XbrlDefinitionEditFormUnit
 			{
 				XbrlDefinitionEditForm.Init(Parameters);
 				// 1 is the modal result of the OK button.
-				Result = XbrlDefinitionEditForm.ShowModal() == 1;
+				Result = XbrlDefinitionEditForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (Result)
 				{
 					// Definitions are read before the form is freed, since GetData needs the

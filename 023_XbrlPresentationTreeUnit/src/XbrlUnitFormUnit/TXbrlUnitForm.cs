@@ -76,7 +76,7 @@ namespace XbrlUnitFormUnit
 			try
 			{
 				frm.Init(aUnit, aAlltypes);
-				result = frm.ShowModal() == 1;
+				result = frm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (result)
 				{
 					frm.GetData(aUnit);

@@ -313,7 +313,7 @@ namespace FieldNotesDlgUnit
 			{
 				Dialog.Init(aFieldNote,aOptions);
 				// ModalResult 1 is OK; any other close leaves the note unchanged.
-				Result = Dialog.ShowModal() == 1;
+				Result = Dialog.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (Result)
 				{
 					Dialog.GetData(aFieldNote);

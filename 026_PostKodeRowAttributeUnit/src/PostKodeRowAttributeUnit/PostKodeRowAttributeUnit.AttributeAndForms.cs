@@ -646,7 +646,7 @@ namespace SelectPostKodeInTemplateFormUnit
 				Form.Init(aFileNames, aPostKode, aKind, ShowCheckBox, CheckboxValue);
 				// A modal result of 1 means OK; any other result leaves the caller's values
 				// untouched.
-				if (Form.ShowModal() == 1)
+				if (Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
 				{
 					Form.GetData(aPostKode, ref CheckboxValue);
 				}
@@ -803,7 +803,7 @@ namespace SelectPostKodeFormUnit
 			try
 			{
 				Form.Init(FileName, PostKode, Kind, ShowCheckBox, CheckboxValue);
-				if (Form.ShowModal() == 1)
+				if (Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
 				{
 					Form.GetData(ref PostKode, ref CheckboxValue);
 				}

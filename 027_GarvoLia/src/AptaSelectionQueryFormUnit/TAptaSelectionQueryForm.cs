@@ -563,7 +563,7 @@ namespace AptaSelectionQueryFormUnit
 			try
 			{
 				Dlg.DataToForm(TaQueryManager, Query, NewCoatActive, TemplateMode);
-				if (Dlg.ShowModal() == 1)
+				if (Dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
 				{
 					Dlg.DataFromForm(Query);
 					Result = true;

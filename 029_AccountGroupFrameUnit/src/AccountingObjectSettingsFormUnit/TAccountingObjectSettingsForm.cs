@@ -217,7 +217,7 @@ namespace AccountingObjectSettingsFormUnit
             {
                 AccountingObjectSettingsForm.Init(AccountsManager);
                 // Init runs inside the try so the form is still freed if loading the list throws.
-                result = (AccountingObjectSettingsForm.ShowModal() == 1);
+                result = (AccountingObjectSettingsForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk);
             }
             finally
             {

@@ -258,7 +258,7 @@ namespace RadioButtonSelectionFormUnit
         Dlg.InitForm(Caption, TopText, RadioButtonList, Selected, HelpText, ShowCancel);
         // Only a modal result of 1 counts as accepting. Any other result returns -1, just as "no
         // selection" does.
-        if (Dlg.ShowModal() == 1)
+        if (Dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
         {
           return Dlg.SelectedRadioButton;
         }

@@ -177,7 +177,7 @@ namespace PDFExportSettingsFormUnit
                         SettingsDialog.Height = (SettingsDialog.Height - SettingsDialog.PostActionSettingsPanel.Height);
                     }
 
-                    Result = ((SettingsDialog.ShowModal() == 1) ? 1 : 0) != 0;
+                    Result = ((SettingsDialog.ShowModal() == Borland.Vcl.Units.Controls.mrOk) ? 1 : 0) != 0;
                 }
                 finally
                 {

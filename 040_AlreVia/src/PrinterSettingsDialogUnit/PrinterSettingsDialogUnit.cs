@@ -561,7 +561,7 @@ namespace PrinterSettingsDialogUnit
 			{
 				Dialog.FPrinterDevice = TReportGeneratorManager.GetInstance().PrinterDevice;
 				Dialog.FPrinterSettings = TReportGeneratorManager.GetInstance().PrinterSettings.GetAsObject() as TPrinterSettings;
-				return (Dialog.ShowModal() == 1);
+				return (Dialog.ShowModal() == Borland.Vcl.Units.Controls.mrOk);
 			}
 			finally
 			{

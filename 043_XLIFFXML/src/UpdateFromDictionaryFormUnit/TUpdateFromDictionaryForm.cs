@@ -44,7 +44,7 @@ public static bool Execute(TUpdateFromDictionaryForm.MetaClass Self,
         Form.Init(Source, Targets);
         // A result of 1 is the OK modal result; anything else counts as cancel and leaves
         // SelectedTarget unchanged.
-        Result = Form.ShowModal() == 1;
+        Result = Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
         if (Result)
         {
             Form.GetData(ref SelectedTarget);

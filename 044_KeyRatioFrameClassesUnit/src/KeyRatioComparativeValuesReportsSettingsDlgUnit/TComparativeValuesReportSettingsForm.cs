@@ -164,7 +164,7 @@ namespace KeyRatioComparativeValuesReportsSettingsDlgUnit
                 ComparativeValuesReportSettingsForm.ShowCheckBoxDlgBeforePrint = aUseRegistry;
                 // A modal result of 1 means OK; any other close leaves the options untouched and
                 // returns false.
-                dispatchResult = (ComparativeValuesReportSettingsForm.ShowModal() == 1);
+                dispatchResult = (ComparativeValuesReportSettingsForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk);
                 if (dispatchResult)
                 {
                     // The combo item's object is the comparative file model stored in FormShow, so

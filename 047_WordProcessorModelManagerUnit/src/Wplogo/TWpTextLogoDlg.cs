@@ -316,7 +316,7 @@ namespace Wplogo
         {
             // Only an OK result, mrOk with value 1, copies the controls into the records; Cancel
             // leaves them unchanged.
-            if (ModalResult == 1)
+            if (ModalResult == Borland.Vcl.Units.Controls.mrOk)
             {
                 UpdateRecFromDlg(_TextLogo,
                                  _PageNo,

@@ -136,7 +136,7 @@ namespace EditKeyRatioAttributeFormUnit
                 EditKeyRatioAttributeForm.Init(aRowManager, aKeyRatioItems, aShowParentRow);
                 // Only a modal result of 1 writes the edits back; any other result leaves
                 // aKeyRatioItems and aShowParentRow as they were passed in.
-                Result = EditKeyRatioAttributeForm.ShowModal() == 1;
+                Result = EditKeyRatioAttributeForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
                 if (Result)
                 {
                     EditKeyRatioAttributeForm.GetData(aKeyRatioItems, ref aShowParentRow);

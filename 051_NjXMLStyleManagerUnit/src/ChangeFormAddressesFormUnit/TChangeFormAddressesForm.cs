@@ -103,7 +103,7 @@ public class TChangeFormAddressesForm : TForm
 		{
 			form.Init(DgdStream);
 			// Addresses are changed only when the dialog returns modal result 1.
-			if (form.ShowModal() == 1)
+			if (form.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
 			{
 				DgdStream.IterateAddresses(form.SetNewFormName);
 			}

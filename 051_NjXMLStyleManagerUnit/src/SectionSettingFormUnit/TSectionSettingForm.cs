@@ -251,7 +251,7 @@ namespace SectionSettingFormUnit
 				Form.InitForm(aAnythingInFields, aDescription, aCondition, aLoopAddr, ShowDescription);
 				// A modal result of 1 counts as accepted. On any other result the ref arguments
 				// keep the caller's values.
-				Result = Form.ShowModal() == 1;
+				Result = Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (Result)
 				{
 					Form.GetData(ref aAnythingInFields, ref aDescription, ref aCondition, ref aLoopAddr);

@@ -39,7 +39,7 @@ namespace SelectDGDStyleFormUnit
             {
                 WindowForm.SelectDGDStyle.Init(DGDStyleModelManager);
 
-                if (WindowForm.ShowModal() == 1 && WindowForm.SelectDGDStyle.SelectStyleTemplates())
+                if (WindowForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk && WindowForm.SelectDGDStyle.SelectStyleTemplates())
                 {
                     Result = true;
                 }

@@ -185,7 +185,7 @@ namespace FileImportFormUnit
                 Result = false;
                 if (Form.Open())
                 {
-                    Result = Form.ShowModal() == 1;
+                    Result = Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
                 }
             }
             finally

@@ -231,7 +231,7 @@ namespace CashFlowAddRowFormUnit
                 AForm.Init(aCurrentRow);
                 // A modal result of 1 is the OK result. Only then are the outputs filled, and
                 // otherwise they keep their defaults.
-                Execute_ = AForm.ShowModal() == 1;
+                Execute_ = AForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
                 if (Execute_)
                 {
                     AForm.GetData(aCurrentRow, out aCFKind, out aCaption, out aRowZone);

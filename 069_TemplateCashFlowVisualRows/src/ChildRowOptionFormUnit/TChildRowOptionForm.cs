@@ -36,7 +36,7 @@ public partial class TChildRowOptionForm : TForm {
       // every return path.
       TChildRowOptionForm Form = new TChildRowOptionForm(null);
       try {
-        if (Form.ShowModal()==1)         if (Form.HeaderRowRadioButton.Checked)           return TChildRowOption.croOwnerAsHeader;
+        if (Form.ShowModal()== Borland.Vcl.Units.Controls.mrOk)         if (Form.HeaderRowRadioButton.Checked)           return TChildRowOption.croOwnerAsHeader;
         else         return TChildRowOption.croAddAsSubRow;
         else         return TChildRowOption.croCancel;
       } finally {Form.Free();}

@@ -274,7 +274,7 @@ namespace ChooseRowManagerRowsFormUnit
 			{
 				ChooseRowManagerRowsForm.Init(aSelectedRows, aOptions);
 				// A modal result of 1 means OK; only then is aSelectedRows overwritten.
-				Result = ChooseRowManagerRowsForm.ShowModal() == 1;
+				Result = ChooseRowManagerRowsForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (Result)
 					ChooseRowManagerRowsForm.GetData(aSelectedRows);
 			}

@@ -110,7 +110,7 @@ using Borland.Delphi;
       bool result;
       try {
         dlgEditRowExclusions_Exclude.Init(Kinds);
-        result = dlgEditRowExclusions_Exclude.ShowModal() == 1;
+        result = dlgEditRowExclusions_Exclude.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
         if (result)
           dlgEditRowExclusions_Exclude.GetData(Kinds);
       } finally {

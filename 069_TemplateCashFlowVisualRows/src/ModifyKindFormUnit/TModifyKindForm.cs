@@ -28,7 +28,7 @@ namespace ModifyKindFormUnit
       if (IdEdit.Enabled && !string.IsNullOrEmpty(FKindList.get_Values(Borland.Vcl.Units.SysUtils.Trim(IdEdit.Text))))
         Borland.Vcl.Units.Dialogs.ShowMessage(("Id \"" + Borland.Vcl.Units.SysUtils.Trim(IdEdit.Text) + "\" already exists."));
       else
-        this.ModalResult = 1;
+        this.ModalResult = Borland.Vcl.Units.Controls.mrOk;
     }
   
     /// <summary>
@@ -82,7 +82,7 @@ namespace ModifyKindFormUnit
       bool result;
       try {
         dlgModifyKind.Init(aKindList, aIndex);
-        result = dlgModifyKind.ShowModal() == 1;
+        result = dlgModifyKind.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
         if (result)
           dlgModifyKind.GetData();
       } finally {

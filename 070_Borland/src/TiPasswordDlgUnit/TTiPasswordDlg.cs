@@ -56,10 +56,10 @@ namespace TiPasswordDlgUnit {
 					TMEPMessages.ErrMsg(TErrMsgKind.emInformation, 2200, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:InvalidUserNameOrPasswordStr"), tempvar1), "", "");
 					PasswordEdit.Text = "";
 					PasswordEdit.SetFocus();
-					this.ModalResult = 0;
+					this.ModalResult = Borland.Vcl.Units.Controls.mrNone;
 				}
 			}
-			else this.ModalResult = 0;
+			else this.ModalResult = Borland.Vcl.Units.Controls.mrNone;
 		}
 		
 		/// <summary>
@@ -83,7 +83,7 @@ namespace TiPasswordDlgUnit {
 				// Only a bureau connection switches the name box to ecNormal, so the designer's
 				// CharCase setting still applies to client logins.
 				if (tiTigerConnectionUnit.Units.tiTigerConnectionUnit.IsBureauConnected()) Form.UsernameEdit.CharCase = Borland.Vcl.TEditCharCase.ecNormal;
-				Result = Form.ShowModal() == 1;
+				Result = Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (Result) {
 					UserEntered = Form.UsernameEdit.Text;
 					PasswordEntered = Form.PasswordEdit.Text;

@@ -80,7 +80,7 @@ namespace TiShowPersonsFormUnit {
 		}
 		
 		public void PersonListBoxDblClick(object Sender) {
-			this.ModalResult = 1;
+			this.ModalResult = Borland.Vcl.Units.Controls.mrOk;
 		}
 		
 		internal void InitDlg() {
@@ -129,7 +129,7 @@ namespace TiShowPersonsFormUnit {
 			// the previous cursor even if ShowModal throws.
 			TScreenCursorStack.PushScreenCursor(TCursor.crDefault);
 			try {
-				if (Form.ShowModal() == 1) Result = Form.PersonListBox.ItemIndex;
+				if (Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk) Result = Form.PersonListBox.ItemIndex;
 			} 
 			finally {
 				TScreenCursorStack.PopScreenCursor();

@@ -236,7 +236,7 @@ namespace SieFileSelectionUnit
                 Sff.HelpTopicId = HelpTopicId;
                 Sff.SymbolThatWillBeReplacedWithTheDefaultText = SymbolThatWillBeReplacedWithTheDefaultText;
                 Sff.PrepareForShowingDialog();
-                FUserChosedAFile = Sff.ShowModal() == 1;
+                FUserChosedAFile = Sff.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
                 FFileNameInclusivePath = Sff.FileName;
                 FFileNameExclusivePath = ExtractFileName(FileNameInclusivePath);
                 FPathWhenClosingDialog = Sff.Path;

@@ -533,7 +533,7 @@ namespace SieImportDlgUnit
 						SieImportForm.SetToForm(SieImportOptions);
 						// Result 1 is the modal result of the OK button; any other close,
 						// including Cancel, leaves the options unchanged.
-						if(SieImportForm.ShowModal()==1)
+						if(SieImportForm.ShowModal()== Borland.Vcl.Units.Controls.mrOk)
 						{
 							SieImportForm.GetFromForm();
 							Result=true;

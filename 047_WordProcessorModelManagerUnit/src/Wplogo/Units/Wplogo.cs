@@ -103,7 +103,7 @@ public sealed class Wplogo {
 			// because OK is disabled for a null model. A tab that is hidden or has no model object
 			// never counts as a change, so result stays false when only default copies were
 			// edited.
-			result = (WpDlg.ShowModal() == 1) && ((((WpModel.TextLogoObj != null) && ShowLogo) && !WpModel.TextLogoObj.IsEqual(WpDlg._TextLogo)) || (((WpModel.PageNoObj != null) && ShowPageNo) && !WpModel.PageNoObj.IsEqual(WpDlg._PageNo)) || (((WpModel.TitleObj != null) && ShowTitle) && !WpModel.TitleObj.IsEqual(WpDlg._Title)) || (((WpModel.GraphicLogoHeaderObj != null) && ShowGraphLogo) && !WpModel.GraphicLogoHeaderObj.IsEqual(WpDlg._GraphHead)) || (((WpModel.GraphicLogoFooterObj != null) && ShowGraphLogo) && !WpModel.GraphicLogoFooterObj.IsEqual(WpDlg._GraphFoot)));
+			result = (WpDlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) && ((((WpModel.TextLogoObj != null) && ShowLogo) && !WpModel.TextLogoObj.IsEqual(WpDlg._TextLogo)) || (((WpModel.PageNoObj != null) && ShowPageNo) && !WpModel.PageNoObj.IsEqual(WpDlg._PageNo)) || (((WpModel.TitleObj != null) && ShowTitle) && !WpModel.TitleObj.IsEqual(WpDlg._Title)) || (((WpModel.GraphicLogoHeaderObj != null) && ShowGraphLogo) && !WpModel.GraphicLogoHeaderObj.IsEqual(WpDlg._GraphHead)) || (((WpModel.GraphicLogoFooterObj != null) && ShowGraphLogo) && !WpModel.GraphicLogoFooterObj.IsEqual(WpDlg._GraphFoot)));
 			// Each Assign repeats the guard from the result test. Objects that are hidden or
 			// missing from the model are never written.
 			if (result && (WpModel != null)) {

@@ -40,7 +40,7 @@ public sealed class Wppageno {
 			WpDlg.TextEdit.Text = Borland.Delphi.Units.System.strpas(PageNo.Format.Data);
 			// A first-page entry that is not numeric parses as 0 through StrToIntDef. So invalid
 			// text counts as a change to 0 unless FirstPage is already 0.
-			result = (WpDlg.ShowModal() == 1) && (!(PageNo.FirstPage == Borland.Vcl.Units.SysUtils.StrToIntDef(WpDlg.FirstPageNoEdit.Text, 0)) || !(PageNo.OnFirstPage == WpDlg.ShowFirstPageCheckBox.Checked) || !(Borland.Delphi.Units.System.StrComp(Borland.Delphi.Units.System.strpas(PageNo.Format.Data), WpDlg.TextEdit.Text) == 0));
+			result = (WpDlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) && (!(PageNo.FirstPage == Borland.Vcl.Units.SysUtils.StrToIntDef(WpDlg.FirstPageNoEdit.Text, 0)) || !(PageNo.OnFirstPage == WpDlg.ShowFirstPageCheckBox.Checked) || !(Borland.Delphi.Units.System.StrComp(Borland.Delphi.Units.System.strpas(PageNo.Format.Data), WpDlg.TextEdit.Text) == 0));
 			if (result) {
 				// Narrowed to Int16; values outside its range are not checked here before the
 				// cast.

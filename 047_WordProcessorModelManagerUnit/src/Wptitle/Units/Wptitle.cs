@@ -53,7 +53,7 @@ namespace Wptitle.Units
                 SelectTitle.TextEdit.Text = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Title.Text.Data);
                 // Nothing is written back unless something differs, so pressing OK without changes
                 // leaves Title as it is and returns false.
-                if ((SelectTitle.ShowModal() == 1) && ((Title.OnFirstPage != (SelectTitle.FirstPageCheckBox.Checked) || 
+                if ((SelectTitle.ShowModal() == Borland.Vcl.Units.Controls.mrOk) && ((Title.OnFirstPage != (SelectTitle.FirstPageCheckBox.Checked) || 
                 (Title.OnRestOfPages != (SelectTitle.RestofPagesCheckBox.Checked) || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(
                 Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Title.Text.Data), SelectTitle.TextEdit.Text) != 0))))
                 {

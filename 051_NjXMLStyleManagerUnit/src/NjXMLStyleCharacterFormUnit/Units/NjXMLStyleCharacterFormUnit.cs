@@ -51,7 +51,7 @@ namespace NjXMLStyleCharacterFormUnit.Units
 				frm.InitForm(aXMLStyle);
 				// Only a modal result of 1 counts as accepted; any other result, including a
 				// cancelled dialog, leaves the style untouched.
-				_TempResultFunction = frm.ShowModal() == 1;
+				_TempResultFunction = frm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (_TempResultFunction)
 				{
 					// The form's values are copied back only after acceptance, so the caller's

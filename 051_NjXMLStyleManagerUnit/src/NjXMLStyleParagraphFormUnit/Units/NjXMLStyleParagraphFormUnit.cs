@@ -49,7 +49,7 @@ namespace NjXMLStyleParagraphFormUnit.Units
 				frm.InitForm(aXMLStyle);
 				// Only a modal result of 1 accepts the edit; every other result returns false with
 				// the paragraph style unchanged.
-				_TempResultFunction = frm.ShowModal() == 1;
+				_TempResultFunction = frm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (_TempResultFunction)
 				{
 					// The paragraph style is written only on acceptance, so a false result means

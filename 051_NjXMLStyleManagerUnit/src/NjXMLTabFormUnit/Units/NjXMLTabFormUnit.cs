@@ -51,7 +51,7 @@ namespace NjXMLTabFormUnit.Units
 				// The tab dialog edits a paragraph style, the same type the paragraph form takes.
 				frm.InitForm(aXMLStyle);
 				// Only a modal result of 1 is treated as acceptance.
-				_TempResultFunction = frm.ShowModal() == 1;
+				_TempResultFunction = frm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (_TempResultFunction)
 				{
 					// The tab settings are copied into the style only after acceptance, so a

@@ -65,7 +65,7 @@ namespace SectionFieldFormUnit.Units
                 }
                 SectionFieldForm.FieldSettingFrame.InitFrame(FieldAddress);
                 // Modal result 1 is the OK result. Any other close counts as cancel.
-                RESULT = SectionFieldForm.ShowModal() == 1;
+                RESULT = SectionFieldForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
                 if (RESULT)
                 {
                     SectionFieldForm.FieldSettingFrame.GetData(ref FieldAddress);

@@ -54,7 +54,7 @@ namespace XMLStyleFormUnit.Units
 				// The manager is passed along with the style so the form can work against the
 				// manager's styles.
 				frm.InitForm(aXMLStyleManager, aXMLStyle);
-				_TempResultFunction = frm.ShowModal() == 1;
+				_TempResultFunction = frm.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
 				if (_TempResultFunction)
 				{
 					// The style is passed by reference, so on acceptance GetData may replace the
