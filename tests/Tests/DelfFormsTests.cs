@@ -17,9 +17,9 @@ public class DelfFormsTests
 		{
 			FZipArchive = TZipFileFactory.GetZipFile(FileName);
 			FDelfForms.Add(new TDelfFormData(null) { FormId = "INK2", FormDescription = "Income tax return", NumberOfPages = 2 });
-			FDelfPages.Add(new TDelfPageData(null) { ModuleId = (TModuleTyp)1, PageNo = '2', PageId = "INK2-1", Caption = "Page 2" });
-			FDelfPages.Add(new TDelfPageData(null) { ModuleId = (TModuleTyp)1, PageNo = '1', PageId = "INK2-0", Caption = "Page 1", Modal = true });
-			FDelfEndless.Add(new TDelfEndlessData(null) { ModuleId = (TModuleTyp)1, PageNo = '1', BlockNo = 1, Fields = new ushort[] { 7010, 7011 } });
+			FDelfPages.Add(new TDelfPageData(null) { ModuleId = TModuleTyp.B, PageNo = '2', PageId = "INK2-1", Caption = "Page 2" });
+			FDelfPages.Add(new TDelfPageData(null) { ModuleId = TModuleTyp.B, PageNo = '1', PageId = "INK2-0", Caption = "Page 1", Modal = true });
+			FDelfEndless.Add(new TDelfEndlessData(null) { ModuleId = TModuleTyp.B, PageNo = '1', BlockNo = 1, Fields = new ushort[] { 7010, 7011 } });
 			SaveDelfPages(); SaveDelfForms(); SaveDelfTargets(); SaveDelfEndless();
 			FZipArchive.Zip(new MemoryStream(Encoding.ASCII.GetBytes("TPF0")), MakeDfmFileName("ink2-0"));
 			string Dqq = Path.Combine(Path.GetDirectoryName(FileName), "ink2.dqq");
@@ -43,9 +43,9 @@ public class DelfFormsTests
 			Assert.Null(P.GetFormData("INK3"));
 			Assert.Equal("Page 1", P.GetDefaultPageTitle("ink2-0"));
 			Assert.True(P.GetPageData("INK2-0").Modal);
-			Assert.Equal("INK2-1", P.GetPageData((TModuleTyp)1, '2').PageId);
-			Assert.Equal(1, P.GetEndlessData((TModuleTyp)1, '1', 7011).BlockNo);
-			Assert.Null(P.GetEndlessData((TModuleTyp)1, '1', 7012));
+			Assert.Equal("INK2-1", P.GetPageData(TModuleTyp.B, '2').PageId);
+			Assert.Equal(1, P.GetEndlessData(TModuleTyp.B, '1', 7011).BlockNo);
+			Assert.Null(P.GetEndlessData(TModuleTyp.B, '1', 7012));
 			var S = P.GetDFMStream("INK2-0");
 			Assert.Equal(4, S.Size);
 		}

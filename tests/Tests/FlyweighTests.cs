@@ -23,7 +23,7 @@ namespace Tests
 			{
 				FZipArchive = TZipFileFactory.GetZipFile(FileName);
 				FDelfForms.Add(new TDelfFormData(null) { FormId = "1", FormDescription = "Sum", NumberOfPages = 1 });
-				FDelfPages.Add(new TDelfPageData(null) { ModuleId = (MelneDex.TModuleTyp)1, PageNo = '1', PageId = "1-0", Caption = "Page 1" });
+				FDelfPages.Add(new TDelfPageData(null) { ModuleId = MelneDex.TModuleTyp.B, PageNo = '1', PageId = "1-0", Caption = "Page 1" });
 				SaveDelfPages(); SaveDelfForms(); SaveDelfTargets(); SaveDelfEndless();
 				Dispose();
 			}

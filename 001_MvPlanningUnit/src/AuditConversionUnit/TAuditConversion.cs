@@ -1461,7 +1461,7 @@ namespace AuditConversionUnit
 							{
 								// Clear option 1 keeps the evaluation texts; option 3 also clears
 								// them. Both leave the claims in the list.
-								PostMd.AccountClaimList[J].Clear((MvAuditStepModelsUnit.TAccountClaimClearOptions)1);
+								PostMd.AccountClaimList[J].Clear(MvAuditStepModelsUnit.TAccountClaimClearOptions.accoClearRisk);
 							}
 							else
 							{

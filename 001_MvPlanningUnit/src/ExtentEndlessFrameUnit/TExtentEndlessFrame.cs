@@ -43,7 +43,7 @@ namespace ExtentEndlessFrameUnit
 					string CellText = MvUtilsUnit.TMvUtil.GetGridCellStrValue(((MvModelUnit.TGridMd)ExtentView.GetModel("extent-endless")), "labeltext-edit", ARow);
 					// The caption is drawn bold for heading rows and the style is reset to plain
 					// right after, because the canvas is shared by every cell.
-					S.Font.Style = ((Borland.Vcl.TFontStyles)1);
+					S.Font.Style = Borland.Vcl.TFontStyles.fsBold;
 					// Centres the text vertically within the default row height; e.g. a row height
 					// of 20 and a text height of 14 gives an offset of 3.
 					TextY = (Extent_MvEndless.DefaultRowHeight - S.TextHeight(CellText)) / 2;
@@ -137,7 +137,7 @@ namespace ExtentEndlessFrameUnit
 					try {
 						Xml = new global::Borland.Vcl.TXMLDocument(null);
 						Xml.SetOptions(0);
-						Xml.SetParseOptions(((global::Borland.Vcl.TParseOptions)(4)));
+						Xml.SetParseOptions(global::Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
 						Xml.LoadFromStream(Stream, 0);
 						// A document without a root element leaves all models unchanged.
 						if (Xml.GetDocumentElement() != null) {

@@ -76,8 +76,8 @@ namespace KeyOnPlanReportUnit
       Form = this.FForm;
       // Format1 is for amounts with 0 decimals, and Format1b is for percentages with 2. For
       // example, the value 12.5 prints as "13" under Format1 and as "12.50" under Format1b.
-      Format1 = new TFormatFloat(0, (TShowThousandOptions)2, "", false, 0, 0, 0, (TFormatFloat.__nee0afb030fe0274152779b8c)0);
-      Format1b = new TFormatFloat(0, (TShowThousandOptions)2, "", false, 0, 2, 2, (TFormatFloat.__nee0afb030fe0274152779b8c)0);
+      Format1 = new TFormatFloat(0, (TShowThousandOptions)2, "", false, 0, 0, 0, TFormatFloat.__nee0afb030fe0274152779b8c.fmFloat);
+      Format1b = new TFormatFloat(0, (TShowThousandOptions)2, "", false, 0, 2, 2, TFormatFloat.__nee0afb030fe0274152779b8c.fmFloat);
 
       TextPrint(Form.Caption, 0, "BM", TTabAlignment.taLeftBottom);
       NewRow(TRowSpacing.single);

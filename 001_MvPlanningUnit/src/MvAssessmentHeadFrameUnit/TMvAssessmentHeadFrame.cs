@@ -85,7 +85,7 @@ namespace MvAssessmentHeadFrameUnit
           string cap            = MvUtilsUnit.TMvUtil.GetGridCellStrValue(AssessmentView.GetModel("checklisten") as MvModelUnit.TGridMd, 
                                                                           "caption",
                                                                           ARow);
-          aCan.Font.Style       = (Borland.Vcl.TFontStyles)(1);
+          aCan.Font.Style       = Borland.Vcl.TFontStyles.fsBold;
           
           // This centres the caption vertically. For example, a row height of 20 and a text height
           // of 14 give a top offset of 3.

@@ -87,7 +87,7 @@ namespace MvAssessmentViewUnit
           string cap            = MvUtilsUnit.TMvUtil.GetGridCellStrValue(AssessmentModelView.GetModel("checklist") as MvModelUnit.TGridMd, 
                                                                           "caption",
                                                                           ARow);
-          aCan.Font.Style       = (Borland.Vcl.TFontStyles)(1);
+          aCan.Font.Style       = Borland.Vcl.TFontStyles.fsBold;
           
           // This centres the caption vertically. For example, a row height of 22 and a text height
           // of 16 give a top offset of 3.

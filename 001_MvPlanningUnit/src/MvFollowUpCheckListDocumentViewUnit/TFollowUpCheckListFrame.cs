@@ -156,7 +156,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
                 string sCaption = "";
                 int iPaintHeight = 0;
                 sCaption = MvUtilsUnit.TMvUtil.GetGridCellStrValue((MvModelUnit.TGridMd)(this.FollowUpCheckListView.GetModel("followup-endless")), "caption", ARow);
-                canvas.Font.Style = (TFontStyles)(1);
+                canvas.Font.Style = TFontStyles.fsBold;
                 // Centres the caption vertically. For example, a row height of 20 and a text
                 // height of 14 give an offset of 3.
                 iPaintHeight = (this.CheckListMvEndless.DefaultRowHeight - canvas.TextHeight(sCaption)) / 2;
@@ -410,7 +410,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         fillData.Id = Id;
         // The wait cursor is pushed here and popped in the finally block, so it is restored even
         // when an exception is thrown.
-        ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor((TCursor)(-11));
+        ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor(TCursor.crHourGlass);
         int lineIdx = 0;
         int rowIdx;
         int rowCount;

@@ -327,7 +327,7 @@ namespace PrintAssignmentEntryUnit {
       SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
       RowFrame.Columns = TPrintAssignmentEntry.ColumnCount(StartCol, NoOfCols, WriteSums);
       TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, 0);
-      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)7);
+      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, FrameTypesUnit.TBorderSet.LeftRightTop);
       TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, 0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
@@ -355,7 +355,7 @@ namespace PrintAssignmentEntryUnit {
       SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
       RowFrame.Columns = TPrintAssignmentEntry.ColumnCount(StartCol, NoOfCols, WriteSums);
       TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, 0);
-      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)5);
+      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, FrameTypesUnit.TBorderSet.LeftRight);
       TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, 0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
@@ -370,7 +370,7 @@ namespace PrintAssignmentEntryUnit {
       if (WriteSums && Ctx.StringList.Count > 8) {
         if (NoOfCols > 0)
           RowFrame[2 + NoOfCols].Borders = (FrameTypesUnit.TBorderSet)1;
-        RowFrame[2 + NoOfCols + 3].Borders = (FrameTypesUnit.TBorderSet)3;
+        RowFrame[2 + NoOfCols + 3].Borders = FrameTypesUnit.TBorderSet.LeftTop;
         RowFrame[2 + NoOfCols + 4].Borders = (FrameTypesUnit.TBorderSet)6;
         Ctx.Report.TextPrint(Ctx.StringList.get_Strings(8), RowFrame[2 + NoOfCols + 2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
       }
@@ -385,9 +385,9 @@ namespace PrintAssignmentEntryUnit {
     private static void PrintHeaderRow(ref BudgetContext Ctx, int StartCol, int NoOfCols, bool WriteSums) {
       SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
       RowFrame.Columns = TPrintAssignmentEntry.ColumnCount(StartCol, NoOfCols, WriteSums);
-      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, (FrameTypesUnit.TBorderSet)7);
-      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)5);
-      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)7);
+      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, FrameTypesUnit.TBorderSet.LeftRightTop);
+      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, FrameTypesUnit.TBorderSet.LeftRight);
+      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, FrameTypesUnit.TBorderSet.LeftRightTop);
       // All headings, including the code and description headings, are left out if the file has 9
       // lines or fewer.
       if (Ctx.StringList.Count > 9) {

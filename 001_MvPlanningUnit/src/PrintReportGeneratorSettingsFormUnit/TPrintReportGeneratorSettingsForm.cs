@@ -51,7 +51,7 @@ namespace PrintReportGeneratorSettingsFormUnit {
 		{
 			// The cursor is pushed on a stack and popped in finally, so an exception during
 			// printing still restores the previous cursor.
-			ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor((TCursor)(-11));
+			ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor(TCursor.crHourGlass);
 			try
 			{
 				AuditReportGeneratorUnit.TReportGeneratorSettings Settings = new AuditReportGeneratorUnit.TReportGeneratorSettings();
@@ -74,7 +74,7 @@ namespace PrintReportGeneratorSettingsFormUnit {
 
 		public void DocumentButtonClick(object Sender)
 		{
-			ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor((TCursor)(-11));
+			ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor(TCursor.crHourGlass);
 			AuditReportGeneratorUnit.TReportGeneratorSettings Settings;
 			MvNavigationTreeUnit.TItemMd ReportItemMd = default(MvNavigationTreeUnit.TItemMd);
 			try

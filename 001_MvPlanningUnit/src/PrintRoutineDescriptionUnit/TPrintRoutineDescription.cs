@@ -46,7 +46,7 @@ namespace PrintRoutineDescriptionUnit
 			MvModelUnit.TModelManager modelManager = storageUnit.ModelManager;
 			// One number formatter is shared by every sum in the report and freed at the end. It
 			// is freed only when no exception is thrown earlier.
-			numberFormat = new FormatListUnit.TFormatFloat(0, ((CyveviaFormattingUnit.TShowThousandOptions)(2)), "", false, 0, 0, 0, ((FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0)));
+			numberFormat = new FormatListUnit.TFormatFloat(0, ((CyveviaFormattingUnit.TShowThousandOptions)(2)), "", false, 0, 0, 0, FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fmFloat);
 			model = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, MvFormItemMd);
 			process = (MvAuditStepModelsUnit.TAuditStepHandler.FindAuditProcessModel(state.Report.AppStorageUnit, MvFormItemMd.FormId, 1));
 			hasData = (MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, MvFormItemMd).GetHasData(state.Report.AppStorageUnit));
@@ -184,7 +184,7 @@ namespace PrintRoutineDescriptionUnit
 								state.Report.TextPrint(captions.get_Strings(15), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), 0);
 								state.Report.NewRow(0);
 								rowFrame.Columns = 3;
-								rowFrame[0].Borders = (FrameTypesUnit.TBorderSet)11;
+								rowFrame[0].Borders = FrameTypesUnit.TBorderSet.LeftTopBottom;
 								rowFrame[1].Borders = (FrameTypesUnit.TBorderSet)13;
 								rowFrame[2].Borders = (FrameTypesUnit.TBorderSet)15;
 								rowFrame[2].EndPosition = state.Report.GlueToRightMargin();
@@ -303,8 +303,8 @@ namespace PrintRoutineDescriptionUnit
 										if (process != null)
 										{
 											rowFrame.Columns = 3;
-											rowFrame[0].Borders = (FrameTypesUnit.TBorderSet)11;
-											rowFrame[1].Borders = (FrameTypesUnit.TBorderSet)11;
+											rowFrame[0].Borders = FrameTypesUnit.TBorderSet.LeftTopBottom;
+											rowFrame[1].Borders = FrameTypesUnit.TBorderSet.LeftTopBottom;
 											rowFrame[2].Borders = (FrameTypesUnit.TBorderSet)15;
 											rowFrame[2].EndPosition = state.Report.GlueToRightMargin();
 											// Here cell 0 gets 60% of the width for the WCGW text,
@@ -500,7 +500,7 @@ namespace PrintRoutineDescriptionUnit
 									try
 									{
 										rowFrame.Columns = 2;
-										rowFrame[0].Borders = (FrameTypesUnit.TBorderSet)11;
+										rowFrame[0].Borders = FrameTypesUnit.TBorderSet.LeftTopBottom;
 										rowFrame[1].Borders = (FrameTypesUnit.TBorderSet)15;
 										rowFrame[1].EndPosition = state.Report.GlueToRightMargin();
 										// The control text takes 70% of the width and the control

@@ -136,7 +136,7 @@ namespace ToggleActiveWhenFormUnit {
     /// Each entry is a bold heading, its value, then an empty line to keep entries apart.
     /// </summary>
     private void AddToInfo(string Header, string Value) {
-      TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, (TFontStyles)1, Header);
+      TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, TFontStyles.fsBold, Header);
       TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, 0, Value);
       TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, 0, "");
     }

@@ -625,7 +625,7 @@ namespace BelvaLin
 			Rect.Bottom = Rect.Bottom - 1;
 			Rect.Right = Rect.Right - 1;
 			Canvas.Brush.Style = 0;
-			Canvas.Pen.Mode = (TPenMode) (4);
+			Canvas.Pen.Mode = TPenMode.pmCopy;
 			Canvas.Pen.Style = 0;
 			Canvas.Pen.Width = 1;
 			if (Enabled == true)

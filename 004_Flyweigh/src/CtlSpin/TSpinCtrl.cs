@@ -285,7 +285,7 @@ namespace CtlSpin
             // the arrow buttons.
             this.set_OnUpClick(new global::Borland.Vcl.TNotifyEvent(UpClicked));
             this.set_OnDownClick(new global::Borland.Vcl.TNotifyEvent(DownClicked));
-            this.Cursor = unchecked((global::Borland.Vcl.TCursor)(-2));
+            this.Cursor = unchecked(global::Borland.Vcl.TCursor.crArrow);
         }
         /// <summary>
         /// Outside component loading, the rename always applies. While loading, it applies only

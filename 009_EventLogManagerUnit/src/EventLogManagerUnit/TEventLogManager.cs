@@ -116,7 +116,7 @@ IXMLDocument doc = new TXMLDocument(null);
 try
 {
 doc.SetOptions(0);
-doc.SetParseOptions((TParseOptions)4);
+doc.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
 doc.LoadFromStream(S, TXMLEncodingType.xetUnknown);
 IXMLNode Root = doc.GetDocumentElement();
 IXMLNode PackageLists;
@@ -154,7 +154,7 @@ IXMLDocument doc = new TXMLDocument(null);
 try
 {
 doc.SetOptions(0);
-doc.SetParseOptions((TParseOptions)4);
+doc.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
 doc.SetActive(true);
 doc.SetEncoding("ISO-8859-1");
 doc.SetDocumentElement(doc.CreateElement("event-log", ""));

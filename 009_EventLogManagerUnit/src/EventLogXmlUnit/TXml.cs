@@ -56,7 +56,7 @@ IXMLDocument doc = new TXMLDocument(null);
 try
 {
 doc.SetOptions(0);
-doc.SetParseOptions((TParseOptions)4);
+doc.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
 doc.SetActive(true);
 doc.SetEncoding("ISO-8859-1");
 // The node is deep-cloned so the caller's tree is not moved into this temporary document.
@@ -76,7 +76,7 @@ IXMLDocument doc = new TXMLDocument(null);
 try
 {
 doc.SetOptions(0);
-doc.SetParseOptions((TParseOptions)4);
+doc.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
 doc.LoadFromXML(XmlDocumentStr);
 // The loaded root is cloned before adding so it does not stay tied to the temporary document.
 ParentNode.GetChildNodes().Add(doc.GetDocumentElement().CloneNode(true));

@@ -599,7 +599,7 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
             {
                 // The wait cursor is popped in finally so a failure while saving does not leave it
                 // showing.
-                TScreenCursorStack.PushScreenCursor((Borland.Vcl.TCursor)(-11));
+                TScreenCursorStack.PushScreenCursor(Borland.Vcl.TCursor.crHourGlass);
                 try
                 {
                     UpdateFinancialYearForm.UpdateMainModel();

@@ -97,7 +97,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// Hosted form. It attaches to HostNode instead of wrapping a separate DOM node.
 		/// </summary>
 		[TIdentifier("CreateHosted")]
-		public TXMLTable_fieldType(TXMLNode HostNode, [In, DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a) 0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a __params) : base(HostNode, __params)
+		public TXMLTable_fieldType(TXMLNode HostNode, [In, DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a __params) : base(HostNode, __params)
 		{
 		}
 

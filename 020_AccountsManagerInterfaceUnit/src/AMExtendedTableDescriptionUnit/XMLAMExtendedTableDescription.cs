@@ -123,7 +123,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// and is passed straight to the base constructor.
 		/// </summary>
 		[TIdentifier("CreateHosted")]
-		public TXMLTablelistType(Borland.Vcl.TXMLNode HostNode, [In, DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Dummy) : base(HostNode, Dummy) { }
+		public TXMLTablelistType(Borland.Vcl.TXMLNode HostNode, [In, DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Dummy) : base(HostNode, Dummy) { }
 
 
 
@@ -747,7 +747,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// and is passed straight to the base constructor.
 		/// </summary>
 		[TIdentifier("CreateHosted")]
-		public TXMLTableType(Borland.Vcl.TXMLNode HostNode, [In, DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Dummy) : base(HostNode, Dummy) { }
+		public TXMLTableType(Borland.Vcl.TXMLNode HostNode, [In, DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Dummy) : base(HostNode, Dummy) { }
 
 
 

@@ -507,7 +507,7 @@ __result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get
 		
 		[Borland.Delphi.TIdentifierAttribute("CreateOnLoad")]
 		internal TXbrlExportElementSetting([In] Borland.Vcl.IXMLNode aNode, XbrlExportElementSettingUnit.TXbrlExportElementSetting aPrimaryItem, 
-			[In, Optional, DefaultParameterValue((CreateOnLoad)(0))] CreateOnLoad _d_) {
+			[In, Optional, DefaultParameterValue(CreateOnLoad.Default)] CreateOnLoad _d_) {
 			FChildren = new TXbrlExportElementSettingList(this);
 			FPrimaryItem = aPrimaryItem;
 			Load(aNode);
@@ -518,7 +518,7 @@ __result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get
 		/// </summary>
 		[Borland.Delphi.TIdentifierAttribute("CreateSearchKeyById")]
 		internal TXbrlExportElementSetting([In] int aUniqueId, 
-			[In, Optional, DefaultParameterValue((CreateSearchKeyById)(0))] CreateSearchKeyById _d_) {
+			[In, Optional, DefaultParameterValue(CreateSearchKeyById.Default)] CreateSearchKeyById _d_) {
 			FUniqueId = aUniqueId;
 		}
 		
@@ -527,13 +527,13 @@ __result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get
 		/// </summary>
 		[Borland.Delphi.TIdentifierAttribute("CreateSearchKeyByRef")]
 		internal TXbrlExportElementSetting([In] string aRefName, 
-			[In, Optional, DefaultParameterValue((CreateSearchKeyByRef)(0))] CreateSearchKeyByRef _d_) {
+			[In, Optional, DefaultParameterValue(CreateSearchKeyByRef.Default)] CreateSearchKeyByRef _d_) {
 			FRefName = aRefName;
 		}
 		
 		[Borland.Delphi.TIdentifierAttribute("CreateStandard")]
 		public TXbrlExportElementSetting(TPresentationRow ElementRow, [In] XbrlPackageTypes.IXbrlTaxonomy Taxonomy, 
-			[In, Optional, DefaultParameterValue((CreateStandard)(0))] CreateStandard _d_):this(TXbrlExportElementKind.eekStandard) {
+			[In, Optional, DefaultParameterValue(CreateStandard.Default)] CreateStandard _d_):this(TXbrlExportElementKind.eekStandard) {
 			
 			Init(ElementRow.Element, Taxonomy, ElementRow.Caption);
 		}
@@ -541,7 +541,7 @@ __result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get
 		[Borland.Delphi.TIdentifierAttribute("CreateTuple")]
 		public TXbrlExportElementSetting(XbrlPresentationTreeUnit.TPresentationRow TupleRow, 
 			[In] XbrlPackageTypes.IXbrlTaxonomy Taxonomy, 
-			[In, Optional, DefaultParameterValue((CreateTuple)(0))] CreateTuple _d_):this(TXbrlExportElementKind.eekTuple) {
+			[In, Optional, DefaultParameterValue(CreateTuple.Default)] CreateTuple _d_):this(TXbrlExportElementKind.eekTuple) {
 			// A tuple must have a complex type with a sequence; otherwise construction throws
 			// before anything is initialised.
 			if(TupleRow.Element.ComplexType == null) {
@@ -565,7 +565,7 @@ __result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get
 		[Borland.Delphi.TIdentifierAttribute("CreateDimension")]
 		public TXbrlExportElementSetting(TPresentationRow ElementRow, TPresentationRow HypercubeRow, 
 			[In] XbrlPackageTypes.IXbrlTaxonomy Taxonomy, 
-			[In, Optional, DefaultParameterValue((CreateDimension)(0))] CreateDimension _d_):this(TXbrlExportElementKind.eekDimension) {
+			[In, Optional, DefaultParameterValue(CreateDimension.Default)] CreateDimension _d_):this(TXbrlExportElementKind.eekDimension) {
 			Init(ElementRow.Element, Taxonomy, ElementRow.Caption);
 			FDimensionList = new TDimensionList();
 			
@@ -578,7 +578,7 @@ __result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get
 		[Borland.Delphi.TIdentifierAttribute("CreateLinkbase")]
 		public TXbrlExportElementSetting(
 			[In] string aCaption, 
-			[In, Optional, DefaultParameterValue((CreateLinkbase)(0))] CreateLinkbase _d_):this(TXbrlExportElementKind.eekLinkbase) {
+			[In, Optional, DefaultParameterValue(CreateLinkbase.Default)] CreateLinkbase _d_):this(TXbrlExportElementKind.eekLinkbase) {
 			Init("", false, true, aCaption);
 		}
 		

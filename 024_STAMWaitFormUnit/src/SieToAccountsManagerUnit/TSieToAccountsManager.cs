@@ -18,7 +18,7 @@ state.AAccountsManager = AAccountsManager;
 state.ASieModel = ASieModel;
 bool mainFormDisabled = false;
 Borland.Vcl.TCursor oldCursor = Borland.Vcl.Units.Forms.Screen.Cursor;
-Borland.Vcl.Units.Forms.Screen.Cursor = (global::Borland.Vcl.TCursor)(-11);
+Borland.Vcl.Units.Forms.Screen.Cursor = global::Borland.Vcl.TCursor.crHourGlass;
 // The main form is disabled only when it exists, is enabled and no modal form is open.
 // mainFormDisabled records this so the finally block does not enable a form it never touched.
 if (Borland.Vcl.Units.Forms.Application.MainForm!=null && Borland.Vcl.Units.Forms.Application.MainForm.Enabled && Borland.Vcl.Units.Forms.Application.ModalLevel==0) {

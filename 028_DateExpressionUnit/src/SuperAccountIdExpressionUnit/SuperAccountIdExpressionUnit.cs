@@ -16,7 +16,7 @@ namespace SuperAccountIdExpressionUnit
   {
     public sealed class SuperAccountIdExpressionUnit
     {
-      static readonly TReplaceFlags ReplaceAll = (TReplaceFlags)1;
+      static readonly TReplaceFlags ReplaceAll = TReplaceFlags.rfReplaceAll;
 
       public static void SplitAccountIdListInTwoLists([In] string AAccountIds, out string IncludedAccountIds, out string ExcludedAccountIds)
       {

@@ -104,7 +104,7 @@ namespace TaBaseReportUnit
         {
             // This formatter is created on every call and freed at the end of the method, so it
             // must not be kept beyond this call.
-            FormatListUnit.TFormatFloat frmt = new FormatListUnit.TFormatFloat(0, ((TShowThousandOptions)2), "", false, 0, 0, 0, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)0);
+            FormatListUnit.TFormatFloat frmt = new FormatListUnit.TFormatFloat(0, ((TShowThousandOptions)2), "", false, 0, 0, 0, FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fmFloat);
             this.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0.0D, "NM", 0, false, -1.0D, null);
             if ((System.__n5c13c701d68c16d38d30a747(this.FExecuteOptions.IndexText, "") != 0))
             {

@@ -373,7 +373,7 @@ namespace TaStatementUnit
             // reference held in Document.
             Document = new Borland.Vcl.TXMLDocument(null);
             Document.SetOptions(0);
-            Document.SetParseOptions((Borland.Vcl.TParseOptions)4);
+            Document.SetParseOptions(Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
             // The document must be active before AddChild can build nodes in it.
             Document.SetActive(true);
             Document.AddChild("Copy");

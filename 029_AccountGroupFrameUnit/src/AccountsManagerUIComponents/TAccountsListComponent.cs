@@ -384,7 +384,7 @@ namespace AccountsManagerUIComponents
 			: base(aOwner)
 		{
 			FUseInternalAccounts = true;
-			ControlStyle = ControlStyle | (TControlStyle)1;
+			ControlStyle = ControlStyle | TControlStyle.csAcceptsControls;
 			FAccountsListFrame = new TAccountsListFrame(this);
 			FAccountsListFrame.AccountsListListView.OnDblClick = new TNotifyEvent(ListViewDblClick);
 			FAccountsListFrame.AccountsListListView.OnKeyUp = new TKeyEvent(ListViewKeyUp);
@@ -495,7 +495,7 @@ namespace AccountsManagerUIComponents
 			IAccountList AccountList = AccountsManager.GetAccountList(AccountQuery);
 			// Any answer other than the first result value cancels the whole operation, and
 			// nothing is deleted. The last argument sets which button is the default.
-			if (TMEPMessages.AskMsg(2557, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerUIStrings.Units.AccountsManagerUIStrings), "AccountsManagerUIStrings:DeleteEmptyAccountsStr"), 0, "", "", (TAskMsgDefaultBtn)2) != 0)
+			if (TMEPMessages.AskMsg(2557, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerUIStrings.Units.AccountsManagerUIStrings), "AccountsManagerUIStrings:DeleteEmptyAccountsStr"), 0, "", "", TAskMsgDefaultBtn.Ok) != 0)
 				return;
 			int Count = AccountList.GetCount();
 			for (int Index = 0; Index < Count; Index++)

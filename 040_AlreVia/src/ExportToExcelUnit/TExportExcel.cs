@@ -129,7 +129,7 @@ namespace ExportToExcelUnit
 
 				// The cursor push must be matched by the pop in the finally block, even when
 				// automation throws.
-				ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor(unchecked((TCursor)(-11)));
+				ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor(unchecked(TCursor.crHourGlass));
 				try
 				{
 					object missing = Missing.Value;
@@ -283,7 +283,7 @@ namespace ExportToExcelUnit
 		public static bool CanContactExcel()
 		{
 			bool dummyResult = false;
-			ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor(unchecked((TCursor)(-11)));
+			ScreenCursorStackUnit.TScreenCursorStack.PushScreenCursor(unchecked(TCursor.crHourGlass));
 			try
 			{
 				dummyResult = CanContactExcel_NET();

@@ -189,7 +189,7 @@ namespace TMX_XML
 			/// <summary>
 			/// Creates a node hosted by another node; AutoNodeType defaults to its first value.
 			/// </summary>
-			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue((__n067d0dea821bcc8cf9e4e63a)0)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
+			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue(__n067d0dea821bcc8cf9e4e63a.Default)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
 			{
 				object result;
 				object @by = new TXMLTmxType(HostNode, AutoNodeType);

@@ -73,7 +73,7 @@ namespace XLIFF_XML
         /// Hosted constructor, passed on unchanged to the base class.
         /// </summary>
         [Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-        public TXMLBodyType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a @as) : base(HostNode, @as)
+        public TXMLBodyType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a @as) : base(HostNode, @as)
         {
         }
         /// <summary>
@@ -516,7 +516,7 @@ namespace XLIFF_XML
         /// Hosted constructor, passed on unchanged to the base class.
         /// </summary>
         [Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-        public TXMLTransunitType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a @as) : base(HostNode, @as)
+        public TXMLTransunitType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a @as) : base(HostNode, @as)
         {
         }
         [return: Borland.Vcl.OleVariant]

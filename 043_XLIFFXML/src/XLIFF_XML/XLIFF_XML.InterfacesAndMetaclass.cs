@@ -237,7 +237,7 @@ namespace XLIFF_XML
 			/// <summary>
 			/// Creates a node hosted by another node; AutoNodeType defaults to its first value.
 			/// </summary>
-			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue((__n067d0dea821bcc8cf9e4e63a)0)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
+			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue(__n067d0dea821bcc8cf9e4e63a.Default)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
 			{
 				object result;
 				object @by = new TXMLXliffType(HostNode, AutoNodeType);
@@ -278,7 +278,7 @@ namespace XLIFF_XML
 				result = @as;
 				return result;
 			}
-			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue((__n067d0dea821bcc8cf9e4e63a)0)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
+			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue(__n067d0dea821bcc8cf9e4e63a.Default)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
 			{
 				object result;
 				object @by = new TXMLFileType(HostNode, AutoNodeType);
@@ -319,7 +319,7 @@ namespace XLIFF_XML
 				result = @as;
 				return result;
 			}
-			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue((__n067d0dea821bcc8cf9e4e63a)0)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
+			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue(__n067d0dea821bcc8cf9e4e63a.Default)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
 			{
 				object result;
 				object @by = new TXMLHeaderType(HostNode, AutoNodeType);
@@ -361,7 +361,7 @@ namespace XLIFF_XML
 				result = @as;
 				return result;
 			}
-			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue((__n067d0dea821bcc8cf9e4e63a)0)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
+			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue(__n067d0dea821bcc8cf9e4e63a.Default)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
 			{
 				object result;
 				object @by = new TXMLPropgroupType(HostNode, AutoNodeType);
@@ -402,7 +402,7 @@ namespace XLIFF_XML
 				result = @as;
 				return result;
 			}
-			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue((__n067d0dea821bcc8cf9e4e63a)0)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
+			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue(__n067d0dea821bcc8cf9e4e63a.Default)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
 			{
 				object result;
 				object @by = new TXMLPropType(HostNode, AutoNodeType);
@@ -444,7 +444,7 @@ namespace XLIFF_XML
 				result = @as;
 				return result;
 			}
-			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue((__n067d0dea821bcc8cf9e4e63a)0)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
+			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue(__n067d0dea821bcc8cf9e4e63a.Default)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
 			{
 				object result;
 				object @by = new TXMLBodyType(HostNode, AutoNodeType);
@@ -485,7 +485,7 @@ namespace XLIFF_XML
 				result = @as;
 				return result;
 			}
-			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue((__n067d0dea821bcc8cf9e4e63a)0)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
+			public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, [In] [DefaultParameterValue(__n067d0dea821bcc8cf9e4e63a.Default)] __n067d0dea821bcc8cf9e4e63a AutoNodeType)
 			{
 				object result;
 				object @by = new TXMLTransunitType(HostNode, AutoNodeType);

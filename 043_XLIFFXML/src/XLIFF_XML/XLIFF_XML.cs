@@ -167,7 +167,7 @@ namespace XLIFF_XML
         /// than around a DOM node and parent.
         /// </summary>
         [TIdentifier("CreateHosted")]
-        public TXMLFileType(TXMLNode HostNode, [In, DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Options) : base(HostNode, Options)
+        public TXMLFileType(TXMLNode HostNode, [In, DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Options) : base(HostNode, Options)
         {
         }
 
@@ -623,7 +623,7 @@ namespace XLIFF_XML
         }
 
         [TIdentifier("CreateHosted")]
-        public TXMLHeaderType(TXMLNode HostNode, [In, DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Options) : base(HostNode, Options)
+        public TXMLHeaderType(TXMLNode HostNode, [In, DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Options) : base(HostNode, Options)
         {
         }
 

@@ -86,7 +86,7 @@ namespace KeyRatioReportsUnit
 				Result.GraphIn3D = false;
 				Result.GetDataCarrier().XAxisValues = DateStrings;
 				Result.GetDataCarrier().SetDataSerie(aTerm + "  " + aCalculatedValueModel.Name, "", Values);
-				Result.GraphStyle = (GraphUtilityTypesUnit.TGraphStyle)1;
+				Result.GraphStyle = GraphUtilityTypesUnit.TGraphStyle.gsBarSideBySide;
 				GraphDataCarrierBaseUnit.TDataCarrierForGraph FDataCarrier = Result.GetDataCarrier() ;
 				FDataCarrier.BarChartSpacing = 70;
 				return Result;
@@ -129,9 +129,9 @@ namespace KeyRatioReportsUnit
 			// caller's value is saved above and restored in the finally block so the options
 			// object is left as it was.
 			KeyRatioVisualOptions.PrintOnlySelectedRows = true;
-			MoneyFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsMoney, KeyRatioVisualOptions.NumberOfDecimalsMoney, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
-			PercentFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsPercent, KeyRatioVisualOptions.NumberOfDecimalsPercent, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
-			OtherFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsOthers, KeyRatioVisualOptions.NumberOfDecimalsOthers, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
+			MoneyFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsMoney, KeyRatioVisualOptions.NumberOfDecimalsMoney, FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fmFloat);
+			PercentFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsPercent, KeyRatioVisualOptions.NumberOfDecimalsPercent, FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fmFloat);
+			OtherFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimalsOthers, KeyRatioVisualOptions.NumberOfDecimalsOthers, FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fmFloat);
 			try{
 				th = "";
 				LastGroupIndex = (KeyRatioVisualOptions.GetListOfKeyRatioGroups().Count - 1);
@@ -337,7 +337,7 @@ OtherFormat.Free();}
 			bool CommentHeaderIsPrinted;
 			bool UserCommentHeaderIsPrinted;
 			bool GroupHasRows;
-			FormatListUnit.TFormatFloat NumberFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimals, KeyRatioVisualOptions.NumberOfDecimals, (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0));
+			FormatListUnit.TFormatFloat NumberFormat = new FormatListUnit.TFormatFloat(0, (CyveviaFormattingUnit.TShowThousandOptions)(2), "", false, 0, KeyRatioVisualOptions.NumberOfDecimals, KeyRatioVisualOptions.NumberOfDecimals, FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fmFloat);
 			try{
 				FPeriodList = new Borland.Vcl.TStringList() ;
 				i = 0;

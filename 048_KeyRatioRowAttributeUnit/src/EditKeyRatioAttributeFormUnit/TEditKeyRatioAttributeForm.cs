@@ -161,7 +161,7 @@ namespace EditKeyRatioAttributeFormUnit
         }
 
         [global::Borland.Delphi.TIdentifierAttribute("CreateNew")]
-        public TEditKeyRatioAttributeForm(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] int Dummy, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(((global::Borland.Vcl.TCustomForm.CreateNewOptions)(0)))] global::Borland.Vcl.TCustomForm.CreateNewOptions AutoCreate) : base(AOwner, Dummy, AutoCreate)
+        public TEditKeyRatioAttributeForm(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] int Dummy, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(global::Borland.Vcl.TCustomForm.CreateNewOptions.None)] global::Borland.Vcl.TCustomForm.CreateNewOptions AutoCreate) : base(AOwner, Dummy, AutoCreate)
         {
         }
     }

@@ -226,7 +226,7 @@ namespace SectionSettingFormUnit
 		}
 		
 		[TIdentifier("CreateNew")]
-		public TSectionSettingForm(Component AOwner, [DefaultParameterValue(0)] int Dummy) : base(AOwner, Dummy, (TCustomForm.TCreateMode)0)
+		public TSectionSettingForm(Component AOwner, [DefaultParameterValue(0)] int Dummy) : base(AOwner, Dummy, TCustomForm.TCreateMode.cmNormal)
 		{
 		}
 		

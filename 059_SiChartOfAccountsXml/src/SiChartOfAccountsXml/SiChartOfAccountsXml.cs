@@ -126,7 +126,7 @@ namespace SiChartOfAccountsXml
                     }
 
         [Borland.Delphi.TIdentifier("CreateHosted")]
-        public TXMLMetadataType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a AAutoCreate) : base(HostNode, AAutoCreate)
+        public TXMLMetadataType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a AAutoCreate) : base(HostNode, AAutoCreate)
         {
         }
 
@@ -178,7 +178,7 @@ namespace SiChartOfAccountsXml
                     }
 
         [Borland.Delphi.TIdentifier("CreateHosted")]
-        public TXMLTableType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a AAutoCreate) : base(HostNode, AAutoCreate)
+        public TXMLTableType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a AAutoCreate) : base(HostNode, AAutoCreate)
         {
         }
 

@@ -34,7 +34,7 @@ public partial class TXMLRowType : TXMLNode, IXMLRowType, IXMLNode
     /// HostOptions defaults to the zero value of its type.
     /// </summary>
     [TIdentifier("CreateHosted")]
-    public TXMLRowType(TXMLNode HostNode, [In] [DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a HostOptions) : base(HostNode, HostOptions)
+    public TXMLRowType(TXMLNode HostNode, [In] [DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a HostOptions) : base(HostNode, HostOptions)
     {
     }
 

@@ -157,7 +157,7 @@ namespace MideRex
         tstringStream.Seek(0L, TSeekOrigin.soBeginning);
         TXMLDocument txmlDocument = new TXMLDocument(null);
         txmlDocument.Options = 0;
-        txmlDocument.ParseOptions = (TParseOptions) 4;
+        txmlDocument.ParseOptions = TParseOptions.poPreserveWhiteSpace;
         txmlDocument.LoadFromStream(tstringStream, TXMLEncodingType.xetUnknown);
         if (System.String.Equals(txmlDocument.DocumentElement.GetLocalName(), "address-list"))
         {
@@ -194,7 +194,7 @@ namespace MideRex
       {
         TXMLDocument txmlDocument = new TXMLDocument(null);
         txmlDocument.Options = 0;
-        txmlDocument.ParseOptions = (TParseOptions) 4;
+        txmlDocument.ParseOptions = TParseOptions.poPreserveWhiteSpace;
         txmlDocument.Active = true;
         // The declared encoding is written into the XML header, and the reader relies on that
         // header because it loads with an unknown encoding.

@@ -68,7 +68,7 @@ namespace NorteRen
 			Borland.Vcl.IXMLDocument Doc;
 			Doc = new Borland.Vcl.TXMLDocument(null);
 			Doc.SetOptions(0);
-			Doc.SetParseOptions(((Borland.Vcl.TParseOptions)(4)));
+			Doc.SetParseOptions(Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
 			Doc.SetActive(true);
 			Doc.SetEncoding("ISO-8859-1");
 			Doc.SetDocumentElement(Doc.CreateElement("addr", ""));

@@ -82,7 +82,7 @@ namespace AccountRowManagerXml
         /// </summary>
         [TIdentifier("CreateHosted")]
         public TXMLDataRowsType(TXMLNode HostNode,
-            [In] [DefaultParameterValue((global::Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)]
+            [In] [DefaultParameterValue(global::Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)]
             TXMLNode.__n067d0dea821bcc8cf9e4e63a HostedNodeKind) : base(HostNode, HostedNodeKind)
         {
         }

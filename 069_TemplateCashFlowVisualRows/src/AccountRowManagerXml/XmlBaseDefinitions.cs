@@ -71,7 +71,7 @@ namespace AccountRowManagerXml
         /// </summary>
         [TIdentifier("CreateHosted")]
         public TXMLChartOfAccountsType(TXMLNode HostNode,
-                                       [In, DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a hostOption) :
+                                       [In, DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a hostOption) :
             base(HostNode, hostOption)
         {
         }
@@ -429,7 +429,7 @@ namespace AccountRowManagerXml
         /// </summary>
         [TIdentifier("CreateHosted")]
         public TXMLCOAType(TXMLNode HostNode,
-                           [In, DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a hostOption) :
+                           [In, DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a hostOption) :
             base(HostNode, hostOption)
         {
         }

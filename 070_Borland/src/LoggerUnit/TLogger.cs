@@ -252,7 +252,7 @@ namespace LoggerUnit
                     try
                     {
                         memStream.LoadFromFile(BureauConfigFileName);
-                        xmlDoc.SetParseOptions((TParseOptions)4);
+                        xmlDoc.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
                         xmlDoc.LoadFromStream(memStream, TXMLEncodingType.xetUnknown);
                         IXMLNode BureauNode = xmlDoc.GetChildNodes().FindNode("configuration");
                         if (BureauNode != null)

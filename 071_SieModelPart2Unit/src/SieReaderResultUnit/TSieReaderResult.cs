@@ -487,7 +487,7 @@ using SieReaderResultFormUnit;
 		public bool ShowResult(
 			TSieModel ASieModel, 
 			TSieReaderMessages ASieReaderMessages, 
-			[In, DefaultParameterValue((TSieReaderShowResultOptions)0)] TSieReaderShowResultOptions ASieReaderShowResultOptions, 
+			[In, DefaultParameterValue(TSieReaderShowResultOptions.srsroNone)] TSieReaderShowResultOptions ASieReaderShowResultOptions, 
 			[In, DefaultParameterValue(TSieMessageSelectionChoice.smscNormal)] TSieMessageSelectionChoice AMessageSelectionChoice, 
 			[In, DefaultParameterValue("SieReader_SieReaderResultForm")] string AHelpTopicId, 
 			[In, DefaultParameterValue(TSpecialBoolean.sbTrue)] TSpecialBoolean AEnableExtendedView, 

@@ -1765,7 +1765,7 @@ namespace SieWriterPart2Unit
       this.FNonNumericalAccountIdsExist = false;
       FFileName = Borland.Vcl.Units.SysUtils.IncludeTrailingPathDelimiter(this.FSieWriter.Path) + this.FSieWriter.FileName;
       SaveCursor = Borland.Vcl.Units.Forms.Screen.Cursor;
-      Borland.Vcl.Units.Forms.Screen.Cursor = (Borland.Vcl.TCursor)(-11);
+      Borland.Vcl.Units.Forms.Screen.Cursor = Borland.Vcl.TCursor.crHourGlass;
       // The main form is disabled only when it is currently enabled and no modal dialog is open.
       // The flag makes sure it is re-enabled only if this method disabled it.
       if ((Borland.Vcl.Units.Forms.Application.MainForm != null) && Borland.Vcl.Units.Forms.Application.MainForm.Enabled && (Borland.Vcl.Units.Forms.Application.ModalLevel == 0))

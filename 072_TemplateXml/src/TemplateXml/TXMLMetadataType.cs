@@ -32,7 +32,7 @@ namespace TemplateXml
 				// Only the enum ordinals from tsSystem up to 1 are scanned. A state stored beyond
 				// ordinal 1 is never recognised on read and falls back to tsSystem, even though
 				// the setter can write it.
-				for (TTemplateState index = TTemplateState.tsSystem, stop = ((TTemplateState)1); index <= stop; index++)
+				for (TTemplateState index = TTemplateState.tsSystem, stop = TTemplateState.tsUser; index <= stop; index++)
 				    if (SysUtils.AnsiSameText(TemplateXml.Units.TemplateXml.TemplateStateArr[(byte)index], _curSate))
 				    {
 				        // The comparison is case-insensitive, so "X" and "x" both match. The first

@@ -73,7 +73,7 @@ namespace TemplateXml
         /// 0.
         /// </summary>
         [global::Borland.Delphi.TIdentifierAttribute(@"CreateHosted")]
-        public TXMLLanguagesType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a aAddNodeRef)
+        public TXMLLanguagesType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a aAddNodeRef)
             : base(HostNode, aAddNodeRef)
         {
         }
@@ -590,7 +590,7 @@ namespace TemplateXml
         /// Exposed to Delphi code as CreateHosted. aAddNodeRef defaults to 0.
         /// </summary>
         [global::Borland.Delphi.TIdentifierAttribute(@"CreateHosted")]
-        public TXMLLanguageType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a aAddNodeRef)
+        public TXMLLanguageType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a aAddNodeRef)
             : base(HostNode, aAddNodeRef)
         {
         }

@@ -101,7 +101,7 @@ namespace TemplateXml
 		/// of the base's own type and is passed through unchanged.
 		/// </summary>
 		[Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-		public TXMLTemplateType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0))] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a Unnamed) : base(HostNode, Unnamed)
+		public TXMLTemplateType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a Unnamed) : base(HostNode, Unnamed)
 		{
 		}
 		/// <summary>
@@ -523,7 +523,7 @@ namespace TemplateXml
 		/// This is the hosted constructor, the same as in TXMLTemplateType.
 		/// </summary>
 		[Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-		public TXMLUserChangesType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0))] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a Unnamed) : base(HostNode, Unnamed)
+		public TXMLUserChangesType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a Unnamed) : base(HostNode, Unnamed)
 		{
 		}
 		/// <summary>
