@@ -1,5 +1,5 @@
 // AuditBasicUnit (001): TAuditBasic's storage member that the log lines of the core name (its body is not in the first commit):
-// an open audit file as "id file name", for the "[...]" part of a log message. Built with -p:With001=true (it names the
+// an open audit file as "id file name", for the "[...]" part of a log message. Built with 001's files (it names the
 // storage core).
 namespace AuditBasicUnit
 {
