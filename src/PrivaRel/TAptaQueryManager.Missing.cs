@@ -1,4 +1,4 @@
-// 027: what PrivaRel's unit initialisation names and the factory shells (TAptaQueryManager.Metaclass.cs) lack: the class
+// 027: what PrivaRel's unit initialisation names and the factory shells (TAptaQueryManager.Metaclasses.cs) lack: the class
 // references it registers (e.ak, f.al) and the creator's CreateModelManager.
 using NorteTo;
 using DataModelTypes;
