@@ -523,7 +523,7 @@ namespace AccountsBalancesDocumentViewUnit
             FAccountGroupViewer.SelectedRowAcitvePeriodsColor = (TColor)((int)ColorStyleUnit.TColorStyle.GetEndlessActiveCellColor(ColorStyleUnit.TColorStyle.hg.bom) + 0x080808); // PLATTAN
             FAccountGroupViewer.ColorOnPositivePeriodValues = (TColor)unchecked((int)0xFF000008); // clWindowText
 			// TColor stores colours as 0x00BBGGRR, so 0xFF is pure red for negative period values.
-			FAccountGroupViewer.ColorOnNegativePeriodValues = (TColor)0xFF;
+			FAccountGroupViewer.ColorOnNegativePeriodValues = TColor.clRed;
 
 			FAccountGroupViewer.ShowInThousands = true;
 			FAccountGroupViewer.Decimals = 0;

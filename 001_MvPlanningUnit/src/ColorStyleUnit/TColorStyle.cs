@@ -24,7 +24,7 @@ namespace ColorStyleUnit
 		{
 			// The negative alternates are system colour constants that resolve to the current
 			// Windows theme colour.
-			if (UseNjColor(self)) return (TColor)15590109; else return (TColor)(-16777203);
+			if (UseNjColor(self)) return (TColor)15590109; else return TColor.clHighlight;
 		}
 
 		public static TColor GetEndlessActiveRowColor(object self)
@@ -40,7 +40,7 @@ namespace ColorStyleUnit
 
 		public static TColor GetEndlessFixedColor(object self)
 		{
-			if (UseNjColor(self)) return (TColor)16051690; else return (TColor)(-16777211);
+			if (UseNjColor(self)) return (TColor)16051690; else return TColor.clWindow;
 		}
 
 		public static TColor GetEndlessOddRowColor(object self)
@@ -50,17 +50,17 @@ namespace ColorStyleUnit
 
 		public static TColor GetMainEndlessColor(object self)
 		{
-			if (UseNjColor(self)) return (TColor)16777215; else return (TColor)(-16777211);
+			if (UseNjColor(self)) return TColor.clWhite; else return TColor.clWindow;
 		}
 
 		public static TColor GetMainPanelColor(object self)
 		{
-			if (UseNjColor(self)) return (TColor)16579321; else return (TColor)(-16777201);
+			if (UseNjColor(self)) return (TColor)16579321; else return TColor.clBtnFace;
 		}
 
 		public static TColor GetMemoColor(object self)
 		{
-			if (UseNjColor(self)) return (TColor)16777215; else return (TColor)(-16777211);
+			if (UseNjColor(self)) return TColor.clWhite; else return TColor.clWindow;
 		}
 
 		public static TColor GetMiddleLinePanelColor(object self)
@@ -70,12 +70,12 @@ namespace ColorStyleUnit
 
 		public static TColor GetPageControlColor(object self)
 		{
-			if (UseNjColor(self)) return (TColor)16051690; else return (TColor)(-16777201);
+			if (UseNjColor(self)) return (TColor)16051690; else return TColor.clBtnFace;
 		}
 
 		public static TColor GetStatePanelEndColor(object self)
 		{
-			if (UseNjColor(self)) return (TColor)16051690; else return (TColor)(-16777201);
+			if (UseNjColor(self)) return (TColor)16051690; else return TColor.clBtnFace;
 		}
 
 		public static TColor GetStatePanelStartColor(object self)
@@ -85,7 +85,7 @@ namespace ColorStyleUnit
 
 		public static TColor GetDisabledColor(object self)
 		{
-			if (UseNjColor(self)) return (TColor)15132390; else return (TColor)(-16777201);
+			if (UseNjColor(self)) return (TColor)15132390; else return TColor.clBtnFace;
 		}
 
 		public static TColor GetCalculationColor(object self, TColor BackgroundColor)
@@ -103,12 +103,12 @@ namespace ColorStyleUnit
 
 		public static TColor GetLinkColor(object self)
 		{
-			if (UseNjColor(self)) return (TColor)16711680; else return (TColor)16711680;
+			if (UseNjColor(self)) return TColor.clBlue; else return TColor.clBlue;
 		}
 
 		public static TColor GetLink_HasData_Color(object self)
 		{
-			if (UseNjColor(self)) return (TColor)32768; else return (TColor)32768;
+			if (UseNjColor(self)) return TColor.clGreen; else return TColor.clGreen;
 		}
 
 		public static TColor GetWK_Panel_Color(object self)

@@ -36,7 +36,7 @@ namespace ExtentEndlessFrameUnit
 				Borland.Vcl.TColor BrushColor = S.Brush.Color;
 				// The brush colour is switched only for the drawing of this cell and put back
 				// afterwards, so later cells are not painted with it.
-				S.Brush.Color = unchecked((Borland.Vcl.TColor)(-16777201));
+				S.Brush.Color = Borland.Vcl.TColor.clBtnFace;
 				if (ACol == 0)
 				{
 					int TextY;

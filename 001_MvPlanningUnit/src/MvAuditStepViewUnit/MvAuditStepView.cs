@@ -584,7 +584,7 @@ namespace MvAuditStepViewUnit
 			TCanvas LCanvas = ((TCheckListBox)(object)Control).Canvas;
 			// -16777211 is a system colour value with the high bit set, which is how VCL encodes
 			// system colours.
-			if ((State & TOwnerDrawState.odSelected) != 0) LCanvas.Brush.Color = TColorStyle.GetEndlessActiveRowColor(TColorStyle.hg.bom); else LCanvas.Brush.Color = unchecked((TColor)(-16777211));
+			if ((State & TOwnerDrawState.odSelected) != 0) LCanvas.Brush.Color = TColorStyle.GetEndlessActiveRowColor(TColorStyle.hg.bom); else LCanvas.Brush.Color = TColor.clWindow;
 			LCanvas.FillRect(Rect);
 			TCheckListBox CheckListBox = (TCheckListBox)(object)Control;
 			CheckListBox.Canvas.Font.Color = 0;
@@ -971,7 +971,7 @@ namespace MvAuditStepViewUnit
 					if ((State & TOwnerDrawState.odSelected) == 0)
 					{
 						TmpColor = LCanvas.Brush.Color;
-						LCanvas.Brush.Color = unchecked((TColor)(-16777201));
+						LCanvas.Brush.Color = TColor.clBtnFace;
 						LCanvas.FillRect(R);
 						LCanvas.TextOut(R.Left + MvAuditStepViewUnit.Units.MvAuditStepViewUnit.cRevMalLeftMargin, R.Top + MvAuditStepViewUnit.Units.MvAuditStepViewUnit.cRevMalVerticalMargin, Row.Header);
 						LCanvas.Brush.Color = TmpColor;
@@ -1002,7 +1002,7 @@ namespace MvAuditStepViewUnit
 					{
 						this.FScaledImageList.GetBitmap(this.GetStepImageIndex(Row.StepModel), Bitmap);
 						Bitmap.Transparent = false;
-						Bitmap.TransparentColor = (TColor)16777215;
+						Bitmap.TransparentColor = TColor.clWhite;
 						Bitmap.TransparentMode = TTransparentMode.tmFixed;
 						LCanvas.Draw(R.Left + 1, R.Top + 1, Bitmap);
 					}
@@ -1326,9 +1326,9 @@ namespace MvAuditStepViewUnit
 			this.FScaledImageList.Free();
 			// The old scaled copy is freed before it is replaced. The unscaled ImageList stays the
 			// source, so scaling is never done twice.
-			this.FScaledImageList = TScaleUtils.ScaleImageList(TScaleUtils.he.bok, this.ImageList, this.FScaleRatio, 1, unchecked((TColor)(-16777211)));
+			this.FScaledImageList = TScaleUtils.ScaleImageList(TScaleUtils.he.bok, this.ImageList, this.FScaleRatio, 1, TColor.clWindow);
 			this.FScaledImageList1.Free();
-			this.FScaledImageList1 = TScaleUtils.ScaleImageList(TScaleUtils.he.bok, this.ImageList1, this.FScaleRatio, 1, unchecked((TColor)(-16777211)));
+			this.FScaledImageList1 = TScaleUtils.ScaleImageList(TScaleUtils.he.bok, this.ImageList1, this.FScaleRatio, 1, TColor.clWindow);
 		}
 
 		public object GetInstance()

@@ -150,7 +150,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         {
             canvas = (Sender as MvEndlessControlUnit.TMvEndless).Canvas;
             TColor orgBrushColor = canvas.Brush.Color;
-            canvas.Brush.Color = (TColor)(-16777201);
+            canvas.Brush.Color = TColor.clBtnFace;
             if (ACol == 0)
             {
                 string sCaption = "";

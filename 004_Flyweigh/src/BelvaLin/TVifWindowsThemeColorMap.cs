@@ -48,13 +48,13 @@ namespace BelvaLin {
       if (lVistaOrLater) {
         // A larger amount keeps more of the base colour, so FPanelColor1 (160) is the darkest of
         // the three panel shades and FPanelColor3 (60) the lightest.
-        this.FPanelColor3 = MixColors((Borland.Vcl.TColor) (0xDC8764), (Borland.Vcl.TColor) (0xFFFFFF), 60);
-        this.FPanelColor2 = MixColors((Borland.Vcl.TColor) (0xDC8764), (Borland.Vcl.TColor) (0xFFFFFF), 110);
-        this.FPanelColor1 = MixColors((Borland.Vcl.TColor) (0xDC8764), (Borland.Vcl.TColor) (0xFFFFFF), 160);
+        this.FPanelColor3 = MixColors((Borland.Vcl.TColor) (0xDC8764), Borland.Vcl.TColor.clWhite, 60);
+        this.FPanelColor2 = MixColors((Borland.Vcl.TColor) (0xDC8764), Borland.Vcl.TColor.clWhite, 110);
+        this.FPanelColor1 = MixColors((Borland.Vcl.TColor) (0xDC8764), Borland.Vcl.TColor.clWhite, 160);
       } else {
-        this.FPanelColor3 = MixColors(GetThemedColor(5, 1, 3811, Borland.Vcl.TThemedElement.teExplorerBar), (Borland.Vcl.TColor) (0xFFFFFF), 60);
-        this.FPanelColor2 = MixColors(GetThemedColor(5, 1, 3811, Borland.Vcl.TThemedElement.teExplorerBar), (Borland.Vcl.TColor) (0xFFFFFF), 110);
-        this.FPanelColor1 = MixColors(GetThemedColor(5, 1, 3811, Borland.Vcl.TThemedElement.teExplorerBar), (Borland.Vcl.TColor) (0xFFFFFF), 160);
+        this.FPanelColor3 = MixColors(GetThemedColor(5, 1, 3811, Borland.Vcl.TThemedElement.teExplorerBar), Borland.Vcl.TColor.clWhite, 60);
+        this.FPanelColor2 = MixColors(GetThemedColor(5, 1, 3811, Borland.Vcl.TThemedElement.teExplorerBar), Borland.Vcl.TColor.clWhite, 110);
+        this.FPanelColor1 = MixColors(GetThemedColor(5, 1, 3811, Borland.Vcl.TThemedElement.teExplorerBar), Borland.Vcl.TColor.clWhite, 160);
       }
       // The screen DC is used only for GetNearestColor and is released in the finally block even
       // if a lookup throws.
@@ -71,7 +71,7 @@ namespace BelvaLin {
           this.FDisabled = GetThemedColor(1, 4, 3802, Borland.Vcl.TThemedElement.teEdit);
         }
         this.FDisabledText = (Borland.Vcl.TColor) (0x808080);
-        this.FEndlessColumnDelimiter = MixColors(GetThemedColor(1, 1, 3801, Borland.Vcl.TThemedElement.teEdit), (Borland.Vcl.TColor) (0xFFFFFF), 60);
+        this.FEndlessColumnDelimiter = MixColors(GetThemedColor(1, 1, 3801, Borland.Vcl.TThemedElement.teEdit), Borland.Vcl.TColor.clWhite, 60);
         this.FEndlessFocusedRow = unchecked((Borland.Vcl.TColor) (int) 0xFF00000D);
         this.FEndlessFocusedRowText = unchecked((Borland.Vcl.TColor) (int) 0xFF00000E);
         this.FEndlessRow = unchecked((Borland.Vcl.TColor) (int) 0xFF000005);

@@ -551,21 +551,21 @@ namespace BelvaLin
 		public override void InitColors() 
 		{
 			FFieldFocused = unchecked((TColor) (0x7fffff));
-			FEnabled = unchecked((TColor) (-16777211));
-			FDisabled = unchecked((TColor) (-16777201));
-			FVIFBackground = unchecked((TColor) (-16777201));
+			FEnabled = TColor.clWindow;
+			FDisabled = TColor.clBtnFace;
+			FVIFBackground = TColor.clBtnFace;
 			FEndlessColumnDelimiter = unchecked(0);
-			FEndlessFocusedRow = unchecked((TColor) (-16777214));
-			FEndlessFocusedRowText = unchecked((TColor) (-16777207));
-			FEndlessRow = unchecked((TColor) (-16777211));
-			FEndlessRowText = unchecked((TColor) (-16777208));
-			FHyperText = unchecked((TColor) (32768));
-			FPanelColor1 = unchecked((TColor) (-16777201));
-			FPanelColor2 = unchecked((TColor) (-16777201));
-			FPanelColor3 = unchecked((TColor) (-16777201));
+			FEndlessFocusedRow = TColor.clActiveCaption;
+			FEndlessFocusedRowText = TColor.clCaptionText;
+			FEndlessRow = TColor.clWindow;
+			FEndlessRowText = TColor.clWindowText;
+			FHyperText = TColor.clGreen;
+			FPanelColor1 = TColor.clBtnFace;
+			FPanelColor2 = TColor.clBtnFace;
+			FPanelColor3 = TColor.clBtnFace;
 			FDisabledText = unchecked((TColor) (8421504));
-			FTransferOn = unchecked((TColor) (16777215));
-			FTransferOff = unchecked((TColor) (16777215));
+			FTransferOn = TColor.clWhite;
+			FTransferOff = TColor.clWhite;
 		}
 	}
 
@@ -816,7 +816,7 @@ namespace BelvaLin
 		{
 			if ((((uint) (State & TVifButtonStates.vbsDown)) != 0))
 			{
-				Canvas.Font.Color = unchecked((TColor) (0xffffff));
+				Canvas.Font.Color = TColor.clWhite;
 			}
 			else
 			{

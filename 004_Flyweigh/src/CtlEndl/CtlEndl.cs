@@ -69,7 +69,7 @@ namespace CtlEndl {
           if (FillVal)
             FPattern.Canvas.set_Pixels(X, Y, (TColor) 0x808080);
           else
-            FPattern.Canvas.set_Pixels(X, Y, (TColor) 0xFFFFFF);
+            FPattern.Canvas.set_Pixels(X, Y, TColor.clWhite);
           // Flipping after every pixel, combined with the per-row start from Y & 1, is what
           // offsets each row by one pixel; dropping either flip turns the pattern into stripes.
           FillVal = ! FillVal;

@@ -48,7 +48,7 @@ namespace CtlLabel
 			// from the text style.
 			if (!this.Enabled)
 			{
-				base.Canvas.Font.Color = (TColor)(-16777199);
+				base.Canvas.Font.Color = TColor.clGrayText;
 			}
 			// A clear brush draws the text without a background fill, so the parent shows through.
 			base.Canvas.Brush.Style = TBrushStyle.bsClear;

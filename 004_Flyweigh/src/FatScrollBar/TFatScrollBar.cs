@@ -711,45 +711,45 @@ namespace FatScrollBar
             {
                 var arrowStyle = FStyleArrow;
                 arrowStyle.set_OnChange(StyleArrowChanged);
-                arrowStyle.Border.ColorCold = (TColor)(-16777208);
-                arrowStyle.Fill.ColorCold = (TColor)(-16777208);
-                arrowStyle.Border.ColorHot = (TColor)(-16777211);
-                arrowStyle.Fill.ColorHot = (TColor)(-16777211);
-                arrowStyle.Border.ColorDown = (TColor)(-16777211);
-                arrowStyle.Fill.ColorDown = (TColor)(-16777211);
+                arrowStyle.Border.ColorCold = TColor.clWindowText;
+                arrowStyle.Fill.ColorCold = TColor.clWindowText;
+                arrowStyle.Border.ColorHot = TColor.clWindow;
+                arrowStyle.Fill.ColorHot = TColor.clWindow;
+                arrowStyle.Border.ColorDown = TColor.clWindow;
+                arrowStyle.Fill.ColorDown = TColor.clWindow;
             }
             FStyleArrowButton = new TStyleProperty(this);
             {
                 var arrowButtonStyle = FStyleArrowButton;
                 arrowButtonStyle.set_OnChange(StyleArrowButtonChanged);
-                arrowButtonStyle.Border.ColorCold = (TColor)(-16777200);
-                arrowButtonStyle.Fill.ColorCold = (TColor)(-16777201);
-                arrowButtonStyle.Border.ColorHot = (TColor)(-16777200);
-                arrowButtonStyle.Fill.ColorHot = (TColor)(-16777200);
-                arrowButtonStyle.Border.ColorDown = (TColor)(-16777211);
-                arrowButtonStyle.Fill.ColorDown = (TColor)(-16777208);
+                arrowButtonStyle.Border.ColorCold = TColor.clBtnShadow;
+                arrowButtonStyle.Fill.ColorCold = TColor.clBtnFace;
+                arrowButtonStyle.Border.ColorHot = TColor.clBtnShadow;
+                arrowButtonStyle.Fill.ColorHot = TColor.clBtnShadow;
+                arrowButtonStyle.Border.ColorDown = TColor.clWindow;
+                arrowButtonStyle.Fill.ColorDown = TColor.clWindowText;
             }
             FStyleTrack = new TStyleProperty(this);
             {
                 var trackStyle = FStyleTrack;
                 trackStyle.set_OnChange(StyleTrackChanged);
-                trackStyle.Border.ColorCold = (TColor)(-16777200);
-                trackStyle.Fill.ColorCold = (TColor)(-16777211);
-                trackStyle.Border.ColorHot = (TColor)(-16777200);
-                trackStyle.Fill.ColorHot = (TColor)(-16777200);
-                trackStyle.Border.ColorDown = (TColor)(-16777211);
-                trackStyle.Fill.ColorDown = (TColor)(-16777208);
+                trackStyle.Border.ColorCold = TColor.clBtnShadow;
+                trackStyle.Fill.ColorCold = TColor.clWindow;
+                trackStyle.Border.ColorHot = TColor.clBtnShadow;
+                trackStyle.Fill.ColorHot = TColor.clBtnShadow;
+                trackStyle.Border.ColorDown = TColor.clWindow;
+                trackStyle.Fill.ColorDown = TColor.clWindowText;
             }
             FStyleScroller = new TStyleProperty(this);
             {
                 var scrollerStyle = FStyleScroller;
                 scrollerStyle.set_OnChange(StyleScrollerChanged);
-                scrollerStyle.Border.ColorCold = (TColor)(-16777200);
-                scrollerStyle.Fill.ColorCold = (TColor)(-16777201);
-                scrollerStyle.Border.ColorHot = (TColor)(-16777200);
-                scrollerStyle.Fill.ColorHot = (TColor)(-16777200);
-                scrollerStyle.Border.ColorDown = (TColor)(-16777211);
-                scrollerStyle.Fill.ColorDown = (TColor)(-16777208);
+                scrollerStyle.Border.ColorCold = TColor.clBtnShadow;
+                scrollerStyle.Fill.ColorCold = TColor.clBtnFace;
+                scrollerStyle.Border.ColorHot = TColor.clBtnShadow;
+                scrollerStyle.Fill.ColorHot = TColor.clBtnShadow;
+                scrollerStyle.Border.ColorDown = TColor.clWindow;
+                scrollerStyle.Fill.ColorDown = TColor.clWindowText;
             }
             // Width is set before ArrowWidth because CheckArrowWidth caps the arrow at half the
             // length; at 150 wide the cap is 75, so 18 is kept.

@@ -363,7 +363,7 @@ namespace MvEndlessControlUnit{
                     {
                         lButtonPoint.Y = 0;
                     }
-                    Canvas.Pen.Color = unchecked((Borland.Vcl.TColor)(- 16777214));
+                    Canvas.Pen.Color = Borland.Vcl.TColor.clActiveCaption;
                     Canvas.Rectangle(lButtonPoint.X, lButtonPoint.Y, lButtonPoint.X + lDrawWidth, lButtonPoint.Y + lDrawWidth);
                     Canvas.Pen.Color = 0;
                     // The horizontal bar forms a minus sign. A closed node also gets the vertical
@@ -1410,7 +1410,7 @@ namespace MvEndlessControlUnit{
             FSelectionAnchorRow = -1;
             FColorActiveRow = (Borland.Vcl.TColor)8396832;
             FColorActiveCell = (Borland.Vcl.TColor)12582911;
-            FColorOddRow = (Borland.Vcl.TColor)16777215;
+            FColorOddRow = Borland.Vcl.TColor.clWhite;
             FColorEvenRow = (Borland.Vcl.TColor)15790320;
             FOnSpecialDrawCellEvent = null;
             DefaultDrawing = false;

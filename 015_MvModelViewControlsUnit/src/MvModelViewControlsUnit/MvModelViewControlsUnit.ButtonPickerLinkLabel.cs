@@ -427,8 +427,8 @@ namespace MvModelViewControlsUnit
         protected internal override void Paint()
         {
             base.Paint();
-            Canvas.Brush.Color = unchecked((TColor)(-16777211));
-            Canvas.Font.Color = unchecked((TColor)(-16777208));
+            Canvas.Brush.Color = TColor.clWindow;
+            Canvas.Font.Color = TColor.clWindowText;
             Canvas.Brush.Style = TBrushStyle.bsSolid;
             TRect Rect = Types.Rect(0, 0, Width, Height);
             Canvas.FillRect(Rect);

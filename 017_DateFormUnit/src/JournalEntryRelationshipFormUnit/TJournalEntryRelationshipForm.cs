@@ -227,8 +227,8 @@ namespace JournalEntryRelationshipFormUnit
             else
                 operatorInExpression = TaExpressionUnit.TOperatorInExpression.oieDoubleJournalEntry;
             // The same system color constant is used for both panels, so they keep matching.
-            DoubleJournalEntryPanel.Color = unchecked((Borland.Vcl.TColor)(-16777201));
-            AccountIdPanel.Color = unchecked((Borland.Vcl.TColor)(-16777201));
+            DoubleJournalEntryPanel.Color = Borland.Vcl.TColor.clBtnFace;
+            AccountIdPanel.Color = Borland.Vcl.TColor.clBtnFace;
             string S = Borland.Vcl.Units.SysUtils.StringReplace("&Kontonummer för kontoplanstypen %NewCOAT", "%NewCOAT", TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrNameOfNewChartOfAccountsType, Borland.Vcl.TReplaceFlags.rfReplaceAll);
             if (TaQueryManager.NewChartOfAccountsTypeActive())
                 S = S + " (används nu)".ToString() + ":";

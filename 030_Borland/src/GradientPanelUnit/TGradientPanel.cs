@@ -593,8 +593,8 @@ namespace GradientPanelUnit
         /// </summary>
         public TGradientPanel(Component AOwner) : base(AOwner)
         {
-            FBeginColor = (TColor)0x808000;
-            FEndColor = (TColor)0x008000;
+            FBeginColor = TColor.clTeal;
+            FEndColor = TColor.clGreen;
             FGradientStyle = TGradientStyle.gsVertical;
             bmpGradient = new TBitmap();
             bmpGradient.Canvas.Pen.Style = TPenStyle.psSolid;

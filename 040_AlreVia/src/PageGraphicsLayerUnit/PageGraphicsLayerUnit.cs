@@ -25,7 +25,7 @@ namespace PageGraphicsLayerUnit {
 			FCornerSize.cy = 0;
 			// The pen and brush start at 536870911, the value Draw tests to pick FillRect, so a
 			// new rectangle is drawn as a fill with no outline.
-			FPenColor = ((Borland.Vcl.TColor)(536870911));
+			FPenColor = Borland.Vcl.TColor.clNone;
 			FPenStyle = Borland.Vcl.TPenStyle.psSolid;
 			FPenWidth = 1;
 			FBrushColor = 536870911;

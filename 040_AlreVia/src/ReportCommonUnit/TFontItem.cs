@@ -42,7 +42,7 @@ namespace ReportCommonUnit
             /// <summary>
             /// Color defaults to 0 and DefaultFontRef to an empty string when not given.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(string Id, string Name, int Size, TFontStyles Style, [DefaultParameterValue((TColor)0)] TColor Color, [DefaultParameterValue("")] string DefaultFontRef)
+            public virtual object __n44d8890f883820620ec58307(string Id, string Name, int Size, TFontStyles Style, [DefaultParameterValue(TColor.clBlack)] TColor Color, [DefaultParameterValue("")] string DefaultFontRef)
             {
                 return new TFontItem(Id, Name, Size, Style, Color, DefaultFontRef);
             }

@@ -346,7 +346,7 @@ namespace VelriVo
           // Clears the whole area to white first, so a previous drawing never shows through the
           // frame. The rectangle is grown by one pixel because FillRect leaves out the right and
           // bottom edges.
-          ACanvas.Brush.Color = (TColor) 16777215;
+          ACanvas.Brush.Color = TColor.clWhite;
           ACanvas.FillRect(GrowByOnePixel(ARect));
           ACanvas.Brush.Color = 0;
 
@@ -417,7 +417,7 @@ namespace VelriVo
           }
 
           ACanvas.Pen.Color = 0;
-          ACanvas.Brush.Color = (TColor) 16777215;
+          ACanvas.Brush.Color = TColor.clWhite;
         }
       }
       finally

@@ -15,7 +15,7 @@ public partial class TDemoInfoForm: TForm
 {
 	private const System.UInt16 VK_F1 = 0x70;
 	private static readonly TColor LinkHoverColor = (TColor) 0xB00000;
-	private static readonly TColor LinkColor = (TColor) 0xFF0000;
+	private static readonly TColor LinkColor = TColor.clBlue;
 	public TButton CloseButton;
 	public TPageControl PageControl;
 	public TTabSheet TabSheet1;

@@ -13,7 +13,7 @@ namespace LicenseInformationFormUnit
 public partial class TLicenseInformationForm: TForm
 {
 	private static readonly TColor UpdateLinkEnterColor = (TColor) 0xB00000;
-	private static readonly TColor UpdateLinkLeaveColor = (TColor) 0xFF0000;
+	private static readonly TColor UpdateLinkLeaveColor = TColor.clBlue;
 	public TListView ListView;
 	public TButton CloseButton;
 	public TLabel BoldHeaderLabel;

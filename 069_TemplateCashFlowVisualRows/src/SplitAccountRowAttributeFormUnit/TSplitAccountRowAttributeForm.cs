@@ -102,7 +102,7 @@ namespace SplitAccountRowAttributeFormUnit
 			OkButton.Enabled = (RowComboBox.ItemIndex > -1);
 			MvEndless.ColorActiveCell = (Borland.Vcl.TColor)(0xBFFFFF);
 			MvEndless.ColorActiveRow = (Borland.Vcl.TColor)(0x808080);
-			MvEndless.ColorOddRow = (Borland.Vcl.TColor)(0xFFFFFF);
+			MvEndless.ColorOddRow = Borland.Vcl.TColor.clWhite;
 		}
 		
 		/// <summary>

@@ -77,7 +77,7 @@ namespace SplitRowAttributeFormUnit
 			MvEndless.Enabled = !object.Equals(OnRow, FCurrentRow.DataRow);
 			MvEndless.ColorActiveCell = (TColor) 12582911;
 			MvEndless.ColorActiveRow = (TColor) 8421504;
-			MvEndless.ColorOddRow = (TColor) 16777215;
+			MvEndless.ColorOddRow = TColor.clWhite;
 		}
 		
 		public void HelpButtonClick(object Sender)

@@ -218,9 +218,9 @@ namespace TaQueryConstantsNotLocalizableUnit.Units
         /// A negative TColor sets the high byte, which marks a system colour reference rather than
         /// an RGB value.
         /// </summary>
-        public const TColor EmbeddedHelpBackgroundColor = (TColor) (-16777192);
+        public const TColor EmbeddedHelpBackgroundColor = TColor.clInfoBk;
 
-        public const TColor EmbeddedHelpTextColor = (TColor) (-16777193);
+        public const TColor EmbeddedHelpTextColor = TColor.clInfoText;
 
         public const uint EmbeddedHelpBackgroundColorAlternative2 = 0x808080;
 

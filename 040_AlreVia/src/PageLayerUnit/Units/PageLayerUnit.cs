@@ -237,7 +237,7 @@ namespace PageLayerUnit
 		/// for the first pixel that counts as drawn. The layer's own Bounds are swapped for
 		/// OuterBounds during the render and put back afterwards.
 		/// </summary>
-		public TRect CalculateBounds(TRect OuterBounds, TColor MatchColor = (TColor)0x1FFFFFFF)
+		public TRect CalculateBounds(TRect OuterBounds, TColor MatchColor = TColor.clNone)
 		{
 			int i;
 			int j;

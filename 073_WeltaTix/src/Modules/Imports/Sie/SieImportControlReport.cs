@@ -151,7 +151,7 @@ namespace WeltaTix.Modules.Imports.Sie
             if (font != null)
             {
                 // A TColor value of 255 is pure red, since the low byte holds the red channel.
-                font.Color = (Borland.Vcl.TColor)255; // red
+                font.Color = Borland.Vcl.TColor.clRed; // red
                 font.Id = $"R{font.Id}";
                 FontList.Add(font);
             }
@@ -159,7 +159,7 @@ namespace WeltaTix.Modules.Imports.Sie
             font = GetCopy("BM");
             if (font != null)
             {
-                font.Color = (Borland.Vcl.TColor)255; // red
+                font.Color = Borland.Vcl.TColor.clRed; // red
                 font.Id = $"R{font.Id}";
                 FontList.Add(font);
             }
