@@ -32,9 +32,7 @@ namespace AccountClaimConnectionUnit {
       Borland.Delphi.TObjectHelper.Free(this);
     }
     public object FieldAddress(string AName) {
-      object result = null;
-      result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-      return result;
+      return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     }
     public void Dispatch(ref object Message) {
       Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
@@ -141,9 +139,7 @@ namespace AccountClaimConnectionUnit {
       Borland.Delphi.TObjectHelper.Free(this);
     }
     public object FieldAddress(string AName) {
-      object result = null;
-      result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-      return result;
+      return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     }
     public void Dispatch(ref object Message) {
       Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);

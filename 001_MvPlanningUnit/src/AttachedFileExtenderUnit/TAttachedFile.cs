@@ -566,10 +566,7 @@ public partial class TAttachedFile : IDisposable
 
     public TExternalDocument FindExternalDocument()
     {
-        TExternalDocument Result = default;
-
-        Result = FindExternalDocument(FUniqueId);
-        return Result;
+        return FindExternalDocument(FUniqueId);
     }
 
     #endregion

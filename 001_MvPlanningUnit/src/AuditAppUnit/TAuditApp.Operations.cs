@@ -496,9 +496,7 @@ namespace AuditAppUnit
 		}
 		public string GetApplicationEnvironment()
 		{
-			string Result = "";
-			Result = "UserName:  " + CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + " ProgramPath: " + CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath + " StartPath: " + CyveviaSystemTypes.TMEPGlobal.GetInstance().StartPath + " NetWorkActive: " + BoolToStr(CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo.NetWorkActive) + " IsBureauConnected: " + BoolToStr(tiTigerConnectionUnit.Units.tiTigerConnectionUnit.IsBureauConnected());
-			return Result;
+			return "UserName:  " + CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + " ProgramPath: " + CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath + " StartPath: " + CyveviaSystemTypes.TMEPGlobal.GetInstance().StartPath + " NetWorkActive: " + BoolToStr(CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo.NetWorkActive) + " IsBureauConnected: " + BoolToStr(tiTigerConnectionUnit.Units.tiTigerConnectionUnit.IsBureauConnected());
 		}
 		public virtual string GetResourceValue(TResourceId Id)
 		{

@@ -279,9 +279,7 @@ namespace AuditAppUnit
     /// </summary>
     internal bool GetAboutCheckBoxState()
     {
-      bool GetAboutCheckBoxStateRet = default;
-      GetAboutCheckBoxStateRet = TMEPSettings.GetInstance().ReadInteger("SetGeneral", "CheckBox", 0, false) == 0;
-      return GetAboutCheckBoxStateRet;
+      return TMEPSettings.GetInstance().ReadInteger("SetGeneral", "CheckBox", 0, false) == 0;
     }
 
     internal void SetAboutCheckBoxState(bool aState)
@@ -341,9 +339,7 @@ namespace AuditAppUnit
     /// </summary>
     internal bool HasTemplateDgdFile(DocumentGeneratorModelUnit.TDocumentGeneratorModel aModel)
     {
-      bool HasTemplateDgdFileRet = default;
-      HasTemplateDgdFileRet = false;
-      return HasTemplateDgdFileRet;
+      return false;
     }
 
     /// <summary>
@@ -351,9 +347,7 @@ namespace AuditAppUnit
     /// </summary>
     internal string GetTemplateDgdFile(DocumentGeneratorModelUnit.TDocumentGeneratorModel aModel, ref bool DeleteDgdFile)
     {
-      string GetTemplateDgdFileRet = default;
-      GetTemplateDgdFileRet = "";
-      return GetTemplateDgdFileRet;
+      return "";
     }
 
     internal void GetDataProvider(DocumentGeneratorModelUnit.TDocumentGeneratorModel aModel, DataProviderInterfaceUnit.IDataProvider DataProvider)
@@ -369,9 +363,7 @@ namespace AuditAppUnit
     /// </summary>
     internal int OnGetDelfRootId(DocumentGeneratorModelUnit.TDocumentGeneratorModel aModel)
     {
-      int OnGetDelfRootIdRet = default;
-      OnGetDelfRootIdRet = -1;
-      return OnGetDelfRootIdRet;
+      return -1;
     }
 
     /// <summary>
@@ -550,9 +542,7 @@ namespace AuditAppUnit
     /// </summary>
     internal string BoolToStr(bool B)
     {
-      string Str = default;
-      Str = StrUtils.IfThen(B, "t", "f");
-      return Str;
+      return StrUtils.IfThen(B, "t", "f");
     }
 
     internal void MvEndlessInitProc(TMvEndless Endless)
@@ -574,9 +564,7 @@ namespace AuditAppUnit
     /// </summary>
     protected internal bool UserNameAllwaysActive()
     {
-      bool UserNameAllwaysActiveRet = default;
-      UserNameAllwaysActiveRet = true;
-      return UserNameAllwaysActiveRet;
+      return true;
     }
 
     /// <summary>

@@ -118,21 +118,15 @@ namespace AuditFormMdUnit {
     /// TransfFromSlash undoes this, but only for text that did not already contain "-slash-".
     /// </summary>
     public static string TransfToSlash(string aString) {
-      string Result = default;
-      Result = Borland.Vcl.Units.SysUtils.StringReplace(aString, "/", "-slash-", (Borland.Vcl.TReplaceFlags)(1 << (int)Borland.Vcl.TReplaceFlag.rfReplaceAll));
-      return Result;
+      return Borland.Vcl.Units.SysUtils.StringReplace(aString, "/", "-slash-", (Borland.Vcl.TReplaceFlags)(1 << (int)Borland.Vcl.TReplaceFlag.rfReplaceAll));
     }
     
     public static string TransfFromSlash(string aString) {
-      string Result = default;
-      Result = Borland.Vcl.Units.SysUtils.StringReplace(aString, "-slash-", "/", (Borland.Vcl.TReplaceFlags)(1 << (int)Borland.Vcl.TReplaceFlag.rfReplaceAll));
-      return Result;
+      return Borland.Vcl.Units.SysUtils.StringReplace(aString, "-slash-", "/", (Borland.Vcl.TReplaceFlags)(1 << (int)Borland.Vcl.TReplaceFlag.rfReplaceAll));
     }
     
     public static MvModelUnit.TMd CreateAModel(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string AtAddress, string NewAddress) {
-      MvModelUnit.TMd Result = default;
-      Result = MvUtilsUnit.TMvUtil.AddModel(AppStorageUnit, AtAddress, new MvModelUnit.TMd(Borland.Vcl.Units.SysUtils.AnsiLowerCase(NewAddress)));
-      return Result;
+      return MvUtilsUnit.TMvUtil.AddModel(AppStorageUnit, AtAddress, new MvModelUnit.TMd(Borland.Vcl.Units.SysUtils.AnsiLowerCase(NewAddress)));
     }
     
     /// <summary>

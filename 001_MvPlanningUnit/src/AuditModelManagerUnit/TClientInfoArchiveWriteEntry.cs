@@ -11,9 +11,7 @@ namespace AuditModelManagerUnit {
         /// Writes an empty stream, so this entry adds a part with no content.
         /// </summary>
         protected internal override TStream WriteFirst(TWriteSettings aSettings) {
-            TStream result = null;
-            result = new TMemoryStream();
-            return result;
+            return new TMemoryStream();
         }
         /// <summary>
         /// Forces the unit's class constructor to run before this type is used.

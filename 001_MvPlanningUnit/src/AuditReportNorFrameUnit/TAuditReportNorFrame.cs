@@ -150,9 +150,7 @@ namespace AuditReportNorFrameUnit {
 			Tbl.InsertRow(SignerListMvEndless.Row);
 		}
 		internal MvModelUnit.TGridMd GetSignerGridMd() {
-			MvModelUnit.TGridMd result = default(MvModelUnit.TGridMd);
-			result = ((MvModelUnit.TGridMd)(object)View.GetModel("signer-list"));
-			return result;
+			return ((MvModelUnit.TGridMd)(object)View.GetModel("signer-list"));
 		}
 		internal void UpdateVisibleData() {
 		}
@@ -199,15 +197,11 @@ namespace AuditReportNorFrameUnit {
 		}
 		[TMethodAttribute(4)]
 		public static string TemplateGuidFromStatementType(AuditReportNorFrameUnit.TAuditReportNorFrame.sd Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, AuditReportNorDocumentUnit.TMvAuditReportNorModel FormMd) {
-			string result = default(string);
-			result = TemplateGuidFromStatementType(Self, GetStatementType(Self, FormMd.StatementType));
-			return result;
+			return TemplateGuidFromStatementType(Self, GetStatementType(Self, FormMd.StatementType));
 		}
 		[TMethodAttribute(4)]
 		public static string TemplateGuidFromStatementType(AuditReportNorFrameUnit.TAuditReportNorFrame.sd Self, AuditReportNorDocumentUnit.TRbStatementType StatementType) {
-			string result = default(string);
-			result = "{94AFEFBC-D2CF-462D-A951-ABF92493BD66}";
-			return result;
+			return "{94AFEFBC-D2CF-462D-A951-ABF92493BD66}";
 		}
 		public void InitGui(Borland.Vcl.TWinControl ParentGui, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, AuditFormMdUnit.TAuditFormMd AuditFormMd) {
 			int i;

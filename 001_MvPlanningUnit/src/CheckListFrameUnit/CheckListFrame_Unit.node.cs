@@ -184,9 +184,7 @@ namespace CheckListFrameUnit
 		// function TCheckListFrame.GetGrid: MvModelUnit.TGridMd;
 		public MvModelUnit.TGridMd/* function */ GetGrid()
 		{
-			MvModelUnit.TGridMd Result = default(MvModelUnit.TGridMd);
-			Result = ((MvModelUnit.TGridMd)(FView.GetModel(ChecklistMvEndless.Address)));
-			return Result;
+			return ((MvModelUnit.TGridMd)(FView.GetModel(ChecklistMvEndless.Address)));
 		}
 		
 		/* public constructor Create(aOwner: System.ComponentModel.Component); */

@@ -31,9 +31,7 @@ namespace ControlUtilsUnit {
       Borland.Delphi.TObjectHelper.Free(this);
     }
     public object FieldAddress(string AName) {
-      object result = null;
-      result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-      return result;
+      return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     }
     public void Dispatch(ref object Message) {
       Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);

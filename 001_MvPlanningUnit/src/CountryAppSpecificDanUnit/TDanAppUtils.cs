@@ -25,9 +25,7 @@ namespace CountryAppSpecificDanUnit {
       return result;
     }
     public override string UpdateHost() {
-      string result = null;
-      result = Borland.Delphi.Utils.StrRef("software.example");
-      return result;
+      return Borland.Delphi.Utils.StrRef("software.example");
     }
     public override string UpdateHostPath() {
       string result = null;
@@ -37,9 +35,7 @@ namespace CountryAppSpecificDanUnit {
       return result;
     }
     public override string UpdateAppId() {
-      string result = null;
-      result = Borland.Delphi.Utils.StrRef("Revision");
-      return result;
+      return Borland.Delphi.Utils.StrRef("Revision");
     }
     public override string UpdateXmlIndex() {
       string result = null;
@@ -48,9 +44,7 @@ namespace CountryAppSpecificDanUnit {
       return result;
     }
     public override bool UseInstanceCheck() {
-      bool result = false;
-      result = true;
-      return result;
+      return true;
     }
     public override string RunMultipleInstancesMsg() {
       string result = null;

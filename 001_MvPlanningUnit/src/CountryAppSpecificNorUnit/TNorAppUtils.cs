@@ -17,14 +17,10 @@ namespace CountryAppSpecificNorUnit {
     public override void ValidateApplicationDirectory() {
     }
     public override string AuditTemplateExt() {
-      string result = null;
-      result = Borland.Delphi.Utils.StrRef("rem");
-      return result;
+      return Borland.Delphi.Utils.StrRef("rem");
     }
     public override string UpdateHost() {
-      string result = null;
-      result = Borland.Delphi.Utils.StrRef("www.update-server.example");
-      return result;
+      return Borland.Delphi.Utils.StrRef("www.update-server.example");
     }
     public override string UpdateHostPath() {
       string result = null;
@@ -33,9 +29,7 @@ namespace CountryAppSpecificNorUnit {
       return result;
     }
     public override string UpdateAppId() {
-      string result = null;
-      result = Borland.Delphi.Utils.StrRef("Revisjon");
-      return result;
+      return Borland.Delphi.Utils.StrRef("Revisjon");
     }
     public override string UpdateXmlIndex() {
       string result = null;
@@ -44,9 +38,7 @@ namespace CountryAppSpecificNorUnit {
       return result;
     }
     public override bool UseInstanceCheck() {
-      bool result = false;
-      result = true;
-      return result;
+      return true;
     }
     public override string RunMultipleInstancesMsg() {
       string result = null;

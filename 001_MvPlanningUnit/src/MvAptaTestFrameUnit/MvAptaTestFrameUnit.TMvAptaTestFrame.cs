@@ -512,9 +512,7 @@ internal void init() {
 }
 
 internal bool FilterNavigationKeys() {
-    bool Result = default(bool);
-    Result = true;
-    return Result;
+    return true;
 }
 
 /// <summary>
@@ -668,9 +666,7 @@ internal void UpdateQueryValuesInRow(int GridRowIndex, TAptaTestQuery AptaTestQu
 }
 
 internal bool IsTemplateMode() {
-    bool Result = default(bool);
-    Result = AuditAppUnit.Units.AuditAppUnit.AuditApp.IsSystemTemplateMode;
-    return Result;
+    return AuditAppUnit.Units.AuditAppUnit.AuditApp.IsSystemTemplateMode;
 }
 
 internal void InsertLastYearMemoText(MvModelViewControlsUnit.TMvMemo aMemo, String aAddress) {

@@ -45,9 +45,7 @@ namespace MvKeyRatioSummaryReviewUnit
         /// </summary>
         public TMvKeyRatioSummaryReviewModel GetKeyRatioSummaryModel()
         {
-            TMvKeyRatioSummaryReviewModel Result = default;
-            Result = this;
-            return Result;
+            return this;
         } // GetKeyRatioSummaryModel
         
         [TMethodAttribute((ushort)4)]
@@ -64,9 +62,7 @@ namespace MvKeyRatioSummaryReviewUnit
         [TMethodAttribute((ushort)4)]
         public static TMvKeyRatioSummaryReviewModel GetKeyRatioSummaryModel(TMvKeyRatioSummaryReviewModel.pe Self, TMvFormItemMd ItemMd)
         {
-            TMvKeyRatioSummaryReviewModel Result = default;
-            Result = GetKeyRatioSummaryModel(Self, TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
-            return Result;
+            return GetKeyRatioSummaryModel(Self, TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
         } // GetKeyRatioSummaryModel
         
         /// <summary>

@@ -225,9 +225,7 @@ namespace MvNavigationTreeUnit
 	[Borland.Delphi.TMethod(4u)]
 	public static TWpMdType CheckTypeOfModel(DocumentGeneratorModelUnit.TDocumentGeneratorModel DgdModel)
 	{
-		TWpMdType Result = default;
-		Result = TWpMdType.wmtWpDocTemplate;
-		return Result;
+		return TWpMdType.wmtWpDocTemplate;
 	}
 
 	[Borland.Delphi.TMethod(4u)]

@@ -462,9 +462,7 @@ namespace MvRoutineDescriptionUnit
 
         public IApplicationProcessList GetApplicationProcessList(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
-            IApplicationProcessList result = default(IApplicationProcessList);
-            result = new TApplicationManager(AppStorageUnit, base.Id, this.IsItProcess());
-            return result;
+            return new TApplicationManager(AppStorageUnit, base.Id, this.IsItProcess());
         }
 
         /// <summary>

@@ -316,9 +316,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                TUserList result = default;
-                result = FUsers;
-                return result;
+                return FUsers;
             }
         }
 
@@ -327,9 +325,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                TTopicList result = default;
-                result = FTopics;
-                return result;
+                return FTopics;
             }
         }
 
@@ -338,9 +334,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                bool result = default;
-                result = FReadOnly;
-                return result;
+                return FReadOnly;
             }
             set
             {
@@ -364,9 +358,7 @@ namespace ReMultiUserUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TUserChanged get_OnUserChanged()
         {
-            TUserChanged result = default;
-            result = FOnUserChanged;
-            return result;
+            return FOnUserChanged;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -391,34 +383,22 @@ namespace ReMultiUserUnit
 
         internal int GetItemIndex()
         {
-            int result = default;
-            result = FOwner.UserComboBox.ItemIndex;
-
-            return result;
+            return FOwner.UserComboBox.ItemIndex;
         }
 
         internal int GetCount()
         {
-            int result = default;
-            result = FGuidList.Count;
-
-            return result;
+            return FGuidList.Count;
         }
 
         internal string GetGuid(int Index)
         {
-            string result = default;
-            result = FGuidList.get_Strings(Index);
-
-            return result;
+            return FGuidList.get_Strings(Index);
         }
 
         internal string GetName(int Index)
         {
-            string result = default;
-            result = FOwner.UserComboBox.Items.get_Strings(Index);
-
-            return result;
+            return FOwner.UserComboBox.Items.get_Strings(Index);
         }
 
         internal void SetGuid(int Index, [In] string Value)
@@ -511,10 +491,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                int result = default;
-                result = GetCount();
-
-                return result;
+                return GetCount();
             }
         }
 
@@ -524,10 +501,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                string result = default;
-                result = GetGuid(Index);
-
-                return result;
+                return GetGuid(Index);
             }
             set
             {
@@ -540,10 +514,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                int result = default;
-                result = GetItemIndex();
-
-                return result;
+                return GetItemIndex();
             }
             set
             {
@@ -553,10 +524,7 @@ namespace ReMultiUserUnit
 
         public string get_Names(int Index)
         {
-            string result = default;
-            result = GetName(Index);
-
-            return result;
+            return GetName(Index);
         }
 
         public void set_Names(int Index, [In] string Value)
@@ -571,10 +539,7 @@ namespace ReMultiUserUnit
 
         public object FieldAddress([In] string AName)
         {
-            object result = default;
-            result = TObjectHelper.FieldAddress(this, AName);
-
-            return result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
@@ -593,18 +558,12 @@ namespace ReMultiUserUnit
 
         internal TTopicTreeNode GetItem(int Index)
         {
-            TTopicTreeNode result = default;
-            result = FOwner.TopicsTreeView.Items[Index] as TTopicTreeNode;
-
-            return result;
+            return FOwner.TopicsTreeView.Items[Index] as TTopicTreeNode;
         }
 
         internal int GetCount()
         {
-            int result = default;
-            result = FOwner.TopicsTreeView.Items.Count;
-
-            return result;
+            return FOwner.TopicsTreeView.Items.Count;
         }
 
         protected internal void DoUserChanged(TTopicTreeNode ANode)
@@ -619,10 +578,7 @@ namespace ReMultiUserUnit
 
         public TTopicTreeNode Add()
         {
-            TTopicTreeNode result = default;
-            result = FOwner.TopicsTreeView.Items.Add(null, "") as TTopicTreeNode;
-
-            return result;
+            return FOwner.TopicsTreeView.Items.Add(null, "") as TTopicTreeNode;
         }
 
         public TTopicTreeNode Add(string ATopicName, string ATopicGuid, string AUserName, string AUserGuid)
@@ -693,20 +649,14 @@ namespace ReMultiUserUnit
 
         public TTopicTreeNode GetFirstNode()
         {
-            TTopicTreeNode result = default;
-            result = FOwner.TopicsTreeView.Items.GetFirstNode() as TTopicTreeNode;
-
-            return result;
+            return FOwner.TopicsTreeView.Items.GetFirstNode() as TTopicTreeNode;
         }
         [Browsable(false)]
         public int Count
         {
             get
             {
-                int result = default;
-                result = GetCount();
-
-                return result;
+                return GetCount();
             }
         }
 
@@ -716,10 +666,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                TTopicTreeNode result = default;
-                result = GetItem(Index);
-
-                return result;
+                return GetItem(Index);
             }
         }
 
@@ -730,10 +677,7 @@ namespace ReMultiUserUnit
 
         public object FieldAddress([In] string AName)
         {
-            object result = default;
-            result = TObjectHelper.FieldAddress(this, AName);
-
-            return result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
@@ -780,26 +724,17 @@ namespace ReMultiUserUnit
 
         internal TTopicTreeNode GetItem(int Index)
         {
-            TTopicTreeNode result = default;
-            result = base[Index] as TTopicTreeNode;
-
-            return result;
+            return base[Index] as TTopicTreeNode;
         }
 
         internal TTopicTreeNode GetParent()
         {
-            TTopicTreeNode result = default;
-            result = base.Parent as TTopicTreeNode;
-
-            return result;
+            return base.Parent as TTopicTreeNode;
         }
 
         internal string GetTopicName()
         {
-            string result = default;
-            result = base.Text;
-
-            return result;
+            return base.Text;
         }
 
         internal void SetTopicName([In] string Value)
@@ -841,92 +776,59 @@ namespace ReMultiUserUnit
 
         public TTopicTreeNode getFirstChild()
         {
-            TTopicTreeNode result = default;
-            result = base.getFirstChild() as TTopicTreeNode;
-
-            return result;
+            return base.getFirstChild() as TTopicTreeNode;
         }
 
         public TTopicTreeNode GetLastChild()
         {
-            TTopicTreeNode result = default;
-            result = base.GetLastChild() as TTopicTreeNode;
-
-            return result;
+            return base.GetLastChild() as TTopicTreeNode;
         }
 
         public TTopicTreeNode GetNext()
         {
-            TTopicTreeNode result = default;
-            result = base.GetNext() as TTopicTreeNode;
-
-            return result;
+            return base.GetNext() as TTopicTreeNode;
         }
 
         public TTopicTreeNode GetNextChild(TTopicTreeNode Value)
         {
-            TTopicTreeNode result = default;
-            result = base.GetNextChild(Value) as TTopicTreeNode;
-
-            return result;
+            return base.GetNextChild(Value) as TTopicTreeNode;
         }
 
         public TTopicTreeNode getNextSibling()
         {
-            TTopicTreeNode result = default;
-            result = base.getNextSibling() as TTopicTreeNode;
-
-            return result;
+            return base.getNextSibling() as TTopicTreeNode;
         }
 
         public TTopicTreeNode GetNextVisible()
         {
-            TTopicTreeNode result = default;
-            result = base.GetNextVisible() as TTopicTreeNode;
-
-            return result;
+            return base.GetNextVisible() as TTopicTreeNode;
         }
 
         public TTopicTreeNode GetPrev()
         {
-            TTopicTreeNode result = default;
-            result = base.GetPrev() as TTopicTreeNode;
-
-            return result;
+            return base.GetPrev() as TTopicTreeNode;
         }
 
         public TTopicTreeNode GetPrevChild(TTopicTreeNode Value)
         {
-            TTopicTreeNode result = default;
-            result = base.GetPrevChild(Value) as TTopicTreeNode;
-
-            return result;
+            return base.GetPrevChild(Value) as TTopicTreeNode;
         }
 
         public TTopicTreeNode getPrevSibling()
         {
-            TTopicTreeNode result = default;
-            result = base.getPrevSibling() as TTopicTreeNode;
-
-            return result;
+            return base.getPrevSibling() as TTopicTreeNode;
         }
 
         public TTopicTreeNode GetPrevVisible()
         {
-            TTopicTreeNode result = default;
-            result = base.GetPrevVisible() as TTopicTreeNode;
-
-            return result;
+            return base.GetPrevVisible() as TTopicTreeNode;
         }
         [Browsable(false)]
         new public TTopicTreeNode this[int Index]
         {
             get
             {
-                TTopicTreeNode result = default;
-                result = GetItem(Index);
-
-                return result;
+                return GetItem(Index);
             }
             set
             {
@@ -939,10 +841,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                TTopicTreeNode result = default;
-                result = GetParent();
-
-                return result;
+                return GetParent();
             }
         }
 
@@ -951,10 +850,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                string result = default;
-                result = GetTopicName();
-
-                return result;
+                return GetTopicName();
             }
             set
             {
@@ -967,10 +863,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                string result = default;
-                result = FTopicGuid;
-
-                return result;
+                return FTopicGuid;
             }
             set
             {
@@ -983,10 +876,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                string result = default;
-                result = FUserGuid;
-
-                return result;
+                return FUserGuid;
             }
             set
             {
@@ -999,10 +889,7 @@ namespace ReMultiUserUnit
         {
             get
             {
-                string result = default;
-                result = FUserName;
-
-                return result;
+                return FUserName;
             }
             set
             {

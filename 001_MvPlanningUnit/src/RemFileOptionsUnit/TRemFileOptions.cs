@@ -51,9 +51,7 @@ namespace RemFileOptionsUnit
         /// </summary>
         internal string BoolToString(bool B)
         {
-            string Result = default;
-            Result = Borland.Vcl.Units.StrUtils.IfThen(B, @"t", @"f");
-            return Result;
+            return Borland.Vcl.Units.StrUtils.IfThen(B, @"t", @"f");
         } // BoolToString
         
         /// <summary>
@@ -300,73 +298,55 @@ namespace RemFileOptionsUnit
         [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            global::Borland.Delphi.__na21253d601aa31a4612b438b Result = default;
-            Result = global::Borland.Delphi.TObjectHelper.ClassType(this);
-            return Result;
+            return global::Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [TMethodAttribute((ushort)4)]
         public static string ClassName(TRemFileOptions.pd Self)
         {
-            string Result = default;
-            Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         } // ClassName
         
         [TMethodAttribute((ushort)4)]
         public static bool ClassNameIs(TRemFileOptions.pd Self, [In]string Name)
         {
-            bool Result = default;
-            Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         } // ClassNameIs
         
         [TMethodAttribute((ushort)4)]
         [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TRemFileOptions.pd Self)
         {
-            global::Borland.Delphi.__na21253d601aa31a4612b438b Result = default;
-            Result = TObjectHelper.ClassParent(Self);
-            return Result;
+            return TObjectHelper.ClassParent(Self);
         } // ClassParent
         
         [TMethodAttribute((ushort)4)]
         public static Type ClassInfo(TRemFileOptions.pd Self)
         {
-            Type Result = default;
-            Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         } // ClassInfo
         
         [TMethodAttribute((ushort)4)]
         public static bool InheritsFrom(TRemFileOptions.pd Self, global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            bool Result = default;
-            Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         } // InheritsFrom
         
         [TMethodAttribute((ushort)4)]
         public static MemberInfo MethodAddress(TRemFileOptions.pd Self, [In]string AName)
         {
-            MemberInfo Result = default;
-            Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         } // MethodAddress
         
         [TMethodAttribute((ushort)4)]
         public static string MethodName(TRemFileOptions.pd Self, MemberInfo ACode)
         {
-            string Result = default;
-            Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         } // MethodName
         
         public object FieldAddress([In]string AName)
         {
-            object Result = default;
-            Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         } // FieldAddress
         
         /// <summary>
