@@ -546,9 +546,7 @@ namespace CtlMemo
 	object DelfControlUnit.IDelfControl.GetInstance() => GetInstance();
 	internal object GetInstance()
 	{
-	  object result = null;
-	  result = this;
-	  return result;
+	  return this;
 	}
 	
 	int DelfControlUnit.IDelfControl.GetFieldNo() => GetFieldNo();

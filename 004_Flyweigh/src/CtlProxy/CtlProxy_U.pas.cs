@@ -59,9 +59,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				bool Result = default;
-				Result = FHideFlap;
-				return Result;
+				return FHideFlap;
 			}
 			set
 			{
@@ -74,9 +72,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				string Result = default;
-				Result = FCaption;
-				return Result;
+				return FCaption;
 			}
 			set
 			{
@@ -90,9 +86,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				bool Result = default;
-				Result = FIsModal;
-				return Result;
+				return FIsModal;
 			}
 			set
 			{
@@ -106,9 +100,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				CtlProxy.TModalPanelButtons Result = default;
-				Result = FModalPanelButtons;
-				return Result;
+				return FModalPanelButtons;
 			}
 			set
 			{
@@ -121,9 +113,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				string Result = default;
-				Result = FTabCaption;
-				return Result;
+				return FTabCaption;
 			}
 			set
 			{
@@ -138,9 +128,7 @@ namespace CtlProxy
 			[return: Variant]
 			get
 			{
-				object Result = default;
-				Result = base.Tag;
-				return Result;
+				return base.Tag;
 			}
 			[param: Variant]
 			set
@@ -155,9 +143,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				byte Result = default;
-				Result = FModuleNo;
-				return Result;
+				return FModuleNo;
 			}
 			set
 			{
@@ -171,9 +157,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FActualSizeX;
-				return Result;
+				return FActualSizeX;
 			}
 			set
 			{
@@ -187,9 +171,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FActualSizeY;
-				return Result;
+				return FActualSizeY;
 			}
 			set
 			{
@@ -202,9 +184,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				string Result = default;
-				Result = FWorkingName;
-				return Result;
+				return FWorkingName;
 			}
 			set
 			{
@@ -217,9 +197,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				TStringList Result = default;
-				Result = FAttributes;
-				return Result;
+				return FAttributes;
 			}
 			set
 			{
@@ -232,9 +210,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				TStringList Result = default;
-				Result = FComment;
-				return Result;
+				return FComment;
 			}
 			set
 			{
@@ -247,9 +223,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				TStringList Result = default;
-				Result = FHandler;
-				return Result;
+				return FHandler;
 			}
 			set
 			{
@@ -263,9 +237,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				byte Result = default;
-				Result = FPageNumber;
-				return Result;
+				return FPageNumber;
 			}
 			set
 			{
@@ -278,9 +250,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				string Result = default;
-				Result = FDocName;
-				return Result;
+				return FDocName;
 			}
 			set
 			{
@@ -293,9 +263,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				string Result = default;
-				Result = FFSHHint;
-				return Result;
+				return FFSHHint;
 			}
 			set
 			{
@@ -308,9 +276,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				string Result = default;
-				Result = fBackgroundImage;
-				return Result;
+				return fBackgroundImage;
 			}
 			set
 			{
@@ -326,9 +292,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				CtlBackground.TBackGroundImageStyle Result = default;
-				Result = FBackgroundAlign;
-				return Result;
+				return FBackgroundAlign;
 			}
 			set
 			{
@@ -342,9 +306,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				string Result = default;
-				Result = fHelpTopicId;
-				return Result;
+				return fHelpTopicId;
 			}
 			set
 			{
@@ -358,9 +320,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FAttrFirst;
-				return Result;
+				return FAttrFirst;
 			}
 			set
 			{
@@ -374,9 +334,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FAttrLast;
-				return Result;
+				return FAttrLast;
 			}
 			set
 			{
@@ -389,9 +347,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FPageIsVisibleAttr;
-				return Result;
+				return FPageIsVisibleAttr;
 			}
 			set
 			{
@@ -404,9 +360,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FPageIsFocusedAttr;
-				return Result;
+				return FPageIsFocusedAttr;
 			}
 			set
 			{
@@ -419,9 +373,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FCurrentField;
-				return Result;
+				return FCurrentField;
 			}
 			set
 			{
@@ -434,9 +386,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				CtlProxy.TVIFColor Result = default;
-				Result = FVIFColor;
-				return Result;
+				return FVIFColor;
 			}
 			set
 			{
@@ -1193,9 +1143,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FPageNoInSequence;
-				return Result;
+				return FPageNoInSequence;
 			}
 			set
 			{
@@ -1208,9 +1156,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				IDelfViewBridge Result = default;
-				Result = FDelfViewBridge;
-				return Result;
+				return FDelfViewBridge;
 			}
 			set
 			{
@@ -1223,9 +1169,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				bool Result = default;
-				Result = FPanelVisibilityChanged;
-				return Result;
+				return FPanelVisibilityChanged;
 			}
 			set
 			{
@@ -1238,9 +1182,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				int Result = default;
-				Result = FPageIndex;
-				return Result;
+				return FPageIndex;
 			}
 			set
 			{
@@ -1253,9 +1195,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				TStringList Result = default;
-				Result = FGenAttributes;
-				return Result;
+				return FGenAttributes;
 			}
 			set
 			{
@@ -1268,9 +1208,7 @@ namespace CtlProxy
 		{
 			get
 			{
-				TStringList Result = default;
-				Result = FGenHandler;
-				return Result;
+				return FGenHandler;
 			}
 			set
 			{

@@ -133,11 +133,7 @@ namespace CtlSru
 		{
 			get
 			{
-				int Result = default;
-				
-				Result = FSRUCode;
-				
-				return Result;
+				return FSRUCode;
 			}
 			set
 			{
@@ -150,11 +146,7 @@ namespace CtlSru
 		{
 			get
 			{
-				bool Result = default;
-				
-				Result = FSIEImport;
-				
-				return Result;
+				return FSIEImport;
 			}
 			set
 			{
@@ -167,11 +159,7 @@ namespace CtlSru
 		{
 			get
 			{
-				bool Result = default;
-				
-				Result = FSRUImport;
-				
-				return Result;
+				return FSRUImport;
 			}
 			set
 			{
@@ -184,11 +172,7 @@ namespace CtlSru
 		{
 			get
 			{
-				bool Result = default;
-				
-				Result = FChangeSign;
-				
-				return Result;
+				return FChangeSign;
 			}
 			set
 			{
@@ -201,11 +185,7 @@ namespace CtlSru
 		{
 			get
 			{
-				bool Result = default;
-				
-				Result = FInternalType;
-				
-				return Result;
+				return FInternalType;
 			}
 			set
 			{
@@ -218,11 +198,7 @@ namespace CtlSru
 		{
 			get
 			{
-				int Result = default;
-				
-				Result = FSaldoTyp;
-				
-				return Result;
+				return FSaldoTyp;
 			}
 			set
 			{
@@ -235,11 +211,7 @@ namespace CtlSru
 		{
 			get
 			{
-				string Result = default;
-				
-				Result = FSkatteverketTypeAsString;
-				
-				return Result;
+				return FSkatteverketTypeAsString;
 			}
 			set
 			{

@@ -26,36 +26,28 @@ namespace CtlType {
         /// Lets a byte array be used wherever a TMaskValue is expected.
         /// </summary>
         public static implicit operator TMaskValue(byte[] Value) {
-            TMaskValue Result_ = default(TMaskValue);
-            Result_ = new TMaskValue(Value);
-            return Result_;
+            return new TMaskValue(Value);
         }
         
         /// <summary>
         /// Returns the stored array itself, so writes to the result change this value's data.
         /// </summary>
         public static implicit operator byte[](TMaskValue Value) {
-            byte[] Result_ = default(byte[]);
-            Result_ = Value.Data;
-            return Result_;
+            return Value.Data;
         }
         
         /// <summary>
         /// Represent the active field value as a string.
         /// </summary>
         public override string ToString() {
-            string Result_ = default(string);
-            Result_ = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(this.Data);
-            return Result_;
+            return Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(this.Data);
         }
         
         /// <summary>
         /// Represent the active field value as a string.
         /// </summary>
         public string ToString(string AFormat, IFormatProvider AProvider) {
-            string Result_ = default(string);
-            Result_ = Borland.Delphi.Units.System.__nfec5edf5bb838e1b1db4365e(this.Data, AFormat, AProvider);
-            return Result_;
+            return Borland.Delphi.Units.System.__nfec5edf5bb838e1b1db4365e(this.Data, AFormat, AProvider);
         }
     }
 }

@@ -28,16 +28,12 @@ namespace DelfModelManagerUnit
     
     internal DelfModelUnit.TDelfModel GetModels(int Index)
     {
-      DelfModelUnit.TDelfModel result = default;
-      result = ((DelfModelUnit.TDelfModel)(base[Index]));
-      return result;
+      return ((DelfModelUnit.TDelfModel)(base[Index]));
     } // GetModels
     
     internal System.String GetAnythingChangedString( [In] string FormId, int Instance)
     {
-      System.String result = default;
-      result = SysUtils.Format("%s(%d)", new object[]{FormId,Instance});
-      return result;
+      return SysUtils.Format("%s(%d)", new object[]{FormId,Instance});
     } // GetAnythingChangedString
     
     /// <summary>
@@ -206,9 +202,7 @@ namespace DelfModelManagerUnit
 
     protected internal override Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 GetModalFormClass(DataModelTypes.IMEPModel Model, object Options)
     {
-      Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 result = default;
-      result = (Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3)Borland.Delphi.Units.System._GetMetaFromHandle(typeof(DelfViewModalFormUnit.TDelfViewModalForm).TypeHandle);
-      return result;
+      return (Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3)Borland.Delphi.Units.System._GetMetaFromHandle(typeof(DelfViewModalFormUnit.TDelfViewModalForm).TypeHandle);
     } // GetModalFormClass
     
     /// <summary>
@@ -345,9 +339,7 @@ namespace DelfModelManagerUnit
     
     public override bool GetAnythingChanged()
     {
-      bool result = default;
-      result = this.FAnythingChangedList.Count > 0;
-      return result;
+      return this.FAnythingChangedList.Count > 0;
     } // GetAnythingChanged
     
     public bool GetAnythingChangeOnForm( [In] string FormId, int Instance)

@@ -26,23 +26,17 @@ namespace DelfModelUnit
 
     internal string GetFormId()
     {
-      string result = default;
-      result = this.FFormData.FormId;
-      return result;
+      return this.FFormData.FormId;
     } // GetFormId
     
     internal int GetInstance()
     {
-      int result = default;
-      result = this.FInstance;
-      return result;
+      return this.FInstance;
     } // GetInstance
     
     internal int GetRoot()
     {
-      int result = default;
-      result = this.FRootId;
-      return result;
+      return this.FRootId;
     } // GetRoot
     
     /// <summary>
@@ -157,9 +151,7 @@ namespace DelfModelUnit
     {
       get
       {
-        System.Object result = default;
-        result = this.FDCPtr;
-        return result;
+        return this.FDCPtr;
       }
       set => this.FDCPtr = value;
     }
@@ -169,9 +161,7 @@ namespace DelfModelUnit
     {
       get
       {
-        System.Object result = default;
-        result = this.FFEPtr;
-        return result;
+        return this.FFEPtr;
       }
       set => this.FFEPtr = value;
     }
@@ -181,9 +171,7 @@ namespace DelfModelUnit
     {
       get
       {
-        DelfAddressUnit.IDelfAddress result = default;
-        result = this.FFormAddress;
-        return result;
+        return this.FFormAddress;
       }
     }
     
@@ -192,9 +180,7 @@ namespace DelfModelUnit
     {
       get
       {
-        System.Int32 result = default;
-        result = this.GetRoot();
-        return result;
+        return this.GetRoot();
       }
     }
     
@@ -203,9 +189,7 @@ namespace DelfModelUnit
     {
       get
       {
-        System.String result = default;
-        result = this.GetFormId();
-        return result;
+        return this.GetFormId();
       }
     }
     
@@ -214,9 +198,7 @@ namespace DelfModelUnit
     {
       get
       {
-        System.Int32 result = default;
-        result = this.GetInstance();
-        return result;
+        return this.GetInstance();
       }
     }
     
@@ -225,9 +207,7 @@ namespace DelfModelUnit
     {
       get
       {
-        DelfPackageDataUnit.TDelfFormData result = default;
-        result = this.FFormData;
-        return result;
+        return this.FFormData;
       }
     }
     
@@ -239,9 +219,7 @@ namespace DelfModelUnit
     {
       get
       {
-        System.Int32 result = default;
-        result = this.FInstanceCounter;
-        return result;
+        return this.FInstanceCounter;
       }
       set => this.FInstanceCounter = value;
     }

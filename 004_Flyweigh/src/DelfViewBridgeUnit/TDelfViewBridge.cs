@@ -299,9 +299,7 @@ namespace DelfViewBridgeUnit
         }
         public bool AddEndlessRow(IControlDataHandle DataHandle)
         {
-            bool result = false;
-            result = TDelfFields.EndlessAdd(DataHandle.Address());
-            return result;
+            return TDelfFields.EndlessAdd(DataHandle.Address());
         }
         public bool DeleteEndlessRow(IControlDataHandle ControlHandle, uint FieldNo)
         {
@@ -407,15 +405,11 @@ namespace DelfViewBridgeUnit
         /// </summary>
         public IControlDataHandle GetControlHandle(ushort FieldNo)
         {
-            IControlDataHandle result = null;
-            result = new TControlDataHandle(TDelfAddressFactory.New(FPackageId, FFormAddress.BinPath.ToBinPath()), null);
-            return result;
+            return new TControlDataHandle(TDelfAddressFactory.New(FPackageId, FFormAddress.BinPath.ToBinPath()), null);
         }
         public uint GetCurrField()
         {
-            uint result = 0;
-            result = (uint)TDelfAttributes.GetIntAttribute(FCurrentFieldAttribute);
-            return result;
+            return (uint)TDelfAttributes.GetIntAttribute(FCurrentFieldAttribute);
         }
         public uint GetCurrentField(ref IDelfAddress Address)
         {
@@ -448,9 +442,7 @@ namespace DelfViewBridgeUnit
         }
         public int GetQueryPage()
         {
-            int result = 0;
-            result = FModel.GetQueryPage();
-            return result;
+            return FModel.GetQueryPage();
         }
         public object FindField(uint FieldNo)
         {
@@ -697,15 +689,11 @@ namespace DelfViewBridgeUnit
         /// </summary>
         public string GetPageId()
         {
-            string result = "";
-            result = FModel.FormId + "-" + SysUtils.IntToStr(FPageIndex);
-            return result;
+            return FModel.FormId + "-" + SysUtils.IntToStr(FPageIndex);
         }
         public int GetPageIndex()
         {
-            int result = 0;
-            result = FPageIndex;
-            return result;
+            return FPageIndex;
         }
         /// <summary>
         /// AddInstance defaults to true. The callback may replace both the title and the flag.
@@ -814,9 +802,7 @@ namespace DelfViewBridgeUnit
         }
         public bool IsQueryDocument()
         {
-            bool result = false;
-            result = FIsQueryDocument;
-            return result;
+            return FIsQueryDocument;
         }
         public bool LeftButtonDoubleClicked(uint FieldNo)
         {
@@ -830,9 +816,7 @@ namespace DelfViewBridgeUnit
         }
         public byte NoOfPages()
         {
-            byte result = 0;
-            result = (byte)FModel.FormData.NumberOfPages;
-            return result;
+            return (byte)FModel.FormData.NumberOfPages;
         }
         public bool PageLocked(byte PageIndex)
         {
@@ -991,9 +975,7 @@ namespace DelfViewBridgeUnit
         }
         public bool UsesDcEngine()
         {
-            bool result = false;
-            result = true;
-            return result;
+            return true;
         }
         /// <summary>
         /// The form counts as active only when this bridge's entry is at the head of the shared

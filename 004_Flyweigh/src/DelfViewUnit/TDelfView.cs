@@ -215,9 +215,7 @@ namespace DelfViewUnit
 
         internal object GetInstance()
         {
-            object Result = null;
-            Result = this;
-            return Result;
+            return this;
         }
 
         object IMEPView.GetInstance()
@@ -227,9 +225,7 @@ namespace DelfViewUnit
 
         internal object GetModel()
         {
-            object Result = null;
-            Result = FModel;
-            return Result;
+            return FModel;
         }
 
         object IMEPView.GetModel()
@@ -508,9 +504,7 @@ namespace DelfViewUnit
         /// </summary>
         internal bool CanProcessCommand()
         {
-            bool Result = false;
-            Result = ((bool)Windows.IsWindowEnabled(Forms.GetParentForm(this, true).Handle));
-            return Result;
+            return ((bool)Windows.IsWindowEnabled(Forms.GetParentForm(this, true).Handle));
         }
 
         bool IControlOwner.CanProcessCommand()
@@ -946,9 +940,7 @@ namespace DelfViewUnit
 
         internal uint GetCurrentFieldNo()
         {
-            uint Result = 0;
-            Result = FDelfViewBridge.GetCurrField();
-            return Result;
+            return FDelfViewBridge.GetCurrField();
         }
 
         /// <summary>
@@ -1520,9 +1512,7 @@ namespace DelfViewUnit
         {
             get
             {
-                int Result = 0;
-                Result = FActivePage;
-                return Result;
+                return FActivePage;
             }
 
             [param: In]
@@ -1554,9 +1544,7 @@ namespace DelfViewUnit
         {
             get
             {
-                uint Result = 0;
-                Result = GetCurrentFieldNo();
-                return Result;
+                return GetCurrentFieldNo();
             }
         }
 
@@ -1565,9 +1553,7 @@ namespace DelfViewUnit
         {
             get
             {
-                int Result = 0;
-                Result = FFormProxyHeight;
-                return Result;
+                return FFormProxyHeight;
             }
         }
 
@@ -1576,9 +1562,7 @@ namespace DelfViewUnit
         {
             get
             {
-                int Result = 0;
-                Result = FFormProxyWidth;
-                return Result;
+                return FFormProxyWidth;
             }
         }
 
@@ -1668,9 +1652,7 @@ namespace DelfViewUnit
 
         internal bool PrintDraft()
         {
-            bool Result = false;
-            Result = FFormProxy.Print(FLeftMargin, FPrintFrames);
-            return Result;
+            return FFormProxy.Print(FLeftMargin, FPrintFrames);
         }
 
         [MessageMethod(WM_THEMECHANGED)]

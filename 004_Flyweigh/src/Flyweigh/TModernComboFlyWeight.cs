@@ -39,18 +39,14 @@ namespace Flyweigh {
         }
         
         internal uint GetFieldNo() {
-            uint Result_ = 0;
-            Result_ = this.FHelpClass.FieldNo;
-            return Result_;
+            return this.FHelpClass.FieldNo;
         }
         
         /// <summary>
         /// Indicates edit mode
         /// </summary>
         internal bool GetEditMode() {
-            bool Result_ = false;
-            Result_ = this.FHelpClass.EditMode;
-            return Result_;
+            return this.FHelpClass.EditMode;
         }
         
         /// <summary>
