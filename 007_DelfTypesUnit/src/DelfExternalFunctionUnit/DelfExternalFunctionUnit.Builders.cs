@@ -276,9 +276,7 @@ namespace DelfExternalFunctionUnit
         /// </summary>
         public static ITupleBuilder New()
         {
-            ITupleBuilder New_result = default;
-            New_result = new TTupleBuilder();
-            return New_result;
+            return new TTupleBuilder();
         }
     } //TupleBuilderFactory
     #endregion

@@ -55,10 +55,7 @@ public partial class TDelfExternalFunctionManager : IDisposable  {
   /// </summary>
   internal int  GetCount() {
     // GetCount: Integer;
-    int Result = 0;
-    
-    Result = FList.Count;
-    return Result;
+    return FList.Count;
   }
 
   /// <summary>
@@ -67,10 +64,7 @@ public partial class TDelfExternalFunctionManager : IDisposable  {
   /// </summary>
   internal TDelfExternalFunction  GetItems(int I) {
     // GetItems: TDelfExternalFunction;
-    TDelfExternalFunction Result = null;
-    
-    Result = FList.get_Objects(I) as TDelfExternalFunction;
-    return Result;
+    return FList.get_Objects(I) as TDelfExternalFunction;
   }
 
 #endregion
@@ -429,18 +423,12 @@ public partial class TDelfExternalParamAndResult   {
 
   private TBinPathObj GetBinPathObj() {
     // GetBinPathObj: TBinPathObj;
-    TBinPathObj Result = null;
-    
-    Result = FBinMsgArgObj.BinPath;
-    return Result;
+    return FBinMsgArgObj.BinPath;
   }
 
   private int  GetVersion() {
     // GetVersion: Integer;
-    int Result = 0;
-    
-    Result = FBinMsgArgObj.Version;
-    return Result;
+    return FBinMsgArgObj.Version;
   }
 
   /// <summary>

@@ -39,10 +39,7 @@ namespace DelfFieldsUnit
 
 		public static bool GetBoolField(DelfAddressUnit.IDelfAddress DelfAddress)
 		{
-			bool ResultField = false;
-
-			ResultField = TDelfAttributes.GetBoolAttribute(DelfAddress);
-			return ResultField;
+			return TDelfAttributes.GetBoolAttribute(DelfAddress);
 		}
 
 		/// <summary>
@@ -254,10 +251,7 @@ namespace DelfFieldsUnit
 
 		public static bool SetBoolField(DelfAddressUnit.IDelfAddress DelfAddress, bool BoolValue)
 		{
-			bool ResultField = false;
-
-			ResultField = TDelfAttributes.SetBoolAttribute(DelfAddress, BoolValue);
-			return ResultField;
+			return TDelfAttributes.SetBoolAttribute(DelfAddress, BoolValue);
 		}
 
 		/// <summary>
@@ -393,10 +387,7 @@ namespace DelfFieldsUnit
 		}
 		public DelfAddressUnit.IDelfAddress GetAddress(int FieldNo)
 		{
-			DelfAddressUnit.IDelfAddress ResultField = default;
-
-			ResultField = BuildAddress(FieldNo);
-			return ResultField;
+			return BuildAddress(FieldNo);
 		}
 		public bool GetBoolField(int FieldNo)
 		{
@@ -422,10 +413,7 @@ namespace DelfFieldsUnit
 		}
 		public int GetIntField(int FieldNo)
 		{
-			int ResultField = 0;
-
-			ResultField = GetIntField(BuildAddress(FieldNo));
-			return ResultField;
+			return GetIntField(BuildAddress(FieldNo));
 		}
 		public System.String GetStringField(int FieldNo)
 		{
@@ -451,10 +439,7 @@ namespace DelfFieldsUnit
 		}
 		public bool SetStringField(int FieldNo, string Value)
 		{
-			bool ResultField = false;
-
-			ResultField = SetStringField(BuildAddress(FieldNo), Value);
-			return ResultField;
+			return SetStringField(BuildAddress(FieldNo), Value);
 		}
 		/// <summary>
 		/// Calls the attribute setter directly; this gives the same result as the static

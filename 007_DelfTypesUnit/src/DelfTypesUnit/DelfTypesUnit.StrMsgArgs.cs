@@ -23,10 +23,7 @@ namespace DelfTypesUnit
 
 		internal int GetCount()
 		{
-			int ResultField = 0;
-
-			ResultField = FList.Count;
-			return ResultField;
+			return FList.Count;
 		}
 		/// <summary>
 		/// Index is zero-based and passed straight to the string list, so an out-of-range index
@@ -34,10 +31,7 @@ namespace DelfTypesUnit
 		/// </summary>
 		internal System.String GetItems(int I)
 		{
-			System.String ResultField = default;
-
-			ResultField = FList.get_Strings(I);
-			return ResultField;
+			return FList.get_Strings(I);
 		}
 		public TStrParamList()
 		{
