@@ -22,16 +22,12 @@ namespace AccountIntervalUnit
         /// </summary>
         internal TCustomIntervalInfo GetIntervalInfo(int Index)
         {
-            TCustomIntervalInfo result = default(TCustomIntervalInfo);
-            result = (TCustomIntervalInfo)FList[Index];
-            return result;
+            return (TCustomIntervalInfo)FList[Index];
         }
 
         internal int GetCount()
         {
-            int result = 0;
-            result = FList.Count;
-            return result;
+            return FList.Count;
         }
 
         /// <summary>
@@ -664,9 +660,7 @@ namespace AccountIntervalUnit
         {
             get
             {
-                TCustomIntervalInfo result = default(TCustomIntervalInfo);
-                result = GetIntervalInfo(Index);
-                return result;
+                return GetIntervalInfo(Index);
             }
 
         }
@@ -676,9 +670,7 @@ namespace AccountIntervalUnit
         {
             get
             {
-                int result = 0;
-                result = GetCount();
-                return result;
+                return GetCount();
             }
 
         }
@@ -688,9 +680,7 @@ namespace AccountIntervalUnit
         {
             get
             {
-                IIntervalInfoListOwner result = default(IIntervalInfoListOwner);
-                result = FOwner;
-                return result;
+                return FOwner;
             }
 
             set
