@@ -135,9 +135,7 @@ namespace MvModelViewControlsUnit
 
         public override bool Focused()
         {
-            bool Result = default(bool);
-            Result = base.Focused();
-            return Result;
+            return base.Focused();
         }
 
         [Browsable(false)]
@@ -145,9 +143,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result = default(int);
-                Result = FEndlessColumnIndex;
-                return Result;
+                return FEndlessColumnIndex;
             }
 
             set
@@ -162,9 +158,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = default(bool);
-                Result = FDrawButtonOnlyOnFocusedLine;
-                return Result;
+                return FDrawButtonOnlyOnFocusedLine;
             }
 
             set
@@ -292,9 +286,7 @@ namespace MvModelViewControlsUnit
 
         internal string GetButtonCaption()
         {
-            string Result = default(string);
-            Result = FButton.Caption;
-            return Result;
+            return FButton.Caption;
         }
 
         internal void SetButtonCaption([System.Runtime.InteropServices.In]string Value)
@@ -304,9 +296,7 @@ namespace MvModelViewControlsUnit
 
         internal int GetButtonWidth()
         {
-            int Result = default(int);
-            Result = FButton.Width;
-            return Result;
+            return FButton.Width;
         }
 
         internal void SetButtonWidth([System.Runtime.InteropServices.In]int Value)
@@ -522,9 +512,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                string Result = default(string);
-                Result = FAddress;
-                return Result;
+                return FAddress;
             }
 
             set
@@ -535,9 +523,7 @@ namespace MvModelViewControlsUnit
 
         public string get_Caption()
         {
-            string Result = default(string);
-            Result = base.Caption;
-            return Result;
+            return base.Caption;
         }
 
         public void set_Caption([System.Runtime.InteropServices.In] string Value)
@@ -547,16 +533,12 @@ namespace MvModelViewControlsUnit
 
         public bool stored_Caption()
         {
-            bool Result = default(bool);
-            Result = base.stored_Caption();
-            return Result;
+            return base.stored_Caption();
         }
 
         public TFont get_Font()
         {
-            TFont Result = default(TFont);
-            Result = base.Font;
-            return Result;
+            return base.Font;
         }
 
         public void set_Font(TFont Value)
@@ -566,9 +548,7 @@ namespace MvModelViewControlsUnit
 
         public bool stored_Font()
         {
-            bool Result = default(bool);
-            Result = base.stored_Font();
-            return Result;
+            return base.stored_Font();
         }
 
         [Browsable(true)]
@@ -576,9 +556,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                string Result = default(string);
-                Result = GetButtonCaption();
-                return Result;
+                return GetButtonCaption();
             }
 
             set
@@ -593,9 +571,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result = default(int);
-                Result = GetButtonWidth();
-                return Result;
+                return GetButtonWidth();
             }
 
             set
@@ -610,9 +586,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = default(bool);
-                Result = FDrawButtonOnlyOnFocusedLine;
-                return Result;
+                return FDrawButtonOnlyOnFocusedLine;
             }
 
             set
@@ -624,9 +598,7 @@ namespace MvModelViewControlsUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TMvStrPickerBtnClick get_OnBtnClick()
         {
-            TMvStrPickerBtnClick Result = default(TMvStrPickerBtnClick);
-            Result = FOnBtnClick;
-            return Result;
+            return FOnBtnClick;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -659,9 +631,7 @@ namespace MvModelViewControlsUnit
 
         public override bool Focused()
         {
-            bool Result = default(bool);
-            Result = base.Focused();
-            return Result;
+            return base.Focused();
         }
     }
 
@@ -780,9 +750,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                string Result = default(string);
-                Result = FUrl;
-                return Result;
+                return FUrl;
             }
 
             set
@@ -793,9 +761,7 @@ namespace MvModelViewControlsUnit
 
         public string get_Caption()
         {
-            string Result = default(string);
-            Result = base.Caption;
-            return Result;
+            return base.Caption;
         }
 
         public void set_Caption([System.Runtime.InteropServices.In] string Value)
@@ -805,9 +771,7 @@ namespace MvModelViewControlsUnit
 
         public bool stored_Caption()
         {
-            bool Result = default(bool);
-            Result = base.stored_Caption();
-            return Result;
+            return base.stored_Caption();
         }
 
         [Browsable(true)]
@@ -815,9 +779,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TFont Result = default(TFont);
-                Result = FActiveFont;
-                return Result;
+                return FActiveFont;
             }
 
             set
@@ -831,9 +793,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TFont Result = default(TFont);
-                Result = FInActiveFont;
-                return Result;
+                return FInActiveFont;
             }
 
             set

@@ -273,9 +273,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(false)]
 		public String Value {
 			get {
-				String result = default(String);
-				result = GetValue();
-				return result;
+				return GetValue();
 			}
 			[param: In]
 			set {
@@ -285,9 +283,7 @@ namespace MvModelViewControlsUnit {
 		
 		[SpecialName]
 		public new TAnchors get_Anchors() {
-			TAnchors result = default(TAnchors);
-			result = base.Anchors;
-			return result;
+			return base.Anchors;
 		}
 		
 		[SpecialName]
@@ -296,16 +292,12 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_Anchors() {
-			bool result = default(bool);
-			result = base.stored_Anchors();
-			return result;
+			return base.stored_Anchors();
 		}
 		
 		[SpecialName]
 		public new TBiDiMode get_BiDiMode() {
-			TBiDiMode result = default(TBiDiMode);
-			result = base.BiDiMode;
-			return result;
+			return base.BiDiMode;
 		}
 		
 		[SpecialName]
@@ -314,18 +306,14 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_BiDiMode() {
-			bool result = default(bool);
-			result = base.stored_BiDiMode();
-			return result;
+			return base.stored_BiDiMode();
 		}
 		
 		[DefaultValue((short)0)]
 		[Browsable(true)]
 		public new TDTCalAlignment CalAlignment {
 			get {
-				TDTCalAlignment result = default(TDTCalAlignment);
-				result = base.CalAlignment;
-				return result;
+				return base.CalAlignment;
 			}
 			set {
 				base.CalAlignment = value;
@@ -335,9 +323,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new TMonthCalColors CalColors {
 			get {
-				TMonthCalColors result = default(TMonthCalColors);
-				result = base.CalColors;
-				return result;
+				return base.CalColors;
 			}
 			set {
 				base.CalColors = value;
@@ -347,9 +333,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new TSizeConstraints Constraints {
 			get {
-				TSizeConstraints result = default(TSizeConstraints);
-				result = base.Constraints;
-				return result;
+				return base.Constraints;
 			}
 			[param: In]
 			set {
@@ -362,9 +346,7 @@ namespace MvModelViewControlsUnit {
 		public new TDateTime Date {
 			[return: TDate]
 			get {
-				TDateTime result = default(TDateTime);
-				result = base.Date;
-				return result;
+				return base.Date;
 			}
 			[param: TDate]
 			set {
@@ -377,9 +359,7 @@ namespace MvModelViewControlsUnit {
 		public new TDateTime Time {
 			[return: TTime]
 			get {
-				TDateTime result = default(TDateTime);
-				result = base.Time;
-				return result;
+				return base.Time;
 			}
 			[param: TTime]
 			set {
@@ -391,9 +371,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new bool ShowCheckbox {
 			get {
-				bool result = default(bool);
-				result = base.ShowCheckbox;
-				return result;
+				return base.ShowCheckbox;
 			}
 			set {
 				base.ShowCheckbox = value;
@@ -404,9 +382,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new bool Checked {
 			get {
-				bool result = default(bool);
-				result = base.Checked;
-				return result;
+				return base.Checked;
 			}
 			set {
 				base.Checked = value;
@@ -415,9 +391,7 @@ namespace MvModelViewControlsUnit {
 		
 		[SpecialName]
 		public new TColor get_Color() {
-			TColor result = default(TColor);
-			result = base.Color;
-			return result;
+			return base.Color;
 		}
 		
 		[SpecialName]
@@ -426,18 +400,14 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_Color() {
-			bool result = default(bool);
-			result = base.stored_Color();
-			return result;
+			return base.stored_Color();
 		}
 		
 		[DefaultValue((short)0)]
 		[Browsable(true)]
 		public new TDTDateFormat DateFormat {
 			get {
-				TDTDateFormat result = default(TDTDateFormat);
-				result = base.DateFormat;
-				return result;
+				return base.DateFormat;
 			}
 			set {
 				base.DateFormat = value;
@@ -448,9 +418,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new TDTDateMode DateMode {
 			get {
-				TDTDateMode result = default(TDTDateMode);
-				result = base.DateMode;
-				return result;
+				return base.DateMode;
 			}
 			set {
 				base.DateMode = value;
@@ -461,9 +429,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new TCursor DragCursor {
 			get {
-				TCursor result = default(TCursor);
-				result = base.DragCursor;
-				return result;
+				return base.DragCursor;
 			}
 			set {
 				base.DragCursor = value;
@@ -474,9 +440,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new TDragKind DragKind {
 			get {
-				TDragKind result = default(TDragKind);
-				result = base.DragKind;
-				return result;
+				return base.DragKind;
 			}
 			set {
 				base.DragKind = value;
@@ -487,9 +451,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new TDragMode DragMode {
 			get {
-				TDragMode result = default(TDragMode);
-				result = base.DragMode;
-				return result;
+				return base.DragMode;
 			}
 			set {
 				base.DragMode = value;
@@ -498,9 +460,7 @@ namespace MvModelViewControlsUnit {
 		
 		[SpecialName]
 		public new bool get_Enabled() {
-			bool result = default(bool);
-			result = base.Enabled;
-			return result;
+			return base.Enabled;
 		}
 		
 		[SpecialName]
@@ -509,16 +469,12 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_Enabled() {
-			bool result = default(bool);
-			result = base.stored_Enabled();
-			return result;
+			return base.stored_Enabled();
 		}
 		
 		[SpecialName]
 		public new TFont get_Font() {
-			TFont result = default(TFont);
-			result = base.Font;
-			return result;
+			return base.Font;
 		}
 		
 		[SpecialName]
@@ -527,18 +483,14 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_Font() {
-			bool result = default(bool);
-			result = base.stored_Font();
-			return result;
+			return base.stored_Font();
 		}
 		
 		[DefaultValue((short)3)]
 		[Browsable(true)]
 		public new TImeMode ImeMode {
 			get {
-				TImeMode result = default(TImeMode);
-				result = base.ImeMode;
-				return result;
+				return base.ImeMode;
 			}
 			set {
 				base.ImeMode = value;
@@ -550,9 +502,7 @@ namespace MvModelViewControlsUnit {
 		public new String ImeName {
 			[return: TImeName]
 			get {
-				String result = default(String);
-				result = base.ImeName;
-				return result;
+				return base.ImeName;
 			}
 			[param: TImeName]
 			set {
@@ -564,9 +514,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new TDateTimeKind Kind {
 			get {
-				TDateTimeKind result = default(TDateTimeKind);
-				result = base.Kind;
-				return result;
+				return base.Kind;
 			}
 			set {
 				base.Kind = value;
@@ -576,9 +524,7 @@ namespace MvModelViewControlsUnit {
 		[SpecialName]
 		[return: TDate]
 		public new TDateTime get_MaxDate() {
-			TDateTime result = default(TDateTime);
-			result = base.MaxDate;
-			return result;
+			return base.MaxDate;
 		}
 		
 		[SpecialName]
@@ -587,17 +533,13 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_MaxDate() {
-			bool result = default(bool);
-			result = base.stored_MaxDate();
-			return result;
+			return base.stored_MaxDate();
 		}
 		
 		[SpecialName]
 		[return: TDate]
 		public new TDateTime get_MinDate() {
-			TDateTime result = default(TDateTime);
-			result = base.MinDate;
-			return result;
+			return base.MinDate;
 		}
 		
 		[SpecialName]
@@ -606,18 +548,14 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_MinDate() {
-			bool result = default(bool);
-			result = base.stored_MinDate();
-			return result;
+			return base.stored_MinDate();
 		}
 		
 		[DefaultValue((short)0)]
 		[Browsable(true)]
 		public new bool ParseInput {
 			get {
-				bool result = default(bool);
-				result = base.ParseInput;
-				return result;
+				return base.ParseInput;
 			}
 			set {
 				base.ParseInput = value;
@@ -628,9 +566,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new bool ParentBiDiMode {
 			get {
-				bool result = default(bool);
-				result = base.ParentBiDiMode;
-				return result;
+				return base.ParentBiDiMode;
 			}
 			set {
 				base.ParentBiDiMode = value;
@@ -641,9 +577,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new bool ParentColor {
 			get {
-				bool result = default(bool);
-				result = base.ParentColor;
-				return result;
+				return base.ParentColor;
 			}
 			set {
 				base.ParentColor = value;
@@ -654,9 +588,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new bool ParentFont {
 			get {
-				bool result = default(bool);
-				result = base.ParentFont;
-				return result;
+				return base.ParentFont;
 			}
 			set {
 				base.ParentFont = value;
@@ -667,9 +599,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new bool ParentShowHint {
 			get {
-				bool result = default(bool);
-				result = base.ParentShowHint;
-				return result;
+				return base.ParentShowHint;
 			}
 			set {
 				base.ParentShowHint = value;
@@ -679,9 +609,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new TPopupMenu PopupMenu {
 			get {
-				TPopupMenu result = default(TPopupMenu);
-				result = base.PopupMenu;
-				return result;
+				return base.PopupMenu;
 			}
 			set {
 				base.PopupMenu = value;
@@ -690,9 +618,7 @@ namespace MvModelViewControlsUnit {
 		
 		[SpecialName]
 		public new bool get_ShowHint() {
-			bool result = default(bool);
-			result = base.ShowHint;
-			return result;
+			return base.ShowHint;
 		}
 		
 		[SpecialName]
@@ -701,18 +627,14 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_ShowHint() {
-			bool result = default(bool);
-			result = base.stored_ShowHint();
-			return result;
+			return base.stored_ShowHint();
 		}
 		
 		[DefaultValue((short)-1)]
 		[Browsable(true)]
 		public new TTabOrder TabOrder {
 			get {
-				TTabOrder result = default(TTabOrder);
-				result = base.TabOrder;
-				return result;
+				return base.TabOrder;
 			}
 			set {
 				base.TabOrder = value;
@@ -723,9 +645,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public new bool TabStop {
 			get {
-				bool result = default(bool);
-				result = base.TabStop;
-				return result;
+				return base.TabStop;
 			}
 			set {
 				base.TabStop = value;
@@ -734,9 +654,7 @@ namespace MvModelViewControlsUnit {
 		
 		[SpecialName]
 		public new bool get_Visible() {
-			bool result = default(bool);
-			result = base.Visible;
-			return result;
+			return base.Visible;
 		}
 		
 		[SpecialName]
@@ -745,16 +663,12 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public new bool stored_Visible() {
-			bool result = default(bool);
-			result = base.stored_Visible();
-			return result;
+			return base.stored_Visible();
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnClick() {
-			TNotifyEvent result = default(TNotifyEvent);
-			result = base.OnClick;
-			return result;
+			return base.OnClick;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -764,16 +678,12 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new bool stored_OnClick() {
-			bool result = default(bool);
-			result = base.stored_OnClick();
-			return result;
+			return base.stored_OnClick();
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnCloseUp() {
-			TNotifyEvent result = default(TNotifyEvent);
-			result = base.OnCloseUp;
-			return result;
+			return base.OnCloseUp;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -783,9 +693,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnChange() {
-			TNotifyEvent result = default(TNotifyEvent);
-			result = base.OnChange;
-			return result;
+			return base.OnChange;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -795,9 +703,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TContextPopupEvent get_OnContextPopup() {
-			TContextPopupEvent result = default(TContextPopupEvent);
-			result = base.OnContextPopup;
-			return result;
+			return base.OnContextPopup;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -807,9 +713,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnDropDown() {
-			TNotifyEvent result = default(TNotifyEvent);
-			result = base.OnDropDown;
-			return result;
+			return base.OnDropDown;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -819,9 +723,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnDblClick() {
-			TNotifyEvent result = default(TNotifyEvent);
-			result = base.OnDblClick;
-			return result;
+			return base.OnDblClick;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -831,9 +733,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TDragDropEvent get_OnDragDrop() {
-			TDragDropEvent result = default(TDragDropEvent);
-			result = base.OnDragDrop;
-			return result;
+			return base.OnDragDrop;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -843,9 +743,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TDragOverEvent get_OnDragOver() {
-			TDragOverEvent result = default(TDragOverEvent);
-			result = base.OnDragOver;
-			return result;
+			return base.OnDragOver;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -855,9 +753,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TEndDragEvent get_OnEndDock() {
-			TEndDragEvent result = default(TEndDragEvent);
-			result = base.OnEndDock;
-			return result;
+			return base.OnEndDock;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -867,9 +763,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TEndDragEvent get_OnEndDrag() {
-			TEndDragEvent result = default(TEndDragEvent);
-			result = base.OnEndDrag;
-			return result;
+			return base.OnEndDrag;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -879,9 +773,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnEnter() {
-			TNotifyEvent result = default(TNotifyEvent);
-			result = base.OnEnter;
-			return result;
+			return base.OnEnter;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -891,9 +783,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnExit() {
-			TNotifyEvent result = default(TNotifyEvent);
-			result = base.OnExit;
-			return result;
+			return base.OnExit;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -903,9 +793,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TKeyEvent get_OnKeyDown() {
-			TKeyEvent result = default(TKeyEvent);
-			result = base.OnKeyDown;
-			return result;
+			return base.OnKeyDown;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -915,9 +803,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TKeyPressEvent get_OnKeyPress() {
-			TKeyPressEvent result = default(TKeyPressEvent);
-			result = base.OnKeyPress;
-			return result;
+			return base.OnKeyPress;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -927,9 +813,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TKeyEvent get_OnKeyUp() {
-			TKeyEvent result = default(TKeyEvent);
-			result = base.OnKeyUp;
-			return result;
+			return base.OnKeyUp;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -939,9 +823,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TStartDockEvent get_OnStartDock() {
-			TStartDockEvent result = default(TStartDockEvent);
-			result = base.OnStartDock;
-			return result;
+			return base.OnStartDock;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -951,9 +833,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TStartDragEvent get_OnStartDrag() {
-			TStartDragEvent result = default(TStartDragEvent);
-			result = base.OnStartDrag;
-			return result;
+			return base.OnStartDrag;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -963,9 +843,7 @@ namespace MvModelViewControlsUnit {
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TDTParseInputEvent get_OnUserInput() {
-			TDTParseInputEvent result = default(TDTParseInputEvent);
-			result = (TDTParseInputEvent)base.OnUserInput;
-			return result;
+			return (TDTParseInputEvent)base.OnUserInput;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -976,9 +854,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public String Address {
 			get {
-				String result = default(String);
-				result = FAddress;
-				return result;
+				return FAddress;
 			}
 			// Assigning the address goes through SetAddress, which trims it and, outside design
 			// time and loading, rebinds the control and reloads it.
@@ -991,9 +867,7 @@ namespace MvModelViewControlsUnit {
 		[Browsable(true)]
 		public bool DrawButtonOnlyOnFocusedLine {
 			get {
-				bool result = default(bool);
-				result = FDrawButtonOnlyOnFocusedLine;
-				return result;
+				return FDrawButtonOnlyOnFocusedLine;
 			}
 			set {
 				FDrawButtonOnlyOnFocusedLine = value;
@@ -1007,9 +881,7 @@ namespace MvModelViewControlsUnit {
 		}
 		
 		public override bool Focused() {
-			bool result = default(bool);
-			result = base.Focused();
-			return result;
+			return base.Focused();
 		}
 		
 	}
