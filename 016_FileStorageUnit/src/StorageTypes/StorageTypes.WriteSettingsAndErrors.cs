@@ -32,9 +32,7 @@ namespace StorageTypes
         /// </summary>
         internal string GetAttribute(string Name)
         {
-            string Result = "";
-            Result = FAttributes.get_Values(Name);
-            return Result;
+            return FAttributes.get_Values(Name);
         }
         /// <summary>
         /// Stores the value under Name in the name=value list, replacing any earlier value for that
