@@ -1611,17 +1611,11 @@ public class TJournalEntryQueryForm : TForm
 	}
 	internal bool TabSheet1ContainsSomething()
 	{
-		bool ReturnValue = default;
-	
-		ReturnValue =  !( ! FJournalEntryStatement.JournalIdExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryIdExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryDateExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryTextExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryRegisteredDateExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryTotalExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryLedgerEntryCountExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryRelationshipExpression.ContainsSomething(    ) );
-		return ReturnValue;
+		return !( ! FJournalEntryStatement.JournalIdExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryIdExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryDateExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryTextExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryRegisteredDateExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryTotalExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryLedgerEntryCountExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.JournalEntryRelationshipExpression.ContainsSomething(    ) );
 	}
 	internal bool TabSheet2ContainsSomething()
 	{
-		bool ReturnValue = default;
-	
-		ReturnValue =  !( ! FJournalEntryStatement.LedgerEntryAccountIdExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.LedgerEntryAmountExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.LedgerEntryTextExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.LedgerEntryObjectExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.LedgerEntryDateExpression.ContainsSomething(    ) );
-		return ReturnValue;
+		return !( ! FJournalEntryStatement.LedgerEntryAccountIdExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.LedgerEntryAmountExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.LedgerEntryTextExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.LedgerEntryObjectExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.LedgerEntryDateExpression.ContainsSomething(    ) );
 	}
 	internal bool TabSheet3ContainsSomething()
 	{
@@ -1640,17 +1634,11 @@ public class TJournalEntryQueryForm : TForm
 	}
 	internal bool TabSheet4ContainsSomething()
 	{
-		bool ReturnValue = default;
-	
-		ReturnValue =  !( ! FJournalEntryStatement.LedgerEntryRelationshipExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.ContraAccountLedgerEntryAmountExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.ContraAccountLedgerEntryTextExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.ContraAccountLedgerEntryObjectExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.ContraAccountLedgerEntryDateExpression.ContainsSomething(    ) );
-		return ReturnValue;
+		return !( ! FJournalEntryStatement.LedgerEntryRelationshipExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.ContraAccountLedgerEntryAmountExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.ContraAccountLedgerEntryTextExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.ContraAccountLedgerEntryObjectExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.ContraAccountLedgerEntryDateExpression.ContainsSomething(    ) );
 	}
 	internal bool TabSheet5ContainsSomething()
 	{
-		bool ReturnValue = default;
-	
-		ReturnValue =  !( ! FJournalEntryStatement.SizeSamplingExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.AuditSamplingExpression.ContainsSomething(    ) );
-		return ReturnValue;
+		return !( ! FJournalEntryStatement.SizeSamplingExpression.ContainsSomething(    ) &&  ! FJournalEntryStatement.AuditSamplingExpression.ContainsSomething(    ) );
 	}
 	/// <summary>
 	/// Empties every tab and then returns to tab 1 with focus on the journal id button. The changed
@@ -1765,18 +1753,11 @@ public class TJournalEntryQueryForm : TForm
 	}
 	internal bool StatementIsValidForCurrentChartOfAccountsType()
 	{
-		bool ReturnValue = default;
-	
-		ReturnValue = true;
-	
-		return ReturnValue;
+		return true;
 	}
 	internal bool Save()
 	{
-		bool ReturnValue = default;
-	
-		ReturnValue = true;
-		return ReturnValue;
+		return true;
 	}
 	/// <summary>
 	/// After a save-as, the form re-reads the statement from FQuery, clears the changed flag,
