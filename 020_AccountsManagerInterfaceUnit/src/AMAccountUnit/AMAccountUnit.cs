@@ -49,9 +49,7 @@ namespace AMAccountUnit
 		/// <remarks> Delphi-Methode AMAccountUnit.TAccountList.GetAccount </remarks>
 		internal AccountsManagerInterfaceUnit.IAccount GetAccount(int AIndex)
 		{
-			AccountsManagerInterfaceUnit.IAccount Result = default;
-			Result = (AccountsManagerInterfaceUnit.IAccount)FList.get_Items(AIndex);
-			return Result;
+			return (AccountsManagerInterfaceUnit.IAccount)FList.get_Items(AIndex);
 		}
 		AccountsManagerInterfaceUnit.IAccount AccountsManagerInterfaceUnit.IAccountList.GetAccount(int AIndex)
 		{
@@ -59,9 +57,7 @@ namespace AMAccountUnit
 		}
 		internal int GetCount()
 		{
-			int Result = default;
-			Result = FList.Count;
-			return Result;
+			return FList.Count;
 		}
 		int AccountsManagerInterfaceUnit.IAccountList.GetCount()
 		{
@@ -69,9 +65,7 @@ namespace AMAccountUnit
 		}
 		internal object GetInstance()
 		{
-			object Result = default;
-			Result = this;
-			return Result;
+			return this;
 		}
 		object AMConstantsUnit.IGetInstance.GetInstance()
 		{

@@ -125,9 +125,7 @@ namespace AMExtendedTableInfoUnit
 		{
 			protected internal override int CompareStrings([In] String S1, [In] String S2)
 			{
-				int __Result = 0;
-				__Result = SysUtils.CompareStr(S1, S2);
-				return __Result;
+				return SysUtils.CompareStr(S1, S2);
 			}
 
 			static TOptimizedStringList()
@@ -237,9 +235,7 @@ namespace AMExtendedTableInfoUnit
 		{
 			get
 			{
-				TStringList Result = null;
-				Result = this.FIndexListSQL;
-				return Result;
+				return this.FIndexListSQL;
 			}
 		}
 		[Browsable(false)]
@@ -247,9 +243,7 @@ namespace AMExtendedTableInfoUnit
 		{
 			get
 			{
-				String Result = null;
-				Result = this.FDBVersion;
-				return Result;
+				return this.FDBVersion;
 			}
 		}
 		[Browsable(false)]
@@ -257,9 +251,7 @@ namespace AMExtendedTableInfoUnit
 		{
 			get
 			{
-				String Result = null;
-				Result = this.FCountry;
-				return Result;
+				return this.FCountry;
 			}
 		}
 		[Browsable(false)][IndexerName("ExtendedTableInfo")]
@@ -267,9 +259,7 @@ namespace AMExtendedTableInfoUnit
 		{
 			get
 			{
-				TAMExtendedTableInfo Result = null;
-				Result = this.GetExtendedTableInfo(Index);
-				return Result;
+				return this.GetExtendedTableInfo(Index);
 			}
 		}
 		static TAMExtendedTableList()

@@ -30,9 +30,7 @@ namespace AMExtendedTableInfoUnit
         {
             get
             {
-                string _result = default(string);
-                _result = FCreateFieldSQL;
-                return _result;
+                return FCreateFieldSQL;
             }
         }
         /// <summary>
@@ -57,18 +55,14 @@ namespace AMExtendedTableInfoUnit
         }
         string IExtendedFieldInfo.GetToString()
         {
-            string result = default(string);
-            result = GetToString();
-            return result;
+            return GetToString();
         }
         [Browsable(false)]
         public string ToString
         {
             get
             {
-                string _result = default(string);
-                _result = GetToString();
-                return _result;
+                return GetToString();
             }
         }
         /// <summary>
@@ -104,18 +98,14 @@ namespace AMExtendedTableInfoUnit
         }
         bool IExtendedFieldInfo.GetToBoolean()
         {
-            bool result = default(bool);
-            result = GetToBoolean();
-            return result;
+            return GetToBoolean();
         }
         [Browsable(false)]
         public bool ToBoolean
         {
             get
             {
-                bool _result = default(bool);
-                _result = GetToBoolean();
-                return _result;
+                return GetToBoolean();
             }
         }
         /// <summary>
@@ -140,32 +130,24 @@ namespace AMExtendedTableInfoUnit
         }
         int IExtendedFieldInfo.GetToInteger()
         {
-            int result = default(int);
-            result = GetToInteger();
-            return result;
+            return GetToInteger();
         }
         [Browsable(false)]
         public int ToInteger
         {
             get
             {
-                int _result = default(int);
-                _result = GetToInteger();
-                return _result;
+                return GetToInteger();
             }
         }
         [return: Variant()]
         internal object GetValue()
         {
-            object _result = default(object);
-            _result = FValue;
-            return _result;
+            return FValue;
         }
         object IExtendedFieldInfo.GetValue()
         {
-            object result = default(object);
-            result = GetValue();
-            return result;
+            return GetValue();
         }
         [Browsable(false)]
         [Variant()]
@@ -174,9 +156,7 @@ namespace AMExtendedTableInfoUnit
             [return: Variant()]
             get
             {
-                object _result = default(object);
-                _result = GetValue();
-                return _result;
+                return GetValue();
             }
             [param: Variant()][param: In()]
             set
@@ -210,18 +190,14 @@ namespace AMExtendedTableInfoUnit
         }
         TDateTime IExtendedFieldInfo.GetToDate()
         {
-            TDateTime result = default(TDateTime);
-            result = GetToDate();
-            return result;
+            return GetToDate();
         }
         [Browsable(false)]
         public TDateTime ToDate
         {
             get
             {
-                TDateTime _result = default(TDateTime);
-                _result = GetToDate();
-                return _result;
+                return GetToDate();
             }
         }
         /// <summary>
@@ -230,24 +206,18 @@ namespace AMExtendedTableInfoUnit
         /// </summary>
         internal virtual Currency GetToCurrency()
         {
-            Currency _result = default(Currency);
-            _result = (Currency)Variants.VarAsType(FValue, 6);
-            return _result;
+            return (Currency)Variants.VarAsType(FValue, 6);
         }
         Currency IExtendedFieldInfo.GetToCurrency()
         {
-            Currency result = default(Currency);
-            result = GetToCurrency();
-            return result;
+            return GetToCurrency();
         }
         [Browsable(false)]
         public Currency ToCurrency
         {
             get
             {
-                Currency _result = default(Currency);
-                _result = GetToCurrency();
-                return _result;
+                return GetToCurrency();
             }
         }
         /// <summary>
@@ -255,46 +225,34 @@ namespace AMExtendedTableInfoUnit
         /// </summary>
         internal virtual double GetToDouble()
         {
-            double _result = default(double);
-            _result = (double)Variants.VarAsType(FValue, 5);
-            return _result;
+            return (double)Variants.VarAsType(FValue, 5);
         }
         double IExtendedFieldInfo.GetToDouble()
         {
-            double result = default(double);
-            result = GetToDouble();
-            return result;
+            return GetToDouble();
         }
         [Browsable(false)]
         public double ToDouble
         {
             get
             {
-                double _result = default(double);
-                _result = GetToDouble();
-                return _result;
+                return GetToDouble();
             }
         }
         internal string GetFieldName()
         {
-            string _result = default(string);
-            _result = FFieldName;
-            return _result;
+            return FFieldName;
         }
         string IExtendedFieldInfo.GetFieldName()
         {
-            string result = default(string);
-            result = GetFieldName();
-            return result;
+            return GetFieldName();
         }
         [Browsable(false)]
         public string FieldName
         {
             get
             {
-                string _result = default(string);
-                _result = GetFieldName();
-                return _result;
+                return GetFieldName();
             }
         }
         /// <summary>
@@ -351,27 +309,19 @@ namespace AMExtendedTableInfoUnit
         }
         internal object GetInstance()
         {
-            object _result = default(object);
-            _result = this;
-            return _result;
+            return this;
         }
         object IGetInstance.GetInstance()
         {
-            object result = default(object);
-            result = GetInstance();
-            return result;
+            return GetInstance();
         }
         internal TTableFieldType GetFieldType()
         {
-            TTableFieldType _result = default(TTableFieldType);
-            _result = FFieldType;
-            return _result;
+            return FFieldType;
         }
         TTableFieldType IExtendedFieldInfo.GetFieldType()
         {
-            TTableFieldType result = default(TTableFieldType);
-            result = GetFieldType();
-            return result;
+            return GetFieldType();
         }
         /// <summary>
         /// Builds a field from its XML description. The default text is converted to a variant that
@@ -518,65 +468,47 @@ namespace AMExtendedTableInfoUnit
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
-            __na21253d601aa31a4612b438b _result = default(__na21253d601aa31a4612b438b);
-            _result = TObjectHelper.ClassType(this);
-            return _result;
+            return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
         public static string ClassName(MetaClass Self)
         {
-            string _result = default(string);
-            _result = TObjectHelper.ClassName(Self);
-            return _result;
+            return TObjectHelper.ClassName(Self);
         }
         [TMethod(4u)]
         public static bool ClassNameIs(MetaClass Self, [In()] string Name)
         {
-            bool _result = default(bool);
-            _result = TObjectHelper.ClassNameIs(Self, Name);
-            return _result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         [TMethod(4u)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            __na21253d601aa31a4612b438b _result = default(__na21253d601aa31a4612b438b);
-            _result = TObjectHelper.ClassParent(Self);
-            return _result;
+            return TObjectHelper.ClassParent(Self);
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(MetaClass Self)
         {
-            System.Type _result = default(System.Type);
-            _result = TObjectHelper.ClassInfo(Self);
-            return _result;
+            return TObjectHelper.ClassInfo(Self);
         }
         [TMethod(4u)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
         {
-            bool _result = default(bool);
-            _result = TObjectHelper.InheritsFrom(Self, AClass);
-            return _result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [TMethod(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In()] string AName)
         {
-            System.Reflection.MemberInfo _result = default(System.Reflection.MemberInfo);
-            _result = TObjectHelper.MethodAddress(Self, AName);
-            return _result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         [TMethod(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
-            string _result = default(string);
-            _result = TObjectHelper.MethodName(Self, ACode);
-            return _result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
         public object FieldAddress([In()] string AName)
         {
-            object _result = default(object);
-            _result = TObjectHelper.FieldAddress(this, AName);
-            return _result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
         public void Dispatch(ref object Message)
         {
@@ -612,15 +544,11 @@ namespace AMExtendedTableInfoUnit
         }
         internal string GetTableName()
         {
-            string _result = default(string);
-            _result = FTableName;
-            return _result;
+            return FTableName;
         }
         string IAMExtendedTableInfo.GetTableName()
         {
-            string result = default(string);
-            result = GetTableName();
-            return result;
+            return GetTableName();
         }
         /// <summary>
         /// Loads the current row from the reader. Each column is looked up by the field name, so a
@@ -683,9 +611,7 @@ namespace AMExtendedTableInfoUnit
         }
         IExtendedFieldInfo IAMExtendedTableInfo.GetField(string FieldName)
         {
-            IExtendedFieldInfo result = default(IExtendedFieldInfo);
-            result = GetField(FieldName);
-            return result;
+            return GetField(FieldName);
         }
         /// <summary>
         /// Replaces this table's fields with clones of the source's fields. The table name and the
@@ -732,30 +658,22 @@ namespace AMExtendedTableInfoUnit
         }
         internal object GetInstance()
         {
-            object _result = default(object);
-            _result = this;
-            return _result;
+            return this;
         }
         object IGetInstance.GetInstance()
         {
-            object result = default(object);
-            result = GetInstance();
-            return result;
+            return GetInstance();
         }
         /// <summary>
         /// There is no null or range check. Calling this on a table without fields fails.
         /// </summary>
         internal TAMExtendedFieldInfo GetExtendedFieldInfo([In()] int Index)
         {
-            TAMExtendedFieldInfo _result = default(TAMExtendedFieldInfo);
-            _result = ((TAMExtendedFieldInfo)(((IGetInstance)(FList.Get(Index))).GetInstance()));
-            return _result;
+            return ((TAMExtendedFieldInfo)(((IGetInstance)(FList.Get(Index))).GetInstance()));
         }
         TAMExtendedFieldInfo IAMExtendedTableInfo.GetExtendedFieldInfo(int Index)
         {
-            TAMExtendedFieldInfo result = default(TAMExtendedFieldInfo);
-            result = GetExtendedFieldInfo(Index);
-            return result;
+            return GetExtendedFieldInfo(Index);
         }
         [IndexerName("ExtendedFieldInfo")]
         [Browsable(false)]
@@ -763,9 +681,7 @@ namespace AMExtendedTableInfoUnit
         {
             get
             {
-                TAMExtendedFieldInfo _result = default(TAMExtendedFieldInfo);
-                _result = GetExtendedFieldInfo(Index);
-                return _result;
+                return GetExtendedFieldInfo(Index);
             }
         }
         internal int GetCount()
@@ -783,9 +699,7 @@ namespace AMExtendedTableInfoUnit
         }
         int IAMExtendedTableInfo.GetCount()
         {
-            int result = default(int);
-            result = GetCount();
-            return result;
+            return GetCount();
         }
         public TAMExtendedTableInfo([In()] string TableName, TMakeDBOriginalEvent aOnMakeDBOriginal)
             : this()
@@ -921,9 +835,7 @@ namespace AMExtendedTableInfoUnit
         /// </summary>
         public static TAMExtendedTableInfo GetInstance(IAMExtendedTableInfo Info)
         {
-            TAMExtendedTableInfo _result = default(TAMExtendedTableInfo);
-            _result = ((TAMExtendedTableInfo)(((IGetInstance)(Info)).GetInstance()));
-            return _result;
+            return ((TAMExtendedTableInfo)(((IGetInstance)(Info)).GetInstance()));
         }
         public void Free()
         {
@@ -932,65 +844,47 @@ namespace AMExtendedTableInfoUnit
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
-            __na21253d601aa31a4612b438b _result = default(__na21253d601aa31a4612b438b);
-            _result = TObjectHelper.ClassType(this);
-            return _result;
+            return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
         public static string ClassName(MetaClass Self)
         {
-            string _result = default(string);
-            _result = TObjectHelper.ClassName(Self);
-            return _result;
+            return TObjectHelper.ClassName(Self);
         }
         [TMethod(4u)]
         public static bool ClassNameIs(MetaClass Self, [In()] string Name)
         {
-            bool _result = default(bool);
-            _result = TObjectHelper.ClassNameIs(Self, Name);
-            return _result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         [TMethod(4u)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            __na21253d601aa31a4612b438b _result = default(__na21253d601aa31a4612b438b);
-            _result = TObjectHelper.ClassParent(Self);
-            return _result;
+            return TObjectHelper.ClassParent(Self);
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(MetaClass Self)
         {
-            System.Type _result = default(System.Type);
-            _result = TObjectHelper.ClassInfo(Self);
-            return _result;
+            return TObjectHelper.ClassInfo(Self);
         }
         [TMethod(4u)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
         {
-            bool _result = default(bool);
-            _result = TObjectHelper.InheritsFrom(Self, AClass);
-            return _result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [TMethod(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In()] string AName)
         {
-            System.Reflection.MemberInfo _result = default(System.Reflection.MemberInfo);
-            _result = TObjectHelper.MethodAddress(Self, AName);
-            return _result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         [TMethod(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
-            string _result = default(string);
-            _result = TObjectHelper.MethodName(Self, ACode);
-            return _result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
         public object FieldAddress([In()] string AName)
         {
-            object _result = default(object);
-            _result = TObjectHelper.FieldAddress(this, AName);
-            return _result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
         public void Dispatch(ref object Message)
         {

@@ -51,9 +51,7 @@ namespace AMFinancialYearUnit
 		[return: TDate()]
 		internal TDateTime GetBeginDate( )
 		{
-			TDateTime result = default(TDateTime);
-			result = FBeginDate;
-			return result;
+			return FBeginDate;
 		}
 		
 		TDateTime IFinancialYearQuery.GetBeginDate( )
@@ -74,9 +72,7 @@ namespace AMFinancialYearUnit
 		[return: TDate()]
 		internal TDateTime GetBeginDateAsFrom( )
 		{
-			TDateTime result = default(TDateTime);
-			result = FBeginDateAsFrom;
-			return result;
+			return FBeginDateAsFrom;
 		}
 		
 		TDateTime IFinancialYearQuery.GetBeginDateAsFrom( )
@@ -97,9 +93,7 @@ namespace AMFinancialYearUnit
 		[return: TDate()]
 		internal TDateTime GetBeginDateUpTo( )
 		{
-			TDateTime result = default(TDateTime);
-			result = FBeginDateUpTo;
-			return result;
+			return FBeginDateUpTo;
 		}
 		
 		TDateTime IFinancialYearQuery.GetBeginDateUpTo( )
@@ -120,9 +114,7 @@ namespace AMFinancialYearUnit
 		[return: TDate()]
 		internal TDateTime GetEndDate( )
 		{
-			TDateTime result = default(TDateTime);
-			result = FEndDate;
-			return result;
+			return FEndDate;
 		}
 		
 		TDateTime IFinancialYearQuery.GetEndDate( )
@@ -143,9 +135,7 @@ namespace AMFinancialYearUnit
 		[return: TDate()]
 		internal TDateTime GetEndDateAsFrom( )
 		{
-			TDateTime result = default(TDateTime);
-			result = FEndDateAsFrom;
-			return result;
+			return FEndDateAsFrom;
 		}
 		
 		TDateTime IFinancialYearQuery.GetEndDateAsFrom( )
@@ -166,9 +156,7 @@ namespace AMFinancialYearUnit
 		[return: TDate()]
 		internal TDateTime GetEndDateUpTo( )
 		{
-			TDateTime result = default(TDateTime);
-			result = FEndDateUpTo;
-			return result;
+			return FEndDateUpTo;
 		}
 		
 		TDateTime IFinancialYearQuery.GetEndDateUpTo( )
@@ -216,9 +204,7 @@ namespace AMFinancialYearUnit
 		[return: TDate()]
 		internal TDateTime GetXFYLastYearBeginDate( )
 		{
-			TDateTime result = default(TDateTime);
-			result = FXFYLastYearBeginDate;
-			return result;
+			return FXFYLastYearBeginDate;
 		}
 		
 		TDateTime IFinancialYearQuery.GetXFYLastYearBeginDate( )
@@ -239,9 +225,7 @@ namespace AMFinancialYearUnit
 		[return: TDate()]
 		internal TDateTime GetXFYLastYearEndDate( )
 		{
-			TDateTime result = default(TDateTime);
-			result = FXFYLastYearEndDate;
-			return result;
+			return FXFYLastYearEndDate;
 		}
 		
 		TDateTime IFinancialYearQuery.GetXFYLastYearEndDate( )
@@ -261,9 +245,7 @@ namespace AMFinancialYearUnit
 		
 		internal TFinancialYearSortOrder GetSortOrder( )
 		{
-			TFinancialYearSortOrder result = default(TFinancialYearSortOrder);
-			result = FSortOrder;
-			return result;
+			return FSortOrder;
 		}
 		
 		TFinancialYearSortOrder IFinancialYearQuery.GetSortOrder( )
@@ -283,9 +265,7 @@ namespace AMFinancialYearUnit
 		
 		internal TSortDirection GetSortDirection( )
 		{
-			TSortDirection result = default(TSortDirection);
-			result = FSortDirection;
-			return result;
+			return FSortDirection;
 		}
 		
 		TSortDirection IFinancialYearQuery.GetSortDirection( )
@@ -305,9 +285,7 @@ namespace AMFinancialYearUnit
 		
 		internal object GetInstance( )
 		{
-			object result = default(object);
-			result = this;
-			return result;
+			return this;
 		}
 		
 		object IGetInstance.GetInstance( )
@@ -559,9 +537,7 @@ namespace AMFinancialYearUnit
 		/// </summary>
 		public static TFinancialYearQuery GetInstance(IFinancialYearQuery FinancialYearQuery)
 		{
-			TFinancialYearQuery Result = default(TFinancialYearQuery);
-			Result = (TFinancialYearQuery)((IGetInstance)FinancialYearQuery).GetInstance();
-			return Result;
+			return (TFinancialYearQuery)((IGetInstance)FinancialYearQuery).GetInstance();
 		}
 		
 		public void Free()

@@ -31,16 +31,12 @@ namespace AMJournalUnit
 
 		internal int GetFinancialYearUniqueId()
 		{
-			int result = default(int);
-			result = FFinancialYearUniqueId;
-			return result;
+			return FFinancialYearUniqueId;
 		}
 
 		int AccountsManagerInterfaceUnit.IJournalQuery.GetFinancialYearUniqueId()
 		{
-			int result = default(int);
-			result = GetFinancialYearUniqueId();
-			return result;
+			return GetFinancialYearUniqueId();
 		}
 
 		internal void SetFinancialYearUniqueId(int AFinancialYearUniqueId)
@@ -55,16 +51,12 @@ namespace AMJournalUnit
 
 		internal int GetFinancialYearAsFrom()
 		{
-			int result = default(int);
-			result = FFinancialYearAsFrom;
-			return result;
+			return FFinancialYearAsFrom;
 		}
 
 		int AccountsManagerInterfaceUnit.IJournalQuery.GetFinancialYearAsFrom()
 		{
-			int result = default(int);
-			result = GetFinancialYearAsFrom();
-			return result;
+			return GetFinancialYearAsFrom();
 		}
 
 		internal void SetFinancialYearAsFrom(int AFinancialYearUniqueId)
@@ -79,16 +71,12 @@ namespace AMJournalUnit
 
 		internal int GetFinancialYearUpTo()
 		{
-			int result = default(int);
-			result = FFinancialYearUpTo;
-			return result;
+			return FFinancialYearUpTo;
 		}
 
 		int AccountsManagerInterfaceUnit.IJournalQuery.GetFinancialYearUpTo()
 		{
-			int result = default(int);
-			result = GetFinancialYearUpTo();
-			return result;
+			return GetFinancialYearUpTo();
 		}
 
 		internal void SetFinancialYearUpTo(int AFinancialYearUniqueId)
@@ -103,16 +91,12 @@ namespace AMJournalUnit
 
 		internal int GetJournalUniqueId()
 		{
-			int result = default(int);
-			result = FJournalUniqueId;
-			return result;
+			return FJournalUniqueId;
 		}
 
 		int AccountsManagerInterfaceUnit.IJournalQuery.GetJournalUniqueId()
 		{
-			int result = default(int);
-			result = GetJournalUniqueId();
-			return result;
+			return GetJournalUniqueId();
 		}
 
 		internal void SetJournalUniqueId(int AJournalUniqueId)
@@ -127,16 +111,12 @@ namespace AMJournalUnit
 
 		internal string GetJournalId()
 		{
-			string result = default(string);
-			result = FJournalId;
-			return result;
+			return FJournalId;
 		}
 
 		string AccountsManagerInterfaceUnit.IJournalQuery.GetJournalId()
 		{
-			string result = default(string);
-			result = GetJournalId();
-			return result;
+			return GetJournalId();
 		}
 
 		internal void SetJournalId([In] string AJournalId)
@@ -154,16 +134,12 @@ namespace AMJournalUnit
 
 		internal string GetJournalIdAsFrom()
 		{
-			string result = default(string);
-			result = FJournalIdAsFrom;
-			return result;
+			return FJournalIdAsFrom;
 		}
 
 		string AccountsManagerInterfaceUnit.IJournalQuery.GetJournalIdAsFrom()
 		{
-			string result = default(string);
-			result = GetJournalIdAsFrom();
-			return result;
+			return GetJournalIdAsFrom();
 		}
 
 		internal void SetJournalIdAsFrom([In] string AJournalId)
@@ -179,16 +155,12 @@ namespace AMJournalUnit
 
 		internal string GetJournalIdUpTo()
 		{
-			string result = default(string);
-			result = FJournalIdUpTo;
-			return result;
+			return FJournalIdUpTo;
 		}
 
 		string AccountsManagerInterfaceUnit.IJournalQuery.GetJournalIdUpTo()
 		{
-			string result = default(string);
-			result = GetJournalIdUpTo();
-			return result;
+			return GetJournalIdUpTo();
 		}
 
 		internal void SetJournalIdUpTo([In] string AJournalId)
@@ -204,16 +176,12 @@ namespace AMJournalUnit
 
 		internal TJournalSortOrder GetSortOrder()
 		{
-			TJournalSortOrder result = default(TJournalSortOrder);
-			result = FSortOrder;
-			return result;
+			return FSortOrder;
 		}
 
 		TJournalSortOrder AccountsManagerInterfaceUnit.IJournalQuery.GetSortOrder()
 		{
-			TJournalSortOrder result = default(TJournalSortOrder);
-			result = GetSortOrder();
-			return result;
+			return GetSortOrder();
 		}
 
 		internal void SetSortOrder(TJournalSortOrder Value)
@@ -228,16 +196,12 @@ namespace AMJournalUnit
 
 		internal TSortDirection GetSortDirection()
 		{
-			TSortDirection result = default(TSortDirection);
-			result = FSortDirection;
-			return result;
+			return FSortDirection;
 		}
 
 		TSortDirection AccountsManagerInterfaceUnit.IJournalQuery.GetSortDirection()
 		{
-			TSortDirection result = default(TSortDirection);
-			result = GetSortDirection();
-			return result;
+			return GetSortDirection();
 		}
 
 		internal void SetSortDirection(TSortDirection Value)
@@ -252,16 +216,12 @@ namespace AMJournalUnit
 
 		internal object GetInstance()
 		{
-			object result = default(object);
-			result = this;
-			return result;
+			return this;
 		}
 
 		object AMConstantsUnit.IGetInstance.GetInstance()
 		{
-			object result = default(object);
-			result = GetInstance();
-			return result;
+			return GetInstance();
 		}
 
 		internal void Validate()
@@ -404,9 +364,7 @@ namespace AMJournalUnit
 		/// </summary>
 		public static TJournalQuery GetInstance(IJournalQuery JournalQuery)
 		{
-			TJournalQuery result = default(TJournalQuery);
-			result = (TJournalQuery)((IGetInstance)JournalQuery).GetInstance();
-			return result;
+			return (TJournalQuery)((IGetInstance)JournalQuery).GetInstance();
 		}
 
 		public void Free()
@@ -416,9 +374,7 @@ namespace AMJournalUnit
 
 		public object FieldAddress([In] string AName)
 		{
-			object result = default(object);
-			result = (TObjectHelper.FieldAddress(this, AName));
-			return result;
+			return (TObjectHelper.FieldAddress(this, AName));
 		}
 
 		public void Dispatch(ref object Message)
@@ -499,30 +455,22 @@ namespace AMJournalUnit
 
 		internal IJournal GetJournal(int AIndex)
 		{
-			IJournal result = default(IJournal);
-			result = (IJournal)(FList[AIndex]);
-			return result;
+			return (IJournal)(FList[AIndex]);
 		}
 
 		IJournal AccountsManagerInterfaceUnit.IJournalList.GetJournal(int AIndex)
 		{
-			IJournal result = default(IJournal);
-			result = GetJournal(AIndex);
-			return result;
+			return GetJournal(AIndex);
 		}
 
 		internal int GetCount()
 		{
-			int result = default(int);
-			result = FList.Count;
-			return result;
+			return FList.Count;
 		}
 
 		int AccountsManagerInterfaceUnit.IJournalList.GetCount()
 		{
-			int result = default(int);
-			result = GetCount();
-			return result;
+			return GetCount();
 		}
 
 		/// <summary>
@@ -540,16 +488,12 @@ namespace AMJournalUnit
 
 		internal object GetInstance()
 		{
-			object result = default(object);
-			result = this;
-			return result;
+			return this;
 		}
 
 		object AMConstantsUnit.IGetInstance.GetInstance()
 		{
-			object result = default(object);
-			result = GetInstance();
-			return result;
+			return GetInstance();
 		}
 
 		public TJournalList([IInterface] object AAccountsManager)
@@ -597,9 +541,7 @@ namespace AMJournalUnit
 
 		public static TJournalList GetInstance(IJournalList JournalList)
 		{
-			TJournalList result = default(TJournalList);
-			result = (TJournalList)((IGetInstance)JournalList).GetInstance();
-			return result;
+			return (TJournalList)((IGetInstance)JournalList).GetInstance();
 		}
 
 		public void Free()
@@ -609,9 +551,7 @@ namespace AMJournalUnit
 
 		public object FieldAddress([In] string AName)
 		{
-			object result = default(object);
-			result = (TObjectHelper.FieldAddress(this, AName));
-			return result;
+			return (TObjectHelper.FieldAddress(this, AName));
 		}
 
 		public void Dispatch(ref object Message)

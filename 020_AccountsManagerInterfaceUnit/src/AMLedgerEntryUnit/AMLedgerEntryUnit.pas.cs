@@ -42,9 +42,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
 
   internal int GetLedgerEntryUniqueId()
   {
-    int Result = default(int);
-    Result = this.FLedgerEntryUniqueId;
-    return Result;
+    return this.FLedgerEntryUniqueId;
   }
 
   int AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetLedgerEntryUniqueId()
@@ -63,9 +61,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
 
   internal int GetJournalEntryUniqueId()
   {
-    int Result = default(int);
-    Result = this.FJournalEntryUniqueId;
-    return Result;
+    return this.FJournalEntryUniqueId;
   }
 
   int AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetJournalEntryUniqueId()
@@ -84,9 +80,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
 
   internal int GetAccountUniqueId()
   {
-    int Result = default(int);
-    Result = this.FAccountUniqueId;
-    return Result;
+    return this.FAccountUniqueId;
   }
 
   int AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetAccountUniqueId()
@@ -105,9 +99,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
 
   internal int GetAccountingObjectUniqueId()
   {
-    int Result = default(int);
-    Result = this.FAccountingObjectUniqueId;
-    return Result;
+    return this.FAccountingObjectUniqueId;
   }
 
   int AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetAccountingObjectUniqueId()
@@ -127,9 +119,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
   [return: Borland.Delphi.TDate]
   internal Borland.Delphi.TDateTime GetLedgerEntryDateAsFrom()
   {
-    Borland.Delphi.TDateTime Result = default(Borland.Delphi.TDateTime);
-    Result = this.FLedgerEntryDateAsFrom;
-    return Result;
+    return this.FLedgerEntryDateAsFrom;
   }
 
   Borland.Delphi.TDateTime AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetLedgerEntryDateAsFrom()
@@ -149,9 +139,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
   [return: Borland.Delphi.TDate]
   internal Borland.Delphi.TDateTime GetLedgerEntryDateUpTo()
   {
-    Borland.Delphi.TDateTime Result = default(Borland.Delphi.TDateTime);
-    Result = this.FLedgerEntryDateUpTo;
-    return Result;
+    return this.FLedgerEntryDateUpTo;
   }
 
   Borland.Delphi.TDateTime AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetLedgerEntryDateUpTo()
@@ -170,9 +158,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
 
   internal string GetAmounts()
   {
-    string Result = default(string);
-    Result = this.FAmounts;
-    return Result;
+    return this.FAmounts;
   }
 
   string AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetAmounts()
@@ -192,9 +178,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
 
   internal AccountsManagerInterfaceUnit.TSetOfLedgerEntryStatus GetSetOfLedgerEntryStatus()
   {
-    AccountsManagerInterfaceUnit.TSetOfLedgerEntryStatus Result = default(AccountsManagerInterfaceUnit.TSetOfLedgerEntryStatus);
-    Result = this.FSetOfLedgerEntryStatus;
-    return Result;
+    return this.FSetOfLedgerEntryStatus;
   }
 
   AccountsManagerInterfaceUnit.TSetOfLedgerEntryStatus AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetSetOfLedgerEntryStatus()
@@ -213,9 +197,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
 
   internal AccountsManagerInterfaceUnit.TLedgerEntrySortOrder GetSortOrder()
   {
-    AccountsManagerInterfaceUnit.TLedgerEntrySortOrder Result = default(AccountsManagerInterfaceUnit.TLedgerEntrySortOrder);
-    Result = this.FSortOrder;
-    return Result;
+    return this.FSortOrder;
   }
 
   AccountsManagerInterfaceUnit.TLedgerEntrySortOrder AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetSortOrder()
@@ -234,9 +216,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
 
   internal AccountsManagerInterfaceUnit.TSortDirection GetSortDirection()
   {
-    AccountsManagerInterfaceUnit.TSortDirection Result = default(AccountsManagerInterfaceUnit.TSortDirection);
-    Result = this.FSortDirection;
-    return Result;
+    return this.FSortDirection;
   }
 
   AccountsManagerInterfaceUnit.TSortDirection AccountsManagerInterfaceUnit.ILedgerEntryQuery.GetSortDirection()
@@ -259,9 +239,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
   /// </summary>
   internal object GetInstance()
   {
-    object Result = default(object);
-    Result = this;
-    return Result;
+    return this;
   }
 
   object AMConstantsUnit.IGetInstance.GetInstance()
@@ -450,9 +428,7 @@ public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEnt
   /// </summary>
   public static TLedgerEntryQuery GetInstance(AccountsManagerInterfaceUnit.ILedgerEntryQuery LedgerEntryQuery)
   {
-    TLedgerEntryQuery Result = default(TLedgerEntryQuery);
-    Result = (TLedgerEntryQuery)((AMConstantsUnit.IGetInstance)(LedgerEntryQuery)).GetInstance();
-    return Result;
+    return (TLedgerEntryQuery)((AMConstantsUnit.IGetInstance)(LedgerEntryQuery)).GetInstance();
   }
 }
 

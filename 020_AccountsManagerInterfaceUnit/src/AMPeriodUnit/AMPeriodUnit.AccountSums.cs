@@ -28,16 +28,12 @@ namespace AMPeriodUnit
 		
 		internal int GetCount()
 		{
-			int Result = 0;
-			Result = FItemList.Count;
-			return Result;
+			return FItemList.Count;
 		}
 		
 		internal TObjectSum GetItem(int I)
 		{
-			TObjectSum Result = default(TObjectSum);
-			Result = FItemList[I] as TObjectSum;
-			return Result;
+			return FItemList[I] as TObjectSum;
 		}
 		
 		/// <summary>
@@ -64,9 +60,7 @@ namespace AMPeriodUnit
 		/// </summary>
 		public bool Search(TObjectSum SearchObject, ref int Index)
 		{
-			bool Result = false;
-			Result = FItemList.Search(SearchObject, ref Index);
-			return Result;
+			return FItemList.Search(SearchObject, ref Index);
 		}
 
 		[Browsable(false)]
@@ -74,9 +68,7 @@ namespace AMPeriodUnit
 		{
 			get
 			{
-				int Result = 0;
-				Result = FAccountUniqueId;
-				return Result;
+				return FAccountUniqueId;
 			}
 			set
 			{
@@ -135,9 +127,7 @@ namespace AMPeriodUnit
 		{
 			get
 			{
-				TObjectSum Result = default(TObjectSum);
-				Result = GetItem(I);
-				return Result;
+				return GetItem(I);
 			}
 		}
 		
@@ -146,9 +136,7 @@ namespace AMPeriodUnit
 		{
 			get
 			{
-				int Result = 0;
-				Result = GetCount();
-				return Result;
+				return GetCount();
 			}
 		}
 	}
@@ -172,9 +160,7 @@ namespace AMPeriodUnit
 		{
 			get
 			{
-				int Result = 0;
-				Result = FAccountingObjectUniqueId;
-				return Result;
+				return FAccountingObjectUniqueId;
 			}
 			set
 			{

@@ -27,9 +27,7 @@ namespace AMPeriodUnit
 		
 		internal IPeriod GetPeriod(int AIndex)
 		{
-			IPeriod Result = default(IPeriod);
-			Result = (IPeriod) FList[AIndex];
-			return Result;
+			return (IPeriod) FList[AIndex];
 		}
 		
 		IPeriod AccountsManagerInterfaceUnit.IPeriodList.GetPeriod(int AIndex)
@@ -39,9 +37,7 @@ namespace AMPeriodUnit
 		
 		internal int GetCount()
 		{
-			int Result = 0;
-			Result = FList.Count;
-			return Result;
+			return FList.Count;
 		}
 		
 		int AccountsManagerInterfaceUnit.IPeriodList.GetCount()
@@ -167,9 +163,7 @@ namespace AMPeriodUnit
 		
 		internal object GetInstance()
 		{
-			object Result = default(object);
-			Result = this;
-			return Result;
+			return this;
 		}
 		
 		object AMConstantsUnit.IGetInstance.GetInstance()
@@ -183,9 +177,7 @@ namespace AMPeriodUnit
 		/// </summary>
 		internal int CompareByUniqueId([IInterface] object CurrentItem, [IInterface] object SearchKey)
 		{
-			int Result = 0;
-			Result = ((IPeriod) CurrentItem).UniqueId - ((IPeriod) SearchKey).UniqueId;
-			return Result;
+			return ((IPeriod) CurrentItem).UniqueId - ((IPeriod) SearchKey).UniqueId;
 		}
 		
 		internal int GetNumberOfPeriodsInFinancialYear(int FinancialYearUniqueId)
@@ -451,9 +443,7 @@ namespace AMPeriodUnit
 		
 		public static TPeriodList GetInstance(IPeriodList PeriodList)
 		{
-			TPeriodList Result = default(TPeriodList);
-			Result = (TPeriodList) ((IGetInstance) PeriodList).GetInstance();
-			return Result;
+			return (TPeriodList) ((IGetInstance) PeriodList).GetInstance();
 		}
 		
 		/// <summary>

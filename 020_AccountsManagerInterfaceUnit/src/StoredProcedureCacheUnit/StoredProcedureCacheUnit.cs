@@ -351,9 +351,7 @@ namespace StoredProcedureCacheUnit
 		{
 			get
 			{
-				OleDbConnection Result = null;
-				Result = this.FOleDbConnection;
-				return Result;
+				return this.FOleDbConnection;
 			}
 			set
 			{

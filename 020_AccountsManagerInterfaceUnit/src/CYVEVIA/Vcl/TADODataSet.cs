@@ -33,9 +33,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TIndexDefs result = null;
-				result = base.IndexDefs;
-				return result;
+				return base.IndexDefs;
 			}
 			set
 			{
@@ -47,9 +45,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				string result = null;
-				result = base.CommandText;
-				return result;
+				return base.CommandText;
 			}
 			set
 			{
@@ -62,9 +58,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				int result = 0;
-				result = base.CommandTimeout;
-				return result;
+				return base.CommandTimeout;
 			}
 			set
 			{
@@ -89,9 +83,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TDataSetField result = null;
-				result = base.DataSetField;
-				return result;
+				return base.DataSetField;
 			}
 			set
 			{
@@ -103,9 +95,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TDataSource result = null;
-				result = base.DataSource;
-				return result;
+				return base.DataSource;
 			}
 			set
 			{
@@ -118,9 +108,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				bool result = false;
-				result = base.EnableBCD;
-				return result;
+				return base.EnableBCD;
 			}
 			set
 			{
@@ -131,9 +119,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TFieldDefs result = null;
-				result = base.FieldDefs;
-				return result;
+				return base.FieldDefs;
 			}
 			set
 			{
@@ -142,18 +128,14 @@ namespace CYVEVIA.Vcl
 		}
 		public new bool stored_FieldDefs()
 		{
-			bool result = false;
-			result = base.stored_FieldDefs();
-			return result;
+			return base.stored_FieldDefs();
 		}
 		[Browsable(true)]
 		public new string IndexName
 		{
 			get
 			{
-				string result = null;
-				result = base.IndexName;
-				return result;
+				return base.IndexName;
 			}
 			set
 			{
@@ -165,9 +147,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				string result = null;
-				result = base.IndexFieldNames;
-				return result;
+				return base.IndexFieldNames;
 			}
 			set
 			{
@@ -179,9 +159,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				string result = null;
-				result = base.MasterFields;
-				return result;
+				return base.MasterFields;
 			}
 			set
 			{
@@ -194,9 +172,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				bool result = false;
-				result = base.ParamCheck;
-				return result;
+				return base.ParamCheck;
 			}
 			set
 			{
@@ -208,9 +184,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TParameters result = null;
-				result = base.Parameters;
-				return result;
+				return base.Parameters;
 			}
 			set
 			{
@@ -223,9 +197,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				bool result = false;
-				result = base.Prepared;
-				return result;
+				return base.Prepared;
 			}
 			set
 			{
@@ -258,9 +230,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				TRDSConnection result = null;
-				result = FRDSConnection;
-				return result;
+				return FRDSConnection;
 			}
 			set
 			{
@@ -273,9 +243,7 @@ namespace CYVEVIA.Vcl
 		{
 			get
 			{
-				bool result = false;
-				result = base.StoreDefs;
-				return result;
+				return base.StoreDefs;
 			}
 			set
 			{

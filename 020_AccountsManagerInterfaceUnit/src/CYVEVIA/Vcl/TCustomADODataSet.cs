@@ -585,9 +585,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.GetCacheSize
 		
 		internal int GetCommandTimeout() {
-			int Result = 0;
-			Result = this.Command.CommandTimeout;
-			return Result;
+			return this.Command.CommandTimeout;
 		} // TCustomADODataSet.GetCommandTimeout
 		
 		internal TCommandType GetCommandType() {
@@ -608,9 +606,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.GetConnection
 		
 		internal string GetConnectionString() {
-			string Result = null;
-			Result = this.Command.ConnectionString;
-			return Result;
+			return this.Command.ConnectionString;
 		} // TCustomADODataSet.GetConnectionString
 		
 		internal TCursorLocation GetCursorLocation() {
@@ -628,15 +624,11 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.GetCursorType
 		
 		internal TExecuteOptions GetExecuteOptions() {
-			TExecuteOptions Result = default(TExecuteOptions);
-			Result = this.Command.ExecuteOptions;
-			return Result;
+			return this.Command.ExecuteOptions;
 		} // TCustomADODataSet.GetExecuteOptions
 		
 		internal Borland.Vcl.TField GetIndexField(int Index) {
-			Borland.Vcl.TField Result = null;
-			Result = this.FIndexFields[Index] as Borland.Vcl.TField;
-			return Result;
+			return this.FIndexFields[Index] as Borland.Vcl.TField;
 		} // TCustomADODataSet.GetIndexField
 		
 		internal int GetIndexFieldCount() {
@@ -684,9 +676,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.GetMarshalOptions
 		
 		internal string GetMasterFields() {
-			string Result = null;
-			Result = this.MasterDataLink.FieldNames;
-			return Result;
+			return this.MasterDataLink.FieldNames;
 		} // TCustomADODataSet.GetMasterFields
 		
 		internal int GetMaxRecords() {
@@ -697,21 +687,15 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.GetMaxRecords
 		
 		internal bool GetParamCheck() {
-			bool Result = false;
-			Result = this.Command.ParamCheck;
-			return Result;
+			return this.Command.ParamCheck;
 		} // TCustomADODataSet.GetParamCheck
 		
 		internal TParameters GetParameters() {
-			TParameters Result = null;
-			Result = this.Command.Parameters;
-			return Result;
+			return this.Command.Parameters;
 		} // TCustomADODataSet.GetParameters
 		
 		internal bool GetPrepared() {
-			bool Result = false;
-			Result = (int)this.Command.Prepared != 0;
-			return Result;
+			return (int)this.Command.Prepared != 0;
 		} // TCustomADODataSet.GetPrepared
 		
 		internal Borland.Vcl.Properties GetProperties() {
@@ -755,9 +739,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal Borland.Vcl.TMasterDataLink MasterDataLink {
 			get {
-				Borland.Vcl.TMasterDataLink Result = default(Borland.Vcl.TMasterDataLink);
-				Result = this.FMasterDataLink;
-				return Result;
+				return this.FMasterDataLink;
 			}
 		} // TCustomADODataSet.get_MasterDataLink
 		
@@ -771,17 +753,13 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal TADOCommand Command {
 			get {
-				TADOCommand Result = default(TADOCommand);
-				Result = this.FCommand;
-				return Result;
+				return this.FCommand;
 			}
 		} // TCustomADODataSet.get_Command
 		
 		protected internal string CommandText {
 			get {
-				string Result = null;
-				Result = this.GetCommandText();
-				return Result;
+				return this.GetCommandText();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetCommandText(value);
@@ -790,9 +768,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal int CommandTimeout {
 			get {
-				int Result = 0;
-				Result = this.GetCommandTimeout();
-				return Result;
+				return this.GetCommandTimeout();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetCommandTimeout(value);
@@ -801,9 +777,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal TCommandType CommandType {
 			get {
-				TCommandType Result = default(TCommandType);
-				Result = this.GetCommandType();
-				return Result;
+				return this.GetCommandType();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetCommandType(value);
@@ -812,9 +786,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal Borland.Vcl.TDataSource DataSource {
 			get {
-				Borland.Vcl.TDataSource Result = null;
-				Result = this.GetDataSource();
-				return Result;
+				return this.GetDataSource();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetDataSource(value);
@@ -823,9 +795,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal Borland.Vcl.TFieldDefs get_FieldDefs() {
-			Borland.Vcl.TFieldDefs Result = null;
-			Result = base.FieldDefs;
-			return Result;
+			return base.FieldDefs;
 		} // TCustomADODataSet.FieldDefs_get
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -834,16 +804,12 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.FieldDefs_set
 		
 		protected internal bool stored_FieldDefs() {
-			bool Result = false;
-			Result = this.FStoreDefs;
-			return Result;
+			return this.FStoreDefs;
 		} // TCustomADODataSet.stored_FieldDefs
 		
 		protected internal Borland.Vcl.TIndexDefs IndexDefs {
 			get {
-				Borland.Vcl.TIndexDefs Result = default(Borland.Vcl.TIndexDefs);
-				Result = this.FIndexDefs;
-				return Result;
+				return this.FIndexDefs;
 			}
 			set {
 				this.FIndexDefs = value;
@@ -852,9 +818,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal string IndexFieldNames {
 			get {
-				string Result = null;
-				Result = this.GetIndexFieldNames();
-				return Result;
+				return this.GetIndexFieldNames();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetIndexFieldNames(value);
@@ -863,9 +827,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal string MasterFields {
 			get {
-				string Result = null;
-				Result = this.GetMasterFields();
-				return Result;
+				return this.GetMasterFields();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetMasterFields(value);
@@ -874,9 +836,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal bool ParamCheck {
 			get {
-				bool Result = false;
-				Result = this.GetParamCheck();
-				return Result;
+				return this.GetParamCheck();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetParamCheck(value);
@@ -885,9 +845,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal TParameters Parameters {
 			get {
-				TParameters Result = null;
-				Result = this.GetParameters();
-				return Result;
+				return this.GetParameters();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetParameters(value);
@@ -896,9 +854,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal bool Prepared {
 			get {
-				bool Result = false;
-				Result = this.GetPrepared();
-				return Result;
+				return this.GetPrepared();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetPrepared(value);
@@ -907,9 +863,7 @@ namespace CYVEVIA.Vcl {
 		
 		protected internal bool StoreDefs {
 			get {
-				bool Result = false;
-				Result = this.FStoreDefs;
-				return Result;
+				return this.FStoreDefs;
 			}
 			set {
 				this.FStoreDefs = value;
@@ -1110,15 +1064,11 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.PSInTransaction
 		
 		protected internal override bool PSIsSQLSupported() {
-			bool Result = false;
-			Result = true;
-			return Result;
+			return true;
 		} // TCustomADODataSet.PSIsSQLSupported
 		
 		protected internal override bool PSIsSQLBased() {
-			bool Result = false;
-			Result = true;
-			return Result;
+			return true;
 		} // TCustomADODataSet.PSIsSQLBased
 		
 		protected internal override void PSReset() {
@@ -1180,9 +1130,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.PSExecuteStatement
 		
 		protected internal override string PSGetQuoteChar() {
-			string Result = null;
-			Result = "";
-			return Result;
+			return "";
 		} // TCustomADODataSet.PSGetQuoteChar
 		
 		protected internal override void PSGetAttributes(Borland.Vcl.TList List) {
@@ -1271,9 +1219,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.PSGetTableName
 		
 		protected internal override Borland.Vcl.TIndexDefs PSGetIndexDefs([System.Runtime.InteropServices.DefaultParameterValueAttribute(Borland.Vcl.TIndexOptions.ixPrimary | Borland.Vcl.TIndexOptions.ixUnique | Borland.Vcl.TIndexOptions.ixDescending | Borland.Vcl.TIndexOptions.ixCaseInsensitive | Borland.Vcl.TIndexOptions.ixExpression | Borland.Vcl.TIndexOptions.ixNonMaintained)]Borland.Vcl.TIndexOptions IndexTypes) {
-			Borland.Vcl.TIndexDefs Result = default(Borland.Vcl.TIndexDefs);
-			Result = base.GetIndexDefs(this.IndexDefs, IndexTypes);
-			return Result;
+			return base.GetIndexDefs(this.IndexDefs, IndexTypes);
 		} // TCustomADODataSet.PSGetIndexDefs
 		
 		protected internal override Borland.Vcl.EUpdateError PSGetUpdateException(System.Exception E, Borland.Vcl.EUpdateError Prev) {
@@ -1369,15 +1315,11 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.PSEndTransaction
 		
 		protected internal override bool PSUpdateRecord(Borland.Vcl.TUpdateKind UpdateKind, Borland.Vcl.TDataSet Delta) {
-			bool Result = false;
-			Result = false;
-			return Result;
+			return false;
 		} // TCustomADODataSet.PSUpdateRecord
 		
 		protected internal override string PSGetCommandText() {
-			string Result = null;
-			Result = this.CommandText;
-			return Result;
+			return this.CommandText;
 		} // TCustomADODataSet.PSGetCommandText
 		
 		protected internal override Borland.Vcl.TPSCommandType PSGetCommandType() {
@@ -1550,21 +1492,15 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.GetBookmarkFlag
 		
 		protected internal override bool GetCanModify() {
-			bool Result = false;
-			Result = (int)this.Recordset.Supports(0x01008100u) != 0;
-			return Result;
+			return (int)this.Recordset.Supports(0x01008100u) != 0;
 		} // TCustomADODataSet.GetCanModify
 		
 		protected internal string GetCommandText() {
-			string Result = null;
-			Result = this.Command.CommandText;
-			return Result;
+			return this.Command.CommandText;
 		} // TCustomADODataSet.GetCommandText
 		
 		protected internal override Borland.Vcl.TDataSource GetDataSource() {
-			Borland.Vcl.TDataSource Result = null;
-			Result = this.MasterDataLink.DataSource;
-			return Result;
+			return this.MasterDataLink.DataSource;
 		} // TCustomADODataSet.GetDataSource
 		
 		protected internal override int GetRecNo() {
@@ -1633,9 +1569,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.GetRecordCount
 		
 		protected internal override ushort GetRecordSize() {
-			ushort Result = 0;
-			Result = (ushort)this.FRecBufSize;
-			return Result;
+			return (ushort)this.FRecBufSize;
 		} // TCustomADODataSet.GetRecordSize
 		
 		[return:Borland.Vcl.Variant]
@@ -1945,9 +1879,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.InternalSetToRecord
 		
 		protected internal override bool IsCursorOpen() {
-			bool Result = false;
-			Result = (this.RecordsetState & TObjectStates.stOpen) != 0;
-			return Result;
+			return (this.RecordsetState & TObjectStates.stOpen) != 0;
 		} // TCustomADODataSet.IsCursorOpen
 		
 		protected internal override void Loaded() {
@@ -2266,9 +2198,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.SetCommandType
 		
 		protected internal virtual bool SetConnectionFlag(int Flag, bool Value) {
-			bool Result = false;
-			Result = this.Command.SetConnectionFlag(Flag, Value);
-			return Result;
+			return this.Command.SetConnectionFlag(Flag, Value);
 		} // TCustomADODataSet.SetConnectionFlag
 		
 		protected internal virtual void SetDataSource([System.Runtime.InteropServices.In]Borland.Vcl.TDataSource Value) {
@@ -2750,9 +2680,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.CompareBookmarks
 		
 		public override Borland.Vcl.TStream CreateBlobStream(Borland.Vcl.TField Field, Borland.Vcl.TBlobStreamMode Mode) {
-			Borland.Vcl.TStream Result = null;
-			Result = new TADOBlobStream((Borland.Vcl.TBlobField)(object)Field, Mode);
-			return Result;
+			return new TADOBlobStream((Borland.Vcl.TBlobField)(object)Field, Mode);
 		} // TCustomADODataSet.CreateBlobStream
 		
 		public void DeleteRecords([System.Runtime.InteropServices.DefaultParameterValueAttribute(TAffectRecords.arAll)]TAffectRecords AffectRecords) {
@@ -2766,9 +2694,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(false)]
 		public bool EnableBCD {
 			get {
-				bool Result = false;
-				Result = this.FEnableBCD;
-				return Result;
+				return this.FEnableBCD;
 			}
 			set {
 				this.FEnableBCD = value;
@@ -2801,15 +2727,11 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.FilterOnBookmarks
 		
 		public override int GetBlobFieldData(int FieldNo, ref byte[] Buffer) {
-			int Result = 0;
-			Result = base.GetBlobFieldData(FieldNo, ref Buffer);
-			return Result;
+			return base.GetBlobFieldData(FieldNo, ref Buffer);
 		} // TCustomADODataSet.GetBlobFieldData
 		
 		public override bool GetFieldData(Borland.Vcl.TField Field, System.IntPtr Buffer) {
-			bool Result = false;
-			Result = this.GetFieldData(Field, Buffer, true);
-			return Result;
+			return this.GetFieldData(Field, Buffer, true);
 		} // TCustomADODataSet.GetFieldData
 		
 		/// <summary>
@@ -2856,9 +2778,7 @@ namespace CYVEVIA.Vcl {
 		} // TCustomADODataSet.GetFieldData
 		
 		public override bool GetFieldData(int FieldNo, System.IntPtr Buffer) {
-			bool Result = false;
-			Result = this.GetFieldData(this.FieldByNumber(FieldNo), Buffer);
-			return Result;
+			return this.GetFieldData(this.FieldByNumber(FieldNo), Buffer);
 		} // TCustomADODataSet.GetFieldData
 		
 		public override bool IsSequenced() {
@@ -2976,9 +2896,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(false)]
 		public Borland.Vcl.TField this[int Index] {
 			get {
-				Borland.Vcl.TField Result = default(Borland.Vcl.TField);
-				Result = this.GetIndexField(Index);
-				return Result;
+				return this.GetIndexField(Index);
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetIndexField(Index, value);
@@ -2987,9 +2905,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforeOpen() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforeOpen;
-			return Result;
+			return base.BeforeOpen;
 		} // TCustomADODataSet.BeforeOpen_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -2999,9 +2915,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterOpen() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterOpen;
-			return Result;
+			return base.AfterOpen;
 		} // TCustomADODataSet.AfterOpen_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3011,9 +2925,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforeClose() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforeClose;
-			return Result;
+			return base.BeforeClose;
 		} // TCustomADODataSet.BeforeClose_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3023,9 +2935,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterClose() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterClose;
-			return Result;
+			return base.AfterClose;
 		} // TCustomADODataSet.AfterClose_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3035,9 +2945,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforeInsert() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforeInsert;
-			return Result;
+			return base.BeforeInsert;
 		} // TCustomADODataSet.BeforeInsert_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3047,9 +2955,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterInsert() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterInsert;
-			return Result;
+			return base.AfterInsert;
 		} // TCustomADODataSet.AfterInsert_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3059,9 +2965,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforeEdit() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforeEdit;
-			return Result;
+			return base.BeforeEdit;
 		} // TCustomADODataSet.BeforeEdit_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3071,9 +2975,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterEdit() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterEdit;
-			return Result;
+			return base.AfterEdit;
 		} // TCustomADODataSet.AfterEdit_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3083,9 +2985,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforePost() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforePost;
-			return Result;
+			return base.BeforePost;
 		} // TCustomADODataSet.BeforePost_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3095,9 +2995,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterPost() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterPost;
-			return Result;
+			return base.AfterPost;
 		} // TCustomADODataSet.AfterPost_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3107,9 +3005,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforeCancel() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforeCancel;
-			return Result;
+			return base.BeforeCancel;
 		} // TCustomADODataSet.BeforeCancel_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3119,9 +3015,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterCancel() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterCancel;
-			return Result;
+			return base.AfterCancel;
 		} // TCustomADODataSet.AfterCancel_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3131,9 +3025,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforeDelete() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforeDelete;
-			return Result;
+			return base.BeforeDelete;
 		} // TCustomADODataSet.BeforeDelete_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3143,9 +3035,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterDelete() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterDelete;
-			return Result;
+			return base.AfterDelete;
 		} // TCustomADODataSet.AfterDelete_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3155,9 +3045,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforeScroll() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforeScroll;
-			return Result;
+			return base.BeforeScroll;
 		} // TCustomADODataSet.BeforeScroll_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3167,9 +3055,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterScroll() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterScroll;
-			return Result;
+			return base.AfterScroll;
 		} // TCustomADODataSet.AfterScroll_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3179,9 +3065,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_BeforeRefresh() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.BeforeRefresh;
-			return Result;
+			return base.BeforeRefresh;
 		} // TCustomADODataSet.BeforeRefresh_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3191,9 +3075,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_AfterRefresh() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.AfterRefresh;
-			return Result;
+			return base.AfterRefresh;
 		} // TCustomADODataSet.AfterRefresh_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3203,9 +3085,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_OnCalcFields() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.OnCalcFields;
-			return Result;
+			return base.OnCalcFields;
 		} // TCustomADODataSet.OnCalcFields_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3215,9 +3095,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetErrorEvent get_OnDeleteError() {
-			Borland.Vcl.TDataSetErrorEvent Result = default(Borland.Vcl.TDataSetErrorEvent);
-			Result = base.OnDeleteError;
-			return Result;
+			return base.OnDeleteError;
 		} // TCustomADODataSet.OnDeleteError_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3227,9 +3105,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetErrorEvent get_OnEditError() {
-			Borland.Vcl.TDataSetErrorEvent Result = default(Borland.Vcl.TDataSetErrorEvent);
-			Result = base.OnEditError;
-			return Result;
+			return base.OnEditError;
 		} // TCustomADODataSet.OnEditError_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3239,9 +3115,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TFilterRecordEvent get_OnFilterRecord() {
-			Borland.Vcl.TFilterRecordEvent Result = default(Borland.Vcl.TFilterRecordEvent);
-			Result = base.OnFilterRecord;
-			return Result;
+			return base.OnFilterRecord;
 		} // TCustomADODataSet.OnFilterRecord_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3251,9 +3125,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetNotifyEvent get_OnNewRecord() {
-			Borland.Vcl.TDataSetNotifyEvent Result = default(Borland.Vcl.TDataSetNotifyEvent);
-			Result = base.OnNewRecord;
-			return Result;
+			return base.OnNewRecord;
 		} // TCustomADODataSet.OnNewRecord_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3263,9 +3135,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDataSetErrorEvent get_OnPostError() {
-			Borland.Vcl.TDataSetErrorEvent Result = default(Borland.Vcl.TDataSetErrorEvent);
-			Result = base.OnPostError;
-			return Result;
+			return base.OnPostError;
 		} // TCustomADODataSet.OnPostError_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3275,9 +3145,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TWillChangeFieldEvent get_OnWillChangeField() {
-			TWillChangeFieldEvent Result = default(TWillChangeFieldEvent);
-			Result = this.FOnWillChangeField;
-			return Result;
+			return this.FOnWillChangeField;
 		} // TCustomADODataSet.OnWillChangeField_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3294,9 +3162,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TFieldChangeCompleteEvent get_OnFieldChangeComplete() {
-			TFieldChangeCompleteEvent Result = default(TFieldChangeCompleteEvent);
-			Result = this.FOnFieldChangeComplete;
-			return Result;
+			return this.FOnFieldChangeComplete;
 		} // TCustomADODataSet.OnFieldChangeComplete_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3313,9 +3179,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TWillChangeRecordEvent get_OnWillChangeRecord() {
-			TWillChangeRecordEvent Result = default(TWillChangeRecordEvent);
-			Result = this.FOnWillChangeRecord;
-			return Result;
+			return this.FOnWillChangeRecord;
 		} // TCustomADODataSet.OnWillChangeRecord_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3332,9 +3196,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRecordChangeCompleteEvent get_OnRecordChangeComplete() {
-			TRecordChangeCompleteEvent Result = default(TRecordChangeCompleteEvent);
-			Result = this.FOnRecordChangeComplete;
-			return Result;
+			return this.FOnRecordChangeComplete;
 		} // TCustomADODataSet.OnRecordChangeComplete_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3351,9 +3213,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRecordsetReasonEvent get_OnWillChangeRecordset() {
-			TRecordsetReasonEvent Result = default(TRecordsetReasonEvent);
-			Result = this.FOnWillChangeRecordset;
-			return Result;
+			return this.FOnWillChangeRecordset;
 		} // TCustomADODataSet.OnWillChangeRecordset_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3370,9 +3230,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRecordsetErrorEvent get_OnRecordsetChangeComplete() {
-			TRecordsetErrorEvent Result = default(TRecordsetErrorEvent);
-			Result = this.FOnRecordsetChangeComplete;
-			return Result;
+			return this.FOnRecordsetChangeComplete;
 		} // TCustomADODataSet.OnRecordsetChangeComplete_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3389,9 +3247,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRecordsetReasonEvent get_OnWillMove() {
-			TRecordsetReasonEvent Result = default(TRecordsetReasonEvent);
-			Result = this.FOnWillMove;
-			return Result;
+			return this.FOnWillMove;
 		} // TCustomADODataSet.OnWillMove_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3408,9 +3264,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRecordsetErrorEvent get_OnMoveComplete() {
-			TRecordsetErrorEvent Result = default(TRecordsetErrorEvent);
-			Result = this.FOnMoveComplete;
-			return Result;
+			return this.FOnMoveComplete;
 		} // TCustomADODataSet.OnMoveComplete_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3427,9 +3281,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TEndOfRecordsetEvent get_OnEndOfRecordset() {
-			TEndOfRecordsetEvent Result = default(TEndOfRecordsetEvent);
-			Result = this.FOnEndOfRecordset;
-			return Result;
+			return this.FOnEndOfRecordset;
 		} // TCustomADODataSet.OnEndOfRecordset_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3446,9 +3298,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRecordsetEvent get_OnFetchComplete() {
-			TRecordsetEvent Result = default(TRecordsetEvent);
-			Result = this.FOnFetchComplete;
-			return Result;
+			return this.FOnFetchComplete;
 		} // TCustomADODataSet.OnFetchComplete_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3465,9 +3315,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TFetchProgressEvent get_OnFetchProgress() {
-			TFetchProgressEvent Result = default(TFetchProgressEvent);
-			Result = this.FOnFetchProgress;
-			return Result;
+			return this.FOnFetchProgress;
 		} // TCustomADODataSet.OnFetchProgress_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3484,9 +3332,7 @@ namespace CYVEVIA.Vcl {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRecordsetCreate get_OnRecordsetCreate() {
-			TRecordsetCreate Result = default(TRecordsetCreate);
-			Result = this.FOnRecordsetCreate;
-			return Result;
+			return this.FOnRecordsetCreate;
 		} // TCustomADODataSet.OnRecordsetCreate_get
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3505,9 +3351,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(true)]
 		public bool Active {
 			get {
-				bool Result = false;
-				Result = base.Active;
-				return Result;
+				return base.Active;
 			}
 			set {
 				base.Active = value;
@@ -3517,9 +3361,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(false)]
 		public string DesignerData {
 			get {
-				string Result = null;
-				Result = this.FDesignerData;
-				return Result;
+				return this.FDesignerData;
 			}
 			set {
 				this.FDesignerData = value;
@@ -3530,9 +3372,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.DefaultValue((short)(-1))]
 		public bool AutoCalcFields {
 			get {
-				bool Result = false;
-				Result = base.AutoCalcFields;
-				return Result;
+				return base.AutoCalcFields;
 			}
 			set {
 				base.AutoCalcFields = value;
@@ -3543,9 +3383,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.DefaultValue(1)]
 		public int CacheSize {
 			get {
-				int Result = 0;
-				Result = this.GetCacheSize();
-				return Result;
+				return this.GetCacheSize();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetCacheSize(value);
@@ -3555,9 +3393,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(false)]
 		public string IndexName {
 			get {
-				string Result = null;
-				Result = this.GetIndexName();
-				return Result;
+				return this.GetIndexName();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetIndexName(value);
@@ -3567,18 +3403,14 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(false)]
 		public int IndexFieldCount {
 			get {
-				int Result = 0;
-				Result = this.GetIndexFieldCount();
-				return Result;
+				return this.GetIndexFieldCount();
 			}
 		} // TCustomADODataSet.IndexFieldCount_get
 		
 		[System.ComponentModel.Browsable(true)]
 		public TADOConnection Connection {
 			get {
-				TADOConnection Result = null;
-				Result = this.GetConnection();
-				return Result;
+				return this.GetConnection();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetConnection(value);
@@ -3588,9 +3420,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(true)]
 		public string ConnectionString {
 			get {
-				string Result = null;
-				Result = this.GetConnectionString();
-				return Result;
+				return this.GetConnectionString();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetConnectionString(value);
@@ -3601,9 +3431,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.DefaultValue((short)1)]
 		public TCursorLocation CursorLocation {
 			get {
-				TCursorLocation Result = default(TCursorLocation);
-				Result = this.GetCursorLocation();
-				return Result;
+				return this.GetCursorLocation();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetCursorLocation(value);
@@ -3614,9 +3442,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(true)]
 		public TCursorType CursorType {
 			get {
-				TCursorType Result = default(TCursorType);
-				Result = this.GetCursorType();
-				return Result;
+				return this.GetCursorType();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetCursorType(value);
@@ -3627,9 +3453,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(true)]
 		public TExecuteOptions ExecuteOptions {
 			get {
-				TExecuteOptions Result = default(TExecuteOptions);
-				Result = this.GetExecuteOptions();
-				return Result;
+				return this.GetExecuteOptions();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetExecuteOptions(value);
@@ -3639,9 +3463,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(false)]
 		public TFilterGroup FilterGroup {
 			get {
-				TFilterGroup Result = default(TFilterGroup);
-				Result = this.GetFilterGroup();
-				return Result;
+				return this.GetFilterGroup();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetFilterGroup(value);
@@ -3651,9 +3473,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(true)]
 		public string Filter {
 			get {
-				string Result = null;
-				Result = base.Filter;
-				return Result;
+				return base.Filter;
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				base.Filter = value;
@@ -3664,9 +3484,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.DefaultValue((short)0)]
 		public bool Filtered {
 			get {
-				bool Result = false;
-				Result = base.Filtered;
-				return Result;
+				return base.Filtered;
 			}
 			set {
 				base.Filtered = value;
@@ -3677,9 +3495,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(true)]
 		public TADOLockType LockType {
 			get {
-				TADOLockType Result = default(TADOLockType);
-				Result = this.GetLockType();
-				return Result;
+				return this.GetLockType();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetLockType(value);
@@ -3690,9 +3506,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.DefaultValue((short)0)]
 		public TMarshalOption MarshalOptions {
 			get {
-				TMarshalOption Result = default(TMarshalOption);
-				Result = this.GetMarshalOptions();
-				return Result;
+				return this.GetMarshalOptions();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetMarshalOptions(value);
@@ -3703,9 +3517,7 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.DefaultValue(0)]
 		public int MaxRecords {
 			get {
-				int Result = 0;
-				Result = this.GetMaxRecords();
-				return Result;
+				return this.GetMaxRecords();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetMaxRecords(value);
@@ -3715,18 +3527,14 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(false)]
 		public Borland.Vcl.Properties Properties {
 			get {
-				Borland.Vcl.Properties Result = default(Borland.Vcl.Properties);
-				Result = this.GetProperties();
-				return Result;
+				return this.GetProperties();
 			}
 		} // TCustomADODataSet.Properties_get
 		
 		[System.ComponentModel.Browsable(false)]
 		public Borland.Vcl._Recordset Recordset {
 			get {
-				Borland.Vcl._Recordset Result = default(Borland.Vcl._Recordset);
-				Result = this.FRecordsetObject;
-				return Result;
+				return this.FRecordsetObject;
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetRecordset(value);
@@ -3736,27 +3544,21 @@ namespace CYVEVIA.Vcl {
 		[System.ComponentModel.Browsable(false)]
 		public TObjectStates RecordsetState {
 			get {
-				TObjectStates Result = default(TObjectStates);
-				Result = this.GetRecordsetState();
-				return Result;
+				return this.GetRecordsetState();
 			}
 		} // TCustomADODataSet.RecordsetState_get
 		
 		[System.ComponentModel.Browsable(false)]
 		public TRecordStatusSet RecordStatus {
 			get {
-				TRecordStatusSet Result = default(TRecordStatusSet);
-				Result = this.GetRecordStatus();
-				return Result;
+				return this.GetRecordStatus();
 			}
 		} // TCustomADODataSet.RecordStatus_get
 		
 		[System.ComponentModel.Browsable(false)]
 		public string Sort {
 			get {
-				string Result = null;
-				Result = this.GetSort();
-				return Result;
+				return this.GetSort();
 			}
 			[param: System.Runtime.InteropServices.In]set {
 				this.SetSort(value);
