@@ -48,23 +48,17 @@ namespace RalveRio
 
       public virtual object Create(uint aFieldNo, IDelfAddress aAddress)
       {
-        object result = default(object);
-        result = new TDelfFieldNote(aFieldNo, aAddress);
-        return result;
+        return new TDelfFieldNote(aFieldNo, aAddress);
       }
 
       public virtual object Create(string EncodedStr)
       {
-        object result = default(object);
-        result = new TDelfFieldNote(EncodedStr);
-        return result;
+        return new TDelfFieldNote(EncodedStr);
       }
 
       public virtual object Create()
       {
-        object result = default(object);
-        result = new TDelfFieldNote();
-        return result;
+        return new TDelfFieldNote();
       }
     }
 #endregion
@@ -543,9 +537,7 @@ namespace RalveRio
     {
       get
       {
-        uint FieldNo = default(uint);
-        FieldNo = FFieldNo;
-        return FieldNo;
+        return FFieldNo;
       }
 
       set
@@ -562,9 +554,7 @@ namespace RalveRio
     {
       get
       {
-        IDelfAddress Address = default(IDelfAddress);
-        Address = FAddress;
-        return Address;
+        return FAddress;
       }
 
       set
@@ -587,10 +577,7 @@ namespace RalveRio
 
     internal TDelfFieldNote GetFieldNoteObj([In] int Index)
     {
-      TDelfFieldNote GetFieldNoteObj = default(TDelfFieldNote);
-
-      GetFieldNoteObj = (TDelfFieldNote)base[Index].GetInstance();
-      return GetFieldNoteObj;
+      return (TDelfFieldNote)base[Index].GetInstance();
     }
 
 
@@ -852,9 +839,7 @@ namespace RalveRio
     [MethodImpl(MethodImplOptions.Synchronized)]
     public static TFieldNoteUpdateFieldEvent get_OnUpdateField()
     {
-      TFieldNoteUpdateFieldEvent OnUpdateField = default(TFieldNoteUpdateFieldEvent);
-      OnUpdateField = FOnUpdateField;
-      return OnUpdateField;
+      return FOnUpdateField;
     }
 
 
@@ -880,9 +865,7 @@ namespace RalveRio
     {
       get
       {
-        TDelfFieldNote FieldNoteObj = default(TDelfFieldNote);
-        FieldNoteObj = GetFieldNoteObj(Index);
-        return FieldNoteObj;
+        return GetFieldNoteObj(Index);
       }
     }
 
@@ -908,9 +891,7 @@ namespace RalveRio
 
       public virtual object Create()
       {
-        object result = default(object);
-        result = new TDelfFieldNoteList();
-        return result;
+        return new TDelfFieldNoteList();
       }
     }
 
