@@ -44,9 +44,7 @@ namespace DGDPageSettingsFrameUnit
 			
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object __result = null;
-				__result = new global::DGDPageSettingsFrameUnit.TDGDPageSettingsFrame(AOwner);
-				return __result;
+				return new global::DGDPageSettingsFrameUnit.TDGDPageSettingsFrame(AOwner);
 			}
 		}
 		#endregion

@@ -45,9 +45,7 @@ namespace DGDTableNodeUnit
 			
 			public override object __n44d8890f883820620ec58307(Component aOwner)
 			{
-				object __result = null;
-				__result = new global::DGDTableNodeUnit.TDGDTableNode(aOwner);
-				return __result;
+				return new global::DGDTableNodeUnit.TDGDTableNode(aOwner);
 			}
 		}
 		#endregion

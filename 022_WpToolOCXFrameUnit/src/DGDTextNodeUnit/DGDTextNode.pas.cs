@@ -45,9 +45,7 @@ namespace DGDTextNodeUnit
 			
 			public override object __n44d8890f883820620ec58307(Component aOwner)
 			{
-				object __result = null;
-				__result = new global::DGDTextNodeUnit.TDGDTextNode(aOwner);
-				return __result;
+				return new global::DGDTextNodeUnit.TDGDTextNode(aOwner);
 			}
 		}
 		#endregion

@@ -44,9 +44,7 @@ namespace DgdWinFormContainer
 			
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object __result = null;
-				__result = new global::DgdWinFormContainer.TDgdWinFormContainer(AOwner);
-				return __result;
+				return new global::DgdWinFormContainer.TDgdWinFormContainer(AOwner);
 			}
 		}
 		#endregion

@@ -383,9 +383,7 @@ namespace DocGenViewUnit
         
         internal object GetInstance()
         {
-            object Result = default(object);
-            Result = this;
-            return Result;
+            return this;
         }
       
         object IMEPView.GetInstance()
@@ -415,9 +413,7 @@ namespace DocGenViewUnit
         
         internal object GetModel()
         {
-            object Result = default(object);
-            Result = FModel;
-            return Result;
+            return FModel;
         }
       
         object IMEPView.GetModel()
@@ -1089,9 +1085,7 @@ namespace DocGenViewUnit
 
         internal bool SaveCurrentNode()
         {
-            bool Result = default(bool);
-            Result = SaveCurrentNodeEx(true);
-            return Result;
+            return SaveCurrentNodeEx(true);
         }
       
         bool IDocGenViewCommandsOwner.SaveCurrentNode()
@@ -1111,10 +1105,8 @@ namespace DocGenViewUnit
         
         internal bool ShowHelp()
         {
-            bool Result = default(bool);
-            Result = ((FCurrentFrame != null) 
+            return ((FCurrentFrame != null) 
                         && FCurrentFrame.ShowHelp());
-            return Result;
         }
       
         bool IDocGenViewCommandsOwner.ShowHelp()
@@ -1381,9 +1373,7 @@ namespace DocGenViewUnit
         {
             get
             {
-                DocumentGeneratorModelUnit.TDocumentGeneratorModel Result = default(DocumentGeneratorModelUnit.TDocumentGeneratorModel);
-                Result = FModel;
-                return Result;
+                return FModel;
             }
         }
         
@@ -1392,9 +1382,7 @@ namespace DocGenViewUnit
         {
             get
             {
-                DocGenViewCommandsUnit.TDocGenViewCommands Result = default(DocGenViewCommandsUnit.TDocGenViewCommands);
-                Result = FCommands;
-                return Result;
+                return FCommands;
             }
         }
         
@@ -1403,9 +1391,7 @@ namespace DocGenViewUnit
         {
             get
             {
-                DocumentGeneratorViewOptionsUnit.TDocumentGeneratorViewOptions Result = default(DocumentGeneratorViewOptionsUnit.TDocumentGeneratorViewOptions);
-                Result = FOptions;
-                return Result;
+                return FOptions;
             }
             [param: System.Runtime.InteropServices.InAttribute()]
             set

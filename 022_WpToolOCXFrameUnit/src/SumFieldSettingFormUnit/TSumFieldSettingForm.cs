@@ -116,9 +116,7 @@ namespace SumFieldSettingFormUnit
         /// </summary>
         public static string GetDefaultFormat()
         {
-            string RET = default(string);
-            RET = CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadString("SumField", "default-format", "", false);
-            return RET;
+            return CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadString("SumField", "default-format", "", false);
         }
         
         static TSumFieldSettingForm()

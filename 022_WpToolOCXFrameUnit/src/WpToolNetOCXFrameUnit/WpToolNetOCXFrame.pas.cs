@@ -48,9 +48,7 @@ namespace WpToolNetOCXFrameUnit
 			
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object __result = null;
-				__result = new global::WpToolNetOCXFrameUnit.TWpToolNetOCXFrame(AOwner);
-				return __result;
+				return new global::WpToolNetOCXFrameUnit.TWpToolNetOCXFrame(AOwner);
 			}
 		}
 		#endregion

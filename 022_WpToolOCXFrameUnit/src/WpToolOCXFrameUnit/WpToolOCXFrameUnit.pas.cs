@@ -50,9 +50,7 @@ namespace WpToolOCXFrameUnit
 			
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object __result = null;
-				__result = new global::WpToolOCXFrameUnit.TWpToolOCXFrame(AOwner);
-				return __result;
+				return new global::WpToolOCXFrameUnit.TWpToolOCXFrame(AOwner);
 			}
 		}
 		#endregion

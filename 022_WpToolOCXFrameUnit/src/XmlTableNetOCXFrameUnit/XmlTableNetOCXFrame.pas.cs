@@ -44,9 +44,7 @@ namespace XmlTableNetOCXFrameUnit
 			
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object __result = null;
-				__result = new global::XmlTableNetOCXFrameUnit.TXmlTableNetOCXFrame(AOwner);
-				return __result;
+				return new global::XmlTableNetOCXFrameUnit.TXmlTableNetOCXFrame(AOwner);
 			}
 		}
 		#endregion
