@@ -80,9 +80,7 @@ namespace XbrlArcRoleRefUnit
 
 		protected internal object GetInstance()
 		{
-			object Result = default(object);
-			Result = base.GetInstance();
-			return Result;
+			return base.GetInstance();
 		}
 
 
@@ -95,9 +93,7 @@ namespace XbrlArcRoleRefUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FHRef;
-				return Result;
+				return FHRef;
 			}
 		}
 
@@ -105,9 +101,7 @@ namespace XbrlArcRoleRefUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FURI;
-				return Result;
+				return FURI;
 			}
 		}
 

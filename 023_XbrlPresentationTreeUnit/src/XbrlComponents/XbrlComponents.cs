@@ -27,9 +27,7 @@ namespace XbrlComponents {
   public class TXbrlDefinitionView : TWinControl {
     internal XbrlDefinitionViewFrameUnit.TXbrlDefinitionViewFrame FFrame;
     internal XbrlValueDefinitionUnit.TXbrlValueDefinition GetValueDefinition() {
-      XbrlValueDefinitionUnit.TXbrlValueDefinition result = default(XbrlValueDefinitionUnit.TXbrlValueDefinition);
-      result = FFrame.ValueDefinition;
-      return result;
+      return FFrame.ValueDefinition;
     }
     
     public TXbrlDefinitionView(System.ComponentModel.Component AOwner) : base(AOwner) {
@@ -66,9 +64,7 @@ namespace XbrlComponents {
     [System.ComponentModel.Browsable(false)]
     public XbrlValueDefinitionUnit.TXbrlValueDefinition ValueDefinition {
       get {
-        XbrlValueDefinitionUnit.TXbrlValueDefinition result = default(XbrlValueDefinitionUnit.TXbrlValueDefinition);
-        result = GetValueDefinition();
-        return result;
+        return GetValueDefinition();
       }
     }
     
@@ -80,9 +76,7 @@ namespace XbrlComponents {
     [System.ComponentModel.DefaultValue(TAlign.alNone)]
     public new Borland.Vcl.TAlign Align {
       get {
-        Borland.Vcl.TAlign result = default(Borland.Vcl.TAlign);
-        result = base.Align;
-        return result;
+        return base.Align;
       }
       set {
         base.Align = value;
@@ -94,9 +88,7 @@ namespace XbrlComponents {
     /// rule.
     /// </summary>
     public new TAnchors get_Anchors() {
-      TAnchors result = default(TAnchors);
-      result = base.Anchors;
-      return result;
+      return base.Anchors;
     }
     
     public new void set_Anchors(TAnchors /* TAnchors */ Value) {
@@ -104,9 +96,7 @@ namespace XbrlComponents {
     }
     
     public new bool stored_Anchors() {
-      bool result = false;
-      result = base.stored_Anchors();
-      return result;
+      return base.stored_Anchors();
     }
     
     static TXbrlDefinitionView() {

@@ -37,36 +37,28 @@ namespace XbrlDefinitionEditFormUnit {
     [System.ComponentModel.Browsable(false)]
     public XbrlProjectUnit.TXbrlProject /* TXbrlProject */ XbrlProject {
       get {
-        XbrlProjectUnit.TXbrlProject result = default(XbrlProjectUnit.TXbrlProject);
-        result = FXbrlProject;
-        return result;
+        return FXbrlProject;
       }
     }
     
     [System.ComponentModel.Browsable(false)]
     public XbrlValueDefinitionUnit.TXbrlValueDefinitionList /* TXbrlValueDefinitionList */ ValueDefs {
       get {
-        XbrlValueDefinitionUnit.TXbrlValueDefinitionList result = default(XbrlValueDefinitionUnit.TXbrlValueDefinitionList);
-        result = FValueDefs;
-        return result;
+        return FValueDefs;
       }
     }
     
     [System.ComponentModel.Browsable(false)]
     public XbrlPackageTypes.TXbrlValueHideOptions /* TXbrlValueHideOptions */ HideOptions {
       get {
-        XbrlPackageTypes.TXbrlValueHideOptions result = default(XbrlPackageTypes.TXbrlValueHideOptions);
-        result = FHideOptions;
-        return result;
+        return FHideOptions;
       }
     }
     
     [System.ComponentModel.Browsable(false)]
     public bool /* Boolean */ ShowXmlExportBtn {
       get {
-        bool result = false;
-        result = FShowXmlExportBtn;
-        return result;
+        return FShowXmlExportBtn;
       }
       set {
         FShowXmlExportBtn = value;
@@ -76,9 +68,7 @@ namespace XbrlDefinitionEditFormUnit {
     [System.ComponentModel.Browsable(false)]
     public bool /* Boolean */ ShowExtendedButton {
       get {
-        bool result = false;
-        result = FShowExtendedButton;
-        return result;
+        return FShowExtendedButton;
       }
       set {
         FShowExtendedButton = value;
@@ -88,9 +78,7 @@ namespace XbrlDefinitionEditFormUnit {
     [System.ComponentModel.Browsable(false)]
     public string /* String */ ExtendedButtonText {
       get {
-        string result = "";
-        result = FExtendedButtonText;
-        return result;
+        return FExtendedButtonText;
       }
       set {
         FExtendedButtonText = value;
@@ -100,9 +88,7 @@ namespace XbrlDefinitionEditFormUnit {
     [System.ComponentModel.Browsable(false)]
     public object /* TObject */ ExtendedButtonData {
       get {
-        object result = default(object);
-        result = FExtendedButtonData;
-        return result;
+        return FExtendedButtonData;
       }
       set {
         FExtendedButtonData = value;
@@ -114,9 +100,7 @@ namespace XbrlDefinitionEditFormUnit {
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TExtendedButtonEvent get_OnExtendedButtonClick() {
-      TExtendedButtonEvent result = default(TExtendedButtonEvent);
-      result = FOnExtendedButtonClick;
-      return result;
+      return FOnExtendedButtonClick;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -133,9 +133,7 @@ namespace XbrlDefinitionViewFrameUnit {
     [System.ComponentModel.Browsable(false)]
     public XbrlValueDefinitionUnit.TXbrlValueDefinition /* TXbrlValueDefinition */ ValueDefinition {
       get {
-        XbrlValueDefinitionUnit.TXbrlValueDefinition result = default(XbrlValueDefinitionUnit.TXbrlValueDefinition);
-        result = FValueDefinition;
-        return result;
+        return FValueDefinition;
       }
     }
     

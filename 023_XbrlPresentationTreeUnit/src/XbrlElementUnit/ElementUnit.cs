@@ -92,9 +92,7 @@ namespace XbrlElementUnit
 
 		internal String GetId()
 		{
-			String Result = default(String);
-			Result = FId;
-			return Result;
+			return FId;
 		}
 
 
@@ -105,9 +103,7 @@ namespace XbrlElementUnit
 
 		internal String GetName()
 		{
-			String Result = default(String);
-			Result = FName;
-			return Result;
+			return FName;
 		}
 
 
@@ -118,16 +114,12 @@ namespace XbrlElementUnit
 
 		public String GetRefName()
 		{
-			String Result = default(String);
-			Result = FRefName;
-			return Result;
+			return FRefName;
 		}
 
 		protected internal object GetInstance()
 		{
-			object Result = default(object);
-			Result = base.GetInstance();
-			return Result;
+			return base.GetInstance();
 		}
 
 
@@ -143,9 +135,7 @@ namespace XbrlElementUnit
 		/// </summary>
 		internal int Compare(TXbrlElement Item)
 		{
-			int Result = default(int);
-			Result = SysUtils.WideCompareStr(Id, Item.Id);
-			return Result;
+			return SysUtils.WideCompareStr(Id, Item.Id);
 		}
 
 		/// <summary>
@@ -296,9 +286,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FTypedDomainRef;
-				return Result;
+				return FTypedDomainRef;
 			}
 		}
 
@@ -306,9 +294,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FTypedDomainFullPath;
-				return Result;
+				return FTypedDomainFullPath;
 			}
 		}
 
@@ -316,9 +302,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FId;
-				return Result;
+				return FId;
 			}
 		}
 
@@ -326,9 +310,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FName;
-				return Result;
+				return FName;
 			}
 		}
 
@@ -336,9 +318,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = FAbstract;
-				return Result;
+				return FAbstract;
 			}
 		}
 
@@ -346,9 +326,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = FNillable;
-				return Result;
+				return FNillable;
 			}
 		}
 
@@ -356,9 +334,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				TSubstitutionGroup Result = default(TSubstitutionGroup);
-				Result = FSubstitutionGroup;
-				return Result;
+				return FSubstitutionGroup;
 			}
 		}
 
@@ -366,9 +342,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FType;
-				return Result;
+				return FType;
 			}
 		}
 
@@ -376,9 +350,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				TBalance Result = default(TBalance);
-				Result = FBalance;
-				return Result;
+				return FBalance;
 			}
 		}
 
@@ -386,9 +358,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				TXbrlPeriodType Result = default(TXbrlPeriodType);
-				Result = FPeriodType;
-				return Result;
+				return FPeriodType;
 			}
 		}
 
@@ -396,9 +366,7 @@ namespace XbrlElementUnit
 		{
 			get
 			{
-				TXbrlComplexType Result = default(TXbrlComplexType);
-				Result = FComplexType;
-				return Result;
+				return FComplexType;
 			}
 		}
 	} // TXbrlElement

@@ -35,11 +35,7 @@ namespace XbrlExportElementSettingUnit {
 		/// an int; numbers from InitUniqueId start at 0 and count up, which keeps them in range.
 		/// </summary>
 		internal int CompareItemsById(object Item1, object Item2) {
-			int __result = 0;
-			
-			__result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Item1)).FUniqueId-((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Item2)).FUniqueId;
-			
-			return __result;
+			return ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Item1)).FUniqueId-((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Item2)).FUniqueId;
 		}
 		
 		/// <summary>
@@ -47,26 +43,15 @@ namespace XbrlExportElementSettingUnit {
 		/// comparer for FindByRef's forward scan to find all equal refs.
 		/// </summary>
 		internal int CompareItemsByRef(object Item1, object Item2) {
-			int __result = 0;
-			
-			__result = Borland.Vcl.Units.SysUtils.WideCompareStr(((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Item1)).FRefName, ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Item2)).FRefName);
-			
-			return __result;
+			return Borland.Vcl.Units.SysUtils.WideCompareStr(((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Item1)).FRefName, ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)(Item2)).FRefName);
 		}
 		
 		internal int GetCount() {
-			int __result = 0;
-			
-			__result = (FList).Count;
-			
-			return __result;
+			return (FList).Count;
 		}
 		
 		internal XbrlExportElementSettingUnit.TXbrlExportElementSetting GetItems([In] int Index) {
-			XbrlExportElementSettingUnit.TXbrlExportElementSetting __result = default(XbrlExportElementSettingUnit.TXbrlExportElementSetting);
-__result = ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get_Items(Index)));
-			
-			return __result;
+			return ((XbrlExportElementSettingUnit.TXbrlExportElementSetting)((FList).get_Items(Index)));
 		}
 		
 		/// <summary>

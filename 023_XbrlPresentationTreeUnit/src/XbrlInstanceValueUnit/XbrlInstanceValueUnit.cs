@@ -40,9 +40,7 @@ namespace XbrlInstanceValueUnit
 	{
 		internal TXbrlInstanceValue GetItems([In] int Index)
 		{
-			TXbrlInstanceValue result = default(TXbrlInstanceValue);
-			result = ((TXbrlInstanceValue) base[Index]);
-			return result;
+			return ((TXbrlInstanceValue) base[Index]);
 		}
 		
 		
@@ -75,9 +73,7 @@ namespace XbrlInstanceValueUnit
 		///</remarks>
 		protected internal override TXbrlValueBase CreateChildOnLoad([In] IXMLNode aNode)
 		{
-			TXbrlValueBase result = default(TXbrlValueBase);
-			result = new TXbrlInstanceValue(aNode, default(TXbrlValueBase.df));
-			return result;
+			return new TXbrlInstanceValue(aNode, default(TXbrlValueBase.df));
 		}
 		
 		
@@ -236,9 +232,7 @@ namespace XbrlInstanceValueUnit
 		{
 			get
 			{
-				TXbrlInstanceValue result = default(TXbrlInstanceValue);
-				result = this.GetItems(Index);
-				return result;
+				return this.GetItems(Index);
 			}
 		}
 	}
@@ -269,9 +263,7 @@ namespace XbrlInstanceValueUnit
 		
 		protected internal override TXbrlValueBase CreateChild(TXbrlExportElementSetting aElementSetting)
 		{
-			TXbrlValueBase result = default(TXbrlValueBase);
-			result = new TXbrlInstanceValue(aElementSetting);
-			return result;
+			return new TXbrlInstanceValue(aElementSetting);
 		}
 		
 		
@@ -377,9 +369,7 @@ namespace XbrlInstanceValueUnit
 		{
 			get
 			{
-				string result = default(string);
-				result = FValue;
-				return result;
+				return FValue;
 			}
 			set
 			{
@@ -395,9 +385,7 @@ namespace XbrlInstanceValueUnit
 			[return: Extended]
 			get
 			{
-				double result = 0;
-				result = FNumericValue;
-				return result;
+				return FNumericValue;
 			}
 			[param: Extended]
 			set

@@ -326,9 +326,7 @@ namespace XbrlLinkbaseContentUnit
         }
         protected internal object GetInstance()
         {
-            object Result = null;
-            Result = base.GetInstance();
-            return Result;
+            return base.GetInstance();
         }
 
         object XbrlPackageTypes.IXbrlLinkbaseContent.GetInstance()

@@ -23,9 +23,7 @@ namespace XbrlLinkbaseItemUnit
 
 		internal IXbrlArc GetArcs(int Index)
 		{
-			IXbrlArc Result = default(IXbrlArc);
-			Result = (IXbrlArc)FArcList.Get(Index);
-			return Result;
+			return (IXbrlArc)FArcList.Get(Index);
 		}
 
 
@@ -37,9 +35,7 @@ namespace XbrlLinkbaseItemUnit
 
 		internal int GetArcsCount()
 		{
-			int Result = default(int);
-			Result = FArcList.GetCount();
-			return Result;
+			return FArcList.GetCount();
 		}
 
 
@@ -54,9 +50,7 @@ namespace XbrlLinkbaseItemUnit
 		/// </summary>
 		protected internal virtual int Compare(TXbrlLinkbaseItem Item)
 		{
-			int Result = default(int);
-			Result = SysUtils.WideCompareStr(AddressLabel, Item.AddressLabel);
-			return Result;
+			return SysUtils.WideCompareStr(AddressLabel, Item.AddressLabel);
 		}
 
 		/// <summary>
@@ -112,9 +106,7 @@ namespace XbrlLinkbaseItemUnit
 
 		protected internal object GetInstance()
 		{
-			object Result = default(object);
-			Result = base.GetInstance();
-			return Result;
+			return base.GetInstance();
 		}
 
 
@@ -127,9 +119,7 @@ namespace XbrlLinkbaseItemUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FAddressLabel;
-				return Result;
+				return FAddressLabel;
 			}
 		}
 

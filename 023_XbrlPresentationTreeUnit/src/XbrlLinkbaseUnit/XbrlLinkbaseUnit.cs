@@ -23,16 +23,12 @@ namespace XbrlLinkbaseUnit
         protected internal bool Disposed_;
         internal int GetCount()
         {
-            int Result = 0;
-            Result = FList.Count;
-            return Result;
+            return FList.Count;
         }
 
         internal TXbrlLinkbase GetItems(int Index)
         {
-            TXbrlLinkbase Result = default(TXbrlLinkbase);
-            Result = ((TXbrlLinkbase)(FList[Index]));
-            return Result;
+            return ((TXbrlLinkbase)(FList[Index]));
         }
 
         public virtual void Dispose()
@@ -483,9 +479,7 @@ namespace XbrlLinkbaseUnit
         }
         protected internal object GetInstance()
         {
-            object Result = null;
-            Result = base.GetInstance();
-            return Result;
+            return base.GetInstance();
         }
 
         object XbrlPackageTypes.IXbrlLinkBase.GetInstance()

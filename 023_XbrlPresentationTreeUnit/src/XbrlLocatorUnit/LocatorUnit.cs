@@ -71,9 +71,7 @@ namespace XbrlLocatorUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FFullPath;
-				return Result;
+				return FFullPath;
 			}
 		}
 
@@ -81,9 +79,7 @@ namespace XbrlLocatorUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FId;
-				return Result;
+				return FId;
 			}
 		}
 
@@ -91,9 +87,7 @@ namespace XbrlLocatorUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FReference;
-				return Result;
+				return FReference;
 			}
 		}
 

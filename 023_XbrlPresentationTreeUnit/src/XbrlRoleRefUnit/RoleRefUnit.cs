@@ -22,9 +22,7 @@ namespace XbrlRoleRefUnit
 
 		internal int GetCount()
 		{
-			int Result = default(int);
-			Result = FList.Count;
-			return Result;
+			return FList.Count;
 		}
 
 
@@ -38,9 +36,7 @@ namespace XbrlRoleRefUnit
 		/// </summary>
 		internal TXbrlRoleRef GetItems(int Index)
 		{
-			TXbrlRoleRef Result = default(TXbrlRoleRef);
-			Result = (TXbrlRoleRef)FList[Index];
-			return Result;
+			return (TXbrlRoleRef)FList[Index];
 		}
 
 
@@ -137,9 +133,7 @@ namespace XbrlRoleRefUnit
 
 		protected internal object GetInstance()
 		{
-			object Result = default(object);
-			Result = base.GetInstance();
-			return Result;
+			return base.GetInstance();
 		}
 
 
@@ -152,9 +146,7 @@ namespace XbrlRoleRefUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FHRef;
-				return Result;
+				return FHRef;
 			}
 		}
 
@@ -162,9 +154,7 @@ namespace XbrlRoleRefUnit
 		{
 			get
 			{
-				String Result = default(String);
-				Result = FURI;
-				return Result;
+				return FURI;
 			}
 		}
 
@@ -172,9 +162,7 @@ namespace XbrlRoleRefUnit
 		{
 			get
 			{
-				TXbrlRoleType Result = default(TXbrlRoleType);
-				Result = FRoleType;
-				return Result;
+				return FRoleType;
 			}
 		}
 

@@ -76,9 +76,7 @@ namespace XbrlValueDefinitionUnit {
     /// Children start with taxonomy id -1; only the element setting is passed on.
     /// </summary>
     protected internal override XbrlValueBaseUnit.TXbrlValueBase CreateChild(XbrlExportElementSettingUnit.TXbrlExportElementSetting /* TXbrlExportElementSetting */ aElementSetting) {
-      XbrlValueBaseUnit.TXbrlValueBase result = default(XbrlValueBaseUnit.TXbrlValueBase);
-      result = new TXbrlValueDefinition(-1, aElementSetting);
-      return result;
+      return new TXbrlValueDefinition(-1, aElementSetting);
     }
     
     public TXbrlValueDefinition(int /* Integer */ aTaxonomyUniqueId, XbrlExportElementSettingUnit.TXbrlExportElementSetting /* TXbrlExportElementSetting */ aElementSetting) : base(aElementSetting) {
@@ -191,9 +189,7 @@ namespace XbrlValueDefinitionUnit {
     [System.ComponentModel.Browsable(false)]
     public int /* Integer */ TaxonomyUniqueId {
       get {
-        int result = 0;
-        result = FTaxonomyUniqueId;
-        return result;
+        return FTaxonomyUniqueId;
       }
       set {
         SetTaxonomyUniqueId(value);
@@ -203,9 +199,7 @@ namespace XbrlValueDefinitionUnit {
     [System.ComponentModel.Browsable(false)]
     public int /* Integer */ ExportElementSettingUniqueId {
       get {
-        int result = 0;
-        result = FExportElementSettingUniqueId;
-        return result;
+        return FExportElementSettingUniqueId;
       }
       set {
         SetExportElementSettingUniqueId(value);
@@ -221,15 +215,11 @@ namespace XbrlValueDefinitionUnit {
   [TUnitName("XbrlValueDefinitionUnit")]
   public class TXbrlValueDefinitionList : XbrlValueBaseUnit.TXbrlValueBaseList {
     internal TXbrlValueDefinition GetItems(int /* Integer */ Index) {
-      TXbrlValueDefinition result = default(TXbrlValueDefinition);
-      result = ((TXbrlValueDefinition)base[Index]);
-      return result;
+      return ((TXbrlValueDefinition)base[Index]);
     }
     
     protected internal override XbrlValueBaseUnit.TXbrlValueBase CreateChildOnLoad(Borland.Vcl.IXMLNode /* IXMLNode */ aNode) {
-      XbrlValueBaseUnit.TXbrlValueBase result = default(XbrlValueBaseUnit.TXbrlValueBase);
-      result = new TXbrlValueDefinition(aNode);
-      return result;
+      return new TXbrlValueDefinition(aNode);
     }
     
     /// <summary>
@@ -272,9 +262,7 @@ namespace XbrlValueDefinitionUnit {
     [System.Runtime.CompilerServices.IndexerName("Items")]
     public TXbrlValueDefinition this[int /* Integer */ Index] {
       get {
-        TXbrlValueDefinition result = default(TXbrlValueDefinition);
-        result = GetItems(Index);
-        return result;
+        return GetItems(Index);
       }
     }
     
