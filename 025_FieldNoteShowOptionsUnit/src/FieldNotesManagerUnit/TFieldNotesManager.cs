@@ -15,9 +15,7 @@ namespace FieldNotesManagerUnit
 		/// </summary>
 		static public bool ShowFieldNote(IFieldNote FieldNote, [System.Runtime.InteropServices.DefaultParameterValue(null)] TFieldNoteShowOptions Options)
 		{
-			bool result = false;
-			result = TFieldNotesDlg.Execute(FieldNote,Options);
-			return result;
+			return TFieldNotesDlg.Execute(FieldNote,Options);
 		}
 		
 		static public void ShowAllFieldNotes(TFieldNoteListList List, [System.Runtime.InteropServices.DefaultParameterValue(null)] TPrintFieldNote aPrintFieldNote, [System.Runtime.InteropServices.DefaultParameterValue(null)] TPrintFieldNoteHeader aPrintFieldNoteHeader)
