@@ -507,9 +507,7 @@ namespace AptaTestQueryFormUnit
 		
 		internal bool UseHelp()
 		{
-			bool __result = false;
-			__result = true;
-			return __result;
+			return true;
 		} //UseHelp
 		
 		

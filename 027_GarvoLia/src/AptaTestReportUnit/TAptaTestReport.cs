@@ -78,9 +78,7 @@ namespace AptaTestReportUnit
 		
 		internal string GetAccounts(AccountIdExpressionUnit.TAccountIdList Accounts, IDataProvider DataProvider)
 		{
-			string __result = "";
-			__result = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.MakeAccountIdListProper(Accounts.AccountIdsToUseInQuestion(DataProvider, false));
-			return __result;
+			return SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.MakeAccountIdListProper(Accounts.AccountIdsToUseInQuestion(DataProvider, false));
 		} //GetAccounts
 		
 		
