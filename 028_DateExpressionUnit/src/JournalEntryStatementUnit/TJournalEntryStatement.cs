@@ -676,9 +676,7 @@ namespace JournalEntryStatementUnit {
         /// This always returns false.
         /// </summary>
         public bool GeneratesUnlockedRandomResult() {
-            bool __Result = default;
-            __Result = false;
-            return __Result;
+            return false;
         }
         /// <summary>
         /// This is true when none of the plain ledger-entry expressions and not the ledger-entry

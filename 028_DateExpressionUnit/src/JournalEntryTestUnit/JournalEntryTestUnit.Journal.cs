@@ -25,9 +25,7 @@ namespace JournalEntryTestUnit
       {
          get
          {
-            TTaJournalEntryList result = default(TTaJournalEntryList);
-            result = FJournalEntryList;
-            return result;
+            return FJournalEntryList;
          }
       }
       [Browsable(false)]
@@ -35,9 +33,7 @@ namespace JournalEntryTestUnit
       {
          get
          {
-            string result = default(string);
-            result = FJournalId;
-            return result;
+            return FJournalId;
          }
       }
       internal int FUniqueId;
@@ -50,9 +46,7 @@ namespace JournalEntryTestUnit
          {
             I++;
          }
-         TTaJournalEntry result = default(TTaJournalEntry);
-         result = Self.JournalEntryList[I];
-         return result;
+         return Self.JournalEntryList[I];
       }
 
       public TTaJournal( int UniqueId, string JournalId)
@@ -230,21 +224,15 @@ namespace JournalEntryTestUnit
    {
       internal int GetCount()
       {
-         int result = default(int);
-         result = FList.Count;
-         return result;
+         return FList.Count;
       }
       internal TTaJournalEntry GetJournalEntry( int I)
       {
-         TTaJournalEntry result = default(TTaJournalEntry);
-         result = FList[I] as TTaJournalEntry;
-         return result;
+         return FList[I] as TTaJournalEntry;
       }
       internal bool GetOwnsObjects()
       {
-         bool result = default(bool);
-         result = FList.OwnsObjects;
-         return result;
+         return FList.OwnsObjects;
       }
       internal void SetOwnsObjects([In] bool Value)
       {
@@ -293,9 +281,7 @@ namespace JournalEntryTestUnit
       }
       public int Add( TTaJournalEntry JournalEntry)
       {
-         int result = default(int);
-         result = FList.Add(JournalEntry);
-         return result;
+         return FList.Add(JournalEntry);
       }
 
       public void Clear()
@@ -310,9 +296,7 @@ namespace JournalEntryTestUnit
 
       public int IndexOf( System.Object AObject)
       {
-         int result = default(int);
-         result = FList.IndexOf(AObject);
-         return result;
+         return FList.IndexOf(AObject);
       }
 
       [System.Runtime.CompilerServices.IndexerName("List")]
@@ -321,9 +305,7 @@ namespace JournalEntryTestUnit
       {
          get
          {
-            TTaJournalEntry result = default(TTaJournalEntry);
-            result = GetJournalEntry(I);
-            return result;
+            return GetJournalEntry(I);
          }
       }
       [Browsable(false)]
@@ -331,9 +313,7 @@ namespace JournalEntryTestUnit
       {
          get
          {
-            int result = default(int);
-            result = GetCount();
-            return result;
+            return GetCount();
          }
       }
       [Browsable(false)]
@@ -341,9 +321,7 @@ namespace JournalEntryTestUnit
       {
          get
          {
-            bool result = default(bool);
-            result = GetOwnsObjects();
-            return result;
+            return GetOwnsObjects();
          }
          set
          {

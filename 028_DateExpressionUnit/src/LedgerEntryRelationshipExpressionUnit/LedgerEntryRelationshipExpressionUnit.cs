@@ -536,9 +536,7 @@ return Result;
 /// zero.
 /// </summary>
 public Boolean ContainsSomething() {
-Boolean Result = default(Boolean);
-Result = this.FOperator != 0;
-return Result;
+return this.FOperator != 0;
 }
 /// <summary>
 /// Builds a Swedish description of the condition. The result gets one line per option, and

@@ -236,9 +236,7 @@ namespace TaQueryDataUnit {
 		}
 		
 		public SortedObjectListUnit.TSortedObjectList NotesForAllOtherYears([In] string AQueryId, int AFinancialYearUniqueId2) {
-			SortedObjectListUnit.TSortedObjectList result = default(SortedObjectListUnit.TSortedObjectList);
-			result = null;
-			return result;
+			return null;
 		}
 		
 		[System.Runtime.CompilerServices.IndexerName("Note")]

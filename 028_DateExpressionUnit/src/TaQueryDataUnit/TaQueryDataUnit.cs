@@ -24,9 +24,7 @@ namespace TaQueryDataUnit
       {
          get
          {
-            string result = default(string);
-            result = FId;
-            return result;
+            return FId;
          }
          set
          {
@@ -38,9 +36,7 @@ namespace TaQueryDataUnit
       {
          get
          {
-            TDateTime result = default(TDateTime);
-            result = FFinancialStartDate;
-            return result;
+            return FFinancialStartDate;
          }
          set
          {
@@ -52,9 +48,7 @@ namespace TaQueryDataUnit
       {
          get
          {
-            TDateTime result = default(TDateTime);
-            result = FFinancialEndDate;
-            return result;
+            return FFinancialEndDate;
          }
          set
          {
@@ -66,9 +60,7 @@ namespace TaQueryDataUnit
       {
          get
          {
-            string result = default(string);
-            result = FNote;
-            return result;
+            return FNote;
          }
          set
          {
@@ -80,9 +72,7 @@ namespace TaQueryDataUnit
       {
          get
          {
-            bool result = default(bool);
-            result = FExecuted;
-            return result;
+            return FExecuted;
          }
          set
          {
@@ -94,9 +84,7 @@ namespace TaQueryDataUnit
       {
          get
          {
-            TQueryDataStatus result = default(TQueryDataStatus);
-            result = FStatus;
-            return result;
+            return FStatus;
          }
          set
          {

@@ -374,9 +374,7 @@ namespace TextExpressionUnit
 		/// </summary>
 		public bool ContainsSomething()
 		{
-			bool Result = true;
-			Result = FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
-			return Result;
+			return FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
 		}
 		
 		/// <summary>
@@ -632,9 +630,7 @@ namespace TextExpressionUnit
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public TaExpressionUnit.TOperatorInExpression Operator
 		{
-			get { TaExpressionUnit.TOperatorInExpression Result = default(TaExpressionUnit.TOperatorInExpression);
-				Result = FOperator;
-				return Result;
+			get { return FOperator;
 			}
 			set { FOperator = value; }
 		}
@@ -642,9 +638,7 @@ namespace TextExpressionUnit
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public string Text
 		{
-			get { string Result = default(string);
-				Result = FText;
-				return Result;
+			get { return FText;
 			}
 			set { FText = value; }
 		}
@@ -652,9 +646,7 @@ namespace TextExpressionUnit
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public bool InterpretWildCardCharacters
 		{
-			get { bool Result = default(bool);
-				Result = FInterpretWildCardCharacters;
-				return Result;
+			get { return FInterpretWildCardCharacters;
 			}
 			set { FInterpretWildCardCharacters = value; }
 		}
@@ -662,27 +654,21 @@ namespace TextExpressionUnit
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public string EditExpressionFormHelpTopicId
 		{
-			get { string Result = default(string);
-				Result = FEditExpressionFormHelpTopicId;
-				return Result; }
+			get { return FEditExpressionFormHelpTopicId; }
 			set { FEditExpressionFormHelpTopicId = value; }
 		}
 		
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public string EditExpressionFormCaption
 		{
-			get { string Result = default(string);
-				Result = FEditExpressionFormCaption;
-				return Result; }
+			get { return FEditExpressionFormCaption; }
 			set { FEditExpressionFormCaption = value; }
 		}
 		
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public string EditExpressionTextLabelCaption
 		{
-			get { string Result = default(string);
-				Result = FEditExpressionTextLabelCaption;
-				return Result; }
+			get { return FEditExpressionTextLabelCaption; }
 			set { FEditExpressionTextLabelCaption = value; }
 		}
 		
