@@ -22,14 +22,10 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		internal TAccountGroupData GetItem(
 			int I
 			) {
-				TAccountGroupData result = default(TAccountGroupData);
-				result = FList[I] as TAccountGroupData;
-				return result;
+				return FList[I] as TAccountGroupData;
 		}
 		internal int GetCount() {
-			int result = default(int);
-			result = FList.Count;
-			return result;
+			return FList.Count;
 		} // function GetCount
 		public TAccountGroupDataList() : base() {
 			FList = new TObjectList();
@@ -75,17 +71,13 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public TAccountGroupData this[int I] {
 			get {
-				TAccountGroupData result = default(TAccountGroupData);
-				result = GetItem(I);
-				return result;
+				return GetItem(I);
 			}
 		}
 		[Browsable(false)]
 		public int Count {
 			get {
-				int result = default(int);
-				result = GetCount();
-				return result;
+				return GetCount();
 			}
 		}
 		public void Free() {
@@ -150,9 +142,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		internal bool FAlreadyRead;
 		protected internal bool Disposed_;
 		internal int GetPeriodCount() {
-			int result = default(int);
-			result = FPeriodBalanceList.Count;
-			return result;
+			return FPeriodBalanceList.Count;
 		}
 		internal Currency GetClosingBalance() {
 			Currency result = default(Currency);
@@ -174,9 +164,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		internal TPeriodBalance GetPeriod(
 			int I
 			) {
-				TPeriodBalance result = default(TPeriodBalance);
-				result = FPeriodBalanceList[I] as TPeriodBalance;
-				return result;
+				return FPeriodBalanceList[I] as TPeriodBalance;
 		}
 		internal void SetOpeningBalance(
 			[In] Currency Value
@@ -300,9 +288,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public int AccountUniqueId {
 			get {
-				int result = default(int);
-				result = FAccountUniqueId;
-				return result;
+				return FAccountUniqueId;
 			}
 			set {
 				FAccountUniqueId = value;
@@ -311,9 +297,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public string AccountId {
 			get {
-				string result = default(string);
-				result = FAccountId;
-				return result;
+				return FAccountId;
 			}
 			set {
 				FAccountId = value;
@@ -322,9 +306,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public string AccountName {
 			get {
-				string result = default(string);
-				result = FAccountName;
-				return result;
+				return FAccountName;
 			}
 			set {
 				FAccountName = value;
@@ -333,9 +315,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public Currency OpeningBalance {
 			get {
-				Currency result = default(Currency);
-				result = GetOpeningBalance();
-				return result;
+				return GetOpeningBalance();
 			}
 			[param: In]
 			set {
@@ -345,17 +325,13 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public Currency ClosingBalance {
 			get {
-				Currency result = default(Currency);
-				result = GetClosingBalance();
-				return result;
+				return GetClosingBalance();
 			}
 		}
 		[Browsable(false)]
 		public Currency DebitBalance {
 			get {
-				Currency result = default(Currency);
-				result = FDebitBalance;
-				return result;
+				return FDebitBalance;
 			}
 			set {
 				FDebitBalance = value;
@@ -364,9 +340,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public Currency CreditBalance {
 			get {
-				Currency result = default(Currency);
-				result = FCreditBalance;
-				return result;
+				return FCreditBalance;
 			}
 			set {
 				FCreditBalance = value;
@@ -376,25 +350,19 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public TPeriodBalance this[int I] {
 			get {
-				TPeriodBalance result = default(TPeriodBalance);
-				result = GetPeriod(I);
-				return result;
+				return GetPeriod(I);
 			}
 		}
 		[Browsable(false)]
 		public int PeriodCount {
 			get {
-				int result = default(int);
-				result = GetPeriodCount();
-				return result;
+				return GetPeriodCount();
 			}
 		}
 		[Browsable(false)]
 		public bool AlreadyRead {
 			get {
-				bool result = default(bool);
-				result = FAlreadyRead;
-				return result;
+				return FAlreadyRead;
 			}
 			set {
 				FAlreadyRead = value;
@@ -466,9 +434,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public int PeriodUniqueId {
 			get {
-				int result = default(int);
-				result = FPeriodUniqueId;
-				return result;
+				return FPeriodUniqueId;
 			}
 			set {
 				FPeriodUniqueId = value;
@@ -477,9 +443,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public Currency Opening {
 			get {
-				Currency result = default(Currency);
-				result = FOpening;
-				return result;
+				return FOpening;
 			}
 			set {
 				FOpening = value;
@@ -488,9 +452,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public Currency KnownLedgers {
 			get {
-				Currency result = default(Currency);
-				result = FKnownLedgers;
-				return result;
+				return FKnownLedgers;
 			}
 			set {
 				FKnownLedgers = value;
@@ -499,9 +461,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public Currency UnknownLedgers {
 			get {
-				Currency result = default(Currency);
-				result = FUnknownLedgers;
-				return result;
+				return FUnknownLedgers;
 			}
 			set {
 				FUnknownLedgers = value;
@@ -510,9 +470,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 		[Browsable(false)]
 		public bool AnyLedgers {
 			get {
-				bool result = default(bool);
-				result = FAnyLedgers;
-				return result;
+				return FAnyLedgers;
 			}
 			set {
 				FAnyLedgers = value;

@@ -40,15 +40,11 @@ namespace AccountLedgerEntryFrameUnit {
         /// Credit 25.00.
         /// </summary>
         public global::Borland.Delphi.Currency Debit() {
-            global::Borland.Delphi.Currency Result = 0;
-            Result = ((global::Borland.Delphi.Currency)(global::Borland.Vcl.Units.Math.IfThen((FAmount > 0), (double)FAmount, 0d)));
-            return Result;
+            return ((global::Borland.Delphi.Currency)(global::Borland.Vcl.Units.Math.IfThen((FAmount > 0), (double)FAmount, 0d)));
         }
 
         public global::Borland.Delphi.Currency Credit() {
-            global::Borland.Delphi.Currency Result = 0;
-            Result = ((global::Borland.Delphi.Currency)(global::Borland.Vcl.Units.Math.IfThen((FAmount < 0), (double)(-FAmount), 0d)));
-            return Result;
+            return ((global::Borland.Delphi.Currency)(global::Borland.Vcl.Units.Math.IfThen((FAmount < 0), (double)(-FAmount), 0d)));
         }
 
 		[global::System.ComponentModel.Browsable(false)]

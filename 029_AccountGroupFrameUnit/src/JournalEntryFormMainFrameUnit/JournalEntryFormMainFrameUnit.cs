@@ -734,10 +734,7 @@ namespace JournalEntryFormMainFrameUnit
 
         internal AccountsManagerInterfaceUnit.IAccountsManager GetAccountsManager()
         {
-            AccountsManagerInterfaceUnit.IAccountsManager GetAccountsManagerRet = default;
-            GetAccountsManagerRet = FAM;
-
-            return GetAccountsManagerRet;
+            return FAM;
         }
 
         internal Boolean Validate()
@@ -836,10 +833,7 @@ namespace JournalEntryFormMainFrameUnit
 
         internal Boolean GetAnythingChanged()
         {
-            Boolean GetAnythingChangedRet = default;
-            GetAnythingChangedRet = ModelManager.Changed;
-
-            return GetAnythingChangedRet;
+            return ModelManager.Changed;
         }
 
         internal void SetAnythingChanged([In] Boolean Value)
@@ -1024,10 +1018,7 @@ namespace JournalEntryFormMainFrameUnit
 
         internal string MakeAccountingObjectsAddress(Int32 UniqueId)
         {
-            string MakeAccountingObjectsAddressRet = default;
-            MakeAccountingObjectsAddressRet = "object_" + Borland.Vcl.Units.SysUtils.IntToStr(UniqueId);
-
-            return MakeAccountingObjectsAddressRet;
+            return "object_" + Borland.Vcl.Units.SysUtils.IntToStr(UniqueId);
         }
 
         internal Int32 GetLedgerCount()
@@ -1995,19 +1986,12 @@ namespace JournalEntryFormMainFrameUnit
 
         public String GetNextNewJournalEntryId(out Boolean UserPressedCancel)
         {
-            String GetNextNewJournalEntryIdRet = default;
-
-            GetNextNewJournalEntryIdRet = AMUIUtilitiesUnit.TAMUIUtilities.GetNextNewJournalEntryId(FYear.GetUniqueId(), Header.JournalUniqueId, FAM, out UserPressedCancel, FJournalsFilter);
-
-            return GetNextNewJournalEntryIdRet;
+            return AMUIUtilitiesUnit.TAMUIUtilities.GetNextNewJournalEntryId(FYear.GetUniqueId(), Header.JournalUniqueId, FAM, out UserPressedCancel, FJournalsFilter);
         }
 
         public Currency GetResult()
         {
-            Currency GetResultRet = default;
-            GetResultRet = FResultInternal + GetResultOfCurrentJournalEntry();
-
-            return GetResultRet;
+            return FResultInternal + GetResultOfCurrentJournalEntry();
         }
 
         public void SetAccountInfo(Int32 Row)
@@ -2390,20 +2374,12 @@ namespace JournalEntryFormMainFrameUnit
 
         public Boolean ShowFirstJournalEntryEnabled()
         {
-            Boolean ShowFirstJournalEntryEnabledRet = default;
-
-            ShowFirstJournalEntryEnabledRet = FCurrentJournalEntryIndex > 0;
-
-            return ShowFirstJournalEntryEnabledRet;
+            return FCurrentJournalEntryIndex > 0;
         }
 
         public Boolean ShowPreviousJournalEntryEnabled()
         {
-            Boolean ShowPreviousJournalEntryEnabledRet = default;
-
-            ShowPreviousJournalEntryEnabledRet = FCurrentJournalEntryIndex > 0;
-
-            return ShowPreviousJournalEntryEnabledRet;
+            return FCurrentJournalEntryIndex > 0;
         }
 
         public Boolean ShowNextJournalEntryEnabled()
@@ -2418,11 +2394,7 @@ namespace JournalEntryFormMainFrameUnit
 
         public Boolean ShowLastJournalEntryEnabled()
         {
-            Boolean ShowLastJournalEntryEnabledRet = default;
-
-            ShowLastJournalEntryEnabledRet = FCurrentJournalEntryIndex < FJournalEntries.GetCount() - 1;
-
-            return ShowLastJournalEntryEnabledRet;
+            return FCurrentJournalEntryIndex < FJournalEntries.GetCount() - 1;
         }
 
         public Boolean ShowFirstJournalEntry()
@@ -2664,10 +2636,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                JournalEntryFormFrame2ViewerUnit.TJournalEntryFormFrame2Viewer GetHeaderRet = default;
-                GetHeaderRet = FHeader;
-
-                return GetHeaderRet;
+                return FHeader;
             }
             [param: In]
             set
@@ -2681,11 +2650,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                AccountsManagerInterfaceUnit.IAccountsManager GetAccountsManagerRet = default;
-
-                GetAccountsManagerRet = GetAccountsManager();
-
-                return GetAccountsManagerRet;
+                return GetAccountsManager();
             }
         }
 
@@ -2694,10 +2659,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                Boolean GetAnythingChangedRet = default;
-                GetAnythingChangedRet = GetAnythingChanged();
-
-                return GetAnythingChangedRet;
+                return GetAnythingChanged();
             }
             [param: In]
             set
@@ -2711,11 +2673,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                AccountsManagerInterfaceUnit.IJournalList GetJournalsRet = default;
-
-                GetJournalsRet = FJournals;
-
-                return GetJournalsRet;
+                return FJournals;
 
             }
         }
@@ -2725,10 +2683,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                AccountsManagerInterfaceUnit.IJournalEntry GetJournalEntryRet = default;
-                GetJournalEntryRet = FJournalEntry;
-
-                return GetJournalEntryRet;
+                return FJournalEntry;
             }
         }
 
@@ -2737,10 +2692,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                AccountsManagerInterfaceUnit.IFinancialYear GetYearRet = default;
-                GetYearRet = FYear;
-
-                return GetYearRet;
+                return FYear;
             }
         }
 
@@ -2775,10 +2727,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                Boolean GetJournalEntryIsEmptyRet = default;
-                GetJournalEntryIsEmptyRet = GetJournalEntryIsEmpty();
-
-                return GetJournalEntryIsEmptyRet;
+                return GetJournalEntryIsEmpty();
             }
         }
 
@@ -2787,10 +2736,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                Boolean GetJournalEntryIsEmptiedRet = default;
-                GetJournalEntryIsEmptiedRet = GetJournalEntryIsEmptied();
-
-                return GetJournalEntryIsEmptiedRet;
+                return GetJournalEntryIsEmptied();
             }
         }
 
@@ -2812,11 +2758,7 @@ namespace JournalEntryFormMainFrameUnit
         {
             get
             {
-                Int32[] GetAccountingObjectTypesUniqueIdFilterRet = default;
-
-                GetAccountingObjectTypesUniqueIdFilterRet = FAccountingObjectTypesUniqueIdFilter;
-
-                return GetAccountingObjectTypesUniqueIdFilterRet;
+                return FAccountingObjectTypesUniqueIdFilter;
             }
             set
             {
@@ -2897,10 +2839,7 @@ namespace JournalEntryFormMainFrameUnit
 
             internal string GetObserverName()
             {
-                string GetObserverNameRet = default;
-                GetObserverNameRet = "- [" + GetType().Name + "]";
-
-                return GetObserverNameRet;
+                return "- [" + GetType().Name + "]";
             }
 
             string MvModelUnit.IObserver.GetObserverName()
