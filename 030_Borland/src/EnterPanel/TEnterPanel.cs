@@ -148,9 +148,7 @@ namespace EnterPanel
 
   public Boolean stored_DefaultExcludeClasses()
   {
-	Boolean IsStored=false;
-	IsStored=false;
-	return IsStored;
+	return false;
   }
 
   [Browsable(true)]
@@ -168,9 +166,7 @@ namespace EnterPanel
 
   public Boolean stored_DefaultDontFocusClasses()
   {
-	Boolean IsStored=false;
-	IsStored=false;
-	return IsStored;
+	return false;
   }
 
   [Browsable(true)]

@@ -199,9 +199,7 @@ namespace FenroRo
 		{
 			get
 			{
-				uint Result = default(uint);
-				Result = this.GetLanguage();
-				return Result;
+				return this.GetLanguage();
 			}
 			// Setting a number that is not in the list keeps the current selection.
 			[param: In]
@@ -219,9 +217,7 @@ namespace FenroRo
 		{
 			get
 			{
-				string Result = default(string);
-				Result = this.GetLanguageString();
-				return Result;
+				return this.GetLanguageString();
 			}
 		}
 		
@@ -234,9 +230,7 @@ namespace FenroRo
 		{
 			get
 			{
-				string Result = default(string);
-				Result = this.GetLanguageShortString();
-				return Result;
+				return this.GetLanguageShortString();
 			}
 			[param: In]
 			set
@@ -270,9 +264,7 @@ namespace FenroRo
 		{
 			get
 			{
-				TStrings Result = default(TStrings);
-				Result = base.Items;
-				return Result;
+				return base.Items;
 			}
 			[param: In]
 			set
@@ -287,9 +279,7 @@ namespace FenroRo
 		/// </summary>
 		public new TAnchors get_Anchors()
 		{
-			TAnchors Result = default(TAnchors);
-			Result = base.Anchors;
-			return Result;
+			return base.Anchors;
 		}
 		
 		public new void set_Anchors(TAnchors Value)
@@ -299,16 +289,12 @@ namespace FenroRo
 		
 		public new bool stored_Anchors()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Anchors();
-			return Result;
+			return base.stored_Anchors();
 		}
 		
 		public new TBiDiMode get_BiDiMode()
 		{
-			TBiDiMode Result = default(TBiDiMode);
-			Result = base.BiDiMode;
-			return Result;
+			return base.BiDiMode;
 		}
 		
 		public new void set_BiDiMode(TBiDiMode Value)
@@ -318,16 +304,12 @@ namespace FenroRo
 		
 		public new bool stored_BiDiMode()
 		{
-			bool Result = default(bool);
-			Result = base.stored_BiDiMode();
-			return Result;
+			return base.stored_BiDiMode();
 		}
 		
 		public new TColor get_Color()
 		{
-			TColor Result = default(TColor);
-			Result = base.Color;
-			return Result;
+			return base.Color;
 		}
 		
 		public new void set_Color(TColor Value)
@@ -337,9 +319,7 @@ namespace FenroRo
 		
 		public new bool stored_Color()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Color();
-			return Result;
+			return base.stored_Color();
 		}
 		
 		[Browsable(true)]
@@ -347,9 +327,7 @@ namespace FenroRo
 		{
 			get
 			{
-				TSizeConstraints Result = default(TSizeConstraints);
-				Result = base.Constraints;
-				return Result;
+				return base.Constraints;
 			}
 			[param: In]
 			set
@@ -360,9 +338,7 @@ namespace FenroRo
 		
 		public new bool get_Ctl3D()
 		{
-			bool Result = default(bool);
-			Result = base.Ctl3D;
-			return Result;
+			return base.Ctl3D;
 		}
 		
 		public new void set_Ctl3D(bool Value)
@@ -372,9 +348,7 @@ namespace FenroRo
 		
 		public new bool stored_Ctl3D()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Ctl3D();
-			return Result;
+			return base.stored_Ctl3D();
 		}
 		
 		[Browsable(true)]
@@ -383,9 +357,7 @@ namespace FenroRo
 		{
 			get
 			{
-				TCursor Result = default(TCursor);
-				Result = base.DragCursor;
-				return Result;
+				return base.DragCursor;
 			}
 			set
 			{
@@ -399,9 +371,7 @@ namespace FenroRo
 		{
 			get
 			{
-				TDragKind Result = default(TDragKind);
-				Result = base.DragKind;
-				return Result;
+				return base.DragKind;
 			}
 			set
 			{
@@ -415,9 +385,7 @@ namespace FenroRo
 		{
 			get
 			{
-				TDragMode Result = default(TDragMode);
-				Result = base.DragMode;
-				return Result;
+				return base.DragMode;
 			}
 			set
 			{
@@ -435,9 +403,7 @@ namespace FenroRo
 		{
 			get
 			{
-				int Result = default(int);
-				Result = base.DropDownCount;
-				return Result;
+				return base.DropDownCount;
 			}
 			[param: In]
 			set
@@ -448,9 +414,7 @@ namespace FenroRo
 		
 		public new bool get_Enabled()
 		{
-			bool Result = default(bool);
-			Result = base.Enabled;
-			return Result;
+			return base.Enabled;
 		}
 		
 		public new void set_Enabled(bool Value)
@@ -460,16 +424,12 @@ namespace FenroRo
 		
 		public new bool stored_Enabled()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Enabled();
-			return Result;
+			return base.stored_Enabled();
 		}
 		
 		public new TFont get_Font()
 		{
-			TFont Result = default(TFont);
-			Result = base.Font;
-			return Result;
+			return base.Font;
 		}
 		
 		public new void set_Font(TFont Value)
@@ -479,9 +439,7 @@ namespace FenroRo
 		
 		public new bool stored_Font()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Font();
-			return Result;
+			return base.stored_Font();
 		}
 		
 		[Browsable(true)]
@@ -490,9 +448,7 @@ namespace FenroRo
 		{
 			get
 			{
-				TImeMode Result = default(TImeMode);
-				Result = base.ImeMode;
-				return Result;
+				return base.ImeMode;
 			}
 			set
 			{
@@ -507,9 +463,7 @@ namespace FenroRo
 			[return: TImeName]
 			get
 			{
-				string Result = default(string);
-				Result = base.ImeName;
-				return Result;
+				return base.ImeName;
 			}
 			[param: TImeName]
 			set
@@ -523,9 +477,7 @@ namespace FenroRo
 		{
 			get
 			{
-				int Result = default(int);
-				Result = base.ItemHeight;
-				return Result;
+				return base.ItemHeight;
 			}
 			set
 			{
@@ -539,9 +491,7 @@ namespace FenroRo
 		{
 			get
 			{
-				int Result = default(int);
-				Result = base.MaxLength;
-				return Result;
+				return base.MaxLength;
 			}
 			set
 			{
@@ -555,9 +505,7 @@ namespace FenroRo
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = base.ParentBiDiMode;
-				return Result;
+				return base.ParentBiDiMode;
 			}
 			set
 			{
@@ -571,9 +519,7 @@ namespace FenroRo
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = base.ParentColor;
-				return Result;
+				return base.ParentColor;
 			}
 			set
 			{
@@ -587,9 +533,7 @@ namespace FenroRo
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = base.ParentCtl3D;
-				return Result;
+				return base.ParentCtl3D;
 			}
 			set
 			{
@@ -603,9 +547,7 @@ namespace FenroRo
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = base.ParentFont;
-				return Result;
+				return base.ParentFont;
 			}
 			set
 			{
@@ -619,9 +561,7 @@ namespace FenroRo
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = base.ParentShowHint;
-				return Result;
+				return base.ParentShowHint;
 			}
 			set
 			{
@@ -634,9 +574,7 @@ namespace FenroRo
 		{
 			get
 			{
-				TPopupMenu Result = default(TPopupMenu);
-				Result = base.PopupMenu;
-				return Result;
+				return base.PopupMenu;
 			}
 			set
 			{
@@ -646,9 +584,7 @@ namespace FenroRo
 		
 		public new bool get_ShowHint()
 		{
-			bool Result = default(bool);
-			Result = base.ShowHint;
-			return Result;
+			return base.ShowHint;
 		}
 		
 		public new void set_ShowHint(bool Value)
@@ -658,9 +594,7 @@ namespace FenroRo
 		
 		public new bool stored_ShowHint()
 		{
-			bool Result = default(bool);
-			Result = base.stored_ShowHint();
-			return Result;
+			return base.stored_ShowHint();
 		}
 		
 		/// <summary>
@@ -673,9 +607,7 @@ namespace FenroRo
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = base.Sorted;
-				return Result;
+				return base.Sorted;
 			}
 			set
 			{
@@ -689,9 +621,7 @@ namespace FenroRo
 		{
 			get
 			{
-				TTabOrder Result = default(TTabOrder);
-				Result = base.TabOrder;
-				return Result;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -705,9 +635,7 @@ namespace FenroRo
 		{
 			get
 			{
-				bool Result = default(bool);
-				Result = base.TabStop;
-				return Result;
+				return base.TabStop;
 			}
 			set
 			{
@@ -722,9 +650,7 @@ namespace FenroRo
 			[return: TCaption]
 			get
 			{
-				string Result = default(string);
-				Result = base.Text;
-				return Result;
+				return base.Text;
 			}
 			[param: In]
 			[param: TCaption]
@@ -736,9 +662,7 @@ namespace FenroRo
 		
 		public new bool get_Visible()
 		{
-			bool Result = default(bool);
-			Result = base.Visible;
-			return Result;
+			return base.Visible;
 		}
 		
 		public new void set_Visible(bool Value)
@@ -748,9 +672,7 @@ namespace FenroRo
 		
 		public new bool stored_Visible()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Visible();
-			return Result;
+			return base.stored_Visible();
 		}
 		
 		/// <summary>
@@ -760,9 +682,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent Result = default(TNotifyEvent);
-			Result = base.OnChange;
-			return Result;
+			return base.OnChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -774,9 +694,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnClick()
 		{
-			TNotifyEvent Result = default(TNotifyEvent);
-			Result = base.OnClick;
-			return Result;
+			return base.OnClick;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -788,17 +706,13 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new bool stored_OnClick()
 		{
-			bool Result = default(bool);
-			Result = base.stored_OnClick();
-			return Result;
+			return base.stored_OnClick();
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TContextPopupEvent get_OnContextPopup()
 		{
-			TContextPopupEvent Result = default(TContextPopupEvent);
-			Result = base.OnContextPopup;
-			return Result;
+			return base.OnContextPopup;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -810,9 +724,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnDblClick()
 		{
-			TNotifyEvent Result = default(TNotifyEvent);
-			Result = base.OnDblClick;
-			return Result;
+			return base.OnDblClick;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -824,9 +736,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TDragDropEvent get_OnDragDrop()
 		{
-			TDragDropEvent Result = default(TDragDropEvent);
-			Result = base.OnDragDrop;
-			return Result;
+			return base.OnDragDrop;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -838,9 +748,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TDragOverEvent get_OnDragOver()
 		{
-			TDragOverEvent Result = default(TDragOverEvent);
-			Result = base.OnDragOver;
-			return Result;
+			return base.OnDragOver;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -852,9 +760,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TDrawItemEvent get_OnDrawItem()
 		{
-			TDrawItemEvent Result = default(TDrawItemEvent);
-			Result = base.OnDrawItem;
-			return Result;
+			return base.OnDrawItem;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -866,9 +772,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnDropDown()
 		{
-			TNotifyEvent Result = default(TNotifyEvent);
-			Result = base.OnDropDown;
-			return Result;
+			return base.OnDropDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -880,9 +784,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TEndDragEvent get_OnEndDock()
 		{
-			TEndDragEvent Result = default(TEndDragEvent);
-			Result = base.OnEndDock;
-			return Result;
+			return base.OnEndDock;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -894,9 +796,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TEndDragEvent get_OnEndDrag()
 		{
-			TEndDragEvent Result = default(TEndDragEvent);
-			Result = base.OnEndDrag;
-			return Result;
+			return base.OnEndDrag;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -908,9 +808,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnEnter()
 		{
-			TNotifyEvent Result = default(TNotifyEvent);
-			Result = base.OnEnter;
-			return Result;
+			return base.OnEnter;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -922,9 +820,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnExit()
 		{
-			TNotifyEvent Result = default(TNotifyEvent);
-			Result = base.OnExit;
-			return Result;
+			return base.OnExit;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -936,9 +832,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TKeyEvent get_OnKeyDown()
 		{
-			TKeyEvent Result = default(TKeyEvent);
-			Result = base.OnKeyDown;
-			return Result;
+			return base.OnKeyDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -950,9 +844,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TKeyPressEvent get_OnKeyPress()
 		{
-			TKeyPressEvent Result = default(TKeyPressEvent);
-			Result = base.OnKeyPress;
-			return Result;
+			return base.OnKeyPress;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -964,9 +856,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TKeyEvent get_OnKeyUp()
 		{
-			TKeyEvent Result = default(TKeyEvent);
-			Result = base.OnKeyUp;
-			return Result;
+			return base.OnKeyUp;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -978,9 +868,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TMeasureItemEvent get_OnMeasureItem()
 		{
-			TMeasureItemEvent Result = default(TMeasureItemEvent);
-			Result = base.OnMeasureItem;
-			return Result;
+			return base.OnMeasureItem;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -992,9 +880,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TStartDockEvent get_OnStartDock()
 		{
-			TStartDockEvent Result = default(TStartDockEvent);
-			Result = base.OnStartDock;
-			return Result;
+			return base.OnStartDock;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1006,9 +892,7 @@ namespace FenroRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new TStartDragEvent get_OnStartDrag()
 		{
-			TStartDragEvent Result = default(TStartDragEvent);
-			Result = base.OnStartDrag;
-			return Result;
+			return base.OnStartDrag;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -11,23 +11,17 @@ namespace ProgressDialog
       internal Borland.Vcl.TNotifyEvent FOnAborted, FOnFinished, FOnStart; internal TCancelEvent FOnCancel; internal TEndEvent FOnEnd; internal TExProgressEvent FOnProgress;
       internal string GetCaption()
       {
-          string result = default(string);
-          result = FForm.Caption;
-          return result;
+          return FForm.Caption;
       }
       
       internal bool GetShowCancel()
       {
-          bool result = default(bool);
-          result = FCancelButton.Visible;
-          return result;
+          return FCancelButton.Visible;
       }
       
       internal string GetText()
       {
-          string result = default(string);
-          result = FLabel.Caption;
-          return result;
+          return FLabel.Caption;
       }
       
       /// <summary>
@@ -415,17 +409,13 @@ namespace ProgressDialog
       [System.ComponentModel.Browsable(false)]
       public bool Canceled
       {get {
-          bool result = default(bool);
-          result = FCancelClicked;
-          return result;
+          return FCancelClicked;
       }}
       
       [System.ComponentModel.Browsable(false)]
       public string Caption
       {get {
-          string result = default(string);
-          result = GetCaption();
-          return result;
+          return GetCaption();
       }
       [param: System.Runtime.InteropServices.In]
       set {
@@ -435,9 +425,7 @@ namespace ProgressDialog
       [System.ComponentModel.Browsable(false)]
       public int Count
       {get {
-          int result = default(int);
-          result = GetCount();
-          return result;
+          return GetCount();
       }
       [param: System.Runtime.InteropServices.In]
       set {
@@ -447,17 +435,13 @@ namespace ProgressDialog
       [System.ComponentModel.Browsable(false)]
       public TProcesses Processes
       {get {
-          TProcesses result = default(TProcesses);
-          result = FProcesses;
-          return result;
+          return FProcesses;
       }}
       
       [System.ComponentModel.Browsable(false)]
       public bool ShowCancel
       {get {
-          bool result = default(bool);
-          result = GetShowCancel();
-          return result;
+          return GetShowCancel();
       }
       [param: System.Runtime.InteropServices.In]
       set {
@@ -467,9 +451,7 @@ namespace ProgressDialog
       [System.ComponentModel.Browsable(false)]
       public string Text
       {get {
-          string result = default(string);
-          result = GetText();
-          return result;
+          return GetText();
       }
       [param: System.Runtime.InteropServices.In]
       set {
@@ -478,9 +460,7 @@ namespace ProgressDialog
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       public Borland.Vcl.TNotifyEvent get_OnAborted()
-      {Borland.Vcl.TNotifyEvent result = default(Borland.Vcl.TNotifyEvent);
-          result = FOnAborted;
-          return result;
+      {return FOnAborted;
       }
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -509,9 +489,7 @@ namespace ProgressDialog
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       public TCancelEvent get_OnCancel()
-      {TCancelEvent result = default(TCancelEvent);
-          result = FOnCancel;
-          return result;
+      {return FOnCancel;
       }
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -536,9 +514,7 @@ namespace ProgressDialog
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       public TEndEvent get_OnEnd()
-      {TEndEvent result = default(TEndEvent);
-          result = FOnEnd;
-          return result;
+      {return FOnEnd;
       }
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -563,9 +539,7 @@ namespace ProgressDialog
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       public Borland.Vcl.TNotifyEvent get_OnFinished()
-      {Borland.Vcl.TNotifyEvent result = default(Borland.Vcl.TNotifyEvent);
-          result = FOnFinished;
-          return result;
+      {return FOnFinished;
       }
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -590,9 +564,7 @@ namespace ProgressDialog
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       public TExProgressEvent get_OnProgress()
-      {TExProgressEvent result = default(TExProgressEvent);
-          result = FOnProgress;
-          return result;
+      {return FOnProgress;
       }
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -617,9 +589,7 @@ namespace ProgressDialog
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       public Borland.Vcl.TNotifyEvent get_OnStart()
-      {Borland.Vcl.TNotifyEvent result = default(Borland.Vcl.TNotifyEvent);
-          result = FOnStart;
-          return result;
+      {return FOnStart;
       }
       
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -652,9 +622,7 @@ namespace ProgressDialog
       [return: Borland.Vcl.TComponentName]
       public string get_Name()
       {
-          string result = default(string);
-          result = GetName();
-          return result;
+          return GetName();
       }
       
       protected internal virtual void SetName([System.Runtime.InteropServices.In] [Borland.Vcl.TComponentName] string NewName)
@@ -690,9 +658,7 @@ namespace ProgressDialog
       
           [return: Borland.Vcl.Variant]
           get {
-              object result = default(object);
-              result = GetTag();
-              return result;
+              return GetTag();
           }
           
       

@@ -28,9 +28,7 @@ namespace ShowPathUnit {
         CustomButtonHandle {
             [return : THandle()]
             get {
-                IntPtr Result = default(IntPtr);
-                Result = FCustomButtonHandle;
-                return Result;
+                return FCustomButtonHandle;
             }
             [param : THandle()]
             set {
@@ -47,9 +45,7 @@ namespace ShowPathUnit {
         DialogHandle {
             [return : THandle()]
             get {
-                IntPtr Result = default(IntPtr);
-                Result = FDialogHandle;
-                return Result;
+                return FDialogHandle;
             }
             [param : THandle()]
             set {
@@ -64,9 +60,7 @@ namespace ShowPathUnit {
         public string 
         DisplayName {
             get {
-                string Result = default(string);
-                Result = FDisplayName;
-                return Result;
+                return FDisplayName;
             }
         }
 
@@ -79,9 +73,7 @@ namespace ShowPathUnit {
         ParentHandle {
             [return : THandle()]
             get {
-                IntPtr Result = default(IntPtr);
-                Result = FParentHandle;
-                return Result;
+                return FParentHandle;
             }
             [param : THandle()]
             set {
@@ -96,9 +88,7 @@ namespace ShowPathUnit {
         public string 
         SelectedDirectory {
             get {
-                string Result = default(string);
-                Result = FSelectedDirectory;
-                return Result;
+                return FSelectedDirectory;
             }
             set {
                 SetSelectedDirectory(value);
@@ -113,9 +103,7 @@ namespace ShowPathUnit {
         public string 
         Directory {
             get {
-                string Result = default(string);
-                Result = FDirectory;
-                return Result;
+                return FDirectory;
             }
             set {
                 FDirectory = value;
@@ -129,9 +117,7 @@ namespace ShowPathUnit {
         public string 
         Title {
             get {
-                string Result = default(string);
-                Result = FTitle;
-                return Result;
+                return FTitle;
             }
             set {
                 FTitle = value;
@@ -145,9 +131,7 @@ namespace ShowPathUnit {
         public bool 
         ShowPathInStatusArea {
             get {
-                bool Result = default(bool);
-                Result = FShowPathInStatusArea;
-                return Result;
+                return FShowPathInStatusArea;
             }
             set {
                 FShowPathInStatusArea = value;
@@ -162,9 +146,7 @@ namespace ShowPathUnit {
         public int 
         ImageIndex {
             get {
-                int Result = default(int);
-                Result = FImageIndex;
-                return Result;
+                return FImageIndex;
             }
         }
 
@@ -176,9 +158,7 @@ namespace ShowPathUnit {
         public bool 
         CustomButtonVisible {
             get {
-                bool Result = default(bool);
-                Result = FCustomButtonVisible;
-                return Result;
+                return FCustomButtonVisible;
             }
             set {
                 FCustomButtonVisible = value;
@@ -193,9 +173,7 @@ namespace ShowPathUnit {
         public bool 
         CustomButtonEnabled {
             get {
-                bool Result = default(bool);
-                Result = FCustomButtonEnabled;
-                return Result;
+                return FCustomButtonEnabled;
             }
             set {
                 SetCustomButtonEnabled(value);
@@ -209,9 +187,7 @@ namespace ShowPathUnit {
         public string 
         CustomButtonCaption {
             get {
-                string Result = default(string);
-                Result = FCustomButtonCaption;
-                return Result;
+                return FCustomButtonCaption;
             }
             set {
                 SetCustomButtonCaption(value);
@@ -225,9 +201,7 @@ namespace ShowPathUnit {
         public bool 
         CustomButtonChecked {
             get {
-                bool Result = default(bool);
-                Result = FCustomButtonChecked;
-                return Result;
+                return FCustomButtonChecked;
             }
             set {
                 FCustomButtonChecked = value;
@@ -237,9 +211,7 @@ namespace ShowPathUnit {
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TCustomButtonClickEvent 
         get_OnCustomButtonClick() {
-            TCustomButtonClickEvent Result = default(TCustomButtonClickEvent);
-            Result = FOnCustomButtonClick;
-            return Result;
+            return FOnCustomButtonClick;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
