@@ -30,9 +30,7 @@ namespace EMailClientFormUnit
       }
       public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
       {
-        object Result = default(object);
-        Result = new TEMailClientForm(AOwner);
-        return Result;
+        return new TEMailClientForm(AOwner);
       }
       /// <summary>
       /// Forwards the extra constructor arguments unchanged; the default for the last argument is
@@ -40,9 +38,7 @@ namespace EMailClientFormUnit
       /// </summary>
       public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] int Dummy, [System.Runtime.InteropServices.InAttribute()][System.Runtime.InteropServices.DefaultParameterValueAttribute(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310.bafNone)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 bam)
       {
-        object Result = default(object);
-        Result = new TEMailClientForm(AOwner, Dummy, bam);
-        return Result;
+        return new TEMailClientForm(AOwner, Dummy, bam);
       }
     }
   }

@@ -31,9 +31,7 @@ namespace MAPI_MailClientUnit
       /// </summary>
       public virtual object __n44d8890f883820620ec58307()
       {
-        object Result = default(object);
-        Result = new TMapi_MailClient();
-        return Result;
+        return new TMapi_MailClient();
       }
     }
   }

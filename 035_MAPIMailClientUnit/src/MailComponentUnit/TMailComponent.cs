@@ -36,9 +36,7 @@ namespace MailComponentUnit
     /// </summary>
     public bool SendMail(MailManagerUnit.TMail Mail)
     {
-      bool Result = default(bool);
-      Result = MailManagerUnit.TMailManager.GetInstance().SendMail(Mail);
-      return Result;
+      return MailManagerUnit.TMailManager.GetInstance().SendMail(Mail);
     }
     /// <summary>
     /// Changes the active client for every component in the process, because the manager is shared.
@@ -59,9 +57,7 @@ namespace MailComponentUnit
     /// </summary>
     public MailManagerUnit.TMailClient GetActiveClient()
     {
-      MailManagerUnit.TMailClient Result = default(MailManagerUnit.TMailClient);
-      Result = MailManagerUnit.TMailManager.GetInstance().GetActiveClient();
-      return Result;
+      return MailManagerUnit.TMailManager.GetInstance().GetActiveClient();
     }
     /// <summary>
     /// The index counts registered clients in registration order; the manager handles an
@@ -69,24 +65,18 @@ namespace MailComponentUnit
     /// </summary>
     public MailManagerUnit.TMailClient GetMailClient(int Index)
     {
-      MailManagerUnit.TMailClient Result = default(MailManagerUnit.TMailClient);
-      Result = MailManagerUnit.TMailManager.GetInstance().GetMailClient(Index);
-      return Result;
+      return MailManagerUnit.TMailManager.GetInstance().GetMailClient(Index);
     }
     public MailManagerUnit.TMailClient GetMailClient(string ClientGuid)
     {
-      MailManagerUnit.TMailClient Result = default(MailManagerUnit.TMailClient);
-      Result = MailManagerUnit.TMailManager.GetInstance().GetMailClient(ClientGuid);
-      return Result;
+      return MailManagerUnit.TMailManager.GetInstance().GetMailClient(ClientGuid);
     }
     /// <summary>
     /// The count includes clients registered by every component instance, not only this one.
     /// </summary>
     public int GetMailClientCount()
     {
-      int Result = default(int);
-      Result = MailManagerUnit.TMailManager.GetInstance().GetMailClientCount();
-      return Result;
+      return MailManagerUnit.TMailManager.GetInstance().GetMailClientCount();
     }
     /// <summary>
     /// Exposed through the component helper so the VCL streaming and designer code see the same
@@ -131,9 +121,7 @@ namespace MailComponentUnit
     /// </summary>
     public bool stored_Name()
     {
-      bool Result = default(bool);
-      Result = TComponentHelper.stored_Name(this);
-      return Result;
+      return TComponentHelper.stored_Name(this);
     }
     /// <summary>
     /// Browsable so the designer shows the Tag; it holds a variant, so any object is allowed.
@@ -145,9 +133,7 @@ namespace MailComponentUnit
       [return: Borland.Vcl.Variant]
       get
       {
-        object Result = null;
-        Result = this.GetTag();
-        return Result;
+        return this.GetTag();
       }
       [param: Borland.Vcl.Variant]
       set
@@ -158,9 +144,7 @@ namespace MailComponentUnit
     [return: Borland.Vcl.Variant]
     protected internal object GetTag()
     {
-      object Result = null;
-      Result = TComponentHelper.GetTag(this);
-      return Result;
+      return TComponentHelper.GetTag(this);
     }
     protected internal void SetTag([Borland.Vcl.Variant] object Value)
     {
@@ -192,45 +176,31 @@ namespace MailComponentUnit
     }
     System.ComponentModel.Component __n540d45434920155a96117943.GetChildOwner()
     {
-      System.ComponentModel.Component Result = default(System.ComponentModel.Component);
-      Result = this.GetChildOwner();
-      return Result;
+      return this.GetChildOwner();
     }
     protected internal virtual System.ComponentModel.Component GetChildOwner()
     {
-      System.ComponentModel.Component Result = default(System.ComponentModel.Component);
-      Result = TComponentHelper.GetChildOwner(this);
-      return Result;
+      return TComponentHelper.GetChildOwner(this);
     }
     System.ComponentModel.Component __n540d45434920155a96117943.GetChildParent()
     {
-      System.ComponentModel.Component Result = default(System.ComponentModel.Component);
-      Result = this.GetChildParent();
-      return Result;
+      return this.GetChildParent();
     }
     protected internal virtual System.ComponentModel.Component GetChildParent()
     {
-      System.ComponentModel.Component Result = default(System.ComponentModel.Component);
-      Result = TComponentHelper.GetChildParent(this);
-      return Result;
+      return TComponentHelper.GetChildParent(this);
     }
     System.MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
     {
-      System.MarshalByRefObject Result = default(System.MarshalByRefObject);
-      Result = this.GetOwner();
-      return Result;
+      return this.GetOwner();
     }
     protected internal virtual System.MarshalByRefObject GetOwner()
     {
-      System.MarshalByRefObject Result = default(System.MarshalByRefObject);
-      Result = TComponentHelper.GetOwner(this);
-      return Result;
+      return TComponentHelper.GetOwner(this);
     }
     protected internal Borland.Vcl.TComponentSite GetSiteObject()
     {
-      Borland.Vcl.TComponentSite Result = default(Borland.Vcl.TComponentSite);
-      Result = TComponentHelper.GetSiteObject(this);
-      return Result;
+      return TComponentHelper.GetSiteObject(this);
     }
     protected internal void HandleDisposed(object Sender, System.EventArgs Args)
     {
@@ -350,15 +320,11 @@ namespace MailComponentUnit
     }
     public virtual bool ExecuteAction(Borland.Vcl.TBasicAction Action)
     {
-      bool Result = default(bool);
-      Result = TComponentHelper.ExecuteAction(this, Action);
-      return Result;
+      return TComponentHelper.ExecuteAction(this, Action);
     }
     public System.ComponentModel.Component FindComponent([System.Runtime.InteropServices.InAttribute()] string AName)
     {
-      System.ComponentModel.Component Result = default(System.ComponentModel.Component);
-      Result = TComponentHelper.FindComponent(this, AName);
-      return Result;
+      return TComponentHelper.FindComponent(this, AName);
     }
     public void FreeNotification(System.ComponentModel.Component AComponent)
     {
@@ -370,15 +336,11 @@ namespace MailComponentUnit
     }
     public Borland.Vcl.TComponentEnumerator GetEnumerator()
     {
-      Borland.Vcl.TComponentEnumerator Result = default(Borland.Vcl.TComponentEnumerator);
-      Result = TComponentHelper.GetEnumerator(this);
-      return Result;
+      return TComponentHelper.GetEnumerator(this);
     }
     public virtual System.ComponentModel.Component GetParentComponent()
     {
-      System.ComponentModel.Component Result = default(System.ComponentModel.Component);
-      Result = TComponentHelper.GetParentComponent(this);
-      return Result;
+      return TComponentHelper.GetParentComponent(this);
     }
     public virtual string GetNamePath()
     {
@@ -388,9 +350,7 @@ namespace MailComponentUnit
     }
     public virtual bool HasParent()
     {
-      bool Result = default(bool);
-      Result = TComponentHelper.HasParent(this);
-      return Result;
+      return TComponentHelper.HasParent(this);
     }
     public void InsertComponent(System.ComponentModel.Component AComponent)
     {
@@ -410,21 +370,15 @@ namespace MailComponentUnit
     }
     public virtual bool UpdateAction(Borland.Vcl.TBasicAction Action)
     {
-      bool Result = default(bool);
-      Result = TComponentHelper.UpdateAction(this, Action);
-      return Result;
+      return TComponentHelper.UpdateAction(this, Action);
     }
     public bool IsImplementorOf([Borland.Delphi.IInterface][System.Runtime.InteropServices.InAttribute()] object I)
     {
-      bool Result = default(bool);
-      Result = TComponentHelper.IsImplementorOf(this, I);
-      return Result;
+      return TComponentHelper.IsImplementorOf(this, I);
     }
     public bool ReferenceInterface([Borland.Delphi.IInterface][System.Runtime.InteropServices.InAttribute()] object I, Borland.Vcl.TOperation Operation)
     {
-      bool Result = default(bool);
-      Result = TComponentHelper.ReferenceInterface(this, I, Operation);
-      return Result;
+      return TComponentHelper.ReferenceInterface(this, I, Operation);
     }
     public static void ChangeComponentName(System.ComponentModel.Component Instance, [System.Runtime.InteropServices.InAttribute()] string NewName)
     {
@@ -448,9 +402,7 @@ namespace MailComponentUnit
     }
     public virtual Borland.Vcl.IDesignerNotify GetRootDesigner()
     {
-      Borland.Vcl.IDesignerNotify Result = default(Borland.Vcl.IDesignerNotify);
-      Result = TPersistentHelper.GetRootDesigner(this);
-      return Result;
+      return TPersistentHelper.GetRootDesigner(this);
     }
     public void Free()
     {
@@ -459,9 +411,7 @@ namespace MailComponentUnit
     [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
     public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
     {
-      Borland.Delphi.__na21253d601aa31a4612b438b Result = default(Borland.Delphi.__na21253d601aa31a4612b438b);
-      Result = TObjectHelper.ClassType(this);
-      return Result;
+      return TObjectHelper.ClassType(this);
     }
     [Borland.Delphi.TMethodAttribute(TMethodKind.mkClassFunction)]
     public static string ClassName(TMailComponent.MetaTMailComponent Self)
@@ -473,38 +423,28 @@ namespace MailComponentUnit
     [Borland.Delphi.TMethodAttribute(TMethodKind.mkClassFunction)]
     public static bool ClassNameIs(TMailComponent.MetaTMailComponent Self, [System.Runtime.InteropServices.InAttribute()] string Name)
     {
-      bool Result = default(bool);
-      Result = TObjectHelper.ClassNameIs(Self, Name);
-      return Result;
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
     [Borland.Delphi.TMethodAttribute(TMethodKind.mkClassFunction)]
     [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
     public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TMailComponent.MetaTMailComponent Self)
     {
-      Borland.Delphi.__na21253d601aa31a4612b438b Result = default(Borland.Delphi.__na21253d601aa31a4612b438b);
-      Result = TObjectHelper.ClassParent(Self);
-      return Result;
+      return TObjectHelper.ClassParent(Self);
     }
     [Borland.Delphi.TMethodAttribute(TMethodKind.mkClassFunction)]
     public static System.Type ClassInfo(TMailComponent.MetaTMailComponent Self)
     {
-      System.Type Result = default(System.Type);
-      Result = TObjectHelper.ClassInfo(Self);
-      return Result;
+      return TObjectHelper.ClassInfo(Self);
     }
     [Borland.Delphi.TMethodAttribute(TMethodKind.mkClassFunction)]
     public static bool InheritsFrom(TMailComponent.MetaTMailComponent Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
     {
-      bool Result = default(bool);
-      Result = TObjectHelper.InheritsFrom(Self, AClass);
-      return Result;
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
     [Borland.Delphi.TMethodAttribute(TMethodKind.mkClassFunction)]
     public static System.Reflection.MemberInfo MethodAddress(TMailComponent.MetaTMailComponent Self, [System.Runtime.InteropServices.InAttribute()] string AName)
     {
-      System.Reflection.MemberInfo Result = default(System.Reflection.MemberInfo);
-      Result = TObjectHelper.MethodAddress(Self, AName);
-      return Result;
+      return TObjectHelper.MethodAddress(Self, AName);
     }
     [Borland.Delphi.TMethodAttribute(TMethodKind.mkClassFunction)]
     public static string MethodName(TMailComponent.MetaTMailComponent Self, System.Reflection.MemberInfo ACode)
@@ -515,9 +455,7 @@ namespace MailComponentUnit
     }
     public object FieldAddress([System.Runtime.InteropServices.InAttribute()] string AName)
     {
-      object Result = null;
-      Result = TObjectHelper.FieldAddress(this, AName);
-      return Result;
+      return TObjectHelper.FieldAddress(this, AName);
     }
     public void Dispatch(ref object Message)
     {
@@ -557,9 +495,7 @@ namespace MailComponentUnit
       /// </summary>
       public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component Owner)
       {
-        object Result = default(object);
-        Result = new TMailComponent(Owner);
-        return Result;
+        return new TMailComponent(Owner);
       }
       protected internal virtual void UpdateRegistry(bool Register, [System.Runtime.InteropServices.InAttribute()] string ClassID, [System.Runtime.InteropServices.InAttribute()] string ProgID)
       {

@@ -27,9 +27,7 @@ namespace MailManagerUnit
       }
       public virtual object __n44d8890f883820620ec58307()
       {
-        object Result = default(object);
-        Result = new TMailManager();
-        return Result;
+        return new TMailManager();
       }
     }
   }
@@ -83,9 +81,7 @@ namespace MailManagerUnit
       }
       public virtual object __n44d8890f883820620ec58307()
       {
-        object Result = default(object);
-        Result = new TMail();
-        return Result;
+        return new TMail();
       }
     }
   }
@@ -110,9 +106,7 @@ namespace MailManagerUnit
       }
       public virtual object __n44d8890f883820620ec58307()
       {
-        object Result = default(object);
-        Result = new TMailClient_Xml();
-        return Result;
+        return new TMailClient_Xml();
       }
     }
   }

@@ -13,9 +13,7 @@ namespace SMTP_MailClientUnit
 		public TSmtpSettingsRecord Properties = default(TSmtpSettingsRecord);
 		protected internal override string GetName()
 		{
-			string result = default(string);
-			result = "Simple Mail Transfer Protocol client (SMTP)";
-			return result;
+			return "Simple Mail Transfer Protocol client (SMTP)";
 		}
 		protected internal override void SaveXmlProperties(Borland.Vcl.IXMLNode PropertiesElement)
 		{
@@ -116,9 +114,7 @@ namespace SMTP_MailClientUnit
 		}
 		public override bool SupportsAttachments()
 		{
-			bool result = default(bool);
-			result = true;
-			return result;
+			return true;
 		}
 		public override bool SupportsMailType(MailManagerUnit.TMessageType MessageType)
 		{
@@ -223,15 +219,11 @@ namespace SMTP_MailClientUnit
 		}
 		public override bool PropertiesOk(ref string ErrorMsg)
 		{
-			bool result = default(bool);
-			result = true;
-			return result;
+			return true;
 		}
 		public override bool HasProperties()
 		{
-			bool result = default(bool);
-			result = true;
-			return result;
+			return true;
 		}
 		public override void ShowProperties()
 		{
@@ -239,23 +231,17 @@ namespace SMTP_MailClientUnit
 		}
 		public override string GetCaption()
 		{
-			string result = default(string);
-			result = Borland.Delphi.Units.System.LoadResString(typeof(MailManagerStringsUnit.Units.MailManagerStringsUnit), MailManagerStringsUnit.Units.MailManagerStringsUnit.SMTPClientCaption);
-			return result;
+			return Borland.Delphi.Units.System.LoadResString(typeof(MailManagerStringsUnit.Units.MailManagerStringsUnit), MailManagerStringsUnit.Units.MailManagerStringsUnit.SMTPClientCaption);
 		}
 		public override string ClientGuidId()
 		{
 			// ClientGuid identifies this client type; changing it would stop settings saved under
 			// the old value from being matched.
-			string result = default(string);
-			result = ClientGuid;
-			return result;
+			return ClientGuid;
 		}
 		public override string HelpKeyword()
 		{
-			string result = default(string);
-			result = "";
-			return result;
+			return "";
 		}
 	}
 

@@ -31,9 +31,7 @@ namespace SMTP_MailClientUnit
       /// </summary>
       public virtual object __n44d8890f883820620ec58307()
       {
-        object Result = default(object);
-        Result = new TSmtp_MailClient();
-        return Result;
+        return new TSmtp_MailClient();
       }
     }
   }

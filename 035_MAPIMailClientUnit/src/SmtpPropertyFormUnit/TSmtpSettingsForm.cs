@@ -31,9 +31,7 @@ namespace SmtpPropertyFormUnit
       }
       public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
       {
-        object Result = default(object);
-        Result = new TSmtpSettingsForm(AOwner);
-        return Result;
+        return new TSmtpSettingsForm(AOwner);
       }
       /// <summary>
       /// Forwards the extra constructor arguments unchanged; the default for the last argument is
@@ -41,9 +39,7 @@ namespace SmtpPropertyFormUnit
       /// </summary>
       public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] int Dummy, [System.Runtime.InteropServices.InAttribute()][System.Runtime.InteropServices.DefaultParameterValueAttribute(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310.bafNone)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 bam)
       {
-        object Result = default(object);
-        Result = new TSmtpSettingsForm(AOwner, Dummy, bam);
-        return Result;
+        return new TSmtpSettingsForm(AOwner, Dummy, bam);
       }
     }
   }

@@ -31,9 +31,7 @@ namespace SmtpPropertyFrameUnit
       /// </summary>
       public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
       {
-        object Result = default(object);
-        Result = new TSmtpPropertyFrame(AOwner);
-        return Result;
+        return new TSmtpPropertyFrame(AOwner);
       }
     }
   }
