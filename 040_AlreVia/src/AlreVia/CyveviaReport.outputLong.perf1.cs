@@ -210,9 +210,7 @@ namespace FormatListUnit
     {
       get
       {
-        TDecimalSeparator Result = default(TDecimalSeparator);
-        Result = FDecSeparator;
-        return Result;
+        return FDecSeparator;
       }
       set
       {
@@ -225,9 +223,7 @@ namespace FormatListUnit
     {
       get
       {
-        int Result = default(int);
-        Result = FMaxDec;
-        return Result;
+        return FMaxDec;
       }
       set
       {
@@ -240,9 +236,7 @@ namespace FormatListUnit
     {
       get
       {
-        int Result = default(int);
-        Result = FMinDec;
-        return Result;
+        return FMinDec;
       }
       set
       {
@@ -401,9 +395,7 @@ namespace FormatListUnit
     {
       get
       {
-        TShowZero Result = default(TShowZero);
-        Result = FShowZero;
-        return Result;
+        return FShowZero;
       }
       set
       {
@@ -416,9 +408,7 @@ namespace FormatListUnit
     {
       get
       {
-        TShowThousandOptions Result = default(TShowThousandOptions);
-        Result = FShowThousandOptions;
-        return Result;
+        return FShowThousandOptions;
       }
       set
       {
@@ -431,9 +421,7 @@ namespace FormatListUnit
     {
       get
       {
-        string Result = default(string);
-        Result = FShowThousandCustom;
-        return Result;
+        return FShowThousandCustom;
       }
       set
       {
@@ -446,9 +434,7 @@ namespace FormatListUnit
     {
       get
       {
-        bool Result = default(bool);
-        Result = FChangeSign;
-        return Result;
+        return FChangeSign;
       }
       set
       {
@@ -637,9 +623,7 @@ namespace FormatListUnit
     {
       get
       {
-        string Result = default(string);
-        Result = FId;
-        return Result;
+        return FId;
       }
       set
       {
@@ -652,9 +636,7 @@ namespace FormatListUnit
     {
       get
       {
-        TAddressType Result = default(TAddressType);
-        Result = FDataType;
-        return Result;
+        return FDataType;
       }
       set
       {
@@ -798,9 +780,7 @@ namespace FormatListUnit
     {
       get
       {
-        string Result = default(string);
-        Result = FTrueText;
-        return Result;
+        return FTrueText;
       }
       set
       {
@@ -813,9 +793,7 @@ namespace FormatListUnit
     {
       get
       {
-        string Result = default(string);
-        Result = FFalseText;
-        return Result;
+        return FFalseText;
       }
       set
       {
@@ -920,9 +898,7 @@ namespace FormatListUnit
     {
       get
       {
-        string Result = default(string);
-        Result = FFormat;
-        return Result;
+        return FFormat;
       }
       set
       {

@@ -51,16 +51,12 @@ namespace AlreVia
     
     internal string GetColumn(int I)
     {
-      string _Result = default(string);
-      _Result = ((TStringList)FList.get_Items(I)).Text;
-      return _Result;
+      return ((TStringList)FList.get_Items(I)).Text;
     }
     
     internal int GetColumnCount()
     {
-      int _Result = default(int);
-      _Result = FList.Count;
-      return _Result;
+      return FList.Count;
     }
     
     /// <summary>
@@ -101,17 +97,13 @@ namespace AlreVia
     {
       get
       {
-        string _Result = default(string);
-        _Result = GetCell(Row, Col);
-        return _Result;
+        return GetCell(Row, Col);
       }
     }
     
     public string get_Column(int I)
     {
-      string _Result = default(string);
-      _Result = GetColumn(I);
-      return _Result;
+      return GetColumn(I);
     }
     
     [Browsable(false)]
@@ -119,9 +111,7 @@ namespace AlreVia
     {
       get
       {
-        int _Result = default(int);
-        _Result = GetColumnCount();
-        return _Result;
+        return GetColumnCount();
       }
     }
     
@@ -130,9 +120,7 @@ namespace AlreVia
     {
       get
       {
-        int _Result = default(int);
-        _Result = FMaxRowCount;
-        return _Result;
+        return FMaxRowCount;
       }
     }
     

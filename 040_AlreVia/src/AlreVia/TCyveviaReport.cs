@@ -898,12 +898,9 @@ namespace AlreVia
 		/// </summary>
 		public int PageConst(string PageSequenceId, int PageIndex)
 		{
-			int Result = 0;
-			Result =
-				(int)
+			return (int)
 				(long)
 				System.Math.Round(MetricsToPixels(GetPaperSize(PaperSize, GetPageOrientation(PageSequenceId, PageIndex), ReportTypesUnit.TPageDim.pdHeight) - TopMargin(PageSequenceId, PageIndex) - BottomMargin(PageSequenceId, PageIndex)) - 0.5);
-			return Result;
 		}
 		
 		/// <summary>
@@ -911,9 +908,7 @@ namespace AlreVia
 		/// </summary>
 		public int MetricsToTwips([Extended] double mm)
 		{
-			int Result = 0;
-			Result = (int)(long)System.Math.Round(mm / 25.4 * 1440);
-			return Result;
+			return (int)(long)System.Math.Round(mm / 25.4 * 1440);
 		}
 		
 		/// <summary>
@@ -922,18 +917,14 @@ namespace AlreVia
 		/// </summary>
 		public int MetricsToPixels([Extended] double mm)
 		{
-			int Result = 0;
-			Result = (int)(long)System.Math.Round(GetReportDpi() * mm
+			return (int)(long)System.Math.Round(GetReportDpi() * mm
 			                                      / 25.4);
-			return Result;
 		}
 		
 		[return: Extended]
 		public double PixelsToMetrics(int Pixels)
 		{
-			double Result = 0;
-			Result = 25.4 * Pixels / GetReportDpi();
-			return Result;
+			return 25.4 * Pixels / GetReportDpi();
 		}
 		
 		/// <summary>
@@ -941,12 +932,9 @@ namespace AlreVia
 		/// </summary>
 		public int PtToPixels(int Pt)
 		{
-			int Result = 0;
-			Result =
-				(int)
+			return (int)
 				(long)
 				System.Math.Round(GetReportDpi() * Pt / 72.0);
-			return Result;
 		}
 		/// <summary>
 		/// The margin in whole millimetres for the given page, turned for landscape. With a frame,
@@ -1042,9 +1030,7 @@ namespace AlreVia
 		/// </summary>
 		public bool IsPaperSizeAvailable(ReportTypesUnit.TPaperSize PS)
 		{
-			bool Result = false;
-			Result = PS == ReportTypesUnit.TPaperSize.psA4;
-			return Result;
+			return PS == ReportTypesUnit.TPaperSize.psA4;
 		}
 		
 		public void SetPaperSize(ReportTypesUnit.TPaperSize PS)
@@ -1955,9 +1941,7 @@ namespace AlreVia
 		/// </summary>
 		public virtual int GlueToRightMargin()
 		{
-			int Result = 0;
-			Result = (int)System.Math.Truncate(GetPaperSize(PaperSize, GetPageOrientation("", CurrentPage), ReportTypesUnit.TPageDim.pdWidth) - RightMargin("", CurrentPage) - LeftMargin("", CurrentPage) - 3.0);
-			return Result;
+			return (int)System.Math.Truncate(GetPaperSize(PaperSize, GetPageOrientation("", CurrentPage), ReportTypesUnit.TPageDim.pdWidth) - RightMargin("", CurrentPage) - LeftMargin("", CurrentPage) - 3.0);
 		}
 		
 		/// <summary>
@@ -2114,17 +2098,13 @@ namespace AlreVia
 		
 		public override int GetPageCount(string PageSequenceId)
 		{
-			int Result = 0;
-			Result = FPageColl.Count;
-			return Result;
+			return FPageColl.Count;
 		}
 		
 		public override ReportTypesUnit.TPaperSize GetPageSize(string PageSequenceId,
 		                                                                int PageIndex)
 		{
-			ReportTypesUnit.TPaperSize Result = default;
-			Result = FPaperSize;
-			return Result;
+			return FPaperSize;
 		}
 		
 		public override ReportTypesUnit.TPageMarginsMM GetPageMargins(string PageSequenceId,
@@ -2155,9 +2135,7 @@ namespace AlreVia
 		
 		public override int GetPageNumber(string PageSequenceId, int PageIndex)
 		{
-			int Result = 0;
-			Result = PageIndex;
-			return Result;
+			return PageIndex;
 		}
 		
 		public object GetExportedCyveviaReport()
@@ -2182,9 +2160,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int Result = 0;
-				Result = FCurrentPage;
-				return Result;
+				return FCurrentPage;
 			}
 		}
 		[Browsable(false)]
@@ -2192,9 +2168,7 @@ namespace AlreVia
 		{
 			get
 			{
-				FenvoNix.TCyveviaReportFrame Result = default;
-				Result = FFrame;
-				return Result;
+				return FFrame;
 			}
 			
 			set
@@ -2207,9 +2181,7 @@ namespace AlreVia
 		{
 			get
 			{
-				ReportCommonUnit.TFontList Result = default;
-				Result = FFontList;
-				return Result;
+				return FFontList;
 			}
 		}
 		[Browsable(false)]
@@ -2217,9 +2189,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool Result = false;
-				Result = FDesignedForLogo;
-				return Result;
+				return FDesignedForLogo;
 			}
 			
 			set
@@ -2232,9 +2202,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool Result = false;
-				Result = fZeroWhenNothing;
-				return Result;
+				return fZeroWhenNothing;
 			}
 			
 			set
@@ -2247,9 +2215,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool Result = false;
-				Result = FUsePageNumberInBody;
-				return Result;
+				return FUsePageNumberInBody;
 			}
 			
 			set
@@ -2262,9 +2228,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int Result = 0;
-				Result = FAskUserWhetherToExportIfNumberOfPagesIsAtLeastThisNumberWhenExportExcelOLE;
-				return Result;
+				return FAskUserWhetherToExportIfNumberOfPagesIsAtLeastThisNumberWhenExportExcelOLE;
 			}
 			
 			set
@@ -2277,9 +2241,7 @@ namespace AlreVia
 		{
 			get
 			{
-				ReportTypesUnit.TPaperSize Result = default;
-				Result = FPaperSize;
-				return Result;
+				return FPaperSize;
 			}
 		}
 		[Browsable(false)]
@@ -2287,9 +2249,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool Result = false;
-				Result = FDontWarnEmptyExport;
-				return Result;
+				return FDontWarnEmptyExport;
 			}
 			
 			set
@@ -2302,9 +2262,7 @@ namespace AlreVia
 		{
 			get
 			{
-				string Result = "";
-				Result = FEmptyRowFont;
-				return Result;
+				return FEmptyRowFont;
 			}
 			
 			set
@@ -2317,9 +2275,7 @@ namespace AlreVia
 		{
 			get
 			{
-				Borland.Vcl.TObjectList Result = default;
-				Result = FPageColl;
-				return Result;
+				return FPageColl;
 			}
 		}
 		[Browsable(false)]
@@ -2327,9 +2283,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool Result = false;
-				Result = FWatermark;
-				return Result;
+				return FWatermark;
 			}
 			
 			set
@@ -2340,9 +2294,7 @@ namespace AlreVia
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TDrawGraph get_OnDrawGraph()
 		{
-			TDrawGraph Result = default;
-			Result = FOnDrawGraph;
-			return Result;
+			return FOnDrawGraph;
 		}
 		
 		/// <summary>
@@ -2373,9 +2325,7 @@ namespace AlreVia
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TGetGraph get_OnGetGraph()
 		{
-			TGetGraph Result = default;
-			Result = FOnGetGraph;
-			return Result;
+			return FOnGetGraph;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)] public void set_OnGetGraph(TGetGraph Value)
@@ -2406,9 +2356,7 @@ namespace AlreVia
 			[return: Extended]
 			get
 			{
-				double Result = 0;
-				Result = GetDefaultUserLeftMargin();
-				return Result;
+				return GetDefaultUserLeftMargin();
 			}
 			
 			[param: In]
@@ -2425,9 +2373,7 @@ namespace AlreVia
 			[return: Extended]
 			get
 			{
-				double Result = 0;
-				Result = GetDefaultUserTopMargin();
-				return Result;
+				return GetDefaultUserTopMargin();
 			}
 			
 			[param: In]
@@ -2444,9 +2390,7 @@ namespace AlreVia
 			[return: Extended]
 			get
 			{
-				double Result = 0;
-				Result = GetDefaultUserRightMargin();
-				return Result;
+				return GetDefaultUserRightMargin();
 			}
 			
 			[param: In]
@@ -2463,9 +2407,7 @@ namespace AlreVia
 			[return: Extended]
 			get
 			{
-				double Result = 0;
-				Result = GetDefaultUserBottomMargin();
-				return Result;
+				return GetDefaultUserBottomMargin();
 			}
 			
 			[param: In]
@@ -2480,9 +2422,7 @@ namespace AlreVia
 		{
 			get
 			{
-				Borland.Vcl.TPrinterOrientation Result = default;
-				Result = GetDefaultPageOrientation();
-				return Result;
+				return GetDefaultPageOrientation();
 			}
 			
 			[param: In]
@@ -2496,9 +2436,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool Result = false;
-				Result = FShowErrorMessages;
-				return Result;
+				return FShowErrorMessages;
 			}
 			
 			set

@@ -103,9 +103,7 @@ namespace BmpPageLayerUnit
     {
       get
       {
-        bool _Result = default(bool);
-        _Result = FOriginalSize;
-        return _Result;
+        return FOriginalSize;
       }
       set
       {
@@ -118,9 +116,7 @@ namespace BmpPageLayerUnit
     {
       get
       {
-        TImage _Result = default(TImage);
-        _Result = FImage;
-        return _Result;
+        return FImage;
       }
     }
     
@@ -146,17 +142,13 @@ namespace BmpPageLayerUnit
     
     public object GetAsObject()
     {
-      object _Result = default(object);
-      _Result = this;
-      return _Result;
+      return this;
     }
     
     /// <returns><see cref="TPageLayer"/></returns>
     public TPageLayer CreateLayer()
     {
-      TPageLayer _Result = default(TPageLayer);
-      _Result = new TBmpPageLayer();
-      return _Result;
+      return new TBmpPageLayer();
     }
     
     /// <returns><see cref="TPageLayer"/></returns>
@@ -204,23 +196,17 @@ namespace BmpPageLayerUnit
     
     public bool HandlesLayer(TClass LayerType)
     {
-      bool _Result = default(bool);
-      _Result = object.Equals(LayerType, TBmpPageLayer.MetaClass.Instance);
-      return _Result;
+      return object.Equals(LayerType, TBmpPageLayer.MetaClass.Instance);
     }
     
     public IFileArchive get_InputArchive()
     {
-      IFileArchive _Result = default(IFileArchive);
-      _Result = FInputArchive;
-      return _Result;
+      return FInputArchive;
     }
     
     public IFileArchive get_OutputArchive()
     {
-      IFileArchive _Result = default(IFileArchive);
-      _Result = FOutputArchive;
-      return _Result;
+      return FOutputArchive;
     }
     
     public void set_InputArchive(IFileArchive Value)

@@ -11,9 +11,7 @@ namespace ExportToClipboard_TabSeparated_Unit
 		}
 		public override object GetAsObject()
 		{
-			object dummyResult = null;
-			dummyResult = this;
-			return dummyResult;
+			return this;
 		}
 		public override void Execute(ReportTypesUnit.IRendableReportContainer ReportContainer, object Options)
 		{
@@ -32,39 +30,27 @@ namespace ExportToClipboard_TabSeparated_Unit
 		}
 		public override ReportTypesUnit.TExportType GetExportType()
 		{
-			ReportTypesUnit.TExportType dummyResult = 0;
-			dummyResult = ReportTypesUnit.TExportType.etExportDataStructure;
-			return dummyResult;
+			return ReportTypesUnit.TExportType.etExportDataStructure;
 		}
 		public override bool HasOptionsPanel()
 		{
-			bool dummyResult = false;
-			dummyResult = false;
-			return dummyResult;
+			return false;
 		}
 		public override object GetOptions()
 		{
-			object dummyResult = null;
-			dummyResult = null;
-			return dummyResult;
+			return null;
 		}
 		public override string get_Caption()
 		{
-			string dummyResult = null;
-			dummyResult = Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportTabSeparatedInClipboard_Caption);
-			return dummyResult;
+			return Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportTabSeparatedInClipboard_Caption);
 		}
 		public override string get_GroupCaption()
 		{
-			string dummyResult = null;
-			dummyResult = Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportGroupCation_SpreadSheet);
-			return dummyResult;
+			return Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportGroupCation_SpreadSheet);
 		}
 		public static string Id()
 		{
-			string dummyResult = null;
-			dummyResult = "TABCLIPBOARD";
-			return dummyResult;
+			return "TABCLIPBOARD";
 		}
 		/// <summary>
 		/// Builds the same tab-separated text as the file export, then puts it on the clipboard. An

@@ -12,9 +12,7 @@ namespace ExportToExcelUnit
 		}
 		public override object GetAsObject()
 		{
-			object dummyResult = null;
-			dummyResult = this;
-			return dummyResult;
+			return this;
 		}
 		public override void Execute(ReportTypesUnit.IRendableReportContainer ReportContainer, object Options)
 		{
@@ -33,33 +31,23 @@ namespace ExportToExcelUnit
 		}
 		public override ReportTypesUnit.TExportType GetExportType()
 		{
-			ReportTypesUnit.TExportType dummyResult = 0;
-			dummyResult = ReportTypesUnit.TExportType.etExportDataStructure;
-			return dummyResult;
+			return ReportTypesUnit.TExportType.etExportDataStructure;
 		}
 		public override bool HasOptionsPanel()
 		{
-			bool dummyResult = false;
-			dummyResult = false;
-			return dummyResult;
+			return false;
 		}
 		public override object GetOptions()
 		{
-			object dummyResult = null;
-			dummyResult = null;
-			return dummyResult;
+			return null;
 		}
 		public override string get_Caption()
 		{
-			string dummyResult = null;
-			dummyResult = Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportExcel_Caption);
-			return dummyResult;
+			return Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportExcel_Caption);
 		}
 		public override string get_GroupCaption()
 		{
-			string dummyResult = null;
-			dummyResult = Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportGroupCation_SpreadSheet);
-			return dummyResult;
+			return Borland.Delphi.Units.System.LoadRes(ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportGroupCation_SpreadSheet);
 		}
 		/// <summary>
 		/// Returns true if an Excel automation object can be created. Any failure gives false.
@@ -195,9 +183,7 @@ namespace ExportToExcelUnit
 		} // SendAllPagesToExcelFile_NET
 		public static string Id()
 		{
-			string dummyResult = null;
-			dummyResult = "EXCEL";
-			return dummyResult;
+			return "EXCEL";
 		}
 		public static void SendAllPagesToExcel(ReportTypesUnit.IRendableReportContainer ReportContainer)
 		{
@@ -315,9 +301,7 @@ namespace ExportToExcelUnit
 		}
 		private static string CellRange(int Row, int Col)
 		{
-			string dummyResult = null;
-			dummyResult = System.String.Concat(CellName(Row, Col), ":", CellName(Row, Col));
-			return dummyResult;
+			return System.String.Concat(CellName(Row, Col), ":", CellName(Row, Col));
 		}
 		private static Enum AlignmentToExcelAlignment(AlreVia.TPrnTextObj Text)
 		{

@@ -21,9 +21,7 @@ namespace ForestPrnblUnit
 		/// </summary>
 		internal string GetFormat()
 		{
-			string result = default(string);
-			result = this.Caption;
-			return result;
+			return this.Caption;
 		} // GetFormat
 		
 		/// <summary>
@@ -90,9 +88,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				int result = default(int);
-				result = base.Position;
-				return result;
+				return base.Position;
 			}
 			set
 			{
@@ -105,9 +101,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				VelriVo.TCyveviaFrame result = default(VelriVo.TCyveviaFrame);
-				result = base.Frame;
-				return result;
+				return base.Frame;
 			}
 			set
 			{
@@ -125,9 +119,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				ReportTypesUnit.TFontAlias result = default(ReportTypesUnit.TFontAlias);
-				result = base.FontAlias;
-				return result;
+				return base.FontAlias;
 			}
 			set
 			{
@@ -141,9 +133,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				ReportTypesUnit.TTabAlignment result = default(ReportTypesUnit.TTabAlignment);
-				result = base.TabAlign;
-				return result;
+				return base.TabAlign;
 			}
 			set
 			{
@@ -156,9 +146,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				string result = default(string);
-				result = this.GetFormat();
-				return result;
+				return this.GetFormat();
 			}
 			set
 			{
@@ -184,9 +172,7 @@ namespace ForestPrnblUnit
 	{
 		internal string GetFormat()
 		{
-			string result = default(string);
-			result = this.Caption;
-			return result;
+			return this.Caption;
 		} // GetFormat
 		
 		internal void SetFormat(string AFormat)
@@ -223,9 +209,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				int result = default(int);
-				result = base.Position;
-				return result;
+				return base.Position;
 			}
 			set
 			{
@@ -238,9 +222,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				VelriVo.TCyveviaFrame result = default(VelriVo.TCyveviaFrame);
-				result = base.Frame;
-				return result;
+				return base.Frame;
 			}
 			set
 			{
@@ -254,9 +236,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				ReportTypesUnit.TFontAlias result = default(ReportTypesUnit.TFontAlias);
-				result = base.FontAlias;
-				return result;
+				return base.FontAlias;
 			}
 			set
 			{
@@ -270,9 +250,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				ReportTypesUnit.TTabAlignment result = default(ReportTypesUnit.TTabAlignment);
-				result = base.TabAlign;
-				return result;
+				return base.TabAlign;
 			}
 			set
 			{
@@ -285,9 +263,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				string result = default(string);
-				result = this.GetFormat();
-				return result;
+				return this.GetFormat();
 			}
 			set
 			{
@@ -339,9 +315,7 @@ namespace ForestPrnblUnit
 		
 		public override string GetHintText()
 		{
-			string result = default(string);
-			result = this.GetType().Name;
-			return result;
+			return this.GetType().Name;
 		} // GetHintText
 		
 		public override void Print()
@@ -357,9 +331,7 @@ namespace ForestPrnblUnit
 		/// </summary>
 		public override bool IsPropertyVisible(string PropertyStr)
 		{
-			bool result = default(bool);
-			result = false;
-			return result;
+			return false;
 		} // IsPropertyVisible
 		
 		static TForePageBreak()
@@ -479,8 +451,7 @@ namespace ForestPrnblUnit
 		/// </summary>
 		public override bool IsPropertyVisible(string PropertyStr)
 		{
-			bool result = default(bool);
-			result = base.IsPropertyVisible(PropertyStr)
+			return base.IsPropertyVisible(PropertyStr)
 				|| (PropertyStr == "MinDecimals")
 				|| (PropertyStr == "MaxDecimals")
 				|| (PropertyStr == "ShowThousand")
@@ -491,7 +462,6 @@ namespace ForestPrnblUnit
 				|| (PropertyStr == "TrueText")
 				|| (PropertyStr == "FalseText")
 				|| (PropertyStr == "TreatAsLabel");
-			return result;
 		} // IsPropertyVisible
 		
 		/// <summary>
@@ -502,9 +472,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				MideRex.TCyveviaReportExprEval result = default(MideRex.TCyveviaReportExprEval);
-				result = this.FExprEval;
-				return result;
+				return this.FExprEval;
 			}
 			set
 			{
@@ -517,9 +485,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				int result = default(int);
-				result = base.Position;
-				return result;
+				return base.Position;
 			}
 			set
 			{
@@ -532,9 +498,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				VelriVo.TCyveviaFrame result = default(VelriVo.TCyveviaFrame);
-				result = base.Frame;
-				return result;
+				return base.Frame;
 			}
 			set
 			{
@@ -548,9 +512,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				ReportTypesUnit.TFontAlias result = default(ReportTypesUnit.TFontAlias);
-				result = base.FontAlias;
-				return result;
+				return base.FontAlias;
 			}
 			set
 			{
@@ -564,9 +526,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				ReportTypesUnit.TTabAlignment result = default(ReportTypesUnit.TTabAlignment);
-				result = base.TabAlign;
-				return result;
+				return base.TabAlign;
 			}
 			set
 			{
@@ -579,9 +539,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				byte result = default(byte);
-				result = this.FMinDecimals;
-				return result;
+				return this.FMinDecimals;
 			}
 			set
 			{
@@ -594,9 +552,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				byte result = default(byte);
-				result = this.FMaxDecimals;
-				return result;
+				return this.FMaxDecimals;
 			}
 			set
 			{
@@ -609,9 +565,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				CyveviaFormattingUnit.TShowThousandOptions result = default(CyveviaFormattingUnit.TShowThousandOptions);
-				result = this.FShowThousand;
-				return result;
+				return this.FShowThousand;
 			}
 			set
 			{
@@ -624,9 +578,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				string result = default(string);
-				result = this.FShowThousandCustom;
-				return result;
+				return this.FShowThousandCustom;
 			}
 			set
 			{
@@ -639,9 +591,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				CyveviaFormattingUnit.TDecimalSeparator result = default(CyveviaFormattingUnit.TDecimalSeparator);
-				result = this.FDecimalSeparator;
-				return result;
+				return this.FDecimalSeparator;
 			}
 			set
 			{
@@ -654,9 +604,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				CyveviaFormattingUnit.TShowZero result = default(CyveviaFormattingUnit.TShowZero);
-				result = this.FShowZero;
-				return result;
+				return this.FShowZero;
 			}
 			set
 			{
@@ -669,9 +617,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				string result = default(string);
-				result = this.FTrueText;
-				return result;
+				return this.FTrueText;
 			}
 			set
 			{
@@ -684,9 +630,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				string result = default(string);
-				result = this.FFalseText;
-				return result;
+				return this.FFalseText;
 			}
 			set
 			{
@@ -699,9 +643,7 @@ namespace ForestPrnblUnit
 		{
 			get
 			{
-				bool result = default(bool);
-				result = this.FTreatAsLabel;
-				return result;
+				return this.FTreatAsLabel;
 			}
 			set
 			{

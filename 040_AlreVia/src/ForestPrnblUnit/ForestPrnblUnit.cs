@@ -500,13 +500,11 @@ namespace ForestPrnblUnit
     /// </summary>
     public override bool IsPropertyVisible(string PropertyStr)
     {
-      bool Result = default(bool);
-      Result = (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "FontAlias") == 0)
+      return (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "FontAlias") == 0)
        || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "RowSpacing") == 0)
        || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "SpacePt") == 0)
        || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "StartPosition") == 0)
        || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "EndPosition") == 0);
-      return Result;
     }
     
     [global::System.ComponentModel.Browsable(true)]
@@ -515,9 +513,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        global::Borland.Vcl.TAlign Result = default(global::Borland.Vcl.TAlign);
-        Result = base.Align;
-        return Result;
+        return base.Align;
       }
       set
       {
@@ -530,9 +526,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        TPersistantCyveviaAddress Result = default(TPersistantCyveviaAddress);
-        Result = FAddress;
-        return Result;
+        return FAddress;
       }
       set
       {
@@ -546,9 +540,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        TFontAlias Result = default(TFontAlias);
-        Result = FFontAlias;
-        return Result;
+        return FFontAlias;
       }
       set
       {
@@ -561,9 +553,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        TRowSpacing Result = default(TRowSpacing);
-        Result = FRowSpacing;
-        return Result;
+        return FRowSpacing;
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -577,9 +567,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        int Result = default(int);
-        Result = FSpacePt;
-        return Result;
+        return FSpacePt;
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -593,9 +581,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        int Result = default(int);
-        Result = FIntStartPosition;
-        return Result;
+        return FIntStartPosition;
       }
       set
       {
@@ -608,9 +594,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        int Result = default(int);
-        Result = FIntEndPosition;
-        return Result;
+        return FIntEndPosition;
       }
       set
       {

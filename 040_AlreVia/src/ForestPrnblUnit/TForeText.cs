@@ -88,15 +88,13 @@ namespace ForestPrnblUnit
     /// </summary>
     public override bool IsPropertyVisible(string PropertyStr)
     {
-      bool Result = default(bool);
-      Result = (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "Position") == 0)
+      return (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "Position") == 0)
                 || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "Frame") == 0)
                 || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "FontAlias") == 0)
                 || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "TabAlign") == 0)
                 || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "AutoSize") == 0)
                 || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "MaxWidth") == 0)
                 || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "Caption") == 0);
-      return Result;
     }
     
     [global::System.ComponentModel.Browsable(true)]
@@ -104,9 +102,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        global::VelriVo.TCyveviaFrame Result = default(global::VelriVo.TCyveviaFrame);
-        Result = base.Frame;
-        return Result;
+        return base.Frame;
       }
       set
       {
@@ -120,9 +116,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        global::ReportTypesUnit.TFontAlias Result = default(global::ReportTypesUnit.TFontAlias);
-        Result = base.FontAlias;
-        return Result;
+        return base.FontAlias;
       }
       set
       {
@@ -135,9 +129,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        int Result = default(int);
-        Result = base.Position;
-        return Result;
+        return base.Position;
       }
       set
       {
@@ -151,9 +143,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        global::ReportTypesUnit.TTabAlignment Result = default(global::ReportTypesUnit.TTabAlignment);
-        Result = base.TabAlign;
-        return Result;
+        return base.TabAlign;
       }
       set
       {
@@ -170,9 +160,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        bool Result = default(bool);
-        Result = base.AutoSize;
-        return Result;
+        return base.AutoSize;
       }
       set
       {
@@ -185,9 +173,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        int Result = default(int);
-        Result = base.MaxWidth;
-        return Result;
+        return base.MaxWidth;
       }
       set
       {
@@ -200,9 +186,7 @@ namespace ForestPrnblUnit
     {
       get
       {
-        string Result = default(string);
-        Result = base.Caption;
-        return Result;
+        return base.Caption;
       }
       set
       {

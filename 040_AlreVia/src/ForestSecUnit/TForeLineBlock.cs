@@ -58,16 +58,12 @@ namespace ForestSecUnit
 		/// </summary>
 		public override ForestSecUnit.TSetOfPanelItems EnabelPanelItems()
 		{
-			ForestSecUnit.TSetOfPanelItems result = default(ForestSecUnit.TSetOfPanelItems);
-			result = TSetOfPanelItems.piPanel;
-			return result;
+			return TSetOfPanelItems.piPanel;
 		} // EnabelPanelItems
 		
 		public override string HeaderText()
 		{
-			string result = default(string);
-			result = "Line block";
-			return result;
+			return "Line block";
 		} // HeaderText
 		
 		static TForeLineBlock()

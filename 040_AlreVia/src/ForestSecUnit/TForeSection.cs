@@ -29,9 +29,7 @@ namespace ForestSecUnit
     {
       get
       {
-        string Result = default(string);
-        Result = base.CodeHook;
-        return Result;
+        return base.CodeHook;
       }
       set
       {
@@ -44,9 +42,7 @@ namespace ForestSecUnit
     {
       get
       {
-        bool Result = default(bool);
-        Result = base.NoPageBreak;
-        return Result;
+        return base.NoPageBreak;
       }
       set
       {
@@ -59,9 +55,7 @@ namespace ForestSecUnit
     {
       get
       {
-        bool Result = default(bool);
-        Result = base.NoEmptyLines;
-        return Result;
+        return base.NoEmptyLines;
       }
       set
       {
@@ -74,9 +68,7 @@ namespace ForestSecUnit
     {
       get
       {
-        bool Result = default(bool);
-        Result = base.AnythingInFields;
-        return Result;
+        return base.AnythingInFields;
       }
       set
       {
@@ -89,9 +81,7 @@ namespace ForestSecUnit
     {
       get
       {
-        TPersistantCyveviaAddress Result = default(TPersistantCyveviaAddress);
-        Result = base.LoopAddress;
-        return Result;
+        return base.LoopAddress;
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -105,9 +95,7 @@ namespace ForestSecUnit
     {
       get
       {
-        global::MideRex.TCyveviaReportExprEval Result = default(global::MideRex.TCyveviaReportExprEval);
-        Result = base.SortExprEval;
-        return Result;
+        return base.SortExprEval;
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -121,9 +109,7 @@ namespace ForestSecUnit
     {
       get
       {
-        TDataProviderSortOrder Result = default(TDataProviderSortOrder);
-        Result = base.SortOrder;
-        return Result;
+        return base.SortOrder;
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -137,9 +123,7 @@ namespace ForestSecUnit
     {
       get
       {
-        global::MideRex.TCyveviaReportExprEval Result = default(global::MideRex.TCyveviaReportExprEval);
-        Result = base.FilterExprEval;
-        return Result;
+        return base.FilterExprEval;
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -153,9 +137,7 @@ namespace ForestSecUnit
     {
       get
       {
-        global::ForestSecUnit.TForeSectionFlagsSet Result = default(global::ForestSecUnit.TForeSectionFlagsSet);
-        Result = base.Flags;
-        return Result;
+        return base.Flags;
       }
       set
       {
@@ -168,9 +150,7 @@ namespace ForestSecUnit
     {
       get
       {
-        TCyveviaFrame Result = default(TCyveviaFrame);
-        Result = base.Frame;
-        return Result;
+        return base.Frame;
       }
       set
       {

@@ -46,16 +46,12 @@ namespace ForestSecsUnit
 		/// </summary>
 		public override ForestSecUnit.TSetOfPanelItems EnabelPanelItems()
 		{
-			ForestSecUnit.TSetOfPanelItems result = default(ForestSecUnit.TSetOfPanelItems);
-			result = ForestSecUnit.TSetOfPanelItems.piPanel | ForestSecUnit.TSetOfPanelItems.piNoEmptyLines | ForestSecUnit.TSetOfPanelItems.piFilterExpr | ForestSecUnit.TSetOfPanelItems.piSortExpr | ForestSecUnit.TSetOfPanelItems.piLoopAddr | ForestSecUnit.TSetOfPanelItems.piAnythingInFields;
-			return result;
+			return ForestSecUnit.TSetOfPanelItems.piPanel | ForestSecUnit.TSetOfPanelItems.piNoEmptyLines | ForestSecUnit.TSetOfPanelItems.piFilterExpr | ForestSecUnit.TSetOfPanelItems.piSortExpr | ForestSecUnit.TSetOfPanelItems.piLoopAddr | ForestSecUnit.TSetOfPanelItems.piAnythingInFields;
 		} // EnabelPanelItems
 		
 		public override string HeaderText()
 		{
-			string result = default(string);
-			result = "BODY";
-			return result;
+			return "BODY";
 		} // HeaderText
 		
 		/// <summary>
@@ -67,9 +63,7 @@ namespace ForestSecsUnit
 		{
 			get
 			{
-				bool result = default(bool);
-				result = base.NoEmptyLines;
-				return result;
+				return base.NoEmptyLines;
 			}
 			set
 			{
@@ -82,9 +76,7 @@ namespace ForestSecsUnit
 		{
 			get
 			{
-				bool result = default(bool);
-				result = base.AnythingInFields;
-				return result;
+				return base.AnythingInFields;
 			}
 			set
 			{
@@ -97,9 +89,7 @@ namespace ForestSecsUnit
 		{
 			get
 			{
-				PersistantNorteRen.TPersistantCyveviaAddress result = default(PersistantNorteRen.TPersistantCyveviaAddress);
-				result = base.LoopAddress;
-				return result;
+				return base.LoopAddress;
 			}
 			set
 			{
@@ -112,9 +102,7 @@ namespace ForestSecsUnit
 		{
 			get
 			{
-				MideRex.TCyveviaReportExprEval result = default(MideRex.TCyveviaReportExprEval);
-				result = base.SortExprEval;
-				return result;
+				return base.SortExprEval;
 			}
 			set
 			{
@@ -127,9 +115,7 @@ namespace ForestSecsUnit
 		{
 			get
 			{
-				DataProviderTypesUnit.TDataProviderSortOrder result = default(DataProviderTypesUnit.TDataProviderSortOrder);
-				result = base.SortOrder;
-				return result;
+				return base.SortOrder;
 			}
 			set
 			{
@@ -142,9 +128,7 @@ namespace ForestSecsUnit
 		{
 			get
 			{
-				MideRex.TCyveviaReportExprEval result = default(MideRex.TCyveviaReportExprEval);
-				result = base.FilterExprEval;
-				return result;
+				return base.FilterExprEval;
 			}
 			set
 			{
@@ -157,9 +141,7 @@ namespace ForestSecsUnit
 		{
 			get
 			{
-				ForestSecUnit.TForeSectionFlagsSet result = default(ForestSecUnit.TForeSectionFlagsSet);
-				result = base.Flags;
-				return result;
+				return base.Flags;
 			}
 			set
 			{

@@ -44,18 +44,14 @@ namespace ForestSecsUnit
     /// </summary>
     public override global::ForestSecUnit.TSetOfPanelItems EnabelPanelItems()
     {
-      global::ForestSecUnit.TSetOfPanelItems Result = default(global::ForestSecUnit.TSetOfPanelItems);
-      Result = ((global::ForestSecUnit.TSetOfPanelItems.piPanel | global::ForestSecUnit.TSetOfPanelItems.piNoEmptyLines) 
+      return ((global::ForestSecUnit.TSetOfPanelItems.piPanel | global::ForestSecUnit.TSetOfPanelItems.piNoEmptyLines) 
                 | global::ForestSecUnit.TSetOfPanelItems.piFlags) 
                 | global::ForestSecUnit.TSetOfPanelItems.piFilterExpr;
-      return Result;
     }
     
     public override string HeaderText()
     {
-      string Result = default(string);
-      Result = "FOOTER";
-      return Result;
+      return "FOOTER";
     }
     
     [global::System.ComponentModel.Browsable(true)]
@@ -63,9 +59,7 @@ namespace ForestSecsUnit
     {
       get
       {
-        bool Result = default(bool);
-        Result = base.NoEmptyLines;
-        return Result;
+        return base.NoEmptyLines;
       }
       set
       {
@@ -78,9 +72,7 @@ namespace ForestSecsUnit
     {
       get
       {
-        global::MideRex.TCyveviaReportExprEval Result = default(global::MideRex.TCyveviaReportExprEval);
-        Result = base.FilterExprEval;
-        return Result;
+        return base.FilterExprEval;
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -94,9 +86,7 @@ namespace ForestSecsUnit
     {
       get
       {
-        global::ForestSecUnit.TForeSectionFlagsSet Result = default(global::ForestSecUnit.TForeSectionFlagsSet);
-        Result = base.Flags;
-        return Result;
+        return base.Flags;
       }
       set
       {

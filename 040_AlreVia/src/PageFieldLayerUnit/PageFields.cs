@@ -103,9 +103,7 @@ namespace PageFieldLayerUnit
     {
       get
       {
-        string result = default(string);
-        result = this.FExpr;
-        return result;
+        return this.FExpr;
       }
       set
       {
@@ -151,16 +149,12 @@ namespace PageFieldLayerUnit
   
     public  object GetAsObject()
     {
-      object result = default(object);
-      result = this;
-      return result;
+      return this;
     }
   
     public TPageLayer CreateLayer()
     {
-      TPageLayer result = default(TPageLayer);
-      result = new TPageFieldLayer();
-      return result;
+      return new TPageFieldLayer();
     }
   
     public TPageLayer CreateLayer(TClass LayerType)
@@ -208,9 +202,7 @@ namespace PageFieldLayerUnit
   
     public bool HandlesLayer(TClass LayerType)
     {
-      bool result = default(bool);
-      result = LayerType == typeof(TPageFieldLayer).TypeHandle;
-      return result;
+      return LayerType == typeof(TPageFieldLayer).TypeHandle;
     }
     #endregion
   
@@ -219,9 +211,7 @@ namespace PageFieldLayerUnit
     {
       get
       {
-        IFileArchive result = default(IFileArchive);
-        result = this.FInputArchive;
-        return result;
+        return this.FInputArchive;
       }
       set
       {
@@ -233,9 +223,7 @@ namespace PageFieldLayerUnit
     {
       get
       {
-        IFileArchive result = default(IFileArchive);
-        result = this.FOutputArchive;
-        return result;
+        return this.FOutputArchive;
       }
       set
       {

@@ -79,9 +79,7 @@ namespace PageGraphicsLayerUnit
     {
       get
       {
-        TPglObjectType result = default(TPglObjectType);
-        result = this.FObjectType;
-        return result;
+        return this.FObjectType;
       }
       set
       {
@@ -215,9 +213,7 @@ namespace PageGraphicsLayerUnit
     {
       get
       {
-        TColor result = default(TColor);
-        result = this.FPenColor;
-        return result;
+        return this.FPenColor;
       }
       set
       {
@@ -230,9 +226,7 @@ namespace PageGraphicsLayerUnit
     {
       get
       {
-        TPenStyle result = default(TPenStyle);
-        result = this.FPenStyle;
-        return result;
+        return this.FPenStyle;
       }
       set
       {
@@ -245,9 +239,7 @@ namespace PageGraphicsLayerUnit
     {
       get
       {
-        byte result = default(byte);
-        result = this.FPenWidth;
-        return result;
+        return this.FPenWidth;
       }
       set
       {

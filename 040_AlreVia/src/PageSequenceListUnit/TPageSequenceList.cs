@@ -38,16 +38,12 @@ namespace PageSequenceListUnit
         /// </summary>
         internal TPageSequenceItem GetItem(int Index)
         {
-            TPageSequenceItem _result = null;
-            _result = (FList.get_Objects(Index) as TPageSequenceItem);
-            return _result;
+            return (FList.get_Objects(Index) as TPageSequenceItem);
         }
         
         internal int GetCount()
         {
-            int _result = 0;
-            _result = FList.Count;
-            return _result;
+            return FList.Count;
         }
         
         public TPageSequenceList()

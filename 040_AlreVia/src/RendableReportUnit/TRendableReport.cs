@@ -90,9 +90,7 @@ namespace RendableReportUnit
             // The -1 start marks "no rendable pages", which InitPageSequence tests for; this base
             // always returns 1, so pages are rendered from page one unless a descendant overrides
             // it.
-            int _result = -1;
-            _result = 1;
-            return _result;
+            return 1;
         }
         
         /// <summary>Create the reportbase.</summary>
@@ -284,9 +282,7 @@ namespace RendableReportUnit
         /// <summary>Gets pagesequence.</summary>
         public virtual string GetActivePageSequence()
         {
-            string _result = "";
-            _result = FActivePageSequence;
-            return _result;
+            return FActivePageSequence;
         }
         
         public virtual void SetActivePageSequence(string Value)
@@ -303,17 +299,13 @@ namespace RendableReportUnit
         /// <summary>Must return Id for the report.</summary>
         public string GetId()
         {
-            string _result = "";
-            _result = FId;
-            return _result;
+            return FId;
         }
         
         /// <summary>Must return reportname for the report.</summary>
         public string GetReportName()
         {
-            string _result = "";
-            _result = FReportName;
-            return _result;
+            return FReportName;
         }
         
         public virtual int GetReportDpi()
@@ -327,9 +319,7 @@ namespace RendableReportUnit
         /// <summary>Returns the current viewport scale and dpi.</summary>
         public ReportTypesUnit.TViewportDpiAndScale GetViewPortCurrentScale()
         {
-            ReportTypesUnit.TViewportDpiAndScale _result = default(ReportTypesUnit.TViewportDpiAndScale);
-            _result = FViewPortScale;
-            return _result;
+            return FViewPortScale;
         }
         
         /// <summary>Sets the current viewport scale for the application.</summary>
@@ -341,33 +331,25 @@ namespace RendableReportUnit
         /// <summary>Forward a request of the report's printout options to the rendableclass.</summary>
         public ReportTypesUnit.TPrintoutOptions GetPrintoutOptions()
         {
-            ReportTypesUnit.TPrintoutOptions _result = default(ReportTypesUnit.TPrintoutOptions);
-            _result = FPrintoutOptions;
-            return _result;
+            return FPrintoutOptions;
         }
         
         /// <summary>Forward a request form a number of pages in a single named page sequence to the rendableclass.</summary>
         public virtual int GetPageCount([DefaultParameterValue("")] string PageSequenceId)
         {
-            int _result = 0;
-            _result = 0;
-            return _result;
+            return 0;
         }
         
         /// <summary>Forward a request of the page size for a specifik page to the rendableclass.</summary>
         public virtual ReportTypesUnit.TPaperSize GetPageSize(string PageSequenceId, int PageIndex)
         {
-            ReportTypesUnit.TPaperSize _result = default(ReportTypesUnit.TPaperSize);
-            _result = ReportTypesUnit.Units.ReportTypesUnit.cDefaultPaperSize;
-            return _result;
+            return ReportTypesUnit.Units.ReportTypesUnit.cDefaultPaperSize;
         }
         
         /// <summary>Forward a request of the page margins for a specifik page to the rendableclass.</summary>
         public virtual ReportTypesUnit.TPageMarginsMM GetPageMargins(string PageSequenceId, int PageIndex)
         {
-            ReportTypesUnit.TPageMarginsMM _result = default(ReportTypesUnit.TPageMarginsMM);
-            _result = ReportTypesUnit.Units.ReportTypesUnit.cZeroMarginsMM;
-            return _result;
+            return ReportTypesUnit.Units.ReportTypesUnit.cZeroMarginsMM;
         }
         
         /// <summary>Forward a request of the page orientation for a specifik page to the rendableclass.</summary>
@@ -380,9 +362,7 @@ namespace RendableReportUnit
         
         public virtual int GetPageNumber(string PageSequenceId, int PageIndex)
         {
-            int _result = -1;
-            _result = 0;
-            return _result;
+            return 0;
         }
         
         public virtual ReportTypesUnit.TRendableOptions GetRendableOptions()
@@ -399,9 +379,7 @@ namespace RendableReportUnit
         
         public virtual List<string> get_OutlinePath()
         {
-            List<string> _result = null;
-            _result = FOutlinePath;
-            return _result;
+            return FOutlinePath;
         }
         
         /// <summary>Reproduces a attachment list if files are attached to the report.</summary>
@@ -454,17 +432,13 @@ namespace RendableReportUnit
         
         public virtual ReportCommonUnit.TBooleanPropertyList GetProperties()
         {
-            ReportCommonUnit.TBooleanPropertyList _result = null;
-            _result = FProperties;
-            return _result;
+            return FProperties;
         }
         
         /// <summary>The report is not changable if it is locked.</summary>
         public virtual bool GetLockedFormat()
         {
-            bool _result = false;
-            _result = FLockedFormat;
-            return _result;
+            return FLockedFormat;
         }
         
         /// <summary>

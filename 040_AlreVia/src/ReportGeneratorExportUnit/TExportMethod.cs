@@ -63,16 +63,12 @@ namespace ReportGeneratorExportUnit
     
     public virtual bool Exporting()
     {
-      bool _Result = default(bool);
-      _Result = FExporting;
-      return _Result;
+      return FExporting;
     }
     
     public virtual object GetAsObject()
     {
-      object _Result = default(object);
-      _Result = this;
-      return _Result;
+      return this;
     }
     
     public virtual void Execute(IRendableReportContainer ReportContainer, object Options)
@@ -81,9 +77,7 @@ namespace ReportGeneratorExportUnit
     
     public virtual TExportType GetExportType()
     {
-      TExportType _Result = default(TExportType);
-      _Result = TExportType.etExportDataStructure;
-      return _Result;
+      return TExportType.etExportDataStructure;
     }
     
     /// <summary>
@@ -100,30 +94,22 @@ namespace ReportGeneratorExportUnit
     
     public virtual bool HasOptionsPanel()
     {
-      bool _Result = default(bool);
-      _Result = false;
-      return _Result;
+      return false;
     }
     
     public virtual System.Windows.Forms.UserControl GetOptionsUserControl()
     {
-      System.Windows.Forms.UserControl _Result = default(System.Windows.Forms.UserControl);
-      _Result = null;
-      return _Result;
+      return null;
     }
     
     public virtual bool SetFromOptionsUserControl(System.Windows.Forms.UserControl UserControl, ref string Msg)
     {
-      bool _Result = default(bool);
-      _Result = false;
-      return _Result;
+      return false;
     }
     
     public virtual object GetOptions()
     {
-      object _Result = default(object);
-      _Result = null;
-      return _Result;
+      return null;
     }
     
     /// <summary>
@@ -189,23 +175,17 @@ namespace ReportGeneratorExportUnit
     
     public string get_Id()
     {
-      string _Result = default(string);
-      _Result = FId;
-      return _Result;
+      return FId;
     }
     
     public virtual string get_Caption()
     {
-      string _Result = default(string);
-      _Result = "";
-      return _Result;
+      return "";
     }
     
     public virtual string get_GroupCaption()
     {
-      string _Result = default(string);
-      _Result = "";
-      return _Result;
+      return "";
     }
     
     static TExportMethod()

@@ -39,9 +39,7 @@ public class TPreviewPanel : TCustomPanel
 
     internal Borland.Vcl.TCanvas GetPreviewCanvas()
     {
-        Borland.Vcl.TCanvas result = default(Borland.Vcl.TCanvas);
-        result = FRptPaintBox.Canvas;
-        return result;
+        return FRptPaintBox.Canvas;
     }
 
     internal void SetActivePageNo(int PageNo)
@@ -768,9 +766,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            int result = default(int);
-            result = FPages;
-            return result;
+            return FPages;
         }
         set
         {
@@ -783,9 +779,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            int result = default(int);
-            result = FActivePageNo;
-            return result;
+            return FActivePageNo;
         }
     }
 
@@ -794,9 +788,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            int result = default(int);
-            result = FScale;
-            return result;
+            return FScale;
         }
         set
         {
@@ -809,9 +801,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            TZoomState result = default(TZoomState);
-            result = FZoomState;
-            return result;
+            return FZoomState;
         }
     }
 
@@ -820,9 +810,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            int result = default(int);
-            result = FFormWidth;
-            return result;
+            return FFormWidth;
         }
         set
         {
@@ -835,9 +823,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            int result = default(int);
-            result = FFormHeight;
-            return result;
+            return FFormHeight;
         }
         set
         {
@@ -850,9 +836,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            bool result = default(bool);
-            result = FFormIsMaximized;
-            return result;
+            return FFormIsMaximized;
         }
         set
         {
@@ -865,9 +849,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            Borland.Vcl.TCanvas result = default(Borland.Vcl.TCanvas);
-            result = GetPreviewCanvas();
-            return result;
+            return GetPreviewCanvas();
         }
     }
 
@@ -876,9 +858,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            ReportTypesUnit.IRendableReportData result = default(ReportTypesUnit.IRendableReportData);
-            result = FReportData;
-            return result;
+            return FReportData;
         }
         set
         {
@@ -891,9 +871,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            string result = default(string);
-            result = FPageSequenceId;
-            return result;
+            return FPageSequenceId;
         }
         set
         {
@@ -906,9 +884,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            bool result = default(bool);
-            result = FShowPrinterMargins;
-            return result;
+            return FShowPrinterMargins;
         }
         set
         {
@@ -921,9 +897,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            bool result = default(bool);
-            result = FShallRefresh;
-            return result;
+            return FShallRefresh;
         }
         set
         {
@@ -936,9 +910,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            TPreviewInfo result = default(TPreviewInfo);
-            result = FPreviewInfo;
-            return result;
+            return FPreviewInfo;
         }
         set
         {
@@ -951,9 +923,7 @@ public class TPreviewPanel : TCustomPanel
     {
         get
         {
-            Borland.Vcl.TPrinterOrientation result = default(Borland.Vcl.TPrinterOrientation);
-            result = FPageOrientation;
-            return result;
+            return FPageOrientation;
         }
     }
 

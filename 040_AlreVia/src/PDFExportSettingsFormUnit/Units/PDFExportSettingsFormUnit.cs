@@ -55,9 +55,7 @@ namespace PDFExportSettingsFormUnit.Units
         /// </summary>
         internal static bool GetSmtpActive()
         {
-            bool Result = default(bool);
-			Result = TMEPSettings.GetInstance().ReadBool("SMTP", "Activated", false, false);
-            return Result;
+            return TMEPSettings.GetInstance().ReadBool("SMTP", "Activated", false, false);
         }
 
         public static void Clinit()
