@@ -178,9 +178,7 @@ namespace EditProcessFormUnit {
     }
     
     internal  string GetObserverName ( ) {
-      string GetObserverName = "" ;
-      GetObserverName = Name + " [" + GetType ().Name + "]" ;
-      return GetObserverName ;
+      return Name + " [" + GetType ().Name + "]";
     }
     
     // 

@@ -140,16 +140,12 @@ namespace WorkPageRowAttributeUnit
     
     public override string GetId()
     {
-      string Result = default(string);
-      Result = "{2E18B8B9-020A-41D6-9B21-E5068E55B934}";
-      return Result;
+      return "{2E18B8B9-020A-41D6-9B21-E5068E55B934}";
     }
     
     public override string GetDescription()
     {
-      string Result = default(string);
-      Result = "Workpage in audit program.";
-      return Result;
+      return "Workpage in audit program.";
     }
     
     /// <summary>
@@ -176,9 +172,7 @@ namespace WorkPageRowAttributeUnit
     
     public override IRowAttribute CreateCopy()
     {
-      IRowAttribute Result = default(IRowAttribute);
-      Result = new TWorkPageRowAttribute(Kind, FPostId);
-      return Result;
+      return new TWorkPageRowAttribute(Kind, FPostId);
     }
     
     /// <summary>
@@ -292,16 +286,12 @@ namespace WorkPageRowAttributeUnit
     
     public override int GetColumnWidth()
     {
-      int Result = 0;
-      Result = 50;
-      return Result;
+      return 50;
     }
     
     public override string GetColumnCaption(string aLanguage)
     {
-      string Result = default(string);
-      Result = WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings.WorkPageColumnCaption;
-      return Result;
+      return WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings.WorkPageColumnCaption;
     }
     
     /// <summary>
@@ -325,9 +315,7 @@ namespace WorkPageRowAttributeUnit
     
     public override IRowAttributeMetaData NewMetaData()
     {
-      IRowAttributeMetaData Result = default(IRowAttributeMetaData);
-      Result = new TWorkPageRowAttributeMetaData();
-      return Result;
+      return new TWorkPageRowAttributeMetaData();
     }
     
     public override IRowAttributeMetaData ReadMetaData(IXMLAttributeMetaData aMetaData)
@@ -475,9 +463,7 @@ namespace WorkPageRowAttributeUnit
     {
       get
       {
-        string Result = default(string);
-        Result = FPostId;
-        return Result;
+        return FPostId;
       }
     }
   }

@@ -341,9 +341,7 @@ namespace WorkPageRowAttributeUnit {
     }
     
     public int GetPostItemsCount() {
-      int GetPostItemsCount = 0 ;
-      GetPostItemsCount = FWorkPages.Count ;
-      return GetPostItemsCount ;
+      return FWorkPages.Count;
     }
     
     /// <summary>
