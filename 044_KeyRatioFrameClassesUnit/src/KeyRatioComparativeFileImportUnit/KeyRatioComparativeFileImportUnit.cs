@@ -182,51 +182,37 @@ namespace KeyRatioComparativeFileImportUnit
 
 		internal int GetNoOfComp()
 		{
-			int Result = 0;
-			Result = HeaderRecord.NoOfComp;
-			return Result;
+			return HeaderRecord.NoOfComp;
 		} // GetNoOfComp
 
 		internal string GetSNICode()
 		{
-			string Result = "";
-			Result = HeaderRecord.SNICode;
-			return Result;
+			return HeaderRecord.SNICode;
 		} // GetSNICode
 
 		internal string GetSNIDesc()
 		{
-			string Result = "";
-			Result = HeaderRecord.SNIDesc;
-			return Result;
+			return HeaderRecord.SNIDesc;
 		} // GetSNIDesc
 
 		internal string GetGenDate()
 		{
-			string Result = "";
-			Result = HeaderRecord.GenDate;
-			return Result;
+			return HeaderRecord.GenDate;
 		} // GetGenDate
 
 		internal string GetSYear()
 		{
-			string Result = "";
-			Result = HeaderRecord.SYear;
-			return Result;
+			return HeaderRecord.SYear;
 		} // GetSYear
 
 		internal byte GetStatType()
 		{
-			byte Result = 0;
-			Result = HeaderRecord.StatType;
-			return Result;
+			return HeaderRecord.StatType;
 		} // GetStatType
 
 		internal string GetSelection()
 		{
-			string Result = "";
-			Result = HeaderRecord.Selection;
-			return Result;
+			return HeaderRecord.Selection;
 		} // GetSelection
 
 		/// <summary>

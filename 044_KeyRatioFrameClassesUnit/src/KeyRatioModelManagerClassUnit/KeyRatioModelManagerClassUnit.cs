@@ -12,9 +12,7 @@ namespace KeyRatioModelManagerClassUnit
 	{
 		public IMEPModelManager CreateModelManager()
 		{
-			IMEPModelManager result = default(IMEPModelManager);
-			result = new TKeyRatioModelManager();
-			return result;
+			return new TKeyRatioModelManager();
 		}
 	}
 	internal class TKeyRatioModelManagerReadEntry : TStorageReadEntry

@@ -218,9 +218,7 @@ namespace LineInBusinessSelectionFormUnit
 		[TMethod(4)]
 		internal static string LineInBusinessArchivePath(LineInBusinessSelectionFormUnit.TLineInBusinessSelectionForm.ay Self) //Original Line: LineInBusinessArchivePath(Self:TLineInBusinessSelectionForm) : String;
 		{
-			string result = default(string);
-			result = SysUtils.ExtractFilePath(Forms.Application.ExeName);
-			return result;
+			return SysUtils.ExtractFilePath(Forms.Application.ExeName);
 		}
 
 		/// <summary>
