@@ -28,9 +28,7 @@ namespace WordProcessorViewOptionsComponentUnit
         /// </summary>
         internal WordProcessorViewOptionsUnit.TCursorPosUpdated GetOnCursorPosUpdated()
         {
-            WordProcessorViewOptionsUnit.TCursorPosUpdated Result = default(WordProcessorViewOptionsUnit.TCursorPosUpdated);
-            Result = FOptions.get_OnCursorPosUpdated();
-            return Result;
+            return FOptions.get_OnCursorPosUpdated();
         }
         internal void SetOnCursorPosUpdated([In] WordProcessorViewOptionsUnit.TCursorPosUpdated Value)
         {
@@ -38,9 +36,7 @@ namespace WordProcessorViewOptionsComponentUnit
         }
         internal bool GetShowDGD()
         {
-            bool Result = false;
-            Result = FOptions.ShowDGD;
-            return Result;
+            return FOptions.ShowDGD;
         }
         internal void SetShowDGD([In] bool Value)
         {
@@ -52,15 +48,11 @@ namespace WordProcessorViewOptionsComponentUnit
         }
         internal bool GetShowDoNotCompileOption()
         {
-            bool Result = false;
-            Result = FOptions.ShowDoNotCompileOption;
-            return Result;
+            return FOptions.ShowDoNotCompileOption;
         }
         internal WordProcessorViewOptionsUnit.THideBookmarkActions GetHideBookmarkActions()
         {
-            WordProcessorViewOptionsUnit.THideBookmarkActions Result = default(WordProcessorViewOptionsUnit.THideBookmarkActions);
-            Result = FOptions.HideBookmarkActions;
-            return Result;
+            return FOptions.HideBookmarkActions;
         }
         internal void SetHideBookmarkActions([In] WordProcessorViewOptionsUnit.THideBookmarkActions Value)
         {
