@@ -34,9 +34,7 @@ namespace KeyRatioNorUnit
 		{
 			get
 			{
-				string Result = default(string);
-				Result = FTerm;
-				return Result;
+				return FTerm;
 			}
 		}
 		[Browsable(false)]
@@ -45,9 +43,7 @@ namespace KeyRatioNorUnit
 		{
 			get
 			{
-				IPeriodValues Result = default(IPeriodValues);
-				Result = FTermValues;
-				return Result;
+				return FTermValues;
 			}
 		}
 		public void Free()
@@ -57,65 +53,47 @@ namespace KeyRatioNorUnit
 
 		public ClassReference ClassType()
 		{
-			ClassReference Result = default(ClassReference);
-			Result = TObjectHelper.ClassType(this);
-			return Result;
+			return TObjectHelper.ClassType(this);
 		}
 
 		public static string ClassName(NorTermBufferFactory Self)
 		{
-			string Result = default(string);
-			Result = TObjectHelper.ClassName(Self);
-			return Result;
+			return TObjectHelper.ClassName(Self);
 		}
 
 		public static bool ClassNameIs(NorTermBufferFactory Self, string Name)
 		{
-			bool Result = default(bool);
-			Result = TObjectHelper.ClassNameIs(Self, Name);
-			return Result;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		public static ClassReference ClassParent(NorTermBufferFactory Self)
 		{
-			ClassReference Result = default(ClassReference);
-			Result = TObjectHelper.ClassParent(Self);
-			return Result;
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		public static System.Type ClassInfo(NorTermBufferFactory Self)
 		{
-			System.Type Result = default(System.Type);
-			Result = TObjectHelper.ClassInfo(Self);
-			return Result;
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		public static bool InheritsFrom(NorTermBufferFactory Self, ClassReference AClass)
 		{
-			bool Result = default(bool);
-			Result = TObjectHelper.InheritsFrom(Self, AClass);
-			return Result;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		public static System.Reflection.MemberInfo MethodAddress(NorTermBufferFactory Self, string AName)
 		{
-			System.Reflection.MemberInfo Result = default(System.Reflection.MemberInfo);
-			Result = TObjectHelper.MethodAddress(Self, AName);
-			return Result;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		public static string MethodName(NorTermBufferFactory Self, System.Reflection.MemberInfo ACode)
 		{
-			string Result = default(string);
-			Result = TObjectHelper.MethodName(Self, ACode);
-			return Result;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress(string AName)
 		{
-			object Result = default(object);
-			Result = TObjectHelper.FieldAddress(this, AName);
-			return Result;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)
@@ -198,15 +176,11 @@ namespace KeyRatioNorUnit
 		}
 		public static TStringList GetAccountsConnectedToTerm(string Term, TVisualRowManager VisualRowManager)
 		{
-			TStringList Result = default(TStringList);
-			Result = GetAccountsListConnectedToTerm(Term, VisualRowManager, false);
-			return Result;
+			return GetAccountsListConnectedToTerm(Term, VisualRowManager, false);
 		}
 		public static TStringList GetAccountsConnectedToTermIncSubTerms(string Term, TVisualRowManager VisualRowManager)
 		{
-			TStringList Result = default(TStringList);
-			Result = GetAccountsListConnectedToTerm(Term, VisualRowManager, true);
-			return Result;
+			return GetAccountsListConnectedToTerm(Term, VisualRowManager, true);
 		}
 		/// <summary>
 		/// Sums balance-sheet and income-statement accounts for the term per period, applies each
@@ -357,9 +331,7 @@ namespace KeyRatioNorUnit
 		/// </summary>
 		private static bool HasKeyRatioMetaData(ref BalanceSheetRowState State, TVisualRowManager RowManager)
 		{
-			bool Result = default(bool);
-			Result = (RowManager != null && RowManager.DataRowManager != null) && RowManager.DataRowManager.RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"] != null;
-			return Result;
+			return (RowManager != null && RowManager.DataRowManager != null) && RowManager.DataRowManager.RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"] != null;
 		}
 		static TKeyRatioNorUtils()
 		{
