@@ -110,9 +110,7 @@ namespace CertificateRightsXml
 		[return: Borland.Vcl.OleVariant]
 		protected internal object GetAttribute(string AttrName)
 		{
-			object ReturnValue = default(object);
-			ReturnValue = base.GetAttribute(AttrName);
-			return ReturnValue;
+			return base.GetAttribute(AttrName);
 		}
 		/// <summary>
 		/// The explicit IXMLNode members below forward to the same-named protected internal
@@ -120,9 +118,7 @@ namespace CertificateRightsXml
 		/// </summary>
 		object Borland.Vcl.IXMLNode.GetAttribute(string AttrName)
 		{
-			object ReturnValue = default(object);
-			ReturnValue = this.GetAttribute(AttrName);
-			return ReturnValue;
+			return this.GetAttribute(AttrName);
 		}
 
 		protected internal IXMLNodeList GetAttributeNodes()
@@ -133,9 +129,7 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetAttributeNodes()
 		{
-			Borland.Vcl.IXMLNodeList ReturnValue = default(Borland.Vcl.IXMLNodeList);
-			ReturnValue = this.GetAttributeNodes();
-			return ReturnValue;
+			return this.GetAttributeNodes();
 		}
 
 		protected internal IXMLNodeList GetChildNodes()
@@ -146,23 +140,17 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetChildNodes()
 		{
-			Borland.Vcl.IXMLNodeList ReturnValue = default(Borland.Vcl.IXMLNodeList);
-			ReturnValue = this.GetChildNodes();
-			return ReturnValue;
+			return this.GetChildNodes();
 		}
 
 		[return: Borland.Vcl.OleVariant]
 		protected internal object GetChildValue([Borland.Vcl.OleVariant] object IndexOrName)
 		{
-			object ReturnValue = default(object);
-			ReturnValue = base.GetChildValue(IndexOrName);
-			return ReturnValue;
+			return base.GetChildValue(IndexOrName);
 		}
 		object Borland.Vcl.IXMLNode.GetChildValue(object IndexOrName)
 		{
-			object ReturnValue = default(object);
-			ReturnValue = this.GetChildValue(IndexOrName);
-			return ReturnValue;
+			return this.GetChildValue(IndexOrName);
 		}
 
 		protected internal IXMLNodeCollection GetCollection()
@@ -173,9 +161,7 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLNodeCollection Borland.Vcl.IXMLNode.GetCollection()
 		{
-			Borland.Vcl.IXMLNodeCollection ReturnValue = default(Borland.Vcl.IXMLNodeCollection);
-			ReturnValue = this.GetCollection();
-			return ReturnValue;
+			return this.GetCollection();
 		}
 
 		protected internal IDOMNode GetDOMNode()
@@ -186,74 +172,52 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IDOMNode Borland.Vcl.IXMLNode.GetDOMNode()
 		{
-			Borland.Vcl.IDOMNode ReturnValue = default(Borland.Vcl.IDOMNode);
-			ReturnValue = this.GetDOMNode();
-			return ReturnValue;
+			return this.GetDOMNode();
 		}
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = base.GetHasChildNodes();
-			return ReturnValue;
+			return base.GetHasChildNodes();
 		}
 		bool Borland.Vcl.IXMLNode.GetHasChildNodes()
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = this.GetHasChildNodes();
-			return ReturnValue;
+			return this.GetHasChildNodes();
 		}
 
 		protected internal bool GetIsTextElement()
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = base.GetIsTextElement();
-			return ReturnValue;
+			return base.GetIsTextElement();
 		}
 		bool Borland.Vcl.IXMLNode.GetIsTextElement()
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = this.GetIsTextElement();
-			return ReturnValue;
+			return this.GetIsTextElement();
 		}
 
 		protected internal string GetLocalName()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = base.GetLocalName();
-			return ReturnValue;
+			return base.GetLocalName();
 		}
 		string Borland.Vcl.IXMLNode.GetLocalName()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = this.GetLocalName();
-			return ReturnValue;
+			return this.GetLocalName();
 		}
 
 		protected internal string GetNamespaceURI()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = base.GetNamespaceURI();
-			return ReturnValue;
+			return base.GetNamespaceURI();
 		}
 		string Borland.Vcl.IXMLNode.GetNamespaceURI()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = this.GetNamespaceURI();
-			return ReturnValue;
+			return this.GetNamespaceURI();
 		}
 
 		protected internal string GetNodeName()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = base.GetNodeName();
-			return ReturnValue;
+			return base.GetNodeName();
 		}
 		string Borland.Vcl.IXMLNode.GetNodeName()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = this.GetNodeName();
-			return ReturnValue;
+			return this.GetNodeName();
 		}
 
 		protected internal TNodeType GetNodeType()
@@ -264,23 +228,17 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.TNodeType Borland.Vcl.IXMLNode.GetNodeType()
 		{
-			Borland.Vcl.TNodeType ReturnValue = default(Borland.Vcl.TNodeType);
-			ReturnValue = this.GetNodeType();
-			return ReturnValue;
+			return this.GetNodeType();
 		}
 
 		[return: Borland.Vcl.OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object ReturnValue = default(object);
-			ReturnValue = base.GetNodeValue();
-			return ReturnValue;
+			return base.GetNodeValue();
 		}
 		object Borland.Vcl.IXMLNode.GetNodeValue()
 		{
-			object ReturnValue = default(object);
-			ReturnValue = this.GetNodeValue();
-			return ReturnValue;
+			return this.GetNodeValue();
 		}
 
 		protected internal IXMLDocument GetOwnerDocument()
@@ -291,74 +249,52 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLDocument Borland.Vcl.IXMLNode.GetOwnerDocument()
 		{
-			Borland.Vcl.IXMLDocument ReturnValue = default(Borland.Vcl.IXMLDocument);
-			ReturnValue = this.GetOwnerDocument();
-			return ReturnValue;
+			return this.GetOwnerDocument();
 		}
 
 		protected internal Borland.Vcl.IXMLNode GetParentNode()
 		{
-			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
-			ReturnValue = base.GetParentNode();
-			return ReturnValue;
+			return base.GetParentNode();
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.GetParentNode()
 		{
-			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
-			ReturnValue = this.GetParentNode();
-			return ReturnValue;
+			return this.GetParentNode();
 		}
 
 		protected internal string GetPrefix()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = base.GetPrefix();
-			return ReturnValue;
+			return base.GetPrefix();
 		}
 		string Borland.Vcl.IXMLNode.GetPrefix()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = this.GetPrefix();
-			return ReturnValue;
+			return this.GetPrefix();
 		}
 
 		protected internal bool GetReadOnly()
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = base.GetReadOnly();
-			return ReturnValue;
+			return base.GetReadOnly();
 		}
 		bool Borland.Vcl.IXMLNode.GetReadOnly()
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = this.GetReadOnly();
-			return ReturnValue;
+			return this.GetReadOnly();
 		}
 
 		protected internal string GetText()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = base.GetText();
-			return ReturnValue;
+			return base.GetText();
 		}
 		string Borland.Vcl.IXMLNode.GetText()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = this.GetText();
-			return ReturnValue;
+			return this.GetText();
 		}
 
 		protected internal string GetXML()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = base.GetXML();
-			return ReturnValue;
+			return base.GetXML();
 		}
 		string Borland.Vcl.IXMLNode.GetXML()
 		{
-			string ReturnValue = default(string);
-			ReturnValue = this.GetXML();
-			return ReturnValue;
+			return this.GetXML();
 		}
 
 		protected internal void SetAttribute(string AttrName, [Borland.Vcl.OleVariant] object Value)
@@ -417,9 +353,7 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, int Index = (-1))
 		{
-			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
-			ReturnValue = this.AddChild(TagName, Index);
-			return ReturnValue;
+			return this.AddChild(TagName, Index);
 		}
 		/// <summary>
 		/// Calls base directly, as do the namespaced HasAttribute and document-target TransformNode
@@ -427,9 +361,7 @@ namespace CertificateRightsXml
 		/// </summary>
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, string NamespaceURI, bool GenPrefix = false, int Index = (-1))
 		{
-			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
-			ReturnValue = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return ReturnValue;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode(bool Deep)
@@ -440,9 +372,7 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.CloneNode(bool Deep)
 		{
-			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
-			ReturnValue = this.CloneNode(Deep);
-			return ReturnValue;
+			return this.CloneNode(Deep);
 		}
 
 		protected internal void DeclareNamespace(string Prefix, string URI)
@@ -456,15 +386,11 @@ namespace CertificateRightsXml
 
 		protected internal string FindNamespaceURI(string TagOrPrefix)
 		{
-			string ReturnValue = default(string);
-			ReturnValue = base.FindNamespaceURI(TagOrPrefix);
-			return ReturnValue;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 		string Borland.Vcl.IXMLNode.FindNamespaceURI(string TagOrPrefix)
 		{
-			string ReturnValue = default(string);
-			ReturnValue = this.FindNamespaceURI(TagOrPrefix);
-			return ReturnValue;
+			return this.FindNamespaceURI(TagOrPrefix);
 		}
 
 		protected internal IXMLNode FindNamespaceDecl(string NamespaceURI)
@@ -475,42 +401,30 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.FindNamespaceDecl(string NamespaceURI)
 		{
-			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
-			ReturnValue = this.FindNamespaceDecl(NamespaceURI);
-			return ReturnValue;
+			return this.FindNamespaceDecl(NamespaceURI);
 		}
 
 		[return: Borland.Vcl.OleVariant]
 		protected internal object GetAttributeNS(string AttrName, string NamespaceURI)
 		{
-			object ReturnValue = default(object);
-			ReturnValue = base.GetAttributeNS(AttrName, NamespaceURI);
-			return ReturnValue;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 		object Borland.Vcl.IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
 		{
-			object ReturnValue = default(object);
-			ReturnValue = this.GetAttributeNS(AttrName, NamespaceURI);
-			return ReturnValue;
+			return this.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		protected internal bool HasAttribute(string Name)
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = base.HasAttribute(Name);
-			return ReturnValue;
+			return base.HasAttribute(Name);
 		}
 		bool Borland.Vcl.IXMLNode.HasAttribute(string Name)
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = this.HasAttribute(Name);
-			return ReturnValue;
+			return this.HasAttribute(Name);
 		}
 		bool Borland.Vcl.IXMLNode.HasAttribute(string Name, string NamespaceURI)
 		{
-			bool ReturnValue = default(bool);
-			ReturnValue = base.HasAttribute(Name, NamespaceURI);
-			return ReturnValue;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
@@ -521,9 +435,7 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.NextSibling()
 		{
-			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
-			ReturnValue = this.NextSibling();
-			return ReturnValue;
+			return this.NextSibling();
 		}
 
 		protected internal void Normalize()
@@ -543,9 +455,7 @@ namespace CertificateRightsXml
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.PreviousSibling()
 		{
-			Borland.Vcl.IXMLNode ReturnValue = default(Borland.Vcl.IXMLNode);
-			ReturnValue = this.PreviousSibling();
-			return ReturnValue;
+			return this.PreviousSibling();
 		}
 
 		protected internal void Resync()
