@@ -78,9 +78,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FId;
-					return Result;
+					return FId;
 				}
 			}
 			
@@ -89,9 +87,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FParentId;
-					return Result;
+					return FParentId;
 				}
 				set
 				{
@@ -104,9 +100,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					bool Result = default(bool);
-					Result = FDeleted;
-					return Result;
+					return FDeleted;
 				}
 				set
 				{
@@ -227,9 +221,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FId;
-					return Result;
+					return FId;
 				}
 			}
 			
@@ -238,9 +230,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FName;
-					return Result;
+					return FName;
 				}
 				set
 				{
@@ -253,9 +243,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FDescriptionHeader;
-					return Result;
+					return FDescriptionHeader;
 				}
 				set
 				{
@@ -268,9 +256,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FDescription;
-					return Result;
+					return FDescription;
 				}
 				set
 				{
@@ -495,9 +481,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FNodeId;
-					return Result;
+					return FNodeId;
 				}
 			}
 			
@@ -506,9 +490,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FVersion;
-					return Result;
+					return FVersion;
 				}
 			}
 			
@@ -517,9 +499,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					bool Result = default(bool);
-					Result = FNodeDeleted;
-					return Result;
+					return FNodeDeleted;
 				}
 			}
 			
@@ -528,9 +508,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FDescriptionHeader;
-					return Result;
+					return FDescriptionHeader;
 				}
 				set
 				{
@@ -543,9 +521,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FDescription;
-					return Result;
+					return FDescription;
 				}
 				set
 				{
@@ -558,9 +534,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					bool Result = default(bool);
-					Result = FSilentUpdate;
-					return Result;
+					return FSilentUpdate;
 				}
 				set
 				{
@@ -573,9 +547,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					bool Result = default(bool);
-					Result = FIgnoreUpdate;
-					return Result;
+					return FIgnoreUpdate;
 				}
 				set
 				{
@@ -588,9 +560,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FGroupId;
-					return Result;
+					return FGroupId;
 				}
 				set
 				{
@@ -603,9 +573,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					string Result = default(string);
-					Result = FAppVersion;
-					return Result;
+					return FAppVersion;
 				}
 				set
 				{
@@ -618,9 +586,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					bool Result = default(bool);
-					Result = FUpdateRowSelection;
-					return Result;
+					return FUpdateRowSelection;
 				}
 				set
 				{
@@ -633,9 +599,7 @@ namespace DgdHistoryUnit
 			{
 				get
 				{
-					bool Result = default(bool);
-					Result = FParentChanged;
-					return Result;
+					return FParentChanged;
 				}
 				set
 				{
@@ -868,30 +832,22 @@ namespace DgdHistoryUnit
 		
 		internal TNode GetNode([In] int Index)
 		{
-			TNode Result = null;
-			Result = ((TNode)this.FNodeList.get_Items(Index));
-			return Result;
+			return ((TNode)this.FNodeList.get_Items(Index));
 		}
 		
 		internal int GetNodeCount()
 		{
-			int Result = default(int);
-			Result = this.FNodeList.Count;
-			return Result;
+			return this.FNodeList.Count;
 		}
 		
 		internal TGroup GetGroupItem([In] int Index)
 		{
-			TGroup Result = null;
-			Result = ((TGroup)this.FGroupList.get_Items(Index));
-			return Result;
+			return ((TGroup)this.FGroupList.get_Items(Index));
 		}
 		
 		internal int GetGroupCount()
 		{
-			int Result = default(int);
-			Result = this.FGroupList.Count;
-			return Result;
+			return this.FGroupList.Count;
 		}
 		
 		/// <summary>
@@ -925,16 +881,12 @@ namespace DgdHistoryUnit
 		
 		internal int GetVersionCount()
 		{
-			int Result = default(int);
-			Result = this.FVersionList.Count;
-			return Result;
+			return this.FVersionList.Count;
 		}
 		
 		internal TVersion GetVersionItem([In] int Index)
 		{
-			TVersion Result = null;
-			Result = ((TVersion)this.FVersionList.get_Items(Index));
-			return Result;
+			return ((TVersion)this.FVersionList.get_Items(Index));
 		}
 		#endregion
 		#region User code
@@ -1532,9 +1484,7 @@ namespace DgdHistoryUnit
 		{
 			get
 			{
-				TNode Result = default(TNode);
-				Result = this.GetNode(Index);
-				return Result;
+				return this.GetNode(Index);
 			}
 		}
 		#endregion
@@ -1544,17 +1494,13 @@ namespace DgdHistoryUnit
 		{
 			get
 			{
-				int Result = default(int);
-				Result = this.GetNodeCount();
-				return Result;
+				return this.GetNodeCount();
 			}
 		}
 		
 		public TGroup get_Groups([In] int Index)
 		{
-			TGroup Result = default(TGroup);
-			Result = this.GetGroupItem(Index);
-			return Result;
+			return this.GetGroupItem(Index);
 		}
 		
 		[Browsable(false)]
@@ -1562,17 +1508,13 @@ namespace DgdHistoryUnit
 		{
 			get
 			{
-				int Result = default(int);
-				Result = this.GetGroupCount();
-				return Result;
+				return this.GetGroupCount();
 			}
 		}
 		
 		public TVersion get_Versions([In] int Index)
 		{
-			TVersion Result = default(TVersion);
-			Result = this.GetVersionItem(Index);
-			return Result;
+			return this.GetVersionItem(Index);
 		}
 		
 		[Browsable(false)]
@@ -1580,9 +1522,7 @@ namespace DgdHistoryUnit
 		{
 			get
 			{
-				int Result = default(int);
-				Result = this.GetVersionCount();
-				return Result;
+				return this.GetVersionCount();
 			}
 		}
 		#endregion

@@ -164,9 +164,7 @@ namespace DocumentGeneratorUtilsUnit
 
 		public string GetCaption([In] int Index)
 		{
-			string varResult = default;
-			varResult = (FList.get_Items(Index) as TPageSizes.TPageSize).Id;
-			return varResult;
+			return (FList.get_Items(Index) as TPageSizes.TPageSize).Id;
 		} //GetCaption
 
 		public void GetCaptions(TStrings S)
@@ -180,16 +178,12 @@ namespace DocumentGeneratorUtilsUnit
 
 		public double GetWidth(int Index)
 		{
-			double varResult = default;
-			varResult = ((TPageSizes.TPageSize)(FList.get_Items(Index))).Width;
-			return varResult;
+			return ((TPageSizes.TPageSize)(FList.get_Items(Index))).Width;
 		} //GetWidth
 
 		public double GetHeight(int Index)
 		{
-			double varResult = default;
-			varResult = ((TPageSizes.TPageSize)(FList.get_Items(Index))).Height;
-			return varResult;
+			return ((TPageSizes.TPageSize)(FList.get_Items(Index))).Height;
 		} //GetHeight
 
 	} // TPageSizes

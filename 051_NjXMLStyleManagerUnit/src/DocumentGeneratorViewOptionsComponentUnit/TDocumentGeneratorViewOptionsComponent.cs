@@ -20,9 +20,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
         // TDocumentGeneratorViewOptionsComponent
         internal TSaveTemplateEvent GetOnSaveTemplateEvent()
         {
-            TSaveTemplateEvent result = default(TSaveTemplateEvent);
-            result = FOptions.OnSaveTemplateEvent;
-            return result;
+            return FOptions.OnSaveTemplateEvent;
         }
 
         /// <summary>
@@ -36,9 +34,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
 
         internal bool GetShowAddFieldButton()
         {
-            bool result = default(bool);
-            result = FOptions.ShowAddFieldButton;
-            return result;
+            return FOptions.ShowAddFieldButton;
         }
 
         internal void SetShowAddFieldButton(bool Value)
@@ -76,9 +72,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
         {
             get
             {
-                TShowNoPageBreak result = default(TShowNoPageBreak);
-                result = FShowNoPageBreak;
-                return result;
+                return FShowNoPageBreak;
             }
             set
             {
@@ -107,9 +101,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TSaveTemplateEvent get_OnSaveTemplateEvent()
         {
-            TSaveTemplateEvent result = default(TSaveTemplateEvent);
-            result = this.GetOnSaveTemplateEvent();
-            return result;
+            return this.GetOnSaveTemplateEvent();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -142,9 +134,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
         {
             get
             {
-                bool result = default(bool);
-                result = this.GetShowAddFieldButton();
-                return result;
+                return this.GetShowAddFieldButton();
             }
             set
             {
@@ -162,9 +152,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
         [return: global::Borland.Vcl.TComponentName]
         public string get_Name()
         {
-            string result = default(string);
-            result = this.GetName();
-            return result;
+            return this.GetName();
         }
 
         protected internal virtual void SetName([global::System.Runtime.InteropServices.In][global::Borland.Vcl.TComponentName]string NewName)
@@ -195,9 +183,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
         /// </summary>
         public bool stored_Name()
         {
-            bool result = default(bool);
-            result = TComponentHelper.stored_Name(this);
-            return result;
+            return TComponentHelper.stored_Name(this);
         }
 
         [return: global::Borland.Vcl.Variant]
@@ -213,9 +199,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
             [return: global::Borland.Vcl.Variant]
             get
             {
-                object result = default(object);
-                result = this.GetTag();
-                return result;
+                return this.GetTag();
             }
             [param: global::Borland.Vcl.Variant]
             set

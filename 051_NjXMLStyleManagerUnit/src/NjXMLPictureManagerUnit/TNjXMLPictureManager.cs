@@ -237,9 +237,7 @@ namespace NjXMLPictureManagerUnit
 		[return: TFileName]
 		public string GetFileName(string aImageID)
 		{
-			string varResult = default;
-			varResult = FBasePath + FManagerID + "\\" + aImageID + ".jpg";
-			return varResult;
+			return FBasePath + FManagerID + "\\" + aImageID + ".jpg";
 		} //GetFileName
 
 		[return: TFileName]
@@ -256,16 +254,12 @@ namespace NjXMLPictureManagerUnit
 
 		public static double TwipsToCM([In] int Value)
 		{
-			double varResult = default;
-			varResult = Windows.MulDiv(2540, Value, 1440) / 1000.0d;
-			return varResult;
+			return Windows.MulDiv(2540, Value, 1440) / 1000.0d;
 		} //TwipsToCM
 
 		public static int CMToTwips([In] double Value)
 		{
-			int varResult = default;
-			varResult = (int) Math.Round(Value / 2.54d * 1440d);
-			return varResult;
+			return (int) Math.Round(Value / 2.54d * 1440d);
 		} //CMToTwips
 
 		public void Merge(TNjXMLPictureManager aXMLPictureManager)

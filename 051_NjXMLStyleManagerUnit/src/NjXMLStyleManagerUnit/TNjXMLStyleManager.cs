@@ -892,9 +892,7 @@ namespace NjXMLStyleManagerUnit
       {
          get
          {
-            TXMLStyle result = default(TXMLStyle);
-            result = GetStyle(Index);
-            return result;
+            return GetStyle(Index);
          }
       }
 
@@ -903,9 +901,7 @@ namespace NjXMLStyleManagerUnit
       {
          get
          {
-            int result = 0;
-            result = GetCount();
-            return result;
+            return GetCount();
          }
       }
 
@@ -914,9 +910,7 @@ namespace NjXMLStyleManagerUnit
       {
          get
          {
-            string result = null;
-            result = FDefaultParagraphStyle;
-            return result;
+            return FDefaultParagraphStyle;
          }
       }
 
@@ -925,9 +919,7 @@ namespace NjXMLStyleManagerUnit
       {
          get
          {
-            string result = null;
-            result = FDefaultCellStyle;
-            return result;
+            return FDefaultCellStyle;
          }
       }
 
@@ -936,9 +928,7 @@ namespace NjXMLStyleManagerUnit
       {
          get
          {
-            string result = null;
-            result = FAutoStyleChar;
-            return result;
+            return FAutoStyleChar;
          }
 
          set

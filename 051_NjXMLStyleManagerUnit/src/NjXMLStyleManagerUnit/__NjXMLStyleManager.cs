@@ -150,9 +150,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FWidth;
-                return result;
+                return FWidth;
             }
         }
 
@@ -161,9 +159,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                TAdjustWidthState result = default(TAdjustWidthState);
-                result = FAdjustWidthState;
-                return result;
+                return FAdjustWidthState;
             }
             set
             {
@@ -580,9 +576,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FPageWidth;
-                return result;
+                return FPageWidth;
             }
             set
             {
@@ -595,9 +589,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FPageHeight;
-                return result;
+                return FPageHeight;
             }
             set
             {
@@ -610,9 +602,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FMarginTop;
-                return result;
+                return FMarginTop;
             }
             set
             {
@@ -625,9 +615,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FMarginBottom;
-                return result;
+                return FMarginBottom;
             }
             set
             {
@@ -640,9 +628,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FMarginLeft;
-                return result;
+                return FMarginLeft;
             }
             set
             {
@@ -655,9 +641,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FMarginRight;
-                return result;
+                return FMarginRight;
             }
             set
             {
@@ -670,9 +654,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                bool result = default(bool);
-                result = FUsingHeader;
-                return result;
+                return FUsingHeader;
             }
             set
             {
@@ -685,9 +667,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FHeaderMinHeight;
-                return result;
+                return FHeaderMinHeight;
             }
             set
             {
@@ -700,9 +680,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FHeaderMarginBottom;
-                return result;
+                return FHeaderMarginBottom;
             }
             set
             {
@@ -715,9 +693,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                bool result = default(bool);
-                result = FUsingFooter;
-                return result;
+                return FUsingFooter;
             }
             set
             {
@@ -730,9 +706,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FFooterMinHeight;
-                return result;
+                return FFooterMinHeight;
             }
             set
             {
@@ -745,9 +719,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                double result = default(double);
-                result = FFooterMarginTop;
-                return result;
+                return FFooterMarginTop;
             }
             set
             {

@@ -266,16 +266,12 @@ namespace TreeNodeDataUnit
 		
 		internal TDGDStream GetDGDStream()
 		{
-			TDGDStream Result = default(TDGDStream);
-			Result = ((TTreeNodeDocumentInfoData)TopNode).DGDStream;
-			return Result;
+			return ((TTreeNodeDocumentInfoData)TopNode).DGDStream;
 		}
 		
 		internal NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager GetFieldFormatManager()
 		{
-			NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager Result = default(NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager);
-			Result = ((TTreeNodeDocumentInfoData)TopNode).FieldFormatManager;
-			return Result;
+			return ((TTreeNodeDocumentInfoData)TopNode).FieldFormatManager;
 		}
 		
 		internal TTreeNodeData GetTopNode()
@@ -306,9 +302,7 @@ namespace TreeNodeDataUnit
 		
 		internal string GetExcludedDocumentKind()
 		{
-			string Result = default(string);
-			Result = System.Convert.ToString(NodeElement.GetAttribute("dordarex:excludedkinds"));
-			return Result;
+			return System.Convert.ToString(NodeElement.GetAttribute("dordarex:excludedkinds"));
 		}
 
 		/// <summary>
@@ -344,9 +338,7 @@ namespace TreeNodeDataUnit
 
 		internal string GetName()
 		{
-			string Result = default(string);
-			Result = System.Convert.ToString(FNodeElement.GetAttributeNS("name", "http://www.dordarex.se"));
-			return Result;
+			return System.Convert.ToString(FNodeElement.GetAttributeNS("name", "http://www.dordarex.se"));
 		}
 
 		internal void SetName([System.Runtime.InteropServices.In()]string Value)
@@ -360,9 +352,7 @@ namespace TreeNodeDataUnit
 		/// </summary>
 		internal bool GetResetSumFields()
 		{
-			bool Result = default(bool);
-			Result = (NodeElement.GetAttributeNodes().FindNode("no-reset") == null);
-			return Result;
+			return (NodeElement.GetAttributeNodes().FindNode("no-reset") == null);
 		}
 
 		internal void SetResetSumFields([System.Runtime.InteropServices.In()]bool Value)
@@ -380,9 +370,7 @@ namespace TreeNodeDataUnit
 		/// </summary>
 		internal bool GetResetSubTotalSumFields()
 		{
-			bool Result = default(bool);
-			Result = (NodeElement.GetAttributeNodes().FindNode("no-sub-reset") != null);
-			return Result;
+			return (NodeElement.GetAttributeNodes().FindNode("no-sub-reset") != null);
 		}
 		
 		/// <summary>
@@ -556,9 +544,7 @@ namespace TreeNodeDataUnit
 		/// </summary>
 		internal string GetBookmarkId()
 		{
-			string Result = default(string);
-			Result = GetParentBookmarkId() + NodeId;
-			return Result;
+			return GetParentBookmarkId() + NodeId;
 		}
 
 		/// <summary>
@@ -1250,9 +1236,7 @@ namespace TreeNodeDataUnit
 		
 		public bool CanRestoreFromTemplate()
 		{
-			bool Result = default(bool);
-			Result = CanRestoreFromTemplate(this);
-			return Result;
+			return CanRestoreFromTemplate(this);
 		}
 		
 		/// <summary>
@@ -1408,9 +1392,7 @@ namespace TreeNodeDataUnit
 
 		public NjXMLPictureManagerUnit.TNjXMLPictureManager GetPictureManager()
 		{
-			NjXMLPictureManagerUnit.TNjXMLPictureManager Result = default(NjXMLPictureManagerUnit.TNjXMLPictureManager);
-			Result = GetPictureManager(NodeId);
-			return Result;
+			return GetPictureManager(NodeId);
 		}
 
 		/// <summary>
@@ -1536,23 +1518,17 @@ namespace TreeNodeDataUnit
 		
 		public TTreeNodeData FindNodeByBookmarkId([System.Runtime.InteropServices.In()]string aBookmarkId, out bool ExactMatch)
 		{
-			TTreeNodeData Result = default(TTreeNodeData);
-			Result = FindNodeByBookmarkId(aBookmarkId, out ExactMatch, false);
-			return Result;
+			return FindNodeByBookmarkId(aBookmarkId, out ExactMatch, false);
 		}
 
 		public TTreeNodeData AddGroup(Borland.Vcl.IXMLNode aGroupElement, bool NewNodeId = false)
 		{
-			TTreeNodeData Result = default(TTreeNodeData);
-			Result = AddNode(aGroupElement, NewNodeId);
-			return Result;
+			return AddNode(aGroupElement, NewNodeId);
 		}
 		
 		public virtual bool CanAddGroup()
 		{
-			bool Result = default(bool);
-			Result = true;
-			return Result;
+			return true;
 		}
 
 		/// <summary>
@@ -1673,9 +1649,7 @@ namespace TreeNodeDataUnit
 		
 		public virtual bool CanAddNode()
 		{
-			bool Result = default(bool);
-			Result = true;
-			return Result;
+			return true;
 		}
 
 		/// <summary>
@@ -1695,16 +1669,12 @@ namespace TreeNodeDataUnit
 		
 		public virtual bool CanDeleteNode()
 		{
-			bool Result = default(bool);
-			Result = true;
-			return Result;
+			return true;
 		}
 		
 		public virtual bool CanCopyNode()
 		{
-			bool Result = default(bool);
-			Result = true;
-			return Result;
+			return true;
 		}
 		
 		public void CopyNode()
@@ -1713,9 +1683,7 @@ namespace TreeNodeDataUnit
 		
 		public virtual bool CanPasteNode()
 		{
-			bool Result = default(bool);
-			Result = Clipbrd.Clipboard().HasFormat(CF_DGD);
-			return Result;
+			return Clipbrd.Clipboard().HasFormat(CF_DGD);
 		}
 		
 		public void PasteNode()
@@ -1724,9 +1692,7 @@ namespace TreeNodeDataUnit
 
 		public virtual bool CanRenameNode()
 		{
-			bool Result = default(bool);
-			Result = false;
-			return Result;
+			return false;
 		}
 
 		public virtual bool CanAddHeadFootGroup()
@@ -1755,9 +1721,7 @@ namespace TreeNodeDataUnit
 		
 		public virtual bool ShowChildren()
 		{
-			bool Result = default(bool);
-			Result = true;
-			return Result;
+			return true;
 		}
 
 		/// <summary>
@@ -1838,9 +1802,7 @@ namespace TreeNodeDataUnit
 		
 		public static TTreeNodeData CreateGroup(TTreeNodeData CurrentNodeData, string Name)
 		{
-			TTreeNodeData Result = default(TTreeNodeData);
-			Result = CurrentNodeData.AddGroup(Local_CreateGroup(CurrentNodeData, Name, ""));
-			return Result;
+			return CurrentNodeData.AddGroup(Local_CreateGroup(CurrentNodeData, Name, ""));
 		}
 		
 		public static TTreeNodeData CreateExternalGroup(TTreeNodeData CurrentNodeData, string Name, string Adress)
@@ -1899,9 +1861,7 @@ namespace TreeNodeDataUnit
 		
 		public static Borland.Vcl.IDOMNode DuplicateNetNode(Borland.Vcl.IXMLDocument TargetDocument, Borland.Vcl.IXMLNode NodeToClone, bool Deep)
 		{
-			Borland.Vcl.IDOMNode Result = default(Borland.Vcl.IDOMNode);
-			Result = TargetDocument.GetDOMDocument().importNode(NodeToClone.GetDOMNode(), (Borland.Delphi.WordBool)(-(Deep != false ? 1 : 0)));
-			return Result;
+			return TargetDocument.GetDOMDocument().importNode(NodeToClone.GetDOMNode(), (Borland.Delphi.WordBool)(-(Deep != false ? 1 : 0)));
 		}
 
 		/// <summary>

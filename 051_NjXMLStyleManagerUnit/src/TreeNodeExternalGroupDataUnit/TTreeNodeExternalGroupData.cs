@@ -41,44 +41,32 @@ namespace TreeNodeExternalGroupDataUnit
 		
 		public override bool CanDeleteNode()
 		{
-			bool result = false;
-			result = true;
-			return result;
+			return true;
 		}
 		
 		public override bool CanRenameNode()
 		{
-			bool result = false;
-			result = true;
-			return result;
+			return true;
 		}
 		
 		public override bool CanAddGroup()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool CanAddNode()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool CanPasteNode()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool ShowChildren()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override void DragDrop(TreeNodeDataUnit.TTreeNodeData DraggedNode)

@@ -30,9 +30,7 @@ namespace TreeNodeFooterGroupDataUnit
 
 		internal double GetTopMarginAsCM()
 		{
-			double Result = default(double);
-			Result = NjXMLStyleManagerUnit.Units.NjXMLStyleManagerUnit.StrInCmToFloat(PropertiesElement().GetAttributeNodes().GetNode(OleVariantHelper.op_Implicit("fo:margin-top")).GetText());
-			return Result;
+			return NjXMLStyleManagerUnit.Units.NjXMLStyleManagerUnit.StrInCmToFloat(PropertiesElement().GetAttributeNodes().GetNode(OleVariantHelper.op_Implicit("fo:margin-top")).GetText());
 		}
 
 		internal void SetMinFooterHeightAsCM([In] double Value)
@@ -83,23 +81,17 @@ namespace TreeNodeFooterGroupDataUnit
 		/// </summary>
 		public override bool CanDeleteNode()
 		{
-			bool Result = default(bool);
-			Result = false;
-			return Result;
+			return false;
 		}
 
 		public override bool CanCopyNode()
 		{
-			bool Result = default(bool);
-			Result = false;
-			return Result;
+			return false;
 		}
 
 		public override bool CanRenameNode()
 		{
-			bool Result = default(bool);
-			Result = true;
-			return Result;
+			return true;
 		}
 
 		public override void PreCompile(DGDStreamUnit.TPreCompileData PreCompileData)
@@ -140,9 +132,7 @@ namespace TreeNodeFooterGroupDataUnit
 		{
 			get
 			{
-				double Result = default(double);
-				Result = GetMinFooterHeightAsCM();
-				return Result;
+				return GetMinFooterHeightAsCM();
 			}
 			[param: In]
 			set
@@ -156,9 +146,7 @@ namespace TreeNodeFooterGroupDataUnit
 		{
 			get
 			{
-				double Result = default(double);
-				Result = GetTopMarginAsCM();
-				return Result;
+				return GetTopMarginAsCM();
 			}
 			[param: In]
 			set

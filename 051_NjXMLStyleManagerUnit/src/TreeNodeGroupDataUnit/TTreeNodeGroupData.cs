@@ -48,9 +48,7 @@ namespace TreeNodeGroupDataUnit
 
 		public override bool CanRenameNode()
 		{
-			bool Result = default(bool);
-			Result = true;
-			return Result;
+			return true;
 		}
 
 		public override void DragDrop(TreeNodeDataUnit.TTreeNodeData DraggedNode)

@@ -117,51 +117,37 @@ namespace TreeNodeHeadFootGroupDataUnit
 		
 		public override bool CanAddGroup()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool CanAddNode()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool CanRenameNode()
 		{
-			bool result = false;
-			result = true;
-			return result;
+			return true;
 		}
 		
 		public override bool CanAddHeadFootGroup()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool CanPasteNode()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool CanCopyNode()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool DragOver(TreeNodeDataUnit.TTreeNodeData DraggedNode)
 		{
-			bool result = false;
-			result = true;
-			return result;
+			return true;
 		}
 		
 		public override void DragDrop(TreeNodeDataUnit.TTreeNodeData DraggedNode)

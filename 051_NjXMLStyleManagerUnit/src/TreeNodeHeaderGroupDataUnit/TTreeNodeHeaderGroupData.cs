@@ -49,23 +49,17 @@ namespace TreeNodeHeaderGroupDataUnit
 		
 		public override bool CanDeleteNode()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool CanCopyNode()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool CanRenameNode()
 		{
-			bool result = false;
-			result = true;
-			return result;
+			return true;
 		}
 		
 		public override void DragDrop(TreeNodeDataUnit.TTreeNodeData DraggedNode)

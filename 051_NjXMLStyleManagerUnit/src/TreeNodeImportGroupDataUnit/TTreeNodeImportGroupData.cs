@@ -47,30 +47,22 @@ namespace TreeNodeImportGroupDataUnit
 		
 		public override bool CanDeleteNode()
 		{
-			bool result = false;
-			result = true;
-			return result;
+			return true;
 		}
 		
 		public override bool CanRenameNode()
 		{
-			bool result = false;
-			result = true;
-			return result;
+			return true;
 		}
 		
 		public override bool CanPasteNode()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool ShowChildren()
 		{
-			bool result = false;
-			result = false;
-			return result;
+			return false;
 		}
 		
 		public override void DragDrop(TreeNodeDataUnit.TTreeNodeData DraggedNode)

@@ -109,9 +109,7 @@ namespace TreeNodeWpToolDataUnit
 
 		public override bool CanRenameNode()
 		{
-			bool Result = default(bool);
-			Result = true;
-			return Result;
+			return true;
 		}
 
 		public override void DragDrop(TreeNodeDataUnit.TTreeNodeData DraggedNode)

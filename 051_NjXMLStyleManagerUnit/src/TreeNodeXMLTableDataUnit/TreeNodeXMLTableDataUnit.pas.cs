@@ -235,9 +235,7 @@ namespace TreeNodeXMLTableDataUnit
 
 		public override bool CanRenameNode()
 		{
-			bool result = default(bool);
-			result = true;
-			return result;
+			return true;
 		}
 
 		public override void DragDrop(TreeNodeDataUnit.TTreeNodeData DraggedNode)
