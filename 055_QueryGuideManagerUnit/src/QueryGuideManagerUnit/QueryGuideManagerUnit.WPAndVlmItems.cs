@@ -97,9 +97,7 @@ public partial class TQueryGuideWPItem : QueryGuideManagerUnit.TQueryGuideItem
     {
         get
         {
-            DelfAddressUnit.IDelfAddress Result = default(DelfAddressUnit.IDelfAddress);
-            Result = FDelfAddress;
-            return Result;
+            return FDelfAddress;
         }
     }
 
@@ -108,9 +106,7 @@ public partial class TQueryGuideWPItem : QueryGuideManagerUnit.TQueryGuideItem
     {
         get
         {
-            bool Result = false;
-            Result = FShowText;
-            return Result;
+            return FShowText;
         }
         set
         {
@@ -123,9 +119,7 @@ public partial class TQueryGuideWPItem : QueryGuideManagerUnit.TQueryGuideItem
     {
         get
         {
-            string Result = "";
-            Result = FTemplateName;
-            return Result;
+            return FTemplateName;
         }
     }
 
@@ -134,9 +128,7 @@ public partial class TQueryGuideWPItem : QueryGuideManagerUnit.TQueryGuideItem
     {
         get
         {
-            int Result = 0;
-            Result = FWpId;
-            return Result;
+            return FWpId;
         }
     }
 }
@@ -216,9 +208,7 @@ public partial class TQueryGuideVlmItem : QueryGuideManagerUnit.TQueryGuideItem
 
     public override string ToString()
     {
-        string Result = "";
-        Result = Borland.Delphi.Units.System.LoadResString(typeof(QueryGuideManagerUnit.Units.QueryGuideManagerUnit), "QueryGuideManagerUnit:cForm");
-        return Result;
+        return Borland.Delphi.Units.System.LoadResString(typeof(QueryGuideManagerUnit.Units.QueryGuideManagerUnit), "QueryGuideManagerUnit:cForm");
     }
 
     /// <summary>
@@ -249,9 +239,7 @@ public partial class TQueryGuideVlmItem : QueryGuideManagerUnit.TQueryGuideItem
     {
         get
         {
-            bool Result = false;
-            Result = FShowText;
-            return Result;
+            return FShowText;
         }
         set
         {
@@ -264,9 +252,7 @@ public partial class TQueryGuideVlmItem : QueryGuideManagerUnit.TQueryGuideItem
     {
         get
         {
-            string Result = "";
-            Result = FTemplateName;
-            return Result;
+            return FTemplateName;
         }
     }
 
@@ -275,9 +261,7 @@ public partial class TQueryGuideVlmItem : QueryGuideManagerUnit.TQueryGuideItem
     {
         get
         {
-            int Result = 0;
-            Result = FVlmId;
-            return Result;
+            return FVlmId;
         }
     }
 
@@ -286,9 +270,7 @@ public partial class TQueryGuideVlmItem : QueryGuideManagerUnit.TQueryGuideItem
     {
         get
         {
-            DelfAddressUnit.IDelfAddress Result = default(DelfAddressUnit.IDelfAddress);
-            Result = FDelfAddress;
-            return Result;
+            return FDelfAddress;
         }
     }
 }

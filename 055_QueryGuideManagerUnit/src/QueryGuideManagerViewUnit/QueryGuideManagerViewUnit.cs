@@ -106,73 +106,55 @@ internal partial class TStorageUnitChangedManager : System.IDisposable
     [return: TAliasType(typeof(ComponentDescriptor))]
     public ComponentDescriptor ClassType()
     {
-        ComponentDescriptor Result = default(ComponentDescriptor);
-        Result = TObjectHelper.ClassType(this);
-        return Result;
+        return TObjectHelper.ClassType(this);
     }
 
     [TMethod(4u)]
     public static string ClassName(TStorageUnitChangedManager.ChangedManagerRef Self)
     {
-        string Result = "";
-        Result = TObjectHelper.ClassName(Self);
-        return Result;
+        return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(4u)]
     public static bool ClassNameIs(TStorageUnitChangedManager.ChangedManagerRef Self, [In] string Name)
     {
-        bool Result = false;
-        Result = TObjectHelper.ClassNameIs(Self, Name);
-        return Result;
+        return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [TMethod(4u)]
     [return: TAliasType(typeof(ComponentDescriptor))]
     public static ComponentDescriptor ClassParent(TStorageUnitChangedManager.ChangedManagerRef Self)
     {
-        ComponentDescriptor Result = default(ComponentDescriptor);
-        Result = TObjectHelper.ClassParent(Self);
-        return Result;
+        return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(4u)]
     public static System.Type ClassInfo(TStorageUnitChangedManager.ChangedManagerRef Self)
     {
-        System.Type Result = default(System.Type);
-        Result = TObjectHelper.ClassInfo(Self);
-        return Result;
+        return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(4u)]
     public static bool InheritsFrom(TStorageUnitChangedManager.ChangedManagerRef Self, ComponentDescriptor AClass)
     {
-        bool Result = false;
-        Result = TObjectHelper.InheritsFrom(Self, AClass);
-        return Result;
+        return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(4u)]
     public static System.Reflection.MemberInfo MethodAddress(TStorageUnitChangedManager.ChangedManagerRef Self, [In] string AName)
     {
-        System.Reflection.MemberInfo Result = default(System.Reflection.MemberInfo);
-        Result = TObjectHelper.MethodAddress(Self, AName);
-        return Result;
+        return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(4u)]
     public static string MethodName(TStorageUnitChangedManager.ChangedManagerRef Self, System.Reflection.MemberInfo ACode)
     {
-        string Result = "";
-        Result = TObjectHelper.MethodName(Self, ACode);
-        return Result;
+        return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress([In] string AName)
     {
-        object Result = default(object);
-        Result = TObjectHelper.FieldAddress(this, AName);
-        return Result;
+        return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref object Message)
@@ -224,73 +206,55 @@ internal partial class TStorageUnitItem
     [return: TAliasType(typeof(ComponentDescriptor))]
     public ComponentDescriptor ClassType()
     {
-        ComponentDescriptor Result = default(ComponentDescriptor);
-        Result = TObjectHelper.ClassType(this);
-        return Result;
+        return TObjectHelper.ClassType(this);
     }
 
     [TMethod(4u)]
     public static string ClassName(TStorageUnitItem.StorageUnitItemRef Self)
     {
-        string Result = "";
-        Result = TObjectHelper.ClassName(Self);
-        return Result;
+        return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(4u)]
     public static bool ClassNameIs(TStorageUnitItem.StorageUnitItemRef Self, [In] string Name)
     {
-        bool Result = false;
-        Result = TObjectHelper.ClassNameIs(Self, Name);
-        return Result;
+        return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [TMethod(4u)]
     [return: TAliasType(typeof(ComponentDescriptor))]
     public static ComponentDescriptor ClassParent(TStorageUnitItem.StorageUnitItemRef Self)
     {
-        ComponentDescriptor Result = default(ComponentDescriptor);
-        Result = TObjectHelper.ClassParent(Self);
-        return Result;
+        return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(4u)]
     public static System.Type ClassInfo(TStorageUnitItem.StorageUnitItemRef Self)
     {
-        System.Type Result = default(System.Type);
-        Result = TObjectHelper.ClassInfo(Self);
-        return Result;
+        return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(4u)]
     public static bool InheritsFrom(TStorageUnitItem.StorageUnitItemRef Self, ComponentDescriptor AClass)
     {
-        bool Result = false;
-        Result = TObjectHelper.InheritsFrom(Self, AClass);
-        return Result;
+        return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(4u)]
     public static System.Reflection.MemberInfo MethodAddress(TStorageUnitItem.StorageUnitItemRef Self, [In] string AName)
     {
-        System.Reflection.MemberInfo Result = default(System.Reflection.MemberInfo);
-        Result = TObjectHelper.MethodAddress(Self, AName);
-        return Result;
+        return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(4u)]
     public static string MethodName(TStorageUnitItem.StorageUnitItemRef Self, System.Reflection.MemberInfo ACode)
     {
-        string Result = "";
-        Result = TObjectHelper.MethodName(Self, ACode);
-        return Result;
+        return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress([In] string AName)
     {
-        object Result = default(object);
-        Result = TObjectHelper.FieldAddress(this, AName);
-        return Result;
+        return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref object Message)
