@@ -82,9 +82,7 @@ public partial class TSimpleCheckoutCommand
     /// </summary>
     public virtual String TagName()
     {
-      String result = default(String);
-      result = "";
-      return result;
+      return "";
     }
     
   }
@@ -183,9 +181,7 @@ public partial class TMoveFileToNetwork : TSimpleCheckoutCommand
     /// </summary>
     public override String TagName()
     {
-      String result = default(String);
-      result = "move-file-to-network";
-      return result;
+      return "move-file-to-network";
     }
     
     /// <summary>
