@@ -289,9 +289,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.Int32 by = default(System.Int32);
-               by = FStartRow;
-               return by;
+               return FStartRow;
             }
             set
             {
@@ -304,9 +302,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.String by = default(System.String);
-               by = FSortColumnName;
-               return by;
+               return FSortColumnName;
             }
             set
             {
@@ -319,9 +315,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.String by = default(System.String);
-               by = FFormCaption;
-               return by;
+               return FFormCaption;
             }
             set
             {
@@ -334,9 +328,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.String by = default(System.String);
-               by = FInfoText;
-               return by;
+               return FInfoText;
             }
             set
             {
@@ -349,9 +341,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.String [ ] by = default(System.String [ ]);
-               by = FColumns;
-               return by;
+               return FColumns;
             }
             set
             {
@@ -364,9 +354,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.Int32 [ ] by = default(System.Int32 [ ]);
-               by = FColWidthsPercent;
-               return by;
+               return FColWidthsPercent;
             }
             set
             {
@@ -379,9 +367,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.Boolean by = default(System.Boolean);
-               by = FShowSearchEdit;
-               return by;
+               return FShowSearchEdit;
             }
             set
             {
@@ -394,9 +380,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.Boolean by = default(System.Boolean);
-               by = FShowComboboxSearch;
-               return by;
+               return FShowComboboxSearch;
             }
             set
             {
@@ -409,9 +393,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.Boolean by = default(System.Boolean);
-               by = FShowTransferButton;
-               return by;
+               return FShowTransferButton;
             }
             set
             {
@@ -424,9 +406,7 @@ namespace StructuredInfoListviewFormUnit
          {
             get
             {
-               System.String by = default(System.String);
-               by = FHelpTopicId;
-               return by;
+               return FHelpTopicId;
             }
             set
             {
