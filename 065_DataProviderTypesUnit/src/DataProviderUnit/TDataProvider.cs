@@ -224,9 +224,7 @@ namespace DataProviderUnit
 
 		public bool Eol()
 		{
-			bool result = default(bool);
-			result = FLoopIterators.peek().Eol();
-			return result;
+			return FLoopIterators.peek().Eol();
 		}
 
 		/// <summary>

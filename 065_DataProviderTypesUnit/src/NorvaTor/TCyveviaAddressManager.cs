@@ -230,9 +230,7 @@ namespace NorvaTor
 
 		public TCyveviaAddressFactory get_Factory(int I)
 		{
-			TCyveviaAddressFactory result = default(TCyveviaAddressFactory);
-			result = FList[I] as TCyveviaAddressFactory;
-			return result;
+			return FList[I] as TCyveviaAddressFactory;
 		}
 
 
@@ -241,9 +239,7 @@ namespace NorvaTor
 		{
 			get
 			{
-				int result = default(int);
-				result = FList.Count;
-				return result;
+				return FList.Count;
 			}
 		}
 
@@ -253,9 +249,7 @@ namespace NorvaTor
 		{
 			get
 			{
-				TCyveviaAddressFactory result = default(TCyveviaAddressFactory);
-				result = get_Factory(I);
-				return result;
+				return get_Factory(I);
 			}
 		}
 
