@@ -302,9 +302,7 @@ namespace RenviMex
 		
 		internal Cyvevia.Utils.Exchange.Interfaces.IExchangeManager GetExchangeManager()
 		{
-			Cyvevia.Utils.Exchange.Interfaces.IExchangeManager Result = default(Cyvevia.Utils.Exchange.Interfaces.IExchangeManager);
-			Result = FExchangeManager;
-			return Result;
+			return FExchangeManager;
 		}
 		
 		/// <summary>Replaces the existing financial years that match the financial years fetched from the other system within the selected years, and adds the missing ones.</summary>
