@@ -11,16 +11,12 @@ namespace AccountRowIntervalUnit
 
       internal object GetInstance()
       {
-         object result = default;
-         result = this;
-         return result;
+         return this;
       }
 
       object AccountIntervalUnit.IIntervalInfoListOwner.GetInstance()
       {
-         object result = default;
-         result = GetInstance();
-         return result;
+         return GetInstance();
       }
 
       internal void AccountAdded(RowAccountUnit.TRowAccount aAccount, RowAccountUnit.TRowAccountList Sender)
@@ -60,9 +56,7 @@ namespace AccountRowIntervalUnit
 
       bool RowAccountUnit.IAccountIntervalInfoListOwner.AdjustAccountValues(RowAccountUnit.TRowAccount aAccount, AccountIntervalUnit.TIntervalInfoKind aKind, AccountRowManagerTypes.TARMValues aValues, object RowManager)
       {
-         bool result = default;
-         result = AdjustAccountValues(aAccount, aKind, aValues, RowManager);
-         return result;
+         return AdjustAccountValues(aAccount, aKind, aValues, RowManager);
       }
 
       internal void Read(AccountRowManagerXml.IXMLAccountIntervalType XMLAccountInterval)
@@ -194,9 +188,7 @@ namespace AccountRowIntervalUnit
 
       public bool Equal(TRowAccountInterval CompareObj)
       {
-         bool result = default;
-         result = FInterval.Equal(CompareObj.FInterval);
-         return result;
+         return FInterval.Equal(CompareObj.FInterval);
       } /* Equal() */
 
       public void GetAccounts([System.Runtime.InteropServices.In()] Borland.Vcl.TObjectList aAccountProxyList)
@@ -294,9 +286,7 @@ namespace AccountRowIntervalUnit
 
       public string GetInterval()
       {
-         string result = default;
-         result = FInterval.ToString();
-         return result;
+         return FInterval.ToString();
       } /* GetInterval() */
 
       /// <summary>
@@ -506,9 +496,7 @@ namespace AccountRowIntervalUnit
 
       internal RowAccountUnit.TRowAccountList FindRowAccountList(string aAccountId)
       {
-         RowAccountUnit.TRowAccountList result = default;
-         result = FInterval.FindRowAccountList(aAccountId);
-         return result;
+         return FInterval.FindRowAccountList(aAccountId);
       } /* FindRowAccountList() */
 
       public TRowAccountInterval ExtractInterval(string aAccountId, AccountIntervalUnit.TCustomIntervalInfo aIntervalInfo)
@@ -586,9 +574,7 @@ namespace AccountRowIntervalUnit
 
       public bool ValidateRowAttribute([System.Runtime.InteropServices.In()] RowAttributeUnit.IRowAttribute aRowAttribute, [System.Runtime.InteropServices.In()] RowAttributeUnit.TRowAttributeOptions Options)
       {
-         bool result = default;
-         result = FRowAttributes.ValidateRowAttribute(aRowAttribute, (Options & RowAttributeUnit.TRowAttributeOptions.raoInterval) != 0, AccountRowManagerTypes.TRowAttributeKind.rakInterval);
-         return result;
+         return FRowAttributes.ValidateRowAttribute(aRowAttribute, (Options & RowAttributeUnit.TRowAttributeOptions.raoInterval) != 0, AccountRowManagerTypes.TRowAttributeKind.rakInterval);
       } /* ValidateRowAttribute() */
 
       public void NewFinancialYear()
@@ -627,9 +613,7 @@ namespace AccountRowIntervalUnit
 
       public bool IterateAttributes([System.Runtime.InteropServices.In()] string aId, [System.Runtime.InteropServices.In()] RowAttributeUnit.TIterateAttributeCallback Proc, [System.Runtime.InteropServices.In()] object Data)
       {
-         bool result = default;
-         result = FRowAttributes.IterateAttributes(this, aId, Proc, Data);
-         return result;
+         return FRowAttributes.IterateAttributes(this, aId, Proc, Data);
       } /* IterateAttributes() */
       [System.ComponentModel.Browsable(false)]
       public object Owner

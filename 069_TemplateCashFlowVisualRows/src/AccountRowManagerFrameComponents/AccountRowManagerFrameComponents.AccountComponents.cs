@@ -33,9 +33,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal TCustomVisualRowManager GetVisualRowManager()
 		{
-			TCustomVisualRowManager Result = default(TCustomVisualRowManager);
-			Result = FFrame.VisualRowManager;
-			return Result;
+			return FFrame.VisualRowManager;
 		}
 
 		/// <summary>
@@ -122,9 +120,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal bool GetShowValues()
 		{
-			bool Result = default(bool);
-			Result = FFrame.ShowValues;
-			return Result;
+			return FFrame.ShowValues;
 		}
 
 		internal void SetShowValues(bool Value)
@@ -183,9 +179,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal bool GetShowPopupMenu()
 		{
-			bool Result = default(bool);
-			Result = FFrame.ShowPopupMenu;
-			return Result;
+			return FFrame.ShowPopupMenu;
 		}
 
 		internal void SetShowPopupMenu(bool Value)
@@ -195,9 +189,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal TAccountRowManagerTreeFrame.TDblClickRowEvent GetOnDblClickRow()
 		{
-			TAccountRowManagerTreeFrame.TDblClickRowEvent Result = default(TAccountRowManagerTreeFrame.TDblClickRowEvent);
-			Result = FFrame.get_OnDblClickRow();
-			return Result;
+			return FFrame.get_OnDblClickRow();
 		}
 
 		internal void SetOnDblClickRow(TAccountRowManagerTreeFrame.TDblClickRowEvent Value)
@@ -207,9 +199,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal TPopupMenu GetPopupMenuReplacement()
 		{
-			TPopupMenu Result = default(TPopupMenu);
-			Result = FFrame.PopupMenuReplacement;
-			return Result;
+			return FFrame.PopupMenuReplacement;
 		}
 
 		internal void SetPopupMenuReplacement(TPopupMenu Value)
@@ -219,9 +209,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal bool GetAllowDragDrop()
 		{
-			bool Result = default(bool);
-			Result = FFrame.AllowDragDrop;
-			return Result;
+			return FFrame.AllowDragDrop;
 		}
 
 		internal void SetAllowDragDrop(bool Value)
@@ -231,9 +219,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal String GetKeyToRegistry()
 		{
-			String Result = default(String);
-			Result = FFrame.KeyToRegistry;
-			return Result;
+			return FFrame.KeyToRegistry;
 		}
 
 		internal void SetKeyToRegistry(String Value)
@@ -252,9 +238,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal bool GetAllowOLEDragDrop()
 		{
-			bool Result = default(bool);
-			Result = FFrame.AllowOLEDragDrop;
-			return Result;
+			return FFrame.AllowOLEDragDrop;
 		}
 
 		internal void SetAllowOLEDragDrop(bool Value)
@@ -300,9 +284,7 @@ namespace AccountRowManagerFrameComponents
 		/// </summary>
 		public override bool Focused()
 		{
-			bool Result = default(bool);
-			Result = FFrame.MvEndless.Focused() || FFrame.Focused() || base.Focused();
-			return Result;
+			return FFrame.MvEndless.Focused() || FFrame.Focused() || base.Focused();
 		}
 
 		public void AddRow()
@@ -327,9 +309,7 @@ namespace AccountRowManagerFrameComponents
 
 		public TCustomVisualRow GetSelectedRow()
 		{
-			TCustomVisualRow Result = default(TCustomVisualRow);
-			Result = FFrame.GetSelectedRow();
-			return Result;
+			return FFrame.GetSelectedRow();
 		}
 
 		/// <summary>
@@ -352,9 +332,7 @@ namespace AccountRowManagerFrameComponents
 
 		public bool CanMoveUp()
 		{
-			bool Result = default(bool);
-			Result = FFrame.CanMoveUp();
-			return Result;
+			return FFrame.CanMoveUp();
 		}
 
 		public void MoveUp()
@@ -364,9 +342,7 @@ namespace AccountRowManagerFrameComponents
 
 		public bool CanMoveDown()
 		{
-			bool Result = default(bool);
-			Result = FFrame.CanMoveDown();
-			return Result;
+			return FFrame.CanMoveDown();
 		}
 
 		public void MoveDown()
@@ -603,9 +579,7 @@ namespace AccountRowManagerFrameComponents
 
 		public new bool stored_Anchors()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Anchors();
-			return Result;
+			return base.stored_Anchors();
 		}
 	}
 
@@ -673,9 +647,7 @@ namespace AccountRowManagerFrameComponents
 
 		public new bool stored_Anchors()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Anchors();
-			return Result;
+			return base.stored_Anchors();
 		}
 	}
 
@@ -746,9 +718,7 @@ namespace AccountRowManagerFrameComponents
 
 		public new bool stored_Anchors()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Anchors();
-			return Result;
+			return base.stored_Anchors();
 		}
 	}
 
@@ -770,9 +740,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal TAccountRowManagerSettingsFrame.TShowOptions GetShowOptions()
 		{
-			TAccountRowManagerSettingsFrame.TShowOptions Result = default(TAccountRowManagerSettingsFrame.TShowOptions);
-			Result = FFrame.ShowOptions;
-			return Result;
+			return FFrame.ShowOptions;
 		}
 
 		internal void SetShowOptions(TAccountRowManagerSettingsFrame.TShowOptions Value)
@@ -825,9 +793,7 @@ namespace AccountRowManagerFrameComponents
 
 		public new bool stored_Anchors()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Anchors();
-			return Result;
+			return base.stored_Anchors();
 		}
 
 		[DefaultValue((short)27)]
@@ -894,9 +860,7 @@ namespace AccountRowManagerFrameComponents
 
 		public new bool stored_Anchors()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Anchors();
-			return Result;
+			return base.stored_Anchors();
 		}
 	}
 
@@ -911,9 +875,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal MainAccountListUnit.IMainAccountList GetAccountList()
 		{
-			MainAccountListUnit.IMainAccountList Result = default(MainAccountListUnit.IMainAccountList);
-			Result = FFrame.AccountList;
-			return Result;
+			return FFrame.AccountList;
 		}
 
 		internal void SetAccountList(MainAccountListUnit.IMainAccountList Value)
@@ -923,9 +885,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal TNotConnectedAccountsFrame.TGetDataRowManagerEvent GetOnGetDataRowManager()
 		{
-			TNotConnectedAccountsFrame.TGetDataRowManagerEvent Result = default(TNotConnectedAccountsFrame.TGetDataRowManagerEvent);
-			Result = FFrame.OnGetDataRowManager;
-			return Result;
+			return FFrame.OnGetDataRowManager;
 		}
 
 		internal void SetOnGetDataRowManager(TNotConnectedAccountsFrame.TGetDataRowManagerEvent Value)
@@ -985,9 +945,7 @@ namespace AccountRowManagerFrameComponents
 
 		public new bool stored_Anchors()
 		{
-			bool Result = default(bool);
-			Result = base.stored_Anchors();
-			return Result;
+			return base.stored_Anchors();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]

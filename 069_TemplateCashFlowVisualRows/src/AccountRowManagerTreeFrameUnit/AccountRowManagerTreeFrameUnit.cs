@@ -162,9 +162,7 @@ namespace AccountRowManagerTreeFrameUnit
         /// </summary>
         public bool Equal(TAvailableColumnInfo Compare)
         {
-            bool result = default;
-            result = ((((((((((AttributeId == Compare.AttributeId) && (DataKind == Compare.DataKind)) && (MetaDataIndex == Compare.MetaDataIndex)) && (IsMetaDataColumn == Compare.IsMetaDataColumn)) && (ColumnType == Compare.ColumnType)) && (YearIndex == Compare.YearIndex)) && (Caption == Compare.Caption)) && (TagValue == Compare.TagValue)) && (DefaultWidth == Compare.DefaultWidth)) && (Visible == Compare.Visible)) && (VisualOptions == Compare.VisualOptions);
-            return result;
+            return ((((((((((AttributeId == Compare.AttributeId) && (DataKind == Compare.DataKind)) && (MetaDataIndex == Compare.MetaDataIndex)) && (IsMetaDataColumn == Compare.IsMetaDataColumn)) && (ColumnType == Compare.ColumnType)) && (YearIndex == Compare.YearIndex)) && (Caption == Compare.Caption)) && (TagValue == Compare.TagValue)) && (DefaultWidth == Compare.DefaultWidth)) && (Visible == Compare.Visible)) && (VisualOptions == Compare.VisualOptions);
         }
 
         public void Free()
@@ -285,9 +283,7 @@ namespace AccountRowManagerTreeFrameUnit
 
         internal RowAttributeUnit.IRowAttributeMetaData GetMetaData([In] String AttrId)
         {
-            RowAttributeUnit.IRowAttributeMetaData result = default;
-            result = Row.RowManager.DataRowManager.RowAttributesMetaData[AttrId];
-            return result;
+            return Row.RowManager.DataRowManager.RowAttributesMetaData[AttrId];
         }
         /// <summary>
         /// Column 0 is the caption column and is never hidden; every node starts with it so that

@@ -306,76 +306,52 @@ namespace AccountRowManagerXml {
         /// </summary>
         [return: Borland.Vcl.OleVariantAttribute()]
         protected internal System.Object GetAttribute([System.Runtime.InteropServices.InAttribute()] string AttrName) {
-            System.Object Result=default(System.Object);
-            Result = base.GetAttribute(AttrName);
-            return Result;
+            return base.GetAttribute(AttrName);
         }
         
         System.Object Borland.Vcl.IXMLNode.GetAttribute(string AttrName) {
-            System.Object Result=default(System.Object);
-            Result = this.GetAttribute(AttrName);
-            return Result;
+            return this.GetAttribute(AttrName);
         }
         
         protected internal Borland.Vcl.IXMLNodeList GetAttributeNodes() {
-            Borland.Vcl.IXMLNodeList Result=default(Borland.Vcl.IXMLNodeList);
-            Result = base.GetAttributeNodes();
-            return Result;
+            return base.GetAttributeNodes();
         }
         
         Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetAttributeNodes() {
-            Borland.Vcl.IXMLNodeList Result=default(Borland.Vcl.IXMLNodeList);
-            Result = this.GetAttributeNodes();
-            return Result;
+            return this.GetAttributeNodes();
         }
         
         protected internal Borland.Vcl.IXMLNodeList GetChildNodes() {
-            Borland.Vcl.IXMLNodeList Result=default(Borland.Vcl.IXMLNodeList);
-            Result = base.GetChildNodes();
-            return Result;
+            return base.GetChildNodes();
         }
         
         Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetChildNodes() {
-            Borland.Vcl.IXMLNodeList Result=default(Borland.Vcl.IXMLNodeList);
-            Result = this.GetChildNodes();
-            return Result;
+            return this.GetChildNodes();
         }
         
         [return: Borland.Vcl.OleVariantAttribute()]
         protected internal System.Object GetChildValue([System.Runtime.InteropServices.InAttribute()] [Borland.Vcl.OleVariantAttribute()] System.Object IndexOrName) {
-            System.Object Result=default(System.Object);
-            Result = base.GetChildValue(IndexOrName);
-            return Result;
+            return base.GetChildValue(IndexOrName);
         }
         
         System.Object Borland.Vcl.IXMLNode.GetChildValue([Borland.Vcl.OleVariantAttribute()] System.Object IndexOrName) {
-            System.Object Result=default(System.Object);
-            Result = this.GetChildValue(IndexOrName);
-            return Result;
+            return this.GetChildValue(IndexOrName);
         }
         
         protected internal Borland.Vcl.IXMLNodeCollection GetCollection() {
-            Borland.Vcl.IXMLNodeCollection Result=default(Borland.Vcl.IXMLNodeCollection);
-            Result = base.GetCollection();
-            return Result;
+            return base.GetCollection();
         }
         
         Borland.Vcl.IXMLNodeCollection Borland.Vcl.IXMLNode.GetCollection() {
-            Borland.Vcl.IXMLNodeCollection Result=default(Borland.Vcl.IXMLNodeCollection);
-            Result = this.GetCollection();
-            return Result;
+            return this.GetCollection();
         }
         
         protected internal Borland.Vcl.IDOMNode GetDOMNode() {
-            Borland.Vcl.IDOMNode Result=default(Borland.Vcl.IDOMNode);
-            Result = base.GetDOMNode();
-            return Result;
+            return base.GetDOMNode();
         }
         
         Borland.Vcl.IDOMNode Borland.Vcl.IXMLNode.GetDOMNode() {
-            Borland.Vcl.IDOMNode Result=default(Borland.Vcl.IDOMNode);
-            Result = this.GetDOMNode();
-            return Result;
+            return this.GetDOMNode();
         }
         
         protected internal bool GetHasChildNodes() {
@@ -403,100 +379,68 @@ namespace AccountRowManagerXml {
         }
         
         protected internal string GetLocalName() {
-            string Result=default(string);
-            Result = base.GetLocalName();
-            return Result;
+            return base.GetLocalName();
         }
         
         string Borland.Vcl.IXMLNode.GetLocalName() {
-            string Result=default(string);
-            Result = this.GetLocalName();
-            return Result;
+            return this.GetLocalName();
         }
         
         protected internal string GetNamespaceURI() {
-            string Result=default(string);
-            Result = base.GetNamespaceURI();
-            return Result;
+            return base.GetNamespaceURI();
         }
         
         string Borland.Vcl.IXMLNode.GetNamespaceURI() {
-            string Result=default(string);
-            Result = this.GetNamespaceURI();
-            return Result;
+            return this.GetNamespaceURI();
         }
         
         protected internal string GetNodeName() {
-            string Result=default(string);
-            Result = base.GetNodeName();
-            return Result;
+            return base.GetNodeName();
         }
         
         string Borland.Vcl.IXMLNode.GetNodeName() {
-            string Result=default(string);
-            Result = this.GetNodeName();
-            return Result;
+            return this.GetNodeName();
         }
         
         protected internal Borland.Vcl.TNodeType GetNodeType() {
-            Borland.Vcl.TNodeType Result=default(Borland.Vcl.TNodeType);
-            Result = base.GetNodeType();
-            return Result;
+            return base.GetNodeType();
         }
         
         Borland.Vcl.TNodeType Borland.Vcl.IXMLNode.GetNodeType() {
-            Borland.Vcl.TNodeType Result=default(Borland.Vcl.TNodeType);
-            Result = this.GetNodeType();
-            return Result;
+            return this.GetNodeType();
         }
         
         [return: Borland.Vcl.OleVariantAttribute()]
         protected internal System.Object GetNodeValue() {
-            System.Object Result=default(System.Object);
-            Result = base.GetNodeValue();
-            return Result;
+            return base.GetNodeValue();
         }
         
         System.Object Borland.Vcl.IXMLNode.GetNodeValue() {
-            System.Object Result=default(System.Object);
-            Result = this.GetNodeValue();
-            return Result;
+            return this.GetNodeValue();
         }
         
         protected internal Borland.Vcl.IXMLDocument GetOwnerDocument() {
-            Borland.Vcl.IXMLDocument Result=default(Borland.Vcl.IXMLDocument);
-            Result = base.GetOwnerDocument();
-            return Result;
+            return base.GetOwnerDocument();
         }
         
         Borland.Vcl.IXMLDocument Borland.Vcl.IXMLNode.GetOwnerDocument() {
-            Borland.Vcl.IXMLDocument Result=default(Borland.Vcl.IXMLDocument);
-            Result = this.GetOwnerDocument();
-            return Result;
+            return this.GetOwnerDocument();
         }
         
         protected internal Borland.Vcl.IXMLNode GetParentNode() {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = base.GetParentNode();
-            return Result;
+            return base.GetParentNode();
         }
         
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.GetParentNode() {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = this.GetParentNode();
-            return Result;
+            return this.GetParentNode();
         }
         
         protected internal string GetPrefix() {
-            string Result=default(string);
-            Result = base.GetPrefix();
-            return Result;
+            return base.GetPrefix();
         }
         
         string Borland.Vcl.IXMLNode.GetPrefix() {
-            string Result=default(string);
-            Result = this.GetPrefix();
-            return Result;
+            return this.GetPrefix();
         }
         
         protected internal bool GetReadOnly() {
@@ -512,27 +456,19 @@ namespace AccountRowManagerXml {
         }
 
         protected internal string GetText() {
-            string Result=default(string);
-            Result = base.GetText();
-            return Result;
+            return base.GetText();
         }
 
         string Borland.Vcl.IXMLNode.GetText() {
-            string Result=default(string);
-            Result = this.GetText();
-            return Result;
+            return this.GetText();
         }
 
         protected internal string GetXML() {
-            string Result=default(string);
-            Result = base.GetXML();
-            return Result;
+            return base.GetXML();
         }
 
         string Borland.Vcl.IXMLNode.GetXML() {
-            string Result=default(string);
-            Result = this.GetXML();
-            return Result;
+            return this.GetXML();
         }
         
         protected internal void SetAttribute([System.Runtime.InteropServices.InAttribute()] string AttrName, [System.Runtime.InteropServices.InAttribute()] [Borland.Vcl.OleVariantAttribute()] System.Object Value) {
@@ -579,15 +515,11 @@ namespace AccountRowManagerXml {
         /// An index of -1 is the default and is passed on unchanged to the base AddChild.
         /// </summary>
         protected internal Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.InAttribute()] string TagName, [System.Runtime.InteropServices.DefaultParameterValueAttribute((-1))] int Index) {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = base.AddChild(TagName, Index);
-            return Result;
+            return base.AddChild(TagName, Index);
         }
         
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, int Index) {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = this.AddChild(TagName, Index);
-            return Result;
+            return this.AddChild(TagName, Index);
         }
         
         /// <summary>
@@ -595,9 +527,7 @@ namespace AccountRowManagerXml {
         /// protected helper, unlike the single-name AddChild.
         /// </summary>
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([System.Runtime.InteropServices.InAttribute()] string TagName, [System.Runtime.InteropServices.InAttribute()] string NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValueAttribute(false)] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValueAttribute((-1))] int Index) {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return Result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
         
         /// <summary>
@@ -605,15 +535,11 @@ namespace AccountRowManagerXml {
         /// straight to the base.
         /// </summary>
         protected internal Borland.Vcl.IXMLNode CloneNode(bool Deep) {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = base.CloneNode(Deep);
-            return Result;
+            return base.CloneNode(Deep);
         }
         
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.CloneNode(bool Deep) {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = this.CloneNode(Deep);
-            return Result;
+            return this.CloneNode(Deep);
         }
         
         protected internal void DeclareNamespace([System.Runtime.InteropServices.InAttribute()] string Prefix, [System.Runtime.InteropServices.InAttribute()] string URI) {
@@ -625,40 +551,28 @@ namespace AccountRowManagerXml {
         }
         
         protected internal string FindNamespaceURI([System.Runtime.InteropServices.InAttribute()] string TagOrPrefix) {
-            string Result=default(string);
-            Result = base.FindNamespaceURI(TagOrPrefix);
-            return Result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         
         string Borland.Vcl.IXMLNode.FindNamespaceURI(string TagOrPrefix) {
-            string Result=default(string);
-            Result = this.FindNamespaceURI(TagOrPrefix);
-            return Result;
+            return this.FindNamespaceURI(TagOrPrefix);
         }
         
         protected internal Borland.Vcl.IXMLNode FindNamespaceDecl([System.Runtime.InteropServices.InAttribute()] string NamespaceURI) {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = base.FindNamespaceDecl(NamespaceURI);
-            return Result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.FindNamespaceDecl(string NamespaceURI) {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = this.FindNamespaceDecl(NamespaceURI);
-            return Result;
+            return this.FindNamespaceDecl(NamespaceURI);
         }
         
         [return: Borland.Vcl.OleVariantAttribute()]
         protected internal System.Object GetAttributeNS([System.Runtime.InteropServices.InAttribute()] string AttrName, [System.Runtime.InteropServices.InAttribute()] string NamespaceURI) {
-            System.Object Result=default(System.Object);
-            Result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return Result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         
         System.Object Borland.Vcl.IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI) {
-            System.Object Result=default(System.Object);
-            Result = this.GetAttributeNS(AttrName, NamespaceURI);
-            return Result;
+            return this.GetAttributeNS(AttrName, NamespaceURI);
         }
         
         protected internal bool HasAttribute([System.Runtime.InteropServices.InAttribute()] string Name) {
@@ -684,15 +598,11 @@ namespace AccountRowManagerXml {
         }
         
         protected internal Borland.Vcl.IXMLNode NextSibling() {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = base.NextSibling();
-            return Result;
+            return base.NextSibling();
         }
         
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.NextSibling() {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = this.NextSibling();
-            return Result;
+            return this.NextSibling();
         }
         
         protected internal void Normalize() {
@@ -704,15 +614,11 @@ namespace AccountRowManagerXml {
         }
         
         protected internal Borland.Vcl.IXMLNode PreviousSibling() {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = base.PreviousSibling();
-            return Result;
+            return base.PreviousSibling();
         }
         
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.PreviousSibling() {
-            Borland.Vcl.IXMLNode Result=default(Borland.Vcl.IXMLNode);
-            Result = this.PreviousSibling();
-            return Result;
+            return this.PreviousSibling();
         }
         
         protected internal void Resync() {

@@ -18,9 +18,7 @@ namespace AccountRowModelManagerUnit
 		/// </summary>
 		internal DataModelTypes.IMEPModelManager CreateModelManager()
 		{
-			DataModelTypes.IMEPModelManager Result = default(DataModelTypes.IMEPModelManager);
-			Result = new TAccountRowModelManager();
-			return Result;
+			return new TAccountRowModelManager();
 		}
 		
 		/// <summary>

@@ -71,16 +71,12 @@ namespace ChartOfAccountsUnit
 
       public bool ValidateRowAttribute([System.Runtime.InteropServices.In()] RowAttributeUnit.IRowAttribute aRowAttribute, [System.Runtime.InteropServices.In()] RowAttributeUnit.TRowAttributeOptions Options)
       {
-         bool result = default;
-         result = FAccountIntervals.ValidateRowAttribute(aRowAttribute, Options);
-         return result;
+         return FAccountIntervals.ValidateRowAttribute(aRowAttribute, Options);
       } /* ValidateRowAttribute() */
 
       public bool IterateAttributes([System.Runtime.InteropServices.In()] string aId, [System.Runtime.InteropServices.In()] RowAttributeUnit.TIterateAttributeCallback Proc, [System.Runtime.InteropServices.In()] object Data)
       {
-         bool result = default;
-         result = FAccountIntervals.IterateAttributes(aId, Proc, Data);
-         return result;
+         return FAccountIntervals.IterateAttributes(aId, Proc, Data);
       } /* IterateAttributes() */
 
       public void Free()

@@ -51,9 +51,7 @@ namespace CustomRuntimeRows
 		
 		internal bool GetAnythingChanged()
 		{
-			bool Result = false;
-			Result = Changed;
-			return Result;
+			return Changed;
 		}
 		
 		bool DataModelTypes.IMEPModel.GetAnythingChanged()
@@ -63,9 +61,7 @@ namespace CustomRuntimeRows
 		
 		internal object GetInstance()
 		{
-			object Result = default(object);
-			Result = this;
-			return Result;
+			return this;
 		}
 		
 		object DataModelTypes.IMEPModel.GetInstance()
@@ -75,9 +71,7 @@ namespace CustomRuntimeRows
 		
 		internal DataModelTypes.IMEPModelManager GetModelManagerInterface()
 		{
-			DataModelTypes.IMEPModelManager Result = default(DataModelTypes.IMEPModelManager);
-			Result = FModelManager;
-			return Result;
+			return FModelManager;
 		}
 		
 		DataModelTypes.IMEPModelManager DataModelTypes.IMEPModel.GetModelManagerInterface()
@@ -107,9 +101,7 @@ namespace CustomRuntimeRows
 		
 		internal string GetDescription()
 		{
-			string Result = default(string);
-			Result = Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:AccountRowManagerStorageDescription"), new object[]{Caption});
-			return Result;
+			return Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:AccountRowManagerStorageDescription"), new object[]{Caption});
 		}
 		
 		string StorageTypes.IStorageWriteEntry.GetDescription()

@@ -338,9 +338,7 @@ namespace SplitAccountRowAttributeFormUnit
 		
 		public static bool GetShowThisIfShiftDownDlg(TSplitAccountRowAttributeForm Self)
 		{
-			bool GetShowThisIfShiftDownDlg = default;
-			GetShowThisIfShiftDownDlg = false;
-			return GetShowThisIfShiftDownDlg;
+			return false;
 		}
 		
 		public static void SetShowThisIfShiftDownDlg(TSplitAccountRowAttributeForm Self, bool Value)

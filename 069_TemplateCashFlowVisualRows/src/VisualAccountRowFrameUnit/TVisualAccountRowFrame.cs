@@ -98,9 +98,7 @@ namespace VisualAccountRowFrameUnit
 
 		public Borland.Vcl.TCustomFrame GetInstance()
 		{
-			Borland.Vcl.TCustomFrame Result = default(Borland.Vcl.TCustomFrame);
-			Result = this;
-			return Result;
+			return this;
 		}
 		
 		public void SelectRow(CustomVisualRows.TCustomVisualRow aRow, [System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string aChartOfAccountsId)
@@ -128,9 +126,7 @@ namespace VisualAccountRowFrameUnit
 		
 		public bool IsChanged()
 		{
-			bool Result = false;
-			Result = RowAttributesFrame.IsChanged();
-			return Result;
+			return RowAttributesFrame.IsChanged();
 		}
 		static TVisualAccountRowFrame()
 		{
