@@ -59,9 +59,7 @@ namespace FileSelectionDlgUnit
 		/// </summary>
 		public virtual bool ExecuteOnAnalysisReportEnabled() 
 		{
-			bool result = false;
-			result = ExecuteFuncAsBoolean(OnAnalysisReportEnabled);
-			return result;
+			return ExecuteFuncAsBoolean(OnAnalysisReportEnabled);
 		}
 	}
 	public class TOnConvertAll : ProcBase
@@ -77,9 +75,7 @@ namespace FileSelectionDlgUnit
 		public /* event */ TFileContentOutlineEvent OnFileContentOutline = null;
 		public virtual bool ExecuteOnFileContentOutline() 
 		{
-			bool result = false;
-			result = ExecuteFuncAsBoolean(OnFileContentOutline);
-			return result;
+			return ExecuteFuncAsBoolean(OnFileContentOutline);
 		}
 	}
 	/// <summary>
@@ -106,9 +102,7 @@ namespace FileSelectionDlgUnit
 		public /* event */ RefFunc OnGetFileInfoList = null;
 		public virtual bool ExecuteOnGetFileInfoList() 
 		{
-			bool result = false;
-			result = ExecuteFuncAsBoolean(OnGetFileInfoList);
-			return result;
+			return ExecuteFuncAsBoolean(OnGetFileInfoList);
 		}
 	}
 	public class TOnOpenSingleForm : FuncBase
