@@ -70,15 +70,11 @@ namespace SieExtendedTypeInfoUnit
         internal partial class TDataList : AccountIntervalUnit.TIntervalInfoList
         {
             protected internal override AccountIntervalUnit.TIntervalInfo CreateInterval(string aStartId  = "", string aStopId  = "", AccountIntervalUnit.TIntervalInfoKind aKind  = AccountIntervalUnit.TIntervalInfoKind.iikNormal ) {
-                AccountIntervalUnit.TIntervalInfo Result = null;
-                Result = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(aStartId, aStopId, aKind, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atUnknown);
-                return Result;
+                return new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(aStartId, aStopId, aKind, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atUnknown);
             }
 
             protected internal override AccountIntervalUnit.TGroupIntervalInfo CreateGroupInterval(string aGroupId  = "", AccountIntervalUnit.TIntervalInfoKind aKind  = AccountIntervalUnit.TIntervalInfoKind.iikNormal ) {
-                AccountIntervalUnit.TGroupIntervalInfo Result = null;
-                Result = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData(aGroupId, aKind, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atUnknown);
-                return Result;
+                return new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData(aGroupId, aKind, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atUnknown);
             }
 
             public TDataList(bool aOwnsObjects  = true)

@@ -20,25 +20,19 @@ public partial class TFileInfo {
     [System.ComponentModel.Browsable(false)]
     public System.String Description {
         get {
-            System.String Result = default(System.String);
-            Result = FDescription;
-            return Result;
+            return FDescription;
         }
     }
     [System.ComponentModel.Browsable(false)]
     public System.String Value {
         get {
-            System.String Result = default(System.String);
-            Result = FValue;
-            return Result;
+            return FValue;
         }
     }
     [System.ComponentModel.Browsable(false)]
     public System.Boolean IsBasicInfo {
         get {
-            System.Boolean Result = default(System.Boolean);
-            Result = FIsBasicInfo;
-            return Result;
+            return FIsBasicInfo;
         }
     }
     public void Free()
@@ -127,15 +121,11 @@ public partial class TSieImportOptions : System.IDisposable {
     /// </summary>
     internal TFileInfo GetFileInfo(System.Int32 I)
     {
-        TFileInfo Result = default(TFileInfo);
-        Result = FFileInfoList[I] as TFileInfo;
-        return Result;
+        return FFileInfoList[I] as TFileInfo;
     }
     internal System.Int32 GetFileInfoCount()
     {
-        System.Int32 Result = 0;
-        Result = FFileInfoList.Count;
-        return Result;
+        return FFileInfoList.Count;
     }
     public TSieImportOptions([System.Runtime.InteropServices.In] System.String ApplicationOwnJournalEntriesText, [System.Runtime.InteropServices.In] System.String ActiveCompanyName, [System.Runtime.InteropServices.In] System.String ActiveSsn, [Borland.Delphi.TDate] Borland.Delphi.TDateTime ActiveFinancialYearBegin, [Borland.Delphi.TDate] Borland.Delphi.TDateTime ActiveFinancialYearEnd, AccountsManagerInterfaceUnit.IAccountsManager AccountsManager, SieModelUnit.TSieModel SieModel, TNotDefinedBool IsNewCOAT, TNotDefinedBool UpdateBasicInfo)
     {
@@ -214,18 +204,14 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public System.Int32 FileInfoCount {
         get {
-            System.Int32 Result = 0;
-            Result = GetFileInfoCount();
-            return Result;
+            return GetFileInfoCount();
         }
     }
     [System.Runtime.CompilerServices.IndexerName("FileInfo")]
     [System.ComponentModel.Browsable(false)]
     public TFileInfo this[System.Int32 I] {
         get {
-            TFileInfo Result = default(TFileInfo);
-            Result = GetFileInfo(I);
-            return Result;
+            return GetFileInfo(I);
         }
     }
     /// <summary>
@@ -235,25 +221,19 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public System.String ApplicationOwnJournalEntriesText {
         get {
-            System.String Result = default(System.String);
-            Result = FApplicationOwnJournalEntriesText;
-            return Result;
+            return FApplicationOwnJournalEntriesText;
         }
     }
     [System.ComponentModel.Browsable(false)]
     public System.String ActiveCompanyName {
         get {
-            System.String Result = default(System.String);
-            Result = FActiveCompanyName;
-            return Result;
+            return FActiveCompanyName;
         }
     }
     [System.ComponentModel.Browsable(false)]
     public System.String ActiveSsn {
         get {
-            System.String Result = default(System.String);
-            Result = FActiveSsn;
-            return Result;
+            return FActiveSsn;
         }
     }
     [System.ComponentModel.Browsable(false)]
@@ -261,9 +241,7 @@ public partial class TSieImportOptions : System.IDisposable {
     public Borland.Delphi.TDateTime ActiveFinancialYearBegin {
         [return: Borland.Delphi.TDate]
         get {
-            Borland.Delphi.TDateTime Result = default(Borland.Delphi.TDateTime);
-            Result = FActiveFinancialYearBegin;
-            return Result;
+            return FActiveFinancialYearBegin;
         }
     }
     [System.ComponentModel.Browsable(false)]
@@ -271,25 +249,19 @@ public partial class TSieImportOptions : System.IDisposable {
     public Borland.Delphi.TDateTime ActiveFinancialYearEnd {
         [return: Borland.Delphi.TDate]
         get {
-            Borland.Delphi.TDateTime Result = default(Borland.Delphi.TDateTime);
-            Result = FActiveFinancialYearEnd;
-            return Result;
+            return FActiveFinancialYearEnd;
         }
     }
     [System.ComponentModel.Browsable(false)]
     public AccountsManagerInterfaceUnit.IAccountsManager AccountsManager {
         get {
-            AccountsManagerInterfaceUnit.IAccountsManager Result = default(AccountsManagerInterfaceUnit.IAccountsManager);
-            Result = FAccountsManager;
-            return Result;
+            return FAccountsManager;
         }
     }
     [System.ComponentModel.Browsable(false)]
     public SieModelUnit.TSieModel SieModel {
         get {
-            SieModelUnit.TSieModel Result = default(SieModelUnit.TSieModel);
-            Result = FSieModel;
-            return Result;
+            return FSieModel;
         }
     }
     /// <summary>
@@ -299,9 +271,7 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public TNotDefinedBool IsNewCOAT {
         get {
-            TNotDefinedBool Result = default(TNotDefinedBool);
-            Result = FIsNewCOAT;
-            return Result;
+            return FIsNewCOAT;
         }
         set {
             this.FIsNewCOAT = value;
@@ -310,9 +280,7 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public TNotDefinedBool UpdateBasicInfo {
         get {
-            TNotDefinedBool Result = default(TNotDefinedBool);
-            Result = FUpdateBasicInfo;
-            return Result;
+            return FUpdateBasicInfo;
         }
         set {
             this.FUpdateBasicInfo = value;
@@ -325,9 +293,7 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public System.String NewCompanyName {
         get {
-            System.String Result = default(System.String);
-            Result = FNewCompanyName;
-            return Result;
+            return FNewCompanyName;
         }
         set {
             this.FNewCompanyName = value;
@@ -340,9 +306,7 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public System.String NewSsn {
         get {
-            System.String Result = default(System.String);
-            Result = FNewSsn;
-            return Result;
+            return FNewSsn;
         }
         set {
             this.FNewSsn = value;
@@ -351,9 +315,7 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public TNotDefinedBool ImportPrevYearBalances {
         get {
-            TNotDefinedBool Result = default(TNotDefinedBool);
-            Result = FImportPrevYearBalances;
-            return Result;
+            return FImportPrevYearBalances;
         }
         set {
             this.FImportPrevYearBalances = value;
@@ -362,9 +324,7 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public TNotDefinedBool ImportJournalEntries {
         get {
-            TNotDefinedBool Result = default(TNotDefinedBool);
-            Result = FImportJournalEntries;
-            return Result;
+            return FImportJournalEntries;
         }
         set {
             this.FImportJournalEntries = value;
@@ -377,9 +337,7 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public TNotDefinedBool DoNotClearOwnJournalEntries {
         get {
-            TNotDefinedBool Result = default(TNotDefinedBool);
-            Result = FDoNotClearOwnJournalEntries;
-            return Result;
+            return FDoNotClearOwnJournalEntries;
         }
         set {
             this.FDoNotClearOwnJournalEntries = value;
@@ -388,9 +346,7 @@ public partial class TSieImportOptions : System.IDisposable {
     [System.ComponentModel.Browsable(false)]
     public TNotDefinedBool ImportObjectsAndObjectTypes {
         get {
-            TNotDefinedBool Result = default(TNotDefinedBool);
-            Result = FImportObjectsAndObjectTypes;
-            return Result;
+            return FImportObjectsAndObjectTypes;
         }
         set {
             this.FImportObjectsAndObjectTypes = value;

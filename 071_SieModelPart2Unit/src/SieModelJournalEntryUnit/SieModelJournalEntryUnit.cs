@@ -18,9 +18,7 @@ namespace SieModelJournalEntryUnit
     {
         internal TJournalEntry GetItem(int Index)
         {
-            TJournalEntry Result = default;
-            Result = base.get_Items(Index) as TJournalEntry;
-            return Result;
+            return base.get_Items(Index) as TJournalEntry;
         }
 
         internal void SetItem(int Index, TJournalEntry Value)
@@ -176,9 +174,7 @@ namespace SieModelJournalEntryUnit
         [TMethod(4u)]
         public static int SortCompareJournalEntryOrderByJournalEntryOriginalIdJournalEntryId(MetaClass Self, object AKey1, object AKey2)
         {
-            int Result = default;
-            Result = SortCompareJournalEntryOrderByJournalEntryId(Self, AKey1, AKey2);
-            return Result;
+            return SortCompareJournalEntryOrderByJournalEntryId(Self, AKey1, AKey2);
         }
 
         /// <summary>

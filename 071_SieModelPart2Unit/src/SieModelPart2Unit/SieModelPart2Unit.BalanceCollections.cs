@@ -22,9 +22,7 @@ namespace SieModelPart2Unit
         /// </summary>
         internal TOpeningBalance GetItem(int Index)
         {
-            TOpeningBalance Result = default;
-            Result = base.get_Items(Index) as TOpeningBalance;
-            return Result;
+            return base.get_Items(Index) as TOpeningBalance;
         }
 
         internal void SetItem(int Index, TOpeningBalance Value)
@@ -98,9 +96,7 @@ namespace SieModelPart2Unit
     {
         internal TClosingBalance GetItem(int Index)
         {
-            TClosingBalance Result = default;
-            Result = base.get_Items(Index) as TClosingBalance;
-            return Result;
+            return base.get_Items(Index) as TClosingBalance;
         }
 
         internal void SetItem(int Index, TClosingBalance Value)
@@ -163,9 +159,7 @@ namespace SieModelPart2Unit
     {
         internal TBalance GetItem(int Index)
         {
-            TBalance Result = default;
-            Result = base.get_Items(Index) as TBalance;
-            return Result;
+            return base.get_Items(Index) as TBalance;
         }
 
         internal void SetItem(int Index, TBalance Value)
@@ -201,9 +195,7 @@ namespace SieModelPart2Unit
     {
         internal TObjectClosingBalance GetItem(int Index)
         {
-            TObjectClosingBalance Result = default;
-            Result = base.get_Items(Index) as TObjectClosingBalance;
-            return Result;
+            return base.get_Items(Index) as TObjectClosingBalance;
         }
 
         internal void SetItem(int Index, TObjectClosingBalance Value)
@@ -239,9 +231,7 @@ namespace SieModelPart2Unit
     {
         internal TObjectOpeningBalance GetItem(int Index)
         {
-            TObjectOpeningBalance Result = default;
-            Result = base.get_Items(Index) as TObjectOpeningBalance;
-            return Result;
+            return base.get_Items(Index) as TObjectOpeningBalance;
         }
 
         internal void SetItem(int Index, TObjectOpeningBalance Value)
@@ -277,9 +267,7 @@ namespace SieModelPart2Unit
     {
         internal TResultAccount GetItem(int Index)
         {
-            TResultAccount Result = default;
-            Result = base.get_Items(Index) as TResultAccount;
-            return Result;
+            return base.get_Items(Index) as TResultAccount;
         }
 
         internal void SetItem(int Index, TResultAccount Value)

@@ -26,9 +26,7 @@ namespace SieModelPart2Unit
 
         internal TSieObject GetItem(int Index)
         {
-            TSieObject Result = default;
-            Result = base.get_Items(Index) as TSieObject;
-            return Result;
+            return base.get_Items(Index) as TSieObject;
         }
 
         internal void SetItem(int Index, TSieObject Value)
@@ -209,9 +207,7 @@ namespace SieModelPart2Unit
     {
         internal TSieObjectType GetItem(int Index)
         {
-            TSieObjectType Result = default;
-            Result = base.get_Items(Index) as TSieObjectType;
-            return Result;
+            return base.get_Items(Index) as TSieObjectType;
         }
 
         internal void SetItem(int Index, TSieObjectType Value)
@@ -272,9 +268,7 @@ namespace SieModelPart2Unit
     {
         internal TAccount GetItem(int Index)
         {
-            TAccount Result = default;
-            Result = base.get_Items(Index) as TAccount;
-            return Result;
+            return base.get_Items(Index) as TAccount;
         }
 
         internal void SetItem(int Index, TAccount Value)

@@ -39,9 +39,7 @@ namespace SieReaderMessagesUnit
 		{
 			get
 			{
-				int result = default(int);
-				result = FId;
-				return result;
+				return FId;
 			}
 			set
 			{
@@ -53,9 +51,7 @@ namespace SieReaderMessagesUnit
 		{
 			get
 			{
-				TSieMessageCode result = default(TSieMessageCode);
-				result = FMessageCode;
-				return result;
+				return FMessageCode;
 			}
 			set
 			{
@@ -67,9 +63,7 @@ namespace SieReaderMessagesUnit
 		{
 			get
 			{
-				TStringList result = default(TStringList);
-				result = FParameterList;
-				return result;
+				return FParameterList;
 			}
 			// The previous list is not freed here; it stays the caller's to release, and the new
 			// list becomes owned by this item.

@@ -81,9 +81,7 @@ namespace SieReaderPart2Unit
 		{
 			get
 			{
-				uint result = default(uint);
-				result = GetCRC();
-				return result;
+				return GetCRC();
 			}
 		}
 		public void Free()

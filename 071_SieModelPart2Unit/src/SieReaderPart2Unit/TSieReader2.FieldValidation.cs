@@ -270,9 +270,7 @@ private static string NormalizePeriod([In] string APeriod)
 
 		private static bool IsAllowedSpecialSRUCode([In] TSieReader2 Self, [In] string ASRUCode)
 		{
-			bool Result = default(bool);
-			Result = SieReaderMiscellaneousRoutinesUnit.Units.SieReaderMiscellaneousRoutinesUnit.IsIdInIdList(ASRUCode, Self.FAllowedSpecialSRUCodes, false);
-			return Result;
+			return SieReaderMiscellaneousRoutinesUnit.Units.SieReaderMiscellaneousRoutinesUnit.IsIdInIdList(ASRUCode, Self.FAllowedSpecialSRUCodes, false);
 		}
 
 		private static bool IsValidSRUCode([In] TSieReader2 Self, [In] string ASRUCode)

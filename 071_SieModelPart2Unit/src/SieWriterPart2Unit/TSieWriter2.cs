@@ -35,10 +35,8 @@ namespace SieWriterPart2Unit
     /// </summary>
     internal AccountsManagerInterfaceUnit.IAccount GetAccountByUniqueId(int AUniqueId)
     {
-      AccountsManagerInterfaceUnit.IAccount Result = default(AccountsManagerInterfaceUnit.IAccount);
-      Result = FAccounts.GetAccount(SysUtils.StrToInt(FAccountUniqueIdToIndexList.get_Values(SysUtils.IntToStr(AUniqueId)))
+      return FAccounts.GetAccount(SysUtils.StrToInt(FAccountUniqueIdToIndexList.get_Values(SysUtils.IntToStr(AUniqueId)))
       	);
-      return Result;
     }
     
     /// <summary>
