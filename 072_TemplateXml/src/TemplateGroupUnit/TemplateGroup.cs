@@ -15,14 +15,10 @@ public partial class TLanguage : System.IDisposable {
   internal String FId;
   internal String FText;
   internal int GetFileCount() {
-    int result_ = 0;
-    result_ = this.FFileList.Count;
-    return result_;
+    return this.FFileList.Count;
   }
   internal TFileMetadata GetFileMetadata(int Index) {
-    TFileMetadata result_ = null;
-    result_ = ((TFileMetadata)(this.FFileList[Index]));
-    return result_;
+    return ((TFileMetadata)(this.FFileList[Index]));
   }
   /// <summary>
   /// Replaces any files already held, so reading twice does not duplicate entries; one file
@@ -40,18 +36,14 @@ public partial class TLanguage : System.IDisposable {
   [Browsable(false)]
   public String Id {
     get {
-      String result_ = null;
-      result_ = this.FId;
-      return result_;
+      return this.FId;
     }
   }
   
   [Browsable(false)]
   public String Text {
     get {
-      String result_ = null;
-      result_ = this.FText;
-      return result_;
+      return this.FText;
     }
   }
   
@@ -59,17 +51,13 @@ public partial class TLanguage : System.IDisposable {
   [IndexerName("FileMetadata")]
   public TFileMetadata this[int Index] {
     get {
-      TFileMetadata result_ = null;
-      result_ = this.GetFileMetadata(Index);
-      return result_;
+      return this.GetFileMetadata(Index);
     }
   }
   [Browsable(false)]
   public int FileCount {
     get {
-      int result_ = 0;
-      result_ = this.GetFileCount();
-      return result_;
+      return this.GetFileCount();
     }
   }
   
@@ -117,20 +105,14 @@ public partial class TTemplateGroup : TTemplateFileBase {
   /// Throws when the language is not present, because GetLanguage returns null for an unknown id.
   /// </summary>
   internal int GetFileCount([In]String Language) {
-    int result_ = 0;
-    result_ = this.GetLanguage(Language).FileCount;
-    return result_;
+    return this.GetLanguage(Language).FileCount;
   }
   internal TLanguage GetLanguage(int Index) {
-    TLanguage result_ = null;
-    result_ = ((TLanguage)(this.FLanguageList[Index]));
-    return result_;
+    return ((TLanguage)(this.FLanguageList[Index]));
   }
   
   internal int GetLanguageCount() {
-    int result_ = 0;
-    result_ = this.FLanguageList.Count;
-    return result_;
+    return this.FLanguageList.Count;
   }
   
   /// <summary>
@@ -228,32 +210,24 @@ public partial class TTemplateGroup : TTemplateFileBase {
   [IndexerName("Languages")]
   public TLanguage this[int Index] {
     get {
-      TLanguage result_ = null;
-      result_ = this.GetLanguage(Index);
-      return result_;
+      return this.GetLanguage(Index);
     }
   }
   [Browsable(false)]
   public int LanguageCount {
     get {
-      int result_ = 0;
-      result_ = this.GetLanguageCount();
-      return result_;
+      return this.GetLanguageCount();
     }
   }
   
   [SpecialName]
   public TFileMetadata get_FileMetadata([In]String Language, [In]int Index) {
-    TFileMetadata result_ = null;
-    result_ = this.GetFileMetadata(Language, Index);
-    return result_;
+    return this.GetFileMetadata(Language, Index);
   }
   
   [SpecialName]
   public int get_FileCount([In]String Language) {
-    int result_ = 0;
-    result_ = this.GetFileCount(Language);
-    return result_;
+    return this.GetFileCount(Language);
   }
 }
 }
