@@ -30,6 +30,16 @@ namespace Tests
       Assert.True(done);
     }
 
+    [Fact]
+    public void CommandAsText_ShowsItsFields_ButNotTheAdminPassword()
+    {
+      var command = new TApplicationCommandInstance("RenbenorRevision", "2024.1", "Goto", "BAS", "", "2024", "", "", "", 0, "admin", "Secret42", 0, 0, "", false);
+      string text = command.ToString();
+      Assert.Contains("BAS", text);
+      Assert.Contains("admin", text);
+      Assert.DoesNotContain("Secret42", text);
+    }
+
     class Said : CYVEVIAMessagesUnit.IMEPMessages
     {
       public string Msg;
