@@ -279,9 +279,9 @@ namespace AuditConversionNorUnit
 			TAuditStorageUnit Globals_ = (TAuditStorageUnit) (AppStorageUnit);
 			TMvFormItemMd vLocalNode = null;
 			int vCount = 0;
-			// This uses the same version gate as ConvertTree2010_1, so both conversions apply to
-			// files from before 2010.2.
-			if (FileVersion.LessThan("2010.2"))
+			// This runs only for files saved before 2010.3, so a file saved at 2010.2 is converted
+			// too.
+			if (FileVersion.LessThan("2010.3"))
 			{
 				TItemMd vTreeModel = TItemMd.FindProgramOrStageItemFromText(Globals_.GetTreeModel(true), TNavigationViewTypesConverter.ConvertToStr(TActiveStage.asPlane));
 				TItemMd vModel = TItemMd.FindItemMdFromGuid("{41E3E90E-E9A5-4A26-9D5F-E0CC6F41EA4F}", vTreeModel);
