@@ -105,5 +105,19 @@ namespace Tests
             }
             finally { TMEPMessages.SetInterface(null); }
         }
+
+        /// <summary>The template chooser (TChooseMallForm.ShowDlg): the dialog opens with the signature (the user's name) and
+        /// today's date that ShowDlg prepares; the user reads them and cancels.</summary>
+        [Fact]
+        public void TemplateChooserShowsTheUsersSignatureAndToday()
+        {
+            Audit001.NewFile();
+            string file = "", sign = null, date = null;
+            var options = new UpdateSignAndDateFormUnit.TUpdateSignAndDateOptions();
+            Assert.Equal((int)TModalResult.mrCancel, Pressing("CancelButton", () => ChooseMallFormUnit.TChooseMallForm.ShowDlg(ref file, ref options),
+                f => { sign = ((ChooseMallFormUnit.TChooseMallForm)f).SignEdit.Text; date = ((ChooseMallFormUnit.TChooseMallForm)f).DateEdit.Text; }));
+            Assert.Equal(AuditAppUnit.Units.AuditAppUnit.AuditApp.UserName, sign);
+            Assert.Equal(AuditUtilsUnit.TAuditUtils.CurrentDateToRule(AuditUtilsUnit.TAuditUtils.Meta.Instance, 2), date);
+        }
     }
 }

@@ -248,10 +248,6 @@ namespace ChooseMallFormUnit
 
         public void ToForm(TUpdateSignAndDateOptions Options)
         {
-            // Options are reset by Init before being shown, so the values set by the caller are
-            // not the ones the form receives.
-            Options.Init();
-
             IndependentAnalyzeCheckBox.Checked= Options.IndependentAnalyze;
             CompanyDescriptionCheckBox.Checked = Options.CompanyDescription;
             RoutineDescriptionCheckBox.Checked = Options.RoutineDescription;
