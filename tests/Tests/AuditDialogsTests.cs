@@ -74,7 +74,23 @@ namespace Tests
         [Fact]
         public void CancelledParameterListDialogReportsNoChange()
         {
-            Assert.False(ParameterList_DebugWindowUnit.TParameterListForm.ShowDlg(null, "a=1"));
+            var list = "a=1";
+            Assert.False(ParameterList_DebugWindowUnit.TParameterListForm.ShowDlg(null, ref list));
+        }
+
+        [Fact]
+        public void ParameterListEditedAndConfirmedReachesTheCaller()
+        {
+            var list = "a=1";
+            Borland.Vcl.TCustomForm.ShowModalHook = f =>
+            {
+                var d = (ParameterList_DebugWindowUnit.TParameterListForm)f;
+                d.Parameter_Memo.Text = "a=2";
+                d.Close_Button.Click();
+            };
+            try { Assert.True(ParameterList_DebugWindowUnit.TParameterListForm.ShowDlg(null, ref list)); }
+            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+            Assert.Equal("a=2", list);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace ParameterList_DebugWindowUnit
         /// with OK.
         /// </summary>
         [TMethod(4u)]
-        public static bool ShowDlg(MetaTParameterListForm Self, String ParameterList)
+        public static bool ShowDlg(MetaTParameterListForm Self, ref String ParameterList)
         {
             TParameterListForm Form;
             bool Result;
@@ -45,8 +45,7 @@ namespace ParameterList_DebugWindowUnit
             {
                 if (Form.ShowModal() == Controls.mrOk)
                 {
-                    // ParameterList is passed by value, so the edited text does not reach the
-                    // caller; only the return value does.
+                    // The edited text goes back to the caller through ParameterList.
                     ParameterList = "";
                     ParameterList = Form.Parameter_Memo.Text;
                     Result = true;
