@@ -205,8 +205,8 @@ public partial class TOverallAuditStrategySVE : AlreVia.TCyveviaReport {
       // Each label is passed as PreFieldText, so a label prints only when its value is non-blank.
       block=AddFieldText("","root/years[1]/company-description/MaterialityNumber/total-result-error-in-qualified-opinion","Totalt acceptabelt resultatfel\r\n",block);
       block=AddFieldText("","root/years[1]/company-description/MaterialityNumber/limit-balance-sheet-item","Gräns för väsentliga balansposter\r\n",block);
-      block=AddFieldText("","root/years[1]/company-description/MaterialityNumber/limit-balance-sheet-item","Klassificeringsfel\r\n",block);
-      block=AddFieldText("","root/years[1]/company-description/MaterialityNumber/limit-balance-sheet-item","Gräns för fel som skall noteras\r\n",block);
+      block=AddFieldText("","root/years[1]/company-description/MaterialityNumber/classification-error","Klassificeringsfel\r\n",block);
+      block=AddFieldText("","root/years[1]/company-description/MaterialityNumber/distribution-amount-single-post","Gräns för fel som skall noteras\r\n",block);
       block=AddFieldText("","root/years[1]/company-description/MaterialityNumber/annotations","",block);
       text=AddHeader("(Väsentlighetstal)",block,text);
     }
