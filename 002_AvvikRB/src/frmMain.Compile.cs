@@ -45,6 +45,8 @@ namespace AvvikRB
             del2_anmarkning_text = "";
             ArrayList ListGrundRubrikDel1 = new ArrayList();
             ArrayList ListGrundTextDel1 = new ArrayList();
+            ArrayList ListGrundTextRubrikDel1 = new ArrayList();
+            String grundRubrikDel1 = "";
             ArrayList ListUttalandenRubrikDel1 = new ArrayList();
             ArrayList ListRattvisandeBildDel1 = new ArrayList();
             ArrayList ListFaststallandeDel1 = new ArrayList();
@@ -129,6 +131,7 @@ namespace AvvikRB
                                 // appears once in the joined heading.
                                 ListGrundRubrikDel1.Add(s2);
                             }
+                            grundRubrikDel1 = s2;
                             break;
 
                         case "1GrundT":
@@ -136,6 +139,8 @@ namespace AvvikRB
                             // Basis texts are not deduplicated. Every selected text is kept in the
                             // order collected.
                             ListGrundTextDel1.Add(s2);
+                            // The heading given last before the text is the one it stands under.
+                            ListGrundTextRubrikDel1.Add(grundRubrikDel1);
                             break;
 
                         case "1UttR":
@@ -251,12 +256,12 @@ namespace AvvikRB
             //Delete duplicate lines for "Grund för uttalande med reservation"
             if (ListGrundRubrikDel1.Count > 2 && ListGrundRubrikDel1.Contains("Grund för uttalande med reservation"))
             {
-                // This assumes ListGrundRubrikDel1 and ListGrundTextDel1 are index-aligned. The
-                // text at the same position as the reservation heading is the one removed. Texts
-                // are added without a duplicate check, so the two lists can differ in length.
-                for (int p = 0; p < ListGrundRubrikDel1.Count; p++)
+                // Every text that stands under the reservation heading is removed. Texts are added
+                // without a duplicate check, so they are matched by their own heading, not by the
+                // position of the reservation heading.
+                for (int p = ListGrundTextDel1.Count - 1; p >= 0; p--)
                 {
-                    if (ListGrundRubrikDel1[p].ToString() == "Grund för uttalande med reservation")
+                    if (ListGrundTextRubrikDel1[p].ToString() == "Grund för uttalande med reservation")
                     {
                         ListGrundTextDel1.RemoveAt(p);
                     }
@@ -331,8 +336,9 @@ namespace AvvikRB
             {
                 ListUttalandenRubrikDel1.Remove("Uttalanden");
             }
-            // As with the basis headings, this assumes the opinion-heading list and
-            // ListRattvisandeBildDel1 share indexes.
+            // The opinion-heading list and ListRattvisandeBildDel1 share indexes here: each
+            // section gives one fair-presentation text, and a section with two headings gives the
+            // reservation heading first.
             if (ListUttalandenRubrikDel1.Count > 2 && ListUttalandenRubrikDel1.Contains("Uttalande med reservation"))
             {
                 for (int w = 0; w < ListUttalandenRubrikDel1.Count; w++)

@@ -71,6 +71,25 @@ public class AvvikRBTests
         }
     }
 
+    // b) and c) both not crucial: three basis headings, the reservation one dropped from the heading, and both texts kept
+    [Fact]
+    public void NotCrucialErrorsInBAndCKeepBothBasisTexts()
+    {
+        using (var f = Open())
+        {
+            Get<RadioButton>(f, "radio_section2_errors").Checked = true;
+            Get<RadioButton>(f, "radio_section2_no_crucial_error").Checked = true;
+            Get<TextBox>(f, "txt_section2").Text = "Varulagret är övervärderat.";
+            Get<RadioButton>(f, "radio_section3_errors").Checked = true;
+            Get<RadioButton>(f, "radio_section3_no_crucial_error").Checked = true;
+            Get<TextBox>(f, "txt_section3").Text = "Kassan har inte kunnat inventeras.";
+            Call(f, "SetResult");
+            Assert.Equal("Grund för uttalande med avvikande mening respektive för att avstå från uttalande", Get<TextBox>(f, "result_1GrundR").Text);
+            Assert.Contains("Varulagret är övervärderat.", Get<TextBox>(f, "result_1GrundT").Text);
+            Assert.Contains("Kassan har inte kunnat inventeras.", Get<TextBox>(f, "result_1GrundT").Text);
+        }
+    }
+
     [Fact]
     public void AutoGenerateTextWritesTheNotes()
     {
