@@ -452,14 +452,6 @@ namespace AvvikRB {
 
             //Ladda settings
             LoadSettings();
-            // UpdateData runs after the parameters are read but before the date texts below are
-            // derived. At this point str_previous_financial_year is still empty, so any
-            // NoAuditOrOtherAuditorLastYear text built here leaves out the previous year.
-            UpdateData();
-
-            // strVersalJag_Vi and strMbKc3 are already set by UpdateData here. In the
-            // parameterless constructor they keep their defaults ("Jag", empty).
-            strFaststallande = strVersalJag_Vi + " tillstyrker därför att årsstämman fastställer resultaträkningen och balansräkningen" + strMbKc3 + ".";
 
             // Tolka datuminformationen och hämta ut year,month,day,year2,month2,day2
             startdate = txtYearStartDate.Text;
@@ -500,6 +492,14 @@ namespace AvvikRB {
                 FinYear = "år " + year;
             else
                 FinYear = "räkenskapsåret " + str_this_financial_year;
+
+            // UpdateData runs after the date texts above are derived, so the
+            // NoAuditOrOtherAuditorLastYear text built here names the financial years.
+            UpdateData();
+
+            // strVersalJag_Vi and strMbKc3 are already set by UpdateData here. In the
+            // parameterless constructor they keep their defaults ("Jag", empty).
+            strFaststallande = strVersalJag_Vi + " tillstyrker därför att årsstämman fastställer resultaträkningen och balansräkningen" + strMbKc3 + ".";
         }
 
         private void UpdateData() {

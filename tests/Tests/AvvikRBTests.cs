@@ -43,6 +43,17 @@ public class AvvikRBTests
         }
     }
 
+    // 001 passes that another auditor audited the year before: d)'s other information names that year
+    [Fact]
+    public void AnotherAuditorLastYearNamesThePreviousYearInSection4()
+    {
+        Directory.SetCurrentDirectory(Dir);
+        using (var f = new frmMain(new[] { "/SSN556677-8899", "/CONAME\"Test AB\"", "/STARTDT230101", "/STOPDT231231", "/ANOTHERACCOUNTANTtrue", "/DATEPREVIOUSAUDITREPORT2023-03-15", "/DPATH" + Out }))
+        {
+            Assert.Contains("för räkenskapsåret 2022 har utförts av en annan revisor", Get<TextBox>(f, "txt_section4_general_information").Text);
+        }
+    }
+
     [Fact]
     public void ErrorsInSection1GiveAQualifiedOpinion()
     {
