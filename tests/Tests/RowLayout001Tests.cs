@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using AccountVisualRows;
 using Borland.Delphi;
@@ -139,6 +140,25 @@ namespace Tests
             MvFrames001Tests.Click(v, 2);
             Assert.IsType<VisualSumRowFrameUnit.TVisualSumRowFrame>(MvFrames001Tests.RowFrame(v));
             v.Free();
+        }
+
+        /// <summary>The error scan (the registered seekers, TRegisterNeededDelphiClasses) on a balance sheet whose bank account sits six
+        /// levels down, under a row with a work page of no post whose parent rows have no work page: the scan ends and warns that the
+        /// account's post link is missing.</summary>
+        [Fact]
+        public void ErrorScanWarnsOfAMissingPostWhereOnlyTheAccountsRowHasAWorkPage()
+        {
+            var s = Audit001.NewAppFile();
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Kvarnbo AB"));
+            var rm = (AccountRows.TDataRowManager)s.BalanceSheetVisualRowManager.DataRowManager;
+            rm.AddRowAttribute(RowAttributeFactoryUnit.TRowAttributeFactory.GetAttribute(WorkPageRowAttributeUnit.Units.WorkPageRowAttributeUnit.WorkPageRowAttributeId, AccountRowManagerTypes.TRowAttributeKind.rakRow));
+            RowUnit.TRow parent = rm.Root; AccountRows.TDataRow row = null;
+            for (int level = 0; level < 6; level++) { row = new AccountRows.TDataRow(rm) { HasSum = level < 5 }; parent.AddChild(row); parent = row; }
+            row.RowAttributes.Add(new WorkPageRowAttributeUnit.TWorkPageRowAttribute(AccountRowManagerTypes.TRowAttributeKind.rakRow));
+            rm.AddAccounts("1900-1999", row);
+            ErrorRegistrationUnit.TRegisterErrorSeeker.GetInstance().SeekErrors(s, ErrorRegistrationUnit.TTimePoint.tpUpdateAll);
+            var errors = ErrorRegistrationUnit.TRegisterError.GetInstance();
+            Assert.Contains("Koppling till Post saknas i avsnittsindelningen för 1930 Bank", Enumerable.Range(0, errors.ErrorCount).Select(i => errors[i].ErrorText));
         }
 
         /// <summary>A data row manager that is freed tells its visual row managers first (rmcDestroying): they go before its rows,

@@ -457,16 +457,15 @@ namespace ReRowManagerDocumentUnit
 											{
 												Parent = ((CustomVisualRows.TCustomVisualRow) SubChildRow.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
 												Parent1 = ((CustomVisualRows.TCustomVisualRow) GroupRow.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
-												// If the parent has the attribute but a grandparent
-												// lacks it, GetInstance below is called on null.
+												// A grandparent without the attribute has no PostId.
 												Parent2 = ((CustomVisualRows.TCustomVisualRow) GroupRow.Parent.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
 												if (Parent != null)
 												{
 													Post2 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent.GetInstance()).PostId;
-													Post1 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent1.GetInstance()).PostId;
-													Post0 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent2.GetInstance()).PostId;
-													// An empty or null PostId counts as missing. All
-													// three levels have to lack one.
+													Post1 = Parent1 != null ? ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent1.GetInstance()).PostId : "";
+													Post0 = Parent2 != null ? ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent2.GetInstance()).PostId : "";
+													// An empty or null PostId, or no attribute, counts as
+													// missing. All three levels have to lack one.
 													if (string.IsNullOrEmpty(Post2) && string.IsNullOrEmpty(Post0) && string.IsNullOrEmpty(Post1))
 													{
 														AccountName = SubChildRow.Caption;
@@ -482,8 +481,8 @@ namespace ReRowManagerDocumentUnit
 												if (Parent != null)
 												{
 													Post2 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent.GetInstance()).PostId;
-													Post1 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent1.GetInstance()).PostId;
-													Post0 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent2.GetInstance()).PostId;
+													Post1 = Parent1 != null ? ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent1.GetInstance()).PostId : "";
+													Post0 = Parent2 != null ? ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent2.GetInstance()).PostId : "";
 													if (string.IsNullOrEmpty(Post2) && string.IsNullOrEmpty(Post0) && string.IsNullOrEmpty(Post1))
 													{
 														AccountName = WantingRow.Caption;
@@ -499,8 +498,8 @@ namespace ReRowManagerDocumentUnit
 												if (Parent != null)
 												{
 													Post2 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent.GetInstance()).PostId;
-													Post1 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent1.GetInstance()).PostId;
-													Post0 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent2.GetInstance()).PostId;
+													Post1 = Parent1 != null ? ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent1.GetInstance()).PostId : "";
+													Post0 = Parent2 != null ? ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent2.GetInstance()).PostId : "";
 													if (string.IsNullOrEmpty(Post2) && string.IsNullOrEmpty(Post0) && string.IsNullOrEmpty(Post1))
 													{
 														AccountName = LeafRow.Caption;
