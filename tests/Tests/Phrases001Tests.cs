@@ -27,6 +27,20 @@ namespace Tests
             Assert.True(read.UserList.CanBeChanged);
         }
 
+        /// <summary>A save that cannot write the user's file (a folder of its name stands there) leaves the phrases changed, so
+        /// they are saved again.</summary>
+        [Fact]
+        public void UserPhrasesStayChangedWhenTheirFileCannotBeWritten()
+        {
+            Audit001.NewFile();
+            string dir = Path.GetDirectoryName(Audit001.Temp("x"));
+            Directory.CreateDirectory(Path.Combine(dir, "StdUserSentence.ssx"));
+            var h = new TSentenceHandler();
+            h.UserList.Add("Planering", "Risk", "Lager", "Lagret är övervärderat.");
+            Assert.ThrowsAny<System.Exception>(() => h.Save(dir));
+            Assert.True(h.UserList.Changed);
+        }
+
         [Fact]
         public void PhraseWithoutStageIsLoadedUnderOtherSections()
         {

@@ -382,9 +382,6 @@ namespace SentenceHandlerUnit
 			int I;
 
 
-			// Cleared before writing, so a failing save still reports no pending changes.
-			FChanged = false;
-
 			// save the data in the XML file
 			FXmlDocument.SetActive(true);
 
@@ -416,6 +413,8 @@ namespace SentenceHandlerUnit
 			}
 
 			FXmlDocument.SaveToFile(FilePath);
+			// Cleared only once the file is written, so a failing save still reports the changes.
+			FChanged = false;
 
 		}
 		#endregion methods
