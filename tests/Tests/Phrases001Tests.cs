@@ -27,6 +27,26 @@ namespace Tests
             Assert.True(read.UserList.CanBeChanged);
         }
 
+        /// <summary>A phrase deleted in the phrase editor (its Delete button removes the selected phrase, TSentenceList.Remove) is
+        /// gone from the user's file after the save at the program's end.</summary>
+        [Fact]
+        public void PhraseDeletedInTheEditorIsGoneAfterTheSave()
+        {
+            Audit001.NewFile();
+            string dir = Path.GetDirectoryName(Audit001.Temp("x"));
+            var h = new TSentenceHandler();
+            h.UserList.Add("Planering", "Risk", "Lager", "Lagret är övervärderat.");
+            h.UserList.Add("Planering", "Bank", "Saldo", "Banksaldot är avstämt.");
+            h.Save(dir);
+            h.UserList.Remove(h.UserList[0]);
+            h.Save(dir);
+
+            var read = new TSentenceHandler();
+            read.Load(true, dir);
+            Assert.Equal(1, read.UserList.Count);
+            Assert.Equal("Lager", read.UserList[0].Description);
+        }
+
         /// <summary>A save that cannot write the user's file (a folder of its name stands there) leaves the phrases changed, so
         /// they are saved again.</summary>
         [Fact]

@@ -123,7 +123,7 @@ namespace SentenceEditFormUnit
 			if (SentenceTreeView.Selected != null && SentenceTreeView.Selected.Data != null)
 			{
 				Sentence = SentenceTreeView.Selected.Data as SentenceHandlerUnit.TSentence;
-				// Removes by object, which leaves Changed unset in the list.
+				// Removes by object; the list is marked changed, so the removal is saved.
 				FSentenceList.Remove(Sentence);
 				GetSentenceTree();
 				StageComboBox.Text = "";

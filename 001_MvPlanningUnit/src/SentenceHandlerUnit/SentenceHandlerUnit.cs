@@ -223,12 +223,13 @@ namespace SentenceHandlerUnit
 
 
 		/// <summary>
-		/// Changed is not set here, so a removal made only through this method is not reported by
-		/// Changed.
+		/// As Delete, for a sentence given by object.
 		/// </summary>
 		public void Remove(TSentence S) {
 
 			FSentences.Remove(S);
+
+			FChanged = true;
 
 		}
 
