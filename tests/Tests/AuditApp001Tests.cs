@@ -322,6 +322,25 @@ public class AuditApp001Tests : IDisposable
         Assert.Null(a.ActiveStorageUnit);
     }
 
+    /// <summary>Converting the audit files to the bureau's clients (TReTigerConnection.ConvertAuditToClient) on a changed file: without
+    /// the bureau the user is told and the file stays open; with it, Cancel to "Filen är inte lagrad. Vill du spara?" keeps it open too.</summary>
+    [Fact]
+    public void ConvertAuditToClient_KeepsTheOpenFile_WithoutTheBureau_OrWhenTheUserCancels()
+    {
+        var a = App();
+        TMEPGlobal.GetInstance().CustomerInfo = Host001.Licence(); // not the print-only version, which closes without asking
+        var s = a.ForceActiveStorageUnit;
+        s.AnythingChanged = true;
+        TigerConnectionUnit.TReTigerConnection.ConvertAuditToClient(TigerConnectionUnit.TReTigerConnection.gt.bnz, null);
+        Assert.Same(s, a.ActiveStorageUnit);
+        var old = TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger;
+        var bureau = new Bureau { ServerState = tiTigerConnectionUnit.TServerState.ssConnected };
+        try { TigerConnectionUnit.TReTigerConnection.ConvertAuditToClient(TigerConnectionUnit.TReTigerConnection.gt.bnz, null); }
+        finally { TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger = old; tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old; }
+        Assert.Equal(new[] { 1448, 0x31a }, Msgs.Codes);
+        Assert.Same(s, a.ActiveStorageUnit);
+    }
+
     static AppCommandInstanceUnit.TApplicationCommandInstance Command(string file, string folder = "") =>
         new AppCommandInstanceUnit.TApplicationCommandInstance("RenbenorRevision", "2019.4", "Goto", "BAS", "g1", "", "", file, folder, 0, "", "", 0, 0, "", false);
 

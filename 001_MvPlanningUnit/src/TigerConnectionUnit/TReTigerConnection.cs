@@ -573,14 +573,14 @@ namespace TigerConnectionUnit {
                     else {
                         AuditAppUnit.Units.AuditAppUnit.AuditApp.DeleteAll(true);
                     }
+                    // This runs after the conversion and returns to the start page.
+                    AuditAppUnit.Units.AuditAppUnit.AuditApp.DeleteAll(true);
+                    AuditAppUnit.Units.AuditAppUnit.AuditApp.ShowStartPage = true;
                 }
             }
             else {
                 CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.em_Warning, 1448, "Du saknar koppling till Byrå och kan därför inte utföra klientöverföringen. Se till att du valt att Revision skall kopplas till Byrå. Detta gör du i under menyn Verktyg och Inställningsdialogen, längst ned i dialogen.", "", "");
             }
-            // This runs on every path and returns to the start page.
-            AuditAppUnit.Units.AuditAppUnit.AuditApp.DeleteAll(true);
-            AuditAppUnit.Units.AuditAppUnit.AuditApp.ShowStartPage = true;
         }
         
         /// <summary>
