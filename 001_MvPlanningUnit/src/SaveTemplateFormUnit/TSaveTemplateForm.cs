@@ -186,9 +186,9 @@ namespace SaveTemplateFormUnit {
             bool Result = false;
             TSaveTemplateForm SaveTemplateForm = new(null);
             try {
+                MetaData.LawOfTemplate = TTemplateHandler.GetLawOfTemplate(AppStorageUnit, MetaData.TemplateType);
                 SaveTemplateForm.MetaData = MetaData;
                 SaveTemplateForm.Caption = TTemplateHandler.GetTextOnSaveTemplateDlg(MetaData.TemplateType);
-                MetaData.LawOfTemplate = TTemplateHandler.GetLawOfTemplate(AppStorageUnit, MetaData.TemplateType);
                 if (SaveTemplateForm.ShowModal() == (int)TModalResult.mrOk) {
                     MetaData = SaveTemplateForm.MetaData;
                     // FileName is empty unless the user agreed to overwrite an existing template.
