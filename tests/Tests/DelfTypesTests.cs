@@ -112,6 +112,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void StrMessageWithoutADataListIsFreedAndTakesANewList()
+		{
+			var Msg = new TStrMsgArgObj { StrDataList = null };
+			Msg.StrDataList = new TStrParamList();
+			Msg.StrDataList = null;
+			Msg.Dispose();
+		}
+
+		[Fact]
 		public void CommandLineSwitchesViperAndStartForm()
 		{
 			var Cmds = new TStringList(); Cmds.Add("/V\"doc1\""); Cmds.Add("/SFf12");

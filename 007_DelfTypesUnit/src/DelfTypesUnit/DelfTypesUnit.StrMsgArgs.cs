@@ -175,12 +175,12 @@ namespace DelfTypesUnit
 
 		/// <summary>
 		/// Setting the list frees the current one and stores a duplicate, so the caller keeps
-		/// ownership of the list it passed in. Passing null leaves the field null, and later
-		/// Dispose then calls Free on null.
+		/// ownership of the list it passed in. Passing null leaves the field null, which the
+		/// next set and Dispose skip.
 		/// </summary>
 		internal void SetStrDataList(DelfTypesUnit.TStrParamList Value)
 		{
-			FStrDataList.Free();
+			FStrDataList?.Free();
 			if (Value != null)
 				FStrDataList = Value.Duplicate();
 			else
@@ -199,7 +199,7 @@ namespace DelfTypesUnit
 		{
 			if (!Disposed_)
 			{
-				FStrDataList.Free();
+				FStrDataList?.Free();
 				Disposed_ = true;
 			}
 		}
