@@ -46,9 +46,8 @@ namespace DelfXmlStorageUnit
                         while( i < msg.BinDataList.Count )
                         {
                             TMetaTag tag = msg.BinDataList[i].Meta.MetaTag;
-                            // Tags from MetaForm up to but not including MetaReadOnly are skipped
-                            // unless named below; tags at or beyond MetaReadOnly fall through the
-                            // switch and are only recursed into.
+                            // Every tag reaches the switch; tags it does not name are only
+                            // recursed into.
                             if( (tag < TMetaTag.MetaForm) || (tag >= TMetaTag.MetaForm) )
                             {
                                 TBinPath newBinpath = msg.BinDataList[i].Meta.BinPath.ToBinPath();
