@@ -17,6 +17,8 @@ namespace Cyvevia.Engines.ReportCompiler
 		public const int DcFloatType = 3;
 		public const int DcStringType = 4;
 		public const int DcDateTimeType = 5;
+		// the compiler field type of each dc type above
+		private static readonly int[] dcToCompilerType = { CompilerFieldType.UNDEFINED, CompilerFieldType.BOOLEAN, CompilerFieldType.NUMBER, CompilerFieldType.NUMBER, CompilerFieldType.STRING, CompilerFieldType.DATE };
 
 		/// <summary>
 		/// Must be assigned before any data method is called; every lookup goes through it.
@@ -46,16 +48,15 @@ namespace Cyvevia.Engines.ReportCompiler
 		}
 
 		/// <summary>
-		/// Any failure, including an unknown type code rejected by CompilerFieldType, gives
-		/// Undefined.
+		/// Any failure, including an unknown dc type code, gives Undefined.
 		/// </summary>
 		public CompilerFieldType getFieldType(CompilerEnvironmentList envlist, XmlElement fldAddressElement)
 		{
 			try
 			{
 
-				return new CompilerFieldType(DataAPI.valueTypeDC(wpDataId,
-					getAddressAsString(envlist, fldAddressElement)));
+				return new CompilerFieldType(dcToCompilerType[DataAPI.valueTypeDC(wpDataId,
+					getAddressAsString(envlist, fldAddressElement))]);
 			}
 			catch (Exception)
 			{
