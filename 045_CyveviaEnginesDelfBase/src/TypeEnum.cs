@@ -38,8 +38,7 @@ namespace Cyvevia.Engines.Delf.Base {
                 return ValueUndefined.valueUndefined;
             } else {
                 // Identifiers are matched first, exactly and with case; only when none matches is
-                // the token read as a plain integer, so "7" yields 7 whatever the number of
-                // identifiers.
+                // the token read as a plain integer, which must index an identifier.
                 int i = 0;
                 for (; i < enumId.Length; i++) {
                     if (enumId[i].Equals(s)) {
@@ -54,6 +53,7 @@ namespace Cyvevia.Engines.Delf.Base {
                 catch (Exception) {
                     throw new ParseError();
                 }
+                if (i < 0 || i >= enumId.Length) throw new ParseError();
                 return ValueInt.New(i);
             }
         }

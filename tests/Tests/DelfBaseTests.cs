@@ -37,6 +37,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void EnumValueParsedFromANumberIsOneOfItsIdentifiers()
+		{
+			var T = new TypeEnum(new[] { "a", "b" });
+			Assert.Equal("b", T.toString(T.parseValue("1")));
+			Assert.Throws<ParseError>(() => T.toString(T.parseValue("2")));
+		}
+
+		[Fact]
 		public void SettingAnInputWakesAndRecalculatesTheSum()
 		{
 			Set(root.f.a, 2);
