@@ -43,5 +43,26 @@ namespace Tests
             Assert.Contains(lines, l => l.StartsWith("1930"));
             Assert.Contains(lines, l => l.StartsWith("3010"));
         }
+
+        /// <summary>The journal entry query's relationship dialog (TJournalEntryRelationshipForm) on a new file: the user picks 'all
+        /// ledger entries' and then 'only specified' again; both charts' account lists are usable again.</summary>
+        [Fact]
+        public void RelationshipForm_OnlySpecifiedAgain_EnablesBothAccountLists()
+        {
+            var qm = Audit001.NewFile().TaQueryManager;
+            bool[] enabled = null;
+            Borland.Vcl.TCustomForm.ShowModalHook = f =>
+            {
+                var d = (JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm)f;
+                d.AllLedgerEntriesMustBeInAccordanceRadioButton.Checked = true;
+                d.OnlySpecifiedLedgerEntriesMustBeInAccordanceRadioButton.Checked = true;
+                var frames = new[] { "FNewCOATAccountIdsFrame", "FOldCOATAccountIdsFrame" }.Select(n => (AccountIdsFrameUnit.TAccountIdsFrame)typeof(JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm)
+                    .GetField(n, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(d)).ToArray();
+                enabled = new[] { frames[0].NewCOATAccountIdLabel.Enabled, frames[1].Enabled, d.NewCOATAccountIdsPanel.Enabled, d.OldCOATAccountIdsPanel.Enabled };
+            };
+            try { JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm.ShowJournalEntryRelationshipForm(qm, new JournalEntryStatementUnit.TJournalEntryStatement().JournalEntryRelationshipExpression); }
+            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+            Assert.Equal(new[] { true, true, true, true }, enabled);
+        }
     }
 }

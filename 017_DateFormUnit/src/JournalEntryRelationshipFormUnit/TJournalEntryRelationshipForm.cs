@@ -399,7 +399,9 @@ namespace JournalEntryRelationshipFormUnit
         {
             if (AEnable)
             {
+                FNewCOATAccountIdsFrame.NewCOATAccountIdLabel.Enabled = true;
                 NewCOATAccountIdsPanel.Enabled = true;
+                FOldCOATAccountIdsFrame.Enabled = true;
                 OldCOATAccountIdsPanel.Enabled = true;
                 ConcernsBothCOATLabel.Enabled = true;
                 SelectAccountIdInSectionClassificationListButton.Enabled = true;
