@@ -94,5 +94,24 @@ namespace Tests
             finally { TCustomForm.ShowModalHook = null; }
             Assert.Equal(new Borland.Delphi.TDateTime(2023, 12, 31), settings.JournalEntryDateUpTo);
         }
+
+        /// <summary>The accounting objects' edit dialog (TAccountingObjectSettingsForm's edit): the user moves an object to another type,
+        /// keeping its id, which that type has already; the dialog refuses it (message 2514) and stays open.</summary>
+        [Fact]
+        public void AccountingObjectDialog_RefusesAnIdTheNewTypeHasAlready()
+        {
+            var am = Audit001.NewFile().AccountsManager;
+            var objects = new[] { "Kostnadsställe", "Projekt" }.Select(n =>
+            {
+                var t = am.NewAccountingObjectType(); t.ObjectTypeId = n.Substring(0, 1); t.ObjectTypeName = n; am.AddOrModifyAccountingObjectType(t);
+                var o = am.NewAccountingObject(); o.ObjectId = "10"; o.ObjectName = n + " 10"; o.AccountingObjectTypeUniqueId = t.UniqueId; am.AddOrModifyAccountingObject(o);
+                return o;
+            }).ToArray();
+            var answers = new Answers(); CYVEVIAMessagesUnit.TMEPMessages.SetInterface(answers);
+            TCustomForm.ShowModalHook = f => { var d = (AccountingObjectFormUnit.TAccountingObjectForm)f; d.TypeComboBox.ItemIndex = 1; d.SaveButton.Click(); };
+            try { Assert.False(AccountingObjectFormUnit.TAccountingObjectForm.ShowDlg(objects[0], am, false)); }
+            finally { TCustomForm.ShowModalHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
+            Assert.Equal(new[] { 2514 }, answers.Codes);
+        }
     }
 }

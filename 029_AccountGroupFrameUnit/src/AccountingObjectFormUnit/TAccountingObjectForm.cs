@@ -65,9 +65,9 @@ namespace AccountingObjectFormUnit
                     Query.SetAccountingObjectTypeUniqueId(FTypeList.GetAccountingObjectType(TypeComboBox.ItemIndex).GetUniqueId());
                     AOList = FAM.GetAccountingObjectList(Query);
                     // The duplicate search is skipped when the trimmed id equals the object's
-                    // current id. This lets an edited object keep its own id without matching
-                    // itself in the list.
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(IdEdit.Text), FAccountingObject.GetObjectId()) != 0)
+                    // current id and the type is the object's current type. This lets an edited
+                    // object keep its own id without matching itself in the list.
+                    if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(IdEdit.Text), FAccountingObject.GetObjectId()) != 0) || (FTypeList.GetAccountingObjectType(TypeComboBox.ItemIndex).GetUniqueId() != FAccountingObject.GetAccountingObjectTypeUniqueId()))
                     {
                         int __stop1 = (AOList.GetCount() - 1);
                         // Matching uses SameText with the user locale, so ids that differ only in
@@ -79,9 +79,9 @@ namespace AccountingObjectFormUnit
                                 return;
                             }
                     }
-                    // The same skip applies to the name: an unchanged name is not searched for, so
-                    // the object does not collide with itself.
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(NameEdit.Text), FAccountingObject.GetObjectName()) != 0)
+                    // The same skip applies to the name: an unchanged name under an unchanged type is
+                    // not searched for, so the object does not collide with itself.
+                    if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(NameEdit.Text), FAccountingObject.GetObjectName()) != 0) || (FTypeList.GetAccountingObjectType(TypeComboBox.ItemIndex).GetUniqueId() != FAccountingObject.GetAccountingObjectTypeUniqueId()))
                     {
                         int __stop2 = (AOList.GetCount() - 1);
                         for (I = 0; I <= __stop2; ++I)
