@@ -21,6 +21,18 @@ public class AccountsManagerUITests
     }
   }
 
+  /// <summary>The dialog opened without the journal field (TSelectJournalEntryForm's renumbering): its label names the journal.</summary>
+  [Fact]
+  public void FirstJournalEntryIdLabelNamesTheJournalWhenItsFieldIsHidden()
+  {
+    using (var form = new TFirstJournalEntryIdForm(null))
+    {
+      form.GiveJournalEntryIdLabel.Caption = "Första verifikationsnummer i serie %s:";
+      typeof(TFirstJournalEntryIdForm).GetMethod("Init", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { "B", false });
+      Assert.Equal("Första verifikationsnummer i serie B:", form.GiveJournalEntryIdLabel.Caption);
+    }
+  }
+
   [Fact]
   public void AccountListAddressKeepsItsKindThroughXmlAndTheFrame()
   {

@@ -91,13 +91,13 @@ internal void Init([In] string JournalId, bool ShowJournalField)
 FOriginalLabelCaption = GiveJournalEntryIdLabel.Caption;
 JournalIdEdit.Text = JournalId;
 JournalEntryIdEdit.Text = '1'.ToString();
-UpdateLabel();
 if (!(ShowJournalField))
 {
     JournalIdPanel.Visible = false;
     // The form is shortened so no blank space is left where the hidden panel was.
     this.Height -= JournalIdPanel.Height;
 }
+UpdateLabel();
 }
 public static string ShowDlg(ref string JournalId, bool ShowJournalField)
 {
