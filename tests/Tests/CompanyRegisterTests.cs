@@ -26,6 +26,7 @@ namespace Tests
       protected override string GetSystemName() => "Test";
       protected override string GetTempFile() => TempFile;
       public static Meta Use(Tracker t) { FInstance = t; return (Meta)TObjectHelper.ClassType(t); }
+      public static TTrackingManager Instance => FInstance;
     }
 
     internal class Customer : CustomerInfoUnit.TCustomerInfo
@@ -105,6 +106,13 @@ namespace Tests
         TMEPSettings.GetInstance().WriteBool("Usage Tracking", "Testing", false, false);
       }
       finally { global.CustomerInfo = old; }
+    }
+
+    [Fact]
+    public void InitMakesTheManagersInstanceOfItsClass()
+    {
+      new Tracker.Meta().Init();
+      Assert.IsType<Tracker>(Tracker.Instance);
     }
 
     [Fact]

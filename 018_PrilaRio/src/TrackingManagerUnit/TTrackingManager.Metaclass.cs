@@ -33,7 +33,7 @@ namespace TrackingManagerUnit
 				return TTrackingConfirmationForm.y.bj;
 			}
 			public virtual void Init() {
-				Init();
+				TTrackingManager.FInstance = (TTrackingManager)Create();
 			}
 			public virtual void Add(string AModule, string AAction, string ADetails) {
 				const ushort fmOpenReadWrite = 2;
