@@ -79,4 +79,15 @@ public class AccountsManagerTests
     am.AddOrModifyAccountingObject(obj);
     Assert.Equal("Butik", am.GetAccountingObject("10", "1").ObjectName);
   }
+
+  [Fact]
+  public void ACachedListAskedForPeriodsAndAYearGetsThePeriodBalances()
+  {
+    var (am, fy, _, _) = Book(NewPath());
+    IPeriodQuery pq = am.NewPeriodQuery(); pq.FinancialYearUniqueId = fy.UniqueId;
+    IPeriodList periods = am.GetPeriodList(pq);
+    IAccountQuery q = am.NewAccountQuery(); q.AccountId = "1910"; q.PeriodList = periods; q.FinancialYearUniqueId = fy.UniqueId;
+    am.OpenCache(am.GetFinancialYearList(am.NewFinancialYearQuery()));
+    Assert.NotNull(am.GetAccountList(q)[0].GetPeriodBalance(periods[0].UniqueId));
+  }
 }

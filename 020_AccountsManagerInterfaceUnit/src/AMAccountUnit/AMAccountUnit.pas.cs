@@ -674,7 +674,7 @@ namespace AMAccountUnit
                     }
                 }
                 else
-                    if (this.FFinancialYearUniqueId != -1)
+                    if (this.FFinancialYearUniqueId != -1 && this.FPeriodList == null)
                     {
                         AddFYBalance(Account, this.FFinancialYearUniqueId, DB);
                     }
