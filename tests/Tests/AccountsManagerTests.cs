@@ -90,4 +90,14 @@ public class AccountsManagerTests
     am.OpenCache(am.GetFinancialYearList(am.NewFinancialYearQuery()));
     Assert.NotNull(am.GetAccountList(q)[0].GetPeriodBalance(periods[0].UniqueId));
   }
+
+  [Fact]
+  public void APeriodSpanSelectsThePeriodsFromTheFirstToTheLast()
+  {
+    var (am, fy, _, _) = Book(NewPath());
+    IPeriodQuery pq = am.NewPeriodQuery(); pq.FinancialYearUniqueId = fy.UniqueId; pq.SortOrder = TPeriodSortOrder.psoBeginDate;
+    IPeriodList p = am.GetPeriodList(pq);
+    var db = (AccountsDbUnit.TAccountsDatabase)((AMTaDbQueryUnit.ITaDbQuery)am).GetAccountsDatabase();
+    Assert.Equal($"UniqueId IN ({p[0].UniqueId}, {p[1].UniqueId}, {p[2].UniqueId})", AMPeriodUnit.TPeriodList.GetSqlSelection(db, p[0].UniqueId, p[2].UniqueId, "UniqueId"));
+  }
 }

@@ -448,8 +448,8 @@ namespace AMPeriodUnit
 		
 		/// <summary>
 		/// Equal ids give a plain equality test. Otherwise it selects every period whose begin date
-		/// is up to the start period's begin date and whose end date is from the end period's end
-		/// date onward, as those query properties define it.
+		/// is up to the end period's end date and whose end date is from the start period's begin
+		/// date onward, that is, the periods within the span from the one to the other.
 		/// </summary>
 		public static string GetSqlSelection(TAccountsDatabase DB, int BeginUniqueId, int EndUniqueId, [In] string SelectFrom)
 		{
@@ -472,14 +472,14 @@ namespace AMPeriodUnit
 				{
 					throw new System.Exception("TPeriodList.GetSqlSelection: Invalid BeginUniqueId.");
 				}
-				PeriodQuery.BeginDateUpTo = CurList[0].BeginDate;
+				PeriodQuery.EndDateAsFrom = CurList[0].BeginDate;
 				CurQuery.PeriodUniqueId = EndUniqueId;
 				CurList = new TPeriodList(CurQuery, DB);
 				if (CurList.Count != 1)
 				{
 					throw new System.Exception("TPeriodList.GetSqlSelection: Invalid EndUniqueId.");
 				}
-				PeriodQuery.EndDateAsFrom = CurList[0].EndDate;
+				PeriodQuery.BeginDateUpTo = CurList[0].EndDate;
 				CurList = new TPeriodList(PeriodQuery, DB);
 				// If no period matches the date span, an empty string is returned.
 				Result = TPeriodList.GetInstance(CurList).GetSqlSelection(SelectFrom);
