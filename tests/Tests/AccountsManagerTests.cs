@@ -100,4 +100,17 @@ public class AccountsManagerTests
     var db = (AccountsDbUnit.TAccountsDatabase)((AMTaDbQueryUnit.ITaDbQuery)am).GetAccountsDatabase();
     Assert.Equal($"UniqueId IN ({p[0].UniqueId}, {p[1].UniqueId}, {p[2].UniqueId})", AMPeriodUnit.TPeriodList.GetSqlSelection(db, p[0].UniqueId, p[2].UniqueId, "UniqueId"));
   }
+
+  [Fact]
+  public void AWriteFailingWhenTheCacheClosesKeepsNoneOfTheCachedChanges()
+  {
+    var (am, _, _, _) = Book(NewPath());
+    am.OpenCache(am.GetFinancialYearList(am.NewFinancialYearQuery()));
+    foreach (string id in new[] { "2010", "1910" })
+    {
+      IAccount a = am.NewAccount(); a.AccountId = id; a.AccountName = "Ny"; a.AccountType = TAccountType.atBalance; am.AddOrModifyAccount(a);
+    }
+    Assert.ThrowsAny<Exception>(() => am.CloseCache());
+    Assert.False(am.AccountExists("2010"));
+  }
 }

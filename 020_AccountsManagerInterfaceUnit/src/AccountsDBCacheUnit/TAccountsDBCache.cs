@@ -326,8 +326,8 @@ namespace AccountsDBCacheUnit
 		{
 			if (FActive)
 			{
-				// All write-backs run inside one transaction. The finally block commits and
-				// restarts observers even when a write throws.
+				// All write-backs run inside one transaction, committed when all are written and
+				// rolled back when a write throws. The finally block restarts observers either way.
 				AccountsManager.BeginTrans();
 				try
 				{
@@ -350,10 +350,15 @@ namespace AccountsDBCacheUnit
 					FBalances = null;
 					FFinancialYearsInCache = null;
 					FPeriodsInCache = null;
+					AccountsManager.CommitTrans();
+				}
+				catch
+				{
+					AccountsManager.RollbackTrans();
+					throw;
 				}
 				finally
 				{
-					AccountsManager.CommitTrans();
 					GetAccountsManager().StartObservers();
 				}
 			}
