@@ -74,5 +74,21 @@ namespace Tests
       Assert.IsType<TreeNodeHeadFootGroupDataUnit.TTreeNodeHeadFootGroupData>(root[1]);
       docGen.TreeView.Selected = docGen.TreeView.Items[docGen.TreeView.Items.Count - 1]; // its footer's frame reads the footer's content
     }
+
+    // a footer's frame saved with an empty edit is refused and leaves the footer's stored values as they were
+    [Fact]
+    public void FooterFrameSavedWithAnEmptyEditKeepsTheFootersValues()
+    {
+      string f = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dgd");
+      File.WriteAllText(f, Dgd);
+      var s = new TDGDStream("", f, false, false, new TNjXMLStyleManager(true));
+      var footer = (TreeNodeFooterGroupDataUnit.TTreeNodeFooterGroupData)TreeNodeHeadFootGroupDataUnit.TTreeNodeHeadFootGroupData.CreateHeaderFooter(s.RootTreeNodeData)[1];
+      footer.TopMarginAsCM = 0.5;
+      var frame = new FooterGroupFrameUnit.TFooterGroupFrame(null);
+      frame.Init(footer);
+      frame.FooterMinHeightEdit.Text = "";
+      Assert.ThrowsAny<Exception>(() => frame.SaveData());
+      Assert.Equal(0.5, footer.TopMarginAsCM);
+    }
 }
 }

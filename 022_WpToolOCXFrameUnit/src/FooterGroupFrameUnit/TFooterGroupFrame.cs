@@ -73,11 +73,13 @@ namespace FooterGroupFrameUnit
 
 		public override void SaveData()
 		{
+			// StrToFloat raises on text it cannot parse, such as an empty edit. Both edits are
+			// parsed before the content is cleared, so the node then keeps its content and version.
+			double MinFooterHeightAsCM = SysUtils.StrToFloat(FooterMinHeightEdit.Text);
+			double TopMarginAsCM = SysUtils.StrToFloat(FooterTopMarginEdit.Text);
 			FFooterGroupData.ContentElement.GetChildNodes().Clear();
-			// StrToFloat raises on text it cannot parse, such as an empty edit. The content has
-			// then already been cleared, and the version is not raised.
-			FFooterGroupData.MinFooterHeightAsCM = SysUtils.StrToFloat(FooterMinHeightEdit.Text);
-			FFooterGroupData.TopMarginAsCM = SysUtils.StrToFloat(FooterTopMarginEdit.Text);
+			FFooterGroupData.MinFooterHeightAsCM = MinFooterHeightAsCM;
+			FFooterGroupData.TopMarginAsCM = TopMarginAsCM;
 			FFooterGroupData.IncreaseVersion();
 			AnythingChanged = false;
 			FFooterGroupData.NotifyNodeModified();

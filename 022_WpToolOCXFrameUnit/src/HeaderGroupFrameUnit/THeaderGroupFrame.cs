@@ -73,11 +73,13 @@ namespace HeaderGroupFrameUnit
 
 		public override void SaveData()
 		{
+			// StrToFloat raises on text it cannot parse, such as an empty edit. Both edits are
+			// parsed before the content is cleared, so the node then keeps its content and version.
+			double MinHeaderHeightAsCM = SysUtils.StrToFloat(HeaderMinHeightEdit.Text);
+			double BottomMarginAsCM = SysUtils.StrToFloat(HeaderBottomMarginEdit.Text);
 			FHeaderGroupData.ContentElement.GetChildNodes().Clear();
-			// StrToFloat raises on text it cannot parse, such as an empty edit. The content has
-			// then already been cleared, and the version is not raised.
-			FHeaderGroupData.MinHeaderHeightAsCM = SysUtils.StrToFloat(HeaderMinHeightEdit.Text);
-			FHeaderGroupData.BottomMarginAsCM = SysUtils.StrToFloat(HeaderBottomMarginEdit.Text);
+			FHeaderGroupData.MinHeaderHeightAsCM = MinHeaderHeightAsCM;
+			FHeaderGroupData.BottomMarginAsCM = BottomMarginAsCM;
 			FHeaderGroupData.IncreaseVersion();
 			AnythingChanged = false;
 			FHeaderGroupData.NotifyNodeModified();
