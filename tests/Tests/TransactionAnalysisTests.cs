@@ -195,5 +195,12 @@ namespace Tests
 			Assert.Equal("", err);
 			Assert.Equal(new[] { "3" }, Enumerable.Range(0, hits.Count).Select(i => ((JournalEntryStatementResultItemUnit.TJournalEntryStatementResultItem)hits.get_Items(i)).JournalEntry.JournalEntryId).ToArray());
 		}
+
+		// XmlUnit.TXml.FilterCrLf leaves text whose breaks are all CRLF as it is, the leading and trailing ones too
+		[Fact]
+		public void FilterCrLfKeepsTextWithOnlyCrLfBreaks()
+		{
+			Assert.Equal("\r\na\r\nb\r\n", XmlUnit.TXml.FilterCrLf(XmlUnit.TXml.MetaTXml.Instance, "\r\na\r\nb\r\n"));
+		}
 	}
 }

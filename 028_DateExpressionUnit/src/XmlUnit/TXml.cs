@@ -238,9 +238,10 @@ namespace XmlUnit {
                         styles |= TLineBreakKind.clLf;
                         break;
                     case '\r':
-                        if (index < length && S[index] == '\n')
+                        if (index < length && S[index] == '\n') {
                             styles |= TLineBreakKind.clCrLf;
-                        else
+                            ++index;
+                        } else
                             styles |= TLineBreakKind.clCr;
                         break;
                 }
