@@ -32,5 +32,17 @@ namespace Tests
       ExportToFile_TabSeparated_Unit.TExportTabSeparatedFile.SendAllPagesToTabSeparatedFile(report, f);
       Assert.Contains("Balance sheet", File.ReadAllText(f));
     }
+
+    // a memo field read from a layout at run time keeps the row spacing and points the layout stores
+    [Fact]
+    public void MemoFieldReadFromALayoutKeepsItsRowSpacing()
+    {
+      ForestReportUnit.Units.ForestReportUnit.RegisterForeCtrls(); // as TForestReport does before it reads a layout
+      var rpt = new ForestRptUnit.TForeReport(null);
+      new TStringStream("object ForeReport1: TForeReport\r\n  object ForeMemoField1: TForeMemoField\r\n    RowSpacing = rs2\r\n    SpacePt = 18\r\n  end\r\nend\r\n").ReadComponentRes(rpt);
+      var m = (ForestPrnblUnit.TForeMemoField)rpt.get_Components(0);
+      Assert.Equal(ReportTypesUnit.TRowSpacing.rs2, m.RowSpacing);
+      Assert.Equal(18, m.SpacePt);
+    }
   }
 }

@@ -324,13 +324,13 @@ namespace ForestPrnblUnit
     
     internal void SetRowSpacing([System.Runtime.InteropServices.In] TRowSpacing Value)
     {
-      // Takes effect only at design time. At any other time the value is ignored and the stored
-      // spacing stays as it was.
-      if (((global::Borland.Vcl.TComponentState.csDesigning & Borland.Vcl.TComponentHelper.get_ComponentState(this))) != 0)
+      // The value is always stored, also when a form is read at run time; it resizes and
+      // repaints only at design time.
+      if (FRowSpacing != Value)
       {
-        if (FRowSpacing != Value)
+        FRowSpacing = Value;
+        if (((global::Borland.Vcl.TComponentState.csDesigning & Borland.Vcl.TComponentHelper.get_ComponentState(this))) != 0)
         {
-          FRowSpacing = Value;
           AdjustBounds();
           this.Invalidate();
         }
@@ -338,18 +338,18 @@ namespace ForestPrnblUnit
     }
     
     /// <summary>
-    /// Like SetRowSpacing, it works only at design time. A negative value is also ignored without
-    /// an error.
+    /// Like SetRowSpacing, it resizes and repaints only at design time. A negative value is
+    /// ignored without an error.
     /// </summary>
     internal void SetSpacePt([System.Runtime.InteropServices.In] int Value)
     {
-      if (((global::Borland.Vcl.TComponentState.csDesigning & Borland.Vcl.TComponentHelper.get_ComponentState(this))) != 0)
+      if (FSpacePt != Value)
       {
-        if (FSpacePt != Value)
+        if (Value >= 0)
         {
-          if (Value >= 0)
+          FSpacePt = Value;
+          if (((global::Borland.Vcl.TComponentState.csDesigning & Borland.Vcl.TComponentHelper.get_ComponentState(this))) != 0)
           {
-            FSpacePt = Value;
             AdjustBounds();
             this.Invalidate();
           }
