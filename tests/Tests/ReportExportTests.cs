@@ -70,6 +70,25 @@ namespace Tests
       Assert.StartsWith("%PDF", File.ReadAllText(f));
     }
 
+    // with e-mail on (SMTP activated) a new PDF settings object starts with the e-mail choices the last one stored
+    [Fact]
+    public void PdfSettingsReadBackTheEMailChoicesStoredOnDispose()
+    {
+      var settings = CYVEVIASettingsUnit.TMEPSettings.GetInstance();
+      settings.WriteBool("SMTP", "Activated", true);
+      try
+      {
+        new PdfExportSettingsUnit.TPdfExportSettings { EMailFile = true, RemoveFileAfterEMail = true }.Dispose();
+        var back = new PdfExportSettingsUnit.TPdfExportSettings { SaveSettingsOnDestroy = false };
+        Assert.True(back.EMailFile && back.RemoveFileAfterEMail);
+      }
+      finally
+      {
+        new PdfExportSettingsUnit.TPdfExportSettings { EMailFile = false, RemoveFileAfterEMail = false }.Dispose();
+        settings.WriteBool("SMTP", "Activated", false);
+      }
+    }
+
     [Fact]
     public void TrimmedSplitMovesAWordThatDoesNotFitAfterATabToTheNextLine()
     {

@@ -27,7 +27,7 @@ namespace PdfExportSettingsUnit
         protected internal bool Disposed_;
 
         /// <summary>
-        /// Reads the shared settings instance but never loads values from it here, so ViewFile and
+        /// Loads only the two e-mail options from the shared settings, so ViewFile and
         /// SaveToBureau always start false and the remaining options keep their field defaults.
         /// </summary>
         public TPdfExportSettings()
@@ -37,11 +37,17 @@ namespace PdfExportSettingsUnit
             FViewFile = false;
 
             // When SMTP is inactive both e-mail options are forced off, so a new instance can
-            // never start out mailing or deleting a file.
+            // never start out mailing or deleting a file; else they are read back as Dispose
+            // stored them.
             if (!(PdfExportSettingsUnit.Units.PdfExportSettingsUnit.GetSmtpActive()))
             {
                 FEMailFile = false;
                 FRemoveFileAfterEMail = false;
+            }
+            else
+            {
+                FEMailFile = Settings.ReadBool("PDFExportSettings", "EMailFile", false, false);
+                FRemoveFileAfterEMail = Settings.ReadBool("PDFExportSettings", "RemoveFile", false, false);
             }
 
             FSaveToBureau = false;
