@@ -76,6 +76,19 @@ public class KeyRatioTests
     Assert.Equal(new[] { 2020, 2019 }, new[] { 0, 1 }.Select(I => ((KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModel)List.GetModel(I)).Year));
     Assert.Equal(2, List.ModelCount());
   }
+
+  // the box captioned to use the average formula turns it on when ticked
+  [Fact]
+  public void AverageFormulaBoxTickedUsesTheAverageFormula()
+  {
+    var M = Manager();
+    M.LoadDefaultKeyRatio(false, -1);
+    var Engine = M.KeyRatioEngineModel();
+    var Box = (TCheckBox)System.Activator.CreateInstance(typeof(TKeyRatioModelManager).Assembly.GetType("KeyRatioFrameClassesUnit.TAverageFormulaCheckBox"), null, 0, 0, Engine);
+    Assert.True(Box.Checked);
+    Box.Toggle();
+    Assert.False(Engine.UseAverageFormula);
+  }
 }
 
 public class KeyRatioReportTests

@@ -7,17 +7,15 @@ using KeyRatioEngineModelUnit;
 namespace KeyRatioFrameClassesUnit
 {
     /// <summary>
-    /// The box shows the inverse of the engine's average formula flag: ticked means the average
-    /// formula is not used.
+    /// The box shows the engine's average formula flag: ticked means the average formula is used.
     /// </summary>
     internal class TAverageFormulaCheckBox : TCheckBox
     {
         internal TKeyRatioEngineModel FKeyRatioEngineModel;
         internal void CheckBoxClick(object Sender)
         {
-            // The click fires after Checked has already flipped, so the engine gets the inverse of
-            // the new state.
-            FKeyRatioEngineModel.UseAverageFormula = !this.Checked;
+            // The click fires after Checked has already flipped, so the engine gets the new state.
+            FKeyRatioEngineModel.UseAverageFormula = this.Checked;
         }
         public TAverageFormulaCheckBox(Component aOwner, int aTop, int aLeft, TKeyRatioEngineModel aKeyRatioEngineModel)
             : base(aOwner)
@@ -29,7 +27,7 @@ namespace KeyRatioFrameClassesUnit
             this.Caption = KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsUseAverageFormulaCaption;
             FKeyRatioEngineModel = aKeyRatioEngineModel;
             // Set before OnClick is wired so the initial state does not write back to the engine.
-            this.Checked = !FKeyRatioEngineModel.UseAverageFormula;
+            this.Checked = FKeyRatioEngineModel.UseAverageFormula;
             this.OnClick = CheckBoxClick;
         }
     }
