@@ -142,4 +142,27 @@ public class KeyRatioReportTests
       Assert.Contains("Margin", File.ReadAllText(F));
     }
   }
+
+  // a comparative-values node left at zero print-outs runs no report, not even a preview
+  [Fact]
+  public void ComparativeNodeWithNoPrintOutsShowsNoPreview()
+  {
+    Host001.Start(); // the chart engine, as App gives it
+    var M = KeyRatioTests.Manager();
+    M.LoadDefaultKeyRatio(false, -1);
+    var Country = KeyRatioUtilityClassesUnit.TTypeOfComparativeValues.tcvCountry;
+    M.KeyRatioEngineModel().ComparativeFiles.AddComparativeFile(2025, Country);
+    var Settings = new KeyRatioUtilityClassesUnit.TKeyRatioSettingList();
+    Settings.Add(new KeyRatioUtilityClassesUnit.TKeyRatioSetting("Margin", false));
+    var Groups = new TObjectList();
+    Groups.Add(new KeyRatioUtilityClassesUnit.TKeyRatioGroup("Lönsamhet", Settings));
+    var Options = new KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions(Groups, "", false) { ComparativeYear = 2025, ComparativeType = Country };
+    var Node = new KeyRatioPrintTreeUnit.TComparativeValuesPrintTree(new DataProviderUnit.TDataProvider(), "Jämförelsetal", Options,
+      new MvModelUnit.TModelManager(null) { Model = M.KeyRatioEngineModel() }, KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtStandard, 0);
+    DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(Tests.PrintJobs001Tests.PlainImages));
+    bool Shown = false;
+    TCustomForm.ShowModalHook = f => Shown = true;
+    try { Node.Print(true); } finally { TCustomForm.ShowModalHook = null; }
+    Assert.False(Shown);
+  }
 }

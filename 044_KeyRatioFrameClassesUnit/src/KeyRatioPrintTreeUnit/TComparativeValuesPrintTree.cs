@@ -97,9 +97,8 @@ namespace KeyRatioPrintTreeUnit
       if (NumberOfPrintOuts > 0)
       {
         FKeyRatioVisualOptions.IsDraft = IsDraft;
+        TKeyRatioComparativeValuesReport.Print(FDataProvider, FModelManager, FKeyRatioVisualOptions, FKeyRatioReportType, "", aPreview, NumberOfPrintOuts);
       }
-
-      TKeyRatioComparativeValuesReport.Print(FDataProvider, FModelManager, FKeyRatioVisualOptions, FKeyRatioReportType, "", aPreview, NumberOfPrintOuts);
     }
 
     public override bool HasSettingsDialog()
