@@ -48,6 +48,20 @@ namespace Tests
     }
 
     [Fact]
+    public void SumFieldAddressSettingIsStoredAndReadBack()
+    {
+      var unit = new TMEPStorageUnit(new Init(), false);
+      ((TDocumentGeneratorModelManager)unit.InsertModelManager(typeof(TDocumentGeneratorModelManager))).Settings.UseSumFieldAddress = true;
+      string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cyv");
+      var writers = new TInterfaceList();
+      writers.Add(unit);
+      StorageManagerUnit.TStorageManager.SaveFile(writers, new StorageTypes.TStorageMetaData(), file, null, null);
+      var loaded = new TMEPStorageUnit(new Init(), false);
+      StorageManagerUnit.TStorageManager.LoadFile(file, null, loaded);
+      Assert.True(((TDocumentGeneratorModelManager)loaded.FindModelManager(typeof(TDocumentGeneratorModelManager))).Settings.UseSumFieldAddress);
+    }
+
+    [Fact]
     public void TemplateIsPreCompiledIntoTheCompilersZip()
     {
       TDGDStream s = NewStream();

@@ -476,6 +476,11 @@ namespace DocumentGeneratorModelManagerUnit
         {
             internal Boolean FUseSumFieldAddress;
 
+            protected internal override void ReadFromIndex(IXMLNode aNode)
+            {
+                FUseSumFieldAddress = aNode.HasAttribute("use-sum-address");
+            }
+
             public override Boolean ReadChildren(IReadManager aReadManager, object aInfo)
             {
                 int Index;
