@@ -220,6 +220,18 @@ namespace Tests
       Assert.Contains("Missing2", s.DataString);
     }
 
+    /// <summary>A CA address whose factory is not registered opens in the field settings and OK keeps it.</summary>
+    [Fact]
+    public void FieldSettingsKeepACaAddressOfAnUnregisteredFactory()
+    {
+      var a = new NjXMLAddressManagerUnit.TXMLAddress { Kind = NjXMLAddressManagerUnit.TXMLAddressKind.akCA, CaAddress = new JournalEntriesAddressUnit.TJournalEntriesAddress("XX") };
+      var form = new SectionFieldFormUnit.TSectionFieldForm(null);
+      form.FieldSettingFrame.AddressKindComboBox.Items.CommaText = "FE,DC,DCLong,Q,CA"; // the kinds its form lists
+      form.FieldSettingFrame.InitFrame(a);
+      form.FieldSettingFrame.GetData(ref a);
+      Assert.Equal("XX", a.CaAddress.FactoryId);
+    }
+
     /// <summary>The compile's copy of the style manager (TDGDStream.PreCompileXML) goes on numbering automatic styles
     /// after the document's own, so a new automatic style is added under a new name.</summary>
     [Fact]

@@ -200,15 +200,15 @@ namespace FieldSettingFrameUnit {
                     CaKindComboBox.Items.Add(CyveviaAddressManager[i].Caption);
                 }
                 // When several factories share the FactoryId, the last match wins. With no match,
-                // ItemIndex stays -1, no frame is built, and FCaAddrFrame.Init is then called on
-                // null.
+                // ItemIndex stays -1, no frame is built, and the address is kept as it is.
                 if (aXMLAddress != null && aXMLAddress.Kind == TXMLAddressKind.akCA) {
                     for (int i = 0; i < CyveviaAddressManager.Count; i++) {
                         if (CyveviaAddressManager[i].FactoryId == aXMLAddress.CaAddress.FactoryId)
                             CaKindComboBox.ItemIndex = i;
                     }
                     CaKindComboBoxChange(null);
-                    FCaAddrFrame.Init(aXMLAddress.CaAddress, false);
+                    if (FCaAddrFrame != null)
+                        FCaAddrFrame.Init(aXMLAddress.CaAddress, false);
                 }
                 else if (AddressKindComboBox.ItemIndex == 4) {
                     CaKindComboBox.ItemIndex = CaKindComboBox.Items.IndexOf(FSettings.ReadString("FieldSettings", "CAKind", ""));
@@ -265,12 +265,12 @@ namespace FieldSettingFrameUnit {
                     break;
             }
             if (aXMLAddress.Kind == NjXMLAddressManagerUnit.TXMLAddressKind.akCA)
-                aXMLAddress.CaAddress = FCaAddrFrame.Address;
+                aXMLAddress.CaAddress = FCaAddrFrame != null ? FCaAddrFrame.Address : aXMLAddress.CaAddress;
             else aXMLAddress.CaAddress = null;
             // The kind and, for CA, the factory caption and address XML are saved here so
             // InitFrame can restore them next time.
             FSettings.WriteInteger("FieldSettings", "AddressKind", (int) aXMLAddress.Kind);
-            if (aXMLAddress.Kind == NjXMLAddressManagerUnit.TXMLAddressKind.akCA) {
+            if (aXMLAddress.Kind == NjXMLAddressManagerUnit.TXMLAddressKind.akCA && FCaAddrFrame != null) {
                 FSettings.WriteString("FieldSettings", "CAKind", CaKindComboBox.Text);
                 FSettings.WriteString("FieldSettings", "CAData", FCaAddrFrame.Address.GetAsXml());
             }
