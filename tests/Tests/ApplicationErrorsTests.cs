@@ -34,6 +34,31 @@ public class ApplicationErrorsTests
 		finally { Frame.Destroy(); }
 	}
 
+	[Fact]
+	public void DoubleClickRunsTheCommandOfTheRowShownUnderAGroupFilter()
+	{
+		var Errors = TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance);
+		var Frame = new TErrorViewFrame(null);
+		var A = new TAction(null); var B = new TAction(null); string Ran = "";
+		A.OnExecute = s => Ran += "A"; B.OnExecute = s => Ran += "B";
+		try
+		{
+			Errors.UpdateErrorStatus("{p062-a}", "Accounts", true, TValidationType.vtError, "A", "", new TExecuteAction(A));
+			Errors.UpdateErrorStatus("{p062-b}", "Balances", true, TValidationType.vtError, "B", "", new TExecuteAction(B));
+			Frame.GroupFilter.Add("Accounts");
+			Frame.GroupFilterUse = TGroupFilterUse.gfuExclude;
+			Frame.ListBox.ItemIndex = 0;
+			Frame.ListBoxDblClick(Frame.ListBox);
+			Assert.Equal("B", Ran);
+		}
+		finally
+		{
+			Errors.UpdateErrorStatus("{p062-a}", "", false, TValidationType.vtError, "", "", null);
+			Errors.UpdateErrorStatus("{p062-b}", "", false, TValidationType.vtError, "", "", null);
+			Frame.Destroy();
+		}
+	}
+
 	class Seeker : IErrorSeeker { public string Seen = ""; public void SeekErrors(TTimePoint T) { Seen += T + " "; } }
 
 	[Fact]

@@ -35,16 +35,16 @@ namespace ErrorViewFrameUnit
         }
 
         /// <summary>
-        /// The clicked row index is used directly against the registry's full list, not against the
-        /// filtered list.
+        /// The clicked row index is used against the shown (filtered) list, whose rows are the list
+        /// box's rows.
         /// </summary>
         public void ListBoxDblClick(object Sender)
         {
             Int32 I;
 
             I = ListBox.ItemIndex;
-            if ((I >= 0) && (TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance)[I].ExecuteCommand != null))
-                TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance)[I].ExecuteCommand.Execute();
+            if ((I >= 0) && (((TErrorInfo)FErrorList[I]).ExecuteCommand != null))
+                ((TErrorInfo)FErrorList[I]).ExecuteCommand.Execute();
         }
 
         internal void ErrorsUpdated()
