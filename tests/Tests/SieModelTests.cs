@@ -50,6 +50,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AccountTypeComboboxOnChangeSeesThePickedType()
+		{
+			var c = new ExtendedAccountTypeComboboxUnit.TExtendedAccountTypeCombobox(null);
+			c.Loaded();
+			var Seen = TAccountType.atUnknown;
+			c.OnChange = s => Seen = c.SelectedExtendedAccountType;
+			DocumentPages001Tests.Choose(c, c.Items[(int)TAccountType.atCost]);
+			Assert.Equal(TAccountType.atCost, Seen);
+		}
+
+		[Fact]
 		public void UnbalancedVoucherIsCounted()
 		{
 			var m = Model(-250.00m);

@@ -144,10 +144,6 @@ namespace ExtendedAccountTypeComboboxUnit
 
         protected internal override void Change()
         {
-            // The inherited Change runs before the field is updated. An OnChange handler that
-            // reads SelectedExtendedAccountType or SelectedAccountType would still see the old
-            // type.
-            base.Change();
             TAccountType i;
             string S;
 
@@ -166,6 +162,9 @@ namespace ExtendedAccountTypeComboboxUnit
                 i = (TAccountType)((byte)i + 1);
             }
             while (i != TAccountType.atCost + 1);
+            // The inherited Change runs after the field is updated, so an OnChange handler that
+            // reads SelectedExtendedAccountType or SelectedAccountType sees the new type.
+            base.Change();
         }
 
         public TExtendedAccountTypeCombobox(Component AOwner)
