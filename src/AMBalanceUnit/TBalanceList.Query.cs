@@ -32,7 +32,7 @@ namespace AMBalanceUnit
     }
 
     // Balances joined with Periods: the period's UniqueId is the last column of that name.
-    static int PeriodIdColumn(OleDbDataReader Reader)
+    internal static int PeriodIdColumn(OleDbDataReader Reader)
     {
       int Result = -1;
       for (int I = 0; I < Reader.FieldCount; I++) if (Reader.GetName(I) == "UniqueId" || Reader.GetName(I).EndsWith(".UniqueId")) Result = I;

@@ -2,6 +2,7 @@
 // balanced journal entry and its ledger entries, balances read back, the file written to a stream and read back.
 using System;
 using System.IO;
+using System.Linq;
 using AccountsManagerInterfaceUnit;
 using AccountsManagerUnit;
 using Borland.Delphi;
@@ -89,6 +90,17 @@ public class AccountsManagerTests
     IAccountQuery q = am.NewAccountQuery(); q.AccountId = "1910"; q.PeriodList = periods; q.FinancialYearUniqueId = fy.UniqueId;
     am.OpenCache(am.GetFinancialYearList(am.NewFinancialYearQuery()));
     Assert.NotNull(am.GetAccountList(q)[0].GetPeriodBalance(periods[0].UniqueId));
+  }
+
+  [Fact]
+  public void AnAccountListAskedForPeriodsGetsEachPeriodsBalance()
+  {
+    var (am, fy, _, _) = Book(NewPath());
+    IPeriodQuery pq = am.NewPeriodQuery(); pq.FinancialYearUniqueId = fy.UniqueId; pq.SortOrder = TPeriodSortOrder.psoBeginDate;
+    IPeriodList periods = am.GetPeriodList(pq);
+    IAccountQuery q = am.NewAccountQuery(); q.AccountId = "1910"; q.PeriodList = periods;
+    IAccount cash = am.GetAccountList(q)[0];
+    Assert.Equal(new[] { 0m, 100m, 100m }, new[] { 1, 2, 3 }.Select(i => (decimal)cash.GetPeriodBalance(periods[i].UniqueId).Closing));
   }
 
   [Fact]
