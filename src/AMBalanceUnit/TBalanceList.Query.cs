@@ -1,6 +1,6 @@
 // AMBalanceUnit: TBalanceList.Create(Query, DB), which TAccountsManager.GetBalanceList calls and the first commit lacks: the
 // balances the query selects, from the cache when it holds them (TBalanceQuery.UseCache/GetFromCache), else from its SQL (or its
-// stored procedure when the SQL is empty). A period balance is taken from its year's row and stamped with the period's id.
+// stored procedure when the SQL is empty), each built by TBalance's reader constructor (a period from its year's row and its period's).
 using System.Data.OleDb;
 using AccountsDbUnit;
 using AccountsManagerInterfaceUnit;
@@ -19,14 +19,7 @@ namespace AMBalanceUnit
       try
       {
         var FieldHelper = new TBalance.TFieldHelper(Reader);
-        while (Reader.Read())
-          if (FKind != TBalanceKind.bkPeriod) AddBalance(DB, FieldHelper, Reader);
-          else
-          {
-            TBalance Period = TBalance.GetInstance(new TBalance(DB, TBalanceKind.bkYear, FieldHelper, Reader).GetPeriodBalance(Reader.GetInt32(Reader.GetOrdinal("OrderNumberWithinFinancialYear"))));
-            Period.FPeriodUniqueId = Reader.GetInt32(PeriodIdColumn(Reader));
-            Add(Period);
-          }
+        while (Reader.Read()) AddBalance(DB, FieldHelper, Reader);
       }
       finally { Reader.Close(); }
     }
