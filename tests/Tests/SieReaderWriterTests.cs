@@ -84,6 +84,16 @@ public class SieReaderWriterTests
   }
 
   [Fact]
+  public void PeriodBalanceWithAMinusInItsPeriodIsReadWithoutACrash()
+  {
+    string file = Path.Combine(NewDir(), "psaldo.se");
+    File.WriteAllText(file, "#FLAGGA 0\r\n#SIETYP 4\r\n#FNAMN \"Exempel AB\"\r\n#RAR 0 20240101 20241231\r\n#KONTO 1910 \"Kassa\"\r\n" +
+      "#KONTO 3010 \"Sales\"\r\n#PSALDO 0 2024-1 1910 {} 100.00\r\n#VER A 1 20240315 \"Sale\"\r\n{\r\n#TRANS 1910 {} 100.00\r\n#TRANS 3010 {} -100.00\r\n}\r\n");
+    var (model, _) = Read(file);
+    Assert.Equal(2, model.GetLedgerEntriesByYearAlias("0").Count); // the file's voucher is read, not the reading cancelled
+  }
+
+  [Fact]
   public void ImportWizardAsksForTheCompanyNameWhenTheFileNamesAnother()
   {
     var model = new TSieModel(null);

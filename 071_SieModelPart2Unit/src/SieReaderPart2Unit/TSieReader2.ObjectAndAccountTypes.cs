@@ -498,11 +498,11 @@ namespace SieReaderPart2Unit
         PosOnDay = Borland.Delphi.Units.System.Pos("yyyy", "yyyymm");
         if (PosOnDay != 0)
         {
-          // A year that is not numeric becomes 0 and a month that is not numeric becomes 1.
-          // EncodeDate then throws for year 0 or for a month such as 13, and the catch leaves the
-          // result false.
-          LYear = checked((ushort) SysUtils.StrToIntDef(APeriod.Substring(PosOnDay - 1, 4), 0));
-          LMonth = checked((ushort) SysUtils.StrToIntDef(APeriod.Substring(Borland.Delphi.Units.System.Pos("mm", "yyyymm") - 1, 2), 1));
+          // A year that is not numeric becomes 0 and a month that is not numeric becomes 1; a
+          // negative one such as "-1" wraps to a value above 9999. EncodeDate then throws for
+          // year 0, such a wrapped value or a month such as 13, and the catch leaves the result false.
+          LYear = unchecked((ushort) SysUtils.StrToIntDef(APeriod.Substring(PosOnDay - 1, 4), 0));
+          LMonth = unchecked((ushort) SysUtils.StrToIntDef(APeriod.Substring(Borland.Delphi.Units.System.Pos("mm", "yyyymm") - 1, 2), 1));
           try
           {
             TDateTime LDate = SysUtils.EncodeDate(LYear, LMonth, 1);
