@@ -217,9 +217,9 @@ namespace SieWriterWaitFormUnit
 					break;
 				case TSieWriterStep.swsJournalEntriesLastPart:
 					stepLabel = Self.Step3Label;
+					Self.FStartTime = Windows.GetTickCount();
 					if (Self.FJournalEntryInfoToShow == TJournalEntryInfoToShow.jeitsExtended)
 					{
-						Self.FStartTime = Windows.GetTickCount();
 						Self.PreparesWritingLabel.Visible = false;
 						Self.PercentageFinishedLabel.Visible = true;
 						Self.ProgressBar.Visible = true;
