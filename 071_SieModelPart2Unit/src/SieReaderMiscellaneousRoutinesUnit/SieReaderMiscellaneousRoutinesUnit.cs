@@ -755,7 +755,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
                                 {
                                     if (!CaseShouldBeCheckedIfTildeSymbolInList)
                                     {
-                                        if (Borland.Vcl.Units.SysUtils.CompareStr(Borland.Delphi.Units.System.Copy(TrimmedIdListMinusSpaces, I, checked(j - I)), AId) == 0)
+                                        if (Borland.Vcl.Units.SysUtils.CompareStr(Borland.Delphi.Units.System.Copy(TrimmedIdListMinusSpaces, I, checked(j - I)), TrimmedId) == 0)
                                         {
                                             result = true;
                                             return result;
