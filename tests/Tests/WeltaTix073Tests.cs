@@ -109,6 +109,28 @@ public class WeltaTix073Tests
         Assert.Null(factory.CreatePrintNode(null, new MvNavigationTreeUnit.TCommandItemMd("ShowAccountBalanceView", "Saldon", default, "{2}")));
     }
 
+    // the sign dialog's tree (its WPF window does not run here): a tick box sets its node's IsChecked, as the binding does
+    [Fact]
+    public void SignTree_TickingAGrandchild_RefreshesEveryAncestor()
+    {
+        var type = typeof(SieImportControl).Assembly.GetType("WeltaTix.Dialogs.CybeNognDlg.SignNode", true);
+        object Node() => Activator.CreateInstance(type, true);
+        object Add(object parent, object child) => type.GetMethod("Add").Invoke(parent, new[] { child });
+        var isChecked = type.GetProperty("IsChecked");
+        var root = Node();
+        var folder = Add(root, Node());
+        var sub = Add(folder, Node());
+        var form = Add(sub, Node());
+        var other = Add(folder, Node());
+        type.GetMethod("Initialize").Invoke(root, null);
+        isChecked.SetValue(form, true);
+        Assert.Equal(true, isChecked.GetValue(sub));
+        Assert.Null(isChecked.GetValue(folder));
+        isChecked.SetValue(other, true);
+        Assert.Equal(true, isChecked.GetValue(folder));
+        Assert.Equal(true, isChecked.GetValue(root));
+    }
+
     [Fact]
     public void OfficeExportVersion_TogglesTheStoredChoice()
     {

@@ -229,10 +229,10 @@ namespace WeltaTix.Dialogs.CybeNognDlg
             {
                 foreach (SignNode l_signNode in _items)
                     l_signNode.SetIsChecked(_ischecked, true, false);
-
-                if (updateParent && _items != null && _parent != null)
-                     _parent.VerifyCheckState();
             }
+
+            if (updateParent && _items != null && _parent != null)
+                 _parent.VerifyCheckState();
 
             NotifyChanged("IsChecked");
         }
