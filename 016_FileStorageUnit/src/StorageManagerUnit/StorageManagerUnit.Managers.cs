@@ -274,16 +274,21 @@ namespace StorageManagerUnit
         }
 
         /// <summary>
-        /// The reader is closed only when the status check and the read both succeed; an exception
-        /// leaves it open.
+        /// The reader is closed in every case, including when the status check or the read throws.
         /// </summary>
         public static void LoadFile(string aFileName, IMetaDataUtils aMetaDataUtils,
                             object aInfo)
         {
             IReadManager readManager = GetReadManager(aFileName);
-            InitLoad(readManager, aFileName, aMetaDataUtils);
-            Read(readManager, aInfo, aMetaDataUtils);
-            readManager.Close();
+            try
+            {
+                InitLoad(readManager, aFileName, aMetaDataUtils);
+                Read(readManager, aInfo, aMetaDataUtils);
+            }
+            finally
+            {
+                readManager.Close();
+            }
         }
 
         public static void PreWriteNotification(global::Borland.Vcl.IInterfaceList aWriters,
