@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Borland.Vcl;
 using DelfAddressUnit;
 using DelfAttributesUnit;
@@ -10,6 +12,7 @@ using DelfPackageUnit;
 using DelfTypesUnit;
 using DelfXmlStorageUnit;
 using Xunit;
+using DB = Cyvevia.Engines.Delf.Base;
 
 namespace Tests
 {
@@ -78,6 +81,53 @@ namespace Tests
 			Assert.True(TDelfPackage.CreateRoot("P", ref R2));
 			Assert.True(TDelfXmlStorage.ReadToRoot(R2, xml, ref v));
 			Assert.Equal(11, TDelfAttributes.GetIntAttribute(TDelfAddressFactory.New("P", R2, "1", 0, "", "", "", -1, "", "Sum")));
+		}
+
+		/// <summary>A rules root whose form 1 holds an endless section E1 as the rules compiler gives one: its row count, least and
+		/// most rows and current row, then the column C.</summary>
+		class EndlessRoot : DB.DomKnow
+		{
+			class E : DB.Endless
+			{
+				public E(DB.Form f) : base(f, f, new[] { "E1" }, 5)
+				{
+					DB.Attr Ctrl(DB.Attr a, int v) { a.EndlessCtrl = true; a.setExpr(v); return a; }
+					subNode = new DB.Section[] { new DB.AttrRowCount(f, this, "RowCount", 6, DB.Type.typeInt, 0) { EndlessCtrl = true }, Ctrl(new DB.Attr(f, this, "MinRows", 7, DB.Type.typeInt), 0),
+						Ctrl(new DB.Attr(f, this, "MaxRows", 8, DB.Type.typeInt), 99), Ctrl(new DB.Attr(f, this, "CurrRow", 9, DB.Type.typeInt), 0), new DB.AttrInt(f, this, "C", 10, DB.Type.typeInt, 0) };
+				}
+			}
+			class F : DB.Form
+			{
+				public F() : base(null, null, null, 0)
+				{
+					name = new[] { "B1" }; node = new DB.Section[11]; attr = new DB.Attr[11];
+					__FormDep = new DB.Attr(this, this, "_Dep", 1, DB.Type.typeInt);
+					__FormDepNotUnusedConstants = new DB.Attr(this, this, "_DepNUC", 2, DB.Type.typeInt);
+					_RootNo = new DB.Attr(this, this, "_RootNo", 3, DB.Type.typeInt);
+					_MultNo = new DB.Attr(this, this, "_MultNo", 4, DB.Type.typeInt);
+					subNode = new DB.Section[] { new E(this) };
+					initHeaderAttr();
+				}
+			}
+			public EndlessRoot() { droot = this; var f = new F(); subNode = new DB.Section[] { f }; subNodeName = new[] { "B1" }; f.buildRef(); }
+		}
+
+		[Fact]
+		public void DcXmlStorageWritesEachEndlessRowOnce()
+		{
+			new EndlessRoot();
+			try
+			{
+				int R3 = -1;
+				Assert.True(TDelfPackage.CreateRoot("P", ref R3));
+				Assert.True(TDelfAttributes.SetIntAttribute(TDelfAddressFactory.New("P", R3, "1", 0, "", "", "E1", -1, "", "RowCount"), 2));
+				for (int Row = 0; Row < 2; Row++)
+					Assert.True(TDelfAttributes.SetIntAttribute(TDelfAddressFactory.New("P", R3, "1", 0, "", "", "E1", Row, "", "C"), 10 + Row));
+				string xml = null;
+				Assert.True(TDelfXmlStorage.WriteRoot(R3, ref xml, true));
+				Assert.Equal(new[] { "E1 0 C<v>10", "E1 1 C<v>11" }, Regex.Matches(xml, @"E1 \d C<v>\d+").Cast<Match>().Select(M => M.Value));
+			}
+			finally { Root.mkRoot(); }
 		}
 
 		[Fact]

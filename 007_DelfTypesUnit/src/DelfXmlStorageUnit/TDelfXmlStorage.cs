@@ -101,11 +101,11 @@ namespace DelfXmlStorageUnit
                                         WriteAttributeElement(ParentElement, FCrackedBinpath);
                                         break;
                                 }
-                                // Attributes are leaves and pages were already recursed above, so
-                                // only the remaining tags descend here. Children go under the most
-                                // recent form or instance element, otherwise under the current
-                                // parent.
-                                if (tag != TMetaTag.MetaAttribute && tag != TMetaTag.MetaPage)
+                                // Attributes are leaves and pages and endless rows were already
+                                // recursed above, so only the remaining tags descend here. Children
+                                // go under the most recent form or instance element, otherwise
+                                // under the current parent.
+                                if (tag != TMetaTag.MetaAttribute && tag != TMetaTag.MetaPage && tag != TMetaTag.MetaEndless)
                                 {
                                     if (LastElement != null)
                                         Result = WalkMetadata(newBinpath, LastElement);
