@@ -59,6 +59,21 @@ namespace Tests
             Assert.Equal(steps, TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10").ModelCount());
         }
 
+        /// <summary>A step template file cut short (half of it written) fails to read: the file keeps the template it had, area 10
+        /// with all its steps.</summary>
+        [Fact]
+        public void TemplateThatFailsToReadLeavesTheFilesTemplateAndStepsAsTheyWere()
+        {
+            var s = Audit001.NewFile();
+            TAuditStepHandler.LoadTemplateStream(s, Template());
+            int steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10").ModelCount();
+            byte[] whole = ((TMemoryStream)Template()).ToArray();
+            var half = new TBytesStream(whole.Take(whole.Length / 2).ToArray());
+            Assert.ThrowsAny<System.Exception>(() => TAuditStepHandler.LoadTemplateStream(s, half));
+            Assert.NotNull(TAuditStepHandler.FindAuditPostModel(s, "10"));
+            Assert.Equal(steps, TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10").ModelCount());
+        }
+
         [Fact]
         public void NorwegianAndUnknownLanguagesAddNoStepsOutsideTheIde()
         {

@@ -709,26 +709,6 @@ namespace MvAuditStepModelsUnit
             MvModelUnit.TModelManager ModelManager;
             int I;
             int J;
-            // Keeps the old post list. It stays readable below because its template is only
-            // extracted and not freed until the end.
-            PostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit);
-            if (PostList != null)
-            {
-                // Old steps are removed first, so that only the post-level data is carried over.
-                // The old step list must exist, or this line throws.
-                for (I = 0; I <= (PostList.ModelCount() - 1); I++)
-                {
-                    ((TPostMd)PostList.GetModel(I)).FindStepListMd().RemoveModels(true);
-                }
-            }
-            AuditStepTemplate = TAuditStepHandler.FindAuditStepTemplate(AppStorageUnit);
-            if (AuditStepTemplate != null)
-            {
-                // The old template is taken out of the tree without being freed, so that
-                // FindAuditPostModel below finds only the new posts while PostList still points at
-                // the old ones.
-                AuditStepTemplate.Owner.ExtractModel(AuditStepTemplate);
-            }
             ModelManager = new TModelManager(null);
             try
             {
@@ -736,6 +716,28 @@ namespace MvAuditStepModelsUnit
                 // stream do not mix with earlier reads or later operations.
                 TStepMd.ClearGuidReadWriteList(TStepMd.fp.bmv);
                 ModelManager.LoadFromStream("", Stream);
+                // The old template is touched only once the stream has loaded, so a stream that
+                // cannot be read leaves it and its steps as they were. Keeps the old post list. It
+                // stays readable below because its template is only extracted and not freed until
+                // the end.
+                PostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit);
+                if (PostList != null)
+                {
+                    // Old steps are removed first, so that only the post-level data is carried over.
+                    // The old step list must exist, or this line throws.
+                    for (I = 0; I <= (PostList.ModelCount() - 1); I++)
+                    {
+                        ((TPostMd)PostList.GetModel(I)).FindStepListMd().RemoveModels(true);
+                    }
+                }
+                AuditStepTemplate = TAuditStepHandler.FindAuditStepTemplate(AppStorageUnit);
+                if (AuditStepTemplate != null)
+                {
+                    // The old template is taken out of the tree without being freed, so that
+                    // FindAuditPostModel below finds only the new posts while PostList still points at
+                    // the old ones.
+                    AuditStepTemplate.Owner.ExtractModel(AuditStepTemplate);
+                }
                 // Always inserted into year 1, whatever year the old template came from.
                 TMvUtil.AddModel(AppStorageUnit, "/root/years[1]/", ModelManager.GetAndRemoveModel());
                 TStepMd.ClearGuidReadWriteList(TStepMd.fp.bmv);
