@@ -485,6 +485,26 @@ public class AuditApp001Tests : IDisposable
         Assert.True(page.QualifiedOpininion_CheckBox.Checked && ((MvModelUnit.TBoolMd)q.FindModel("use-qualified-opininion-chkbox", false)).Value);
     }
 
+    // AvvikRB ended before its window closed (the user ends it, or it stops on an error) writes no kit.dat: the page's
+    // button returns once it has ended, and nothing is read into the file
+    [Fact]
+    public void QualifiedOpinion_AvvikRBEndedWithoutItsKitFile_TheButtonReturns()
+    {
+        App();
+        var s = Tests.Audit001.NewFile();
+        TCompData.SetCompanyIdNo(s, "556677-8899");
+        TCompData.SetFinancialYear(s, "2015-01-01", "2015-12-31");
+        var page = (AuditReportSveFrameUnit.TAuditReportSveFrame)Tests.MvPages001Tests.Open(s, nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel)).Gui;
+        var press = new Thread(() => page.QualifiedOpininionButton.Click()) { IsBackground = true };
+        press.Start();
+        string avvik = "";
+        for (int i = 0; i < 60 && avvik == ""; i++, Thread.Sleep(500))
+            avvik = Run("pgrep", "-P " + Process.GetCurrentProcess().Id + " -f AvvikRB.exe").Split('\n')[0];
+        Process.GetProcessById(int.Parse(avvik)).Kill();
+        Assert.True(press.Join(30000), "the page still waits for AvvikRB's kit.dat");
+        Assert.False(page.QualifiedOpininion_CheckBox.Checked);
+    }
+
     /// <summary>A program's output, once it has ended.</summary>
     internal static string Run(string exe, string args)
     {

@@ -658,15 +658,15 @@ public partial class TQualifiedOpininionHandler {
       {
         // The loop pumps messages while polling the exit code; 259 is the value GetExitCodeProcess
         // reports while the process is still running. Once the helper has exited, or the
-        // application is terminating, WaitForKitFile blocks until kit.dat appears.
+        // application is terminating, WaitForKitFile blocks until kit.dat appears or the helper
+        // has ended without writing it.
         while (true) 
         {
           Forms.Application.ProcessMessages();
           Windows.GetExitCodeProcess(Info.hProcess, out Success);
           if (Success == 259 && !Forms.Application.Terminated) continue;
-          // WaitForKitFile only ever returns true, so the loop leaves on its first call; if
-          // kit.dat is never created, that call never returns.
-          if (WaitForKitFile()) break;
+          // WaitForKitFile only ever returns true, so the loop leaves on its first call.
+          if (WaitForKitFile(Info.hProcess)) break;
         }
         // The finally block removes the temporary helper files even when reading the XML or
         // attaching the document throws. If no XML was produced, FDocFileName still holds whatever
@@ -1173,14 +1173,20 @@ public partial class TQualifiedOpininionHandler {
   }
 
   /// <summary>
-  /// Polls once a second with no timeout and no message pumping, so the UI is frozen until kit.dat
-  /// exists. The marker file is deleted afterwards so that the next launch starts clean.
+  /// Polls once a second with no message pumping, so the UI is frozen until kit.dat exists or the
+  /// helper (hProcess) has ended without writing it. The marker file is deleted afterwards so that
+  /// the next launch starts clean.
   /// </summary>
-  private static bool WaitForKitFile() {
+  private static bool WaitForKitFile(IntPtr hProcess) {
     bool FileReady;
+    bool Ended;
     FileReady = false;
     while (FileReady == false) {
+      // The helper's end (0 is WAIT_OBJECT_0) is read before the file: it writes kit.dat before it
+      // ends, so one that has ended without it never will.
+      Ended = Windows.WaitForSingleObject(hProcess, 0) == 0;
       FileReady = SysUtils.FileExists(SysUtils.IncludeTrailingBackslash(GetWindowsTempPath()) + "kit.dat");
+      if (Ended) break;
       Windows.Sleep(1000);
     }
     Windows.DeleteFile(SysUtils.IncludeTrailingBackslash(GetWindowsTempPath()) + "kit.dat");

@@ -52,7 +52,7 @@ namespace Borland.Vcl.Units
 
         [DllImport("shell32.dll", EntryPoint = "ShellExecuteEx", CharSet = CharSet.Auto, SetLastError = true)]
         [SuppressUnmanagedCodeSecurity()]
-        internal static extern LongBool ShellExecuteEx([In()] ref _SHELLEXECUTEINFO lpExecInfo);
+        internal static extern LongBool ShellExecuteEx(ref _SHELLEXECUTEINFO lpExecInfo);
 
         static ShellAPI()
         {
