@@ -559,9 +559,9 @@ namespace PrintFundamentalDataUnit
 						Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByTouchedFont, 23);
 					}
 				}
-				// The import section appears only when an import file name is stored. The date and
-				// application name below are shown only as part of that section.
-				if (!System.String.IsNullOrEmpty(CompDataUnit.TCompData.GetFileImport_FileName(Report.AppStorageUnit)))
+				// The import section (labels 42 to 45) appears only when an import file name is stored. The
+				// date and application name below are shown only as part of that section.
+				if (LanguageFileAry.Count > 45 && !System.String.IsNullOrEmpty(CompDataUnit.TCompData.GetFileImport_FileName(Report.AppStorageUnit)))
 				{
 					Report.TextPrint(LanguageFileAry.get_Strings(42), 0.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeader), ReportTypesUnit.TTabAlignment.Left);
 					Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByFont);
