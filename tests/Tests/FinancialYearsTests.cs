@@ -43,6 +43,23 @@ public class FinancialYearsTests
   }
 
   [Fact]
+  public void NewYearDialogProposesAYearEndingOnALeapDay()
+  {
+    var m = new TFinancialYearsManager();
+    m.AddFinancialYear(new DateTime(2022, 3, 1), new DateTime(2023, 2, 28));
+    TCustomForm.ShowModalHook = f => ((GenerateNewYearDlgUnit.TGenerateNewYearDlg)f).OKButton.Click(); // the dates proposed, OK
+    string format = Borland.Vcl.Units.SysUtils.ShortDateFormat, separator = Borland.Vcl.Units.SysUtils.DateSeparator;
+    Borland.Vcl.Units.SysUtils.ShortDateFormat = "yyyy/mm/dd"; Borland.Vcl.Units.SysUtils.DateSeparator = "-";
+    try
+    {
+      Assert.True(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(m, out var start, out var end, out _));
+      Assert.Equal(new DateTime(2023, 3, 1), start.ToDateTime());
+      Assert.Equal(new DateTime(2024, 2, 29), end.ToDateTime());
+    }
+    finally { TCustomForm.ShowModalHook = null; Borland.Vcl.Units.SysUtils.ShortDateFormat = format; Borland.Vcl.Units.SysUtils.DateSeparator = separator; }
+  }
+
+  [Fact]
   public void UpdateFormAddsTheYearBeforeTheEarliest()
   {
     var m = new TFinancialYearsManager();

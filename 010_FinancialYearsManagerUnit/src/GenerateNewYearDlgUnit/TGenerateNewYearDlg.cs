@@ -99,9 +99,9 @@ namespace GenerateNewYearDlgUnit
 					d.DelphiDateFactor = SysUtils.IncMonth(FManager[0].StartDate, 12);
 					this.StartDateEdit.Text = d.ToStringRule(CYVEVIADateUnit.TDateFormat.MediumDate);
 					
-					// The end date is shifted by twelve months on its own rather than derived from
-					// the new start, so 31 Dec becomes 31 Dec of the next year.
-					d.DelphiDateFactor = SysUtils.IncMonth(FManager[0].EndDate, 12);
+					// The end date is the day before the new start plus twelve months, so 31 Dec
+					// becomes 31 Dec of the next year and 28 Feb becomes 29 Feb of a leap year.
+					d.DelphiDateFactor = DateUtils.IncDay(SysUtils.IncMonth(FManager[0].StartDate, 24), -1);
 					this.EndDateEdit.Text = d.ToStringRule(CYVEVIADateUnit.TDateFormat.MediumDate);
 				}
 				finally
