@@ -60,6 +60,18 @@ public class FinancialYearsTests
   }
 
   [Fact]
+  public void NewYearGuideProposesAYearEndingOnALeapDay()
+  {
+    var m = new TFinancialYearsManager();
+    m.AddFinancialYear(new DateTime(2022, 3, 1), new DateTime(2023, 2, 28));
+    TCustomForm.ShowModalHook = f => { var d = (NewPeriodOrFinancialYearGuideDlgUnit.TNewPeriodOrFinancialYearDlg)f; d.NewFinancialYearRadioButton.Checked = true; d.NextButton.Click(); d.OKButton.Click(); }; // a new year, the dates proposed, OK
+    try { Assert.True(m.NewFinancialYearOrPeriod()); }
+    finally { TCustomForm.ShowModalHook = null; }
+    Assert.Equal(new DateTime(2023, 3, 1), m[0].StartDate.ToDateTime());
+    Assert.Equal(new DateTime(2024, 2, 29), m[0].EndDate.ToDateTime());
+  }
+
+  [Fact]
   public void UpdateFormAddsTheYearBeforeTheEarliest()
   {
     var m = new TFinancialYearsManager();

@@ -257,9 +257,9 @@ namespace NewPeriodOrFinancialYearGuideDlgUnit
 				// end on 31-12 gives a start of 01-01.
 				tempCyveviaDate.DelphiDateFactor = FManager[0].EndDate + 1;
 				FinancialYearStartDateEdit.Text = tempCyveviaDate.ToStringRule(CYVEVIADateRuleStringUnit.TMEPDateRuleString.Template3);
-				// The proposed end is the current end moved twelve months ahead, so 31-12 becomes
-				// 31-12 of the next year.
-				tempCyveviaDate.DelphiDateFactor = SysUtils.IncMonth(FManager[0].EndDate, 12);
+				// The proposed end is the day before the proposed start plus twelve months, so 31-12
+				// becomes 31-12 of the next year and 28-02 becomes 29-02 of a leap year.
+				tempCyveviaDate.DelphiDateFactor = DateUtils.IncDay(SysUtils.IncMonth(FManager[0].EndDate + 1, 12), -1);
 				FinancialYearEndDateEdit.Text = tempCyveviaDate.ToStringRule(CYVEVIADateRuleStringUnit.TMEPDateRuleString.Template3);
 				// A new period is proposed to start with the current year, and its end is left
 				// empty for the user.
