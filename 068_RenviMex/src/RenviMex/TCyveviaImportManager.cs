@@ -364,10 +364,12 @@ namespace RenviMex
 					
 					// When the earliest selected year's opening balance is wanted, a preceding
 					// year is created one year earlier so its closing balances can hold the
-					// opening balances; it is added only if no such local year exists.
+					// opening balances; it is added only if no such local year exists. Its end is
+					// the day after the earliest year's end moved a year back, less one day, so
+					// an end on 28 February becomes 29 February of a leap year.
 					if (ImportEarliestYearOpeningBalance && (EFinancialYear.@Year==FEarliestYear) && (FindFinancialYear(EFinancialYear.@Year-1)==null))
 					{
-						FinancialYearsManager.AddFinancialYear(DateUtils.@IncYear(EStartDate, -1), DateUtils.@IncYear(EEndDate, -1));
+						FinancialYearsManager.AddFinancialYear(DateUtils.@IncYear(EStartDate, -1), DateUtils.@IncDay(DateUtils.@IncYear(DateUtils.@IncDay(EEndDate, 1), -1), -1));
 					}
 					
 				}
