@@ -160,14 +160,11 @@ namespace CtlSpin
             }
         }
         /// <summary>
-        /// Forces the control enabled and visible, then reports its bounds, field number, tab stop,
-        /// enter order and panel parent to the owner for keyboard navigation. Because Enabled and
-        /// Visible were just set true, Locked is always false here.
+        /// Reports its bounds, field number, tab stop, enter order and panel parent to the owner
+        /// for keyboard navigation; a control that is disabled or hidden is reported as locked.
         /// </summary>
         internal void UpdateState() 
         {
-            Enabled = true;
-            Visible = true;
             global::ControlOwnerCommandParams.TSetNavigateInfoParam ANavigateInfoParam = new global::ControlOwnerCommandParams.TSetNavigateInfoParam();
             {
                 ANavigateInfoParam.Bounds = this.BoundsRect;
@@ -221,8 +218,14 @@ namespace CtlSpin
                 }
                 break;
                 case global::DelfControlUnit.TDelfControlCommand.dccFeSetFieldVisible:
+                {
+                    Visible = ((global::DelfControlCommandParams.TSetFieldVisibleParam)(Param)).Visible;
+                    UpdateState();
+                }
+                break;
                 case global::DelfControlUnit.TDelfControlCommand.dccFeSetFieldEnabled:
                 {
+                    Enabled = ((global::DelfControlCommandParams.TSetFieldEnabledParam)(Param)).Enabled;
                     UpdateState();
                 }
                 break;
