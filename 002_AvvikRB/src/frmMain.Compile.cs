@@ -780,9 +780,9 @@ namespace AvvikRB
                 }
                 if (del2_uttalanden_rubrik.Contains("respektive uttalande") && del2_uttalanden_rubrik.Contains("respektive uttalanden") == false)
                 {
-                    // " uttalande" is 10 characters long. The insertion lands before the final
-                    // word only when the heading ends with it.
-                    SingelPluralDel2 = del2_uttalanden_rubrik.Insert(del2_uttalanden_rubrik.Length - 10, " " + strMitt_Vårt);
+                    // As in part 1, the possessive is inserted right after "respektive", also when
+                    // words follow "uttalande" ("respektive uttalande med avvikande mening").
+                    SingelPluralDel2 = del2_uttalanden_rubrik.Insert(del2_uttalanden_rubrik.IndexOf("respektive uttalande") + 10, " " + strMitt_Vårt);
                 }
                 if (WordsDel2[0][WordsDel2[0].Length - 1] == 'n')
                 {

@@ -101,6 +101,18 @@ public class AvvikRBTests
         }
     }
 
+    // f) discharge refused, e) approved: part 2's prolog names both opinions, each with its possessive
+    [Fact]
+    public void DischargeRefusedGivesAPart2PrologWithBothOpinions()
+    {
+        using (var f = Open())
+        {
+            Get<RadioButton>(f, "radio_section6_ansvarsfrihet_not_ok").Checked = true;
+            Call(f, "SetResult");
+            Assert.EndsWith(" uttalande respektive mitt uttalande med avvikande mening.", Get<string>(f, "del2_prolog"));
+        }
+    }
+
     [Fact]
     public void AutoGenerateTextWritesTheNotes()
     {
