@@ -64,5 +64,23 @@ namespace Tests
             finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
             Assert.Equal(new[] { true, true, true, true }, enabled);
         }
+
+        /// <summary>The relationship dialog on a stored expression that requires all of its accounts (with its account counts): OK
+        /// keeps the counts.</summary>
+        [Fact]
+        public void RelationshipForm_Ok_KeepsTheStoredAccountCounts()
+        {
+            var qm = Audit001.NewFile().TaQueryManager;
+            var e = new JournalEntryStatementUnit.TJournalEntryStatement().JournalEntryRelationshipExpression;
+            e.Operator = TaExpressionUnit.TOperatorInExpression.oieDoubleJournalEntry;
+            e.NewCOATAccountIds.AccountIds = "1910, 1930";
+            e.AllAccountIdsMustExist = true;
+            e.NewCOATAccountIdsCount = 2;
+            Borland.Vcl.TCustomForm.ShowModalHook = f => ((JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm)f).OKButton.Click();
+            try { JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm.ShowJournalEntryRelationshipForm(qm, e); }
+            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+            Assert.True(e.AllAccountIdsMustExist);
+            Assert.Equal(2, e.NewCOATAccountIdsCount);
+        }
     }
 }

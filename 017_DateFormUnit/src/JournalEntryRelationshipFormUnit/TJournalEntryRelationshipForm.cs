@@ -297,9 +297,9 @@ namespace JournalEntryRelationshipFormUnit
             ChangePossiblyTheseLedgerEntriesMustBeInAccordanceCheckBoxes();
             EnableOrDisableWholeAccountIdPanel(OnlySpecifiedLedgerEntriesMustBeInAccordanceRadioButton.Checked);
             base.ActiveControl = OperatorComboBox;
-            // Both counts start at zero on every open, and GetData writes them back unchanged.
-            FNewCOATAccountIdsCount = 0;
-            FOldCOATAccountIdsCount = 0;
+            // Both counts are taken from the expression, and GetData writes them back unchanged.
+            FNewCOATAccountIdsCount = AExpression.NewCOATAccountIdsCount;
+            FOldCOATAccountIdsCount = AExpression.OldCOATAccountIdsCount;
         }
 
         /// <summary>
