@@ -89,5 +89,30 @@ namespace Tests
       Assert.Equal("t:Cost", ((TPresentationRow)root.get_Children(0)).Element.GetRefName());
       Assert.Equal("t:Sales", ((TPresentationRow)root.get_Children(1)).Element.GetRefName());
     }
+
+    /// <summary>The definition dialog on a document's list of definitions (none yet): the user looks at both of the project's
+    /// taxonomies and cancels; the document's list is left as it was.</summary>
+    [Fact]
+    public void DefinitionDialog_Cancelled_LeavesTheCallersDefinitions()
+    {
+      var tax = new TXbrlTaxonomy();
+      tax.Load(Taxonomy());
+      var archive = new XbrlProjectUnit.TXbrlProject.TProjectArchive("Archive");
+      archive.Add(new XbrlProjectUnit.TXbrlProject.TProjectTaxonomy(1, "One", tax, new TXbrlExportSettings("t.xsd")));
+      archive.Add(new XbrlProjectUnit.TXbrlProject.TProjectTaxonomy(2, "Two", tax, new TXbrlExportSettings("t.xsd")));
+      var project = new XbrlProjectUnit.TXbrlProject();
+      project.Add(archive);
+      var defs = new TXbrlValueDefinitionList();
+      TCustomForm.ShowModalHook = f =>
+      {
+        var d = (XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm)f;
+        d.TaxonomyComboBox.ItemIndex = 0; d.TaxonomyComboBox.OnChange(d.TaxonomyComboBox);
+        d.TaxonomyComboBox.ItemIndex = 1; d.TaxonomyComboBox.OnChange(d.TaxonomyComboBox);
+        d.CancelButton.Click();
+      };
+      try { Assert.False(XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm.Execute(project, ref defs, default(XbrlPackageTypes.TXbrlValueHideOptions))); }
+      finally { TCustomForm.ShowModalHook = null; }
+      Assert.Equal(0, defs.Count);
+    }
   }
 }

@@ -47,9 +47,9 @@ namespace DocumentInfoFrameUnit
 
 		public void XbrlButtonClick(object Sender)
 		{
-			// The editor works on FDocumentInfoData.XbrlValueDefs by reference, so the node's
-			// definitions may already be changed when it returns true; the dirty flag only records
-			// that a save is still pending.
+			// The editor hands its edited copy back through FDocumentInfoData.XbrlValueDefs, so the
+			// node's definitions are already changed when it returns true; the dirty flag only
+			// records that a save is still pending.
 			if (XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm.Execute(DocumentInfoFrameUnit.Units.DocumentInfoFrameUnit.DocGenXbrlProject, ref FDocumentInfoData.XbrlValueDefs, default(XbrlPackageTypes.TXbrlValueHideOptions), false))
 			{
 				AnythingChanged = true;

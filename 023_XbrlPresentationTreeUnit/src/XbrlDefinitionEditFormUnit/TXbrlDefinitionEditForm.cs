@@ -161,9 +161,9 @@ namespace XbrlDefinitionEditFormUnit
 			StandardButtonPanel.Visible = !Parameters.ShowXmlExportBtn;
 			if (Parameters.ValueDefs != null)
 			{
-				// The caller's list is edited in place, so changes reach it even when the dialog
-				// is cancelled.
-				FValueDefs = Parameters.ValueDefs;
+				// A copy of the caller's list is edited, so changes reach it only through GetData,
+				// on OK.
+				FValueDefs = Parameters.ValueDefs.CreateCopy();
 			}
 			else
 			{
