@@ -82,5 +82,25 @@ namespace Tests
             Assert.True(e.AllAccountIdsMustExist);
             Assert.Equal(2, e.NewCOATAccountIdsCount);
         }
+
+        /// <summary>The relationship dialog on a new query: the user chooses 'only specified', types the new chart's account and
+        /// presses OK; the expression holds that account.</summary>
+        [Fact]
+        public void RelationshipForm_Ok_KeepsTheTypedAccount()
+        {
+            var qm = Audit001.NewFile().TaQueryManager;
+            var e = new JournalEntryStatementUnit.TJournalEntryStatement().JournalEntryRelationshipExpression;
+            Borland.Vcl.TCustomForm.ShowModalHook = f =>
+            {
+                var d = (JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm)f;
+                d.OnlySpecifiedLedgerEntriesMustBeInAccordanceRadioButton.Checked = true;
+                ((AccountIdsFrameUnit.TAccountIdsFrame)typeof(JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm).GetField("FNewCOATAccountIdsFrame",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(d)).COATAccountIdsMemo.Text = "1930";
+                d.OKButton.Click();
+            };
+            try { JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm.ShowJournalEntryRelationshipForm(qm, e); }
+            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+            Assert.Equal("1930", e.NewCOATAccountIds.AccountIds);
+        }
     }
 }

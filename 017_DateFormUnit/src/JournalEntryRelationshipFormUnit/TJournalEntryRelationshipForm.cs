@@ -303,7 +303,7 @@ namespace JournalEntryRelationshipFormUnit
         }
 
         /// <summary>
-        /// Copies the controls back into AExpression. The account id lists are not copied here.
+        /// Copies the controls, the account id lists among them, back into AExpression.
         /// </summary>
         internal void GetData(JournalEntryRelationshipExpressionUnit.TJournalEntryRelationshipExpression AExpression)
         {
@@ -323,6 +323,8 @@ namespace JournalEntryRelationshipFormUnit
             // A checked but disabled box does not count, so a value left from an earlier, wider
             // account list is not saved once the lists no longer qualify.
             AExpression.AllAccountIdsMustExist = AllAccountIdsMustExistCheckBox.Checked && AllAccountIdsMustExistCheckBox.Enabled;
+            AExpression.NewCOATAccountIds.Assign(FNewCOATAccountIdsFrame.COATAccountIds);
+            AExpression.OldCOATAccountIds.Assign(FOldCOATAccountIdsFrame.COATAccountIds);
             AExpression.NewCOATAccountIdsCount = FNewCOATAccountIdsCount;
             AExpression.OldCOATAccountIdsCount = FOldCOATAccountIdsCount;
             AExpression.CertainNumberOfOccurrencesShallExist = CertainNumberOfOccurrencesShallExistCheckBox.Checked;
