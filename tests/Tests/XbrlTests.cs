@@ -114,5 +114,27 @@ namespace Tests
       finally { TCustomForm.ShowModalHook = null; }
       Assert.Equal(0, defs.Count);
     }
+
+    /// <summary>The definition dialog opens on a document's definition of an ordinary element and shows its value editor; OK keeps it.</summary>
+    [Fact]
+    public void DefinitionDialog_OpensOnAStandardElementsDefinition()
+    {
+      var tax = new TXbrlTaxonomy();
+      tax.Load(Taxonomy());
+      var tree = new TXbrlPresentationTree();
+      tree.Load(tax, TXbrlLinkbaseKind.lbPresentation);
+      var settings = new TXbrlExportSettings("t.xsd");
+      settings.InitByPresentation(tree);
+      var archive = new XbrlProjectUnit.TXbrlProject.TProjectArchive("Archive");
+      archive.Add(new XbrlProjectUnit.TXbrlProject.TProjectTaxonomy(1, "One", tax, settings));
+      var project = new XbrlProjectUnit.TXbrlProject();
+      project.Add(archive);
+      var defs = new TXbrlValueDefinitionList();
+      defs.Add(new TXbrlValueDefinition(1, (TXbrlExportElementSetting)settings.ElementSettings.FindByRef("t:Sales")[0]));
+      TCustomForm.ShowModalHook = f => ((XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm)f).OkButton.Click();
+      try { Assert.True(XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm.Execute(project, ref defs, default(XbrlPackageTypes.TXbrlValueHideOptions))); }
+      finally { TCustomForm.ShowModalHook = null; }
+      Assert.Equal("t:Sales", defs[0].ExportElementSetting.RefName);
+    }
   }
 }
