@@ -102,5 +102,24 @@ namespace Tests
             finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
             Assert.Equal("1930", e.NewCOATAccountIds.AccountIds);
         }
+
+        /// <summary>Accounts typed one per line into the relationship dialog are a list of more than one account.</summary>
+        [Fact]
+        public void RelationshipForm_AccountsTypedOnePerLineAreMoreThanOne()
+        {
+            var qm = Audit001.NewFile().TaQueryManager;
+            var e = new JournalEntryStatementUnit.TJournalEntryStatement().JournalEntryRelationshipExpression;
+            Borland.Vcl.TCustomForm.ShowModalHook = f =>
+            {
+                var d = (JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm)f;
+                d.OnlySpecifiedLedgerEntriesMustBeInAccordanceRadioButton.Checked = true;
+                ((AccountIdsFrameUnit.TAccountIdsFrame)typeof(JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm).GetField("FNewCOATAccountIdsFrame",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(d)).COATAccountIdsMemo.Text = "1930\r\n1940";
+                d.OKButton.Click();
+            };
+            try { JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm.ShowJournalEntryRelationshipForm(qm, e); }
+            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+            Assert.False(SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.AccountIdListContainsOnlyOneAccount(e.NewCOATAccountIds));
+        }
     }
 }

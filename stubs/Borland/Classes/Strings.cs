@@ -35,7 +35,8 @@ namespace Borland.Vcl
     public char QuoteChar { get; set; } = '"';
     public char NameValueSeparator { get; set; } = '=';
     public bool StrictDelimiter { get; set; }
-    public string LineBreak { get; set; } = Environment.NewLine;
+    /// <summary>The VCL's sLineBreak, CR LF, on every machine: the code looks for "\r\n" in a list's or memo's text.</summary>
+    public string LineBreak { get; set; } = "\r\n";
     public virtual int Add(string S) { int i = Count; Insert(i, S); return i; }
     public virtual int AddObject(string S, object AObject) { int i = Add(S); PutObject(i, AObject); return i; }
     public void AddStrings(TStrings Strings) { BeginUpdate(); try { for (int i = 0; i < Strings.Count; i++) AddObject(Strings.Get(i), Strings.GetObject(i)); } finally { EndUpdate(); } }
