@@ -83,29 +83,10 @@ namespace Tests
             Assert.Equal(2, e.NewCOATAccountIdsCount);
         }
 
-        /// <summary>The relationship dialog on a new query: the user chooses 'only specified', types the new chart's account and
-        /// presses OK; the expression holds that account.</summary>
+        /// <summary>The relationship dialog on a new query: the user chooses 'only specified', types the new chart's accounts one
+        /// per line and presses OK; the expression holds those accounts, a list of more than one.</summary>
         [Fact]
-        public void RelationshipForm_Ok_KeepsTheTypedAccount()
-        {
-            var qm = Audit001.NewFile().TaQueryManager;
-            var e = new JournalEntryStatementUnit.TJournalEntryStatement().JournalEntryRelationshipExpression;
-            Borland.Vcl.TCustomForm.ShowModalHook = f =>
-            {
-                var d = (JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm)f;
-                d.OnlySpecifiedLedgerEntriesMustBeInAccordanceRadioButton.Checked = true;
-                ((AccountIdsFrameUnit.TAccountIdsFrame)typeof(JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm).GetField("FNewCOATAccountIdsFrame",
-                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(d)).COATAccountIdsMemo.Text = "1930";
-                d.OKButton.Click();
-            };
-            try { JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm.ShowJournalEntryRelationshipForm(qm, e); }
-            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
-            Assert.Equal("1930", e.NewCOATAccountIds.AccountIds);
-        }
-
-        /// <summary>Accounts typed one per line into the relationship dialog are a list of more than one account.</summary>
-        [Fact]
-        public void RelationshipForm_AccountsTypedOnePerLineAreMoreThanOne()
+        public void RelationshipForm_Ok_KeepsTheAccountsTypedOnePerLine()
         {
             var qm = Audit001.NewFile().TaQueryManager;
             var e = new JournalEntryStatementUnit.TJournalEntryStatement().JournalEntryRelationshipExpression;
@@ -119,6 +100,7 @@ namespace Tests
             };
             try { JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm.ShowJournalEntryRelationshipForm(qm, e); }
             finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+            Assert.Equal("1930\r\n1940", e.NewCOATAccountIds.AccountIds);
             Assert.False(SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.AccountIdListContainsOnlyOneAccount(e.NewCOATAccountIds));
         }
     }
