@@ -31,7 +31,10 @@ namespace CyveviaFormattingUnit
 
 	public static class TCyveviaFormatting
 	{
-		static NumberFormatInfo Nfi => CultureInfo.CurrentCulture.NumberFormat;
+		// Delphi's global format settings (SysUtils), by which the VCL formats numbers; the engine bridge sets its
+		// thread's culture to the invariant one.
+		static string DecSep => Borland.Vcl.Units.SysUtils.DecimalSeparator;
+		static string ThousandSep => Borland.Vcl.Units.SysUtils.ThousandSeparator;
 
 		public static double RoundDecimal(double Value, int MaxDec) => Math.Round(Value, Math.Max(0, Math.Min(MaxDec, 15)), MidpointRounding.AwayFromZero);
 
@@ -54,12 +57,12 @@ namespace CyveviaFormattingUnit
 		}
 
 		public static string GetDoubleAsString(double Value, int MinDec, int MaxDec, bool ShowMaxDecIfAnyDecimals = false) =>
-			DoubleAsString(Value, MinDec, MaxDec, ShowMaxDecIfAnyDecimals, Nfi.NumberDecimalSeparator);
+			DoubleAsString(Value, MinDec, MaxDec, ShowMaxDecIfAnyDecimals, DecSep);
 
 		/// <summary>Puts Separator (the system's when empty) between each three digits of the number's integer part.</summary>
 		public static string GetThousandSeparatedNumber(string S, string Separator)
 		{
-			if (string.IsNullOrEmpty(Separator)) Separator = Nfi.NumberGroupSeparator;
+			if (string.IsNullOrEmpty(Separator)) Separator = ThousandSep;
 			S = S ?? "";
 			int Start = S.StartsWith("-") ? 1 : 0, End = Start;
 			while (End < S.Length && char.IsDigit(S[End])) End++;
@@ -76,13 +79,13 @@ namespace CyveviaFormattingUnit
 		public static string FormatNumberExt(double Value, bool AnythingIn, TShowZero ShowZero, TDecimalSeparator DecSeparator, int MinDec, int MaxDec,
 			TShowThousandOptions ShowThousand, string ThousandCustom, bool ShowMaxDecIfAnyDecimals)
 		{
-			string Sep = DecSeparator == TDecimalSeparator.dsDot ? "." : DecSeparator == TDecimalSeparator.dsComma ? "," : Nfi.NumberDecimalSeparator;
+			string Sep = DecSeparator == TDecimalSeparator.dsDot ? "." : DecSeparator == TDecimalSeparator.dsComma ? "," : DecSep;
 			bool Zero = RoundDecimal(Value, MaxDec < 0 ? 15 : MaxDec) == 0;
 			if (Zero && (ShowZero == TShowZero.szNever || (ShowZero == TShowZero.szDefined && !AnythingIn))) return "";
 			string S = DoubleAsString(Value, MinDec, MaxDec, ShowMaxDecIfAnyDecimals, Sep);
 			switch (ShowThousand)
 			{
-				case TShowThousandOptions.stoDefault: return GetThousandSeparatedNumber(S, Nfi.NumberGroupSeparator);
+				case TShowThousandOptions.stoDefault: return GetThousandSeparatedNumber(S, ThousandSep);
 				case TShowThousandOptions.stoSpace: return GetThousandSeparatedNumber(S, " ");
 				case TShowThousandOptions.stoCustom: return string.IsNullOrEmpty(ThousandCustom) ? S : GetThousandSeparatedNumber(S, ThousandCustom);
 				default: return S;
@@ -94,8 +97,8 @@ namespace CyveviaFormattingUnit
 		public static string GetDateTimeString(TDateTime Value, string Format)
 		{
 			DateTime D = Value.ToDateTime();
-			var F = CultureInfo.CurrentCulture.DateTimeFormat;
-			return new StringBuilder(Format ?? "").Replace("%LM", F.GetMonthName(D.Month)).Replace("%SM", F.GetAbbreviatedMonthName(D.Month))
+			return new StringBuilder(Format ?? "").Replace("%LM", Borland.Vcl.Units.SysUtils.LongMonthNames[D.Month - 1])
+				.Replace("%SM", Borland.Vcl.Units.SysUtils.ShortMonthNames[D.Month - 1])
 				.Replace("%C", (D.Year / 100).ToString("00")).Replace("%Y", (D.Year % 100).ToString("00")).Replace("%M", D.Month.ToString("00"))
 				.Replace("%D", D.Day.ToString("00")).Replace("%H", D.Hour.ToString("00")).Replace("%N", D.Minute.ToString("00"))
 				.Replace("%S", D.Second.ToString("00")).ToString();
