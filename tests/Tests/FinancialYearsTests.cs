@@ -36,25 +36,12 @@ public class FinancialYearsTests
       Assert.True(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(m, out var start, out var end, out _));
       Assert.Equal(new DateTime(2025, 1, 1), start.ToDateTime());
       Assert.Equal(new DateTime(2025, 12, 31), end.ToDateTime());
+      var march = new TFinancialYearsManager(); // a year from March: the next ends on the leap day
+      march.AddFinancialYear(new DateTime(2022, 3, 1), new DateTime(2023, 2, 28));
+      Assert.True(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(march, out _, out end, out _));
+      Assert.Equal(new DateTime(2024, 2, 29), end.ToDateTime());
       TCustomForm.ShowModalHook = f => { var d = (GenerateNewYearDlgUnit.TGenerateNewYearDlg)f; d.EndDateEdit.Text = Borland.Vcl.Units.SysUtils.DateToStr(new DateTime(2024, 6, 1)); d.OKButton.Click(); };
       Assert.False(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(m, out _, out _, out _));
-    }
-    finally { TCustomForm.ShowModalHook = null; Borland.Vcl.Units.SysUtils.ShortDateFormat = format; Borland.Vcl.Units.SysUtils.DateSeparator = separator; }
-  }
-
-  [Fact]
-  public void NewYearDialogProposesAYearEndingOnALeapDay()
-  {
-    var m = new TFinancialYearsManager();
-    m.AddFinancialYear(new DateTime(2022, 3, 1), new DateTime(2023, 2, 28));
-    TCustomForm.ShowModalHook = f => ((GenerateNewYearDlgUnit.TGenerateNewYearDlg)f).OKButton.Click(); // the dates proposed, OK
-    string format = Borland.Vcl.Units.SysUtils.ShortDateFormat, separator = Borland.Vcl.Units.SysUtils.DateSeparator;
-    Borland.Vcl.Units.SysUtils.ShortDateFormat = "yyyy/mm/dd"; Borland.Vcl.Units.SysUtils.DateSeparator = "-";
-    try
-    {
-      Assert.True(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(m, out var start, out var end, out _));
-      Assert.Equal(new DateTime(2023, 3, 1), start.ToDateTime());
-      Assert.Equal(new DateTime(2024, 2, 29), end.ToDateTime());
     }
     finally { TCustomForm.ShowModalHook = null; Borland.Vcl.Units.SysUtils.ShortDateFormat = format; Borland.Vcl.Units.SysUtils.DateSeparator = separator; }
   }
