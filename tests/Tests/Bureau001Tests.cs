@@ -181,6 +181,30 @@ namespace Tests
             Assert.Equal(new[] { 0x5ab }, msgs.Codes); // the chosen file is read: this empty one cannot be
         }
 
+        /// <summary>A bureau file opened for its client (073's OpenCommand) while the bureau reports an error on the client: the user is
+        /// told the file could not be read, and no file is given back (the one read is closed again).</summary>
+        [Fact]
+        public void BureauFile_IsNotGivenBack_WhenTheBureauFailsOnItsClient()
+        {
+            var app = Host001.Start();
+            var s = Audit001.NewAppFile();
+            string file = Audit001.Temp("Kund.wka");
+            typeof(AuditAppUnit.TAuditApp).GetMethod("AutoWrite", Any).Invoke(app, null); // a whole audit file (the demo may not save)
+            File.Move(AuditAppUnit.TAuditApp.GetAutoStoreFilePathMask(s.StorageUnit.Id, false), file);
+            app.DeleteAll(false);
+            var msgs = new Answers(); CYVEVIAMessagesUnit.TMEPMessages.SetInterface(msgs);
+            AuditStorageUnit.TAuditStorageUnit opened = null;
+            var server = new Server();
+            Connected(server, () =>
+            {
+                server.Answer["GetLatestExceptionMessage"] = a => "Klientregistret svarar inte";
+                opened = app.ReadAll(file, "{11111111-1111-1111-1111-111111111111}");
+            });
+            Assert.Equal(new[] { 0x5ab }, msgs.Codes);
+            Assert.Null(opened);
+            Assert.Null(app.ActiveStorageUnit);
+        }
+
         /// <summary>The bureau's login (TTiTigerBureauConnection.Login): the stored name refused, its password dialog asks; OK logs in
         /// with what the user typed (a refused pair keeps the dialog open, the password cleared), which is kept for later logins.</summary>
         [Fact]

@@ -426,6 +426,7 @@ namespace AuditAppUnit
                                 TLog.Msg(TLog.ev.bmb, "{459B66E2-EEC4-4BCD-B196-4FA153B2D2B2}", TLogLevel.llNormal, TLogType.ltInfo, "ReadAll Exception [" + TAuditBasic.StorageUnitToString(TAuditBasic.fd.bmj, this.ActiveStorageUnit) + "] " + SysUtils.Format("Fel vid läsning av revisionsfil\r\nFelmeddelande: \"%0:s\"", new object[] { E.Message }));
                                 TMEPMessages.ErrMsg(TErrMsgKind.EK_ERROR, 0x5ab, SysUtils.Format("Fel vid läsning av revisionsfil\r\nFelmeddelande: \"%0:s\"", new object[] { E.Message }), "", "");
                                 this.DeleteAll(true);         // Give up on opening this file, no more chances.
+                                Result = null;
                             }
                         }
                         // Open analytics use the metadata description of the account row manager.
