@@ -118,6 +118,26 @@ public class AuditApp001Tests : IDisposable
         Assert.True(a.NewAppDocument());
     }
 
+    /// <summary>File > Close on a changed template file (the template menu's state), Cancel pressed in its "save as a template?"
+    /// box: the file and its open page stay.</summary>
+    [Fact]
+    public void Close_OfAChangedTemplateFile_KeepsItsPageOpen_WhenTheUserCancels()
+    {
+        var a = App();
+        TMEPGlobal.GetInstance().CustomerInfo = Host001.Licence();
+        var s = a.ForceActiveStorageUnit;
+        s.AnythingChanged = true;
+        a.MenuState = TMenuState.msTemplateFileActive;
+        var page = s.AuditManager.InsertAccountsBalancesModel();
+        Form.ShowView(page, null); // 073's ShowAccountBalanceViewCommand
+        var shown = new List<string>();
+        try { Assert.False(Tests.Sie001Tests.Answering(() => a.OkToDeleteAll(), shown)); } // the box closed: Cancel
+        finally { a.MenuState = TMenuState.msNormalFileActive; }
+        Assert.Single(shown);
+        Assert.Same(page, Form.Model);
+        Assert.Same(s, a.ActiveStorageUnit);
+    }
+
     [Fact]
     public void ChangedFile_IsAutoStoredOnlyOnceTheIntervalHasPassed()
     {

@@ -83,7 +83,7 @@ namespace AuditAppUnit
                             {
                                 case 2:
                                     Result = false;
-                                    break;
+                                    return (Result);
 
                                 case 6:
                                     Result = this.WriteAll(false, true, ActiveStorageUnit, true);
