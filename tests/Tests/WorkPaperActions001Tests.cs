@@ -119,6 +119,18 @@ namespace Tests
                 Enumerable.Range(0, paper.ButtonFramePanel.ControlCount).Select(i => paper.ButtonFramePanel.get_Controls(i).Caption));
         }
 
+        /// <summary>A work paper whose post holds no audit step list: asked whether it has data (the print tree and the tree's
+        /// "accounts or notes" filter ask), it has none.</summary>
+        [Fact]
+        public void AWorkPaperWithoutStepsHasNoData()
+        {
+            var s = Audit001.NewAppFile();
+            var md = (TMvWorkPaperModel)Audit001.Item(s, nameof(TMvWorkPaperModel)).FormDataNeeded();
+            var post = TAuditStepHandler.FindAuditPostModel(s, md.Id);
+            post.RemoveModel(post.FindStepListMd());
+            Assert.False(md.GetHasData(s));
+        }
+
         /// <summary>PM (and RTF, RB) prints the step's note: the code refuses it while the note is blank.</summary>
         [Fact]
         public void ANoteStatusNeedsANote()

@@ -556,7 +556,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 					if (!string.IsNullOrEmpty(PostMd.AccountClaimList[i].Fulfillment))
 						return true;
 				TMd StepListMd = TAuditStepHandler.FindAuditStepListModelUnderPost(AppStorageUnit, WorkPaperModel.Id, 1);
-				int StepCount = StepListMd.ModelCount();
+				int StepCount = StepListMd != null ? StepListMd.ModelCount() : 0;
 				for (int i = 0; i < StepCount; i++) {
 					TStepMd StepMd = (TStepMd)StepListMd.GetModel(i);
 					int WhenCount = StepMd.WhenListCount();
