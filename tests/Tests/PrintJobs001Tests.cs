@@ -175,6 +175,23 @@ namespace Tests
             Assert.Contains("(Er regnskabet retvisende) Tj", printed);
         }
 
+        /// <summary>The Norwegian overall audit plan with one body row: its page heading names the file's financial year.</summary>
+        class OverallAuditPlan : PrintOverallAuditPlanUnit.TOverallAuditPlanNor
+        {
+            public OverallAuditPlan(AuditStorageUnit.TAuditStorageUnit s) : base(s) { }
+            public override void Body() { TextPrint("1", 10, "", ReportTypesUnit.TTabAlignment.tabLeft); NewRow(); }
+        }
+
+        [Fact]
+        public void OverallAuditPlanHeadingNamesTheFinancialYear()
+        {
+            var s = Audit001.NewFile();
+            CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
+            string year = CompDataUnit.TCompData.GetStartFinancialYear(s, 1) + " - " + CompDataUnit.TCompData.GetEndFinancialYear(s, 1);
+            string printed = Audit001.Printed(() => Assert.True(TReportGeneratorManager.GetInstance().Print(new OverallAuditPlan(s), null)));
+            Assert.Contains("regnskaps\u00e5ret " + year + ")", printed);
+        }
+
         [Fact]
         public void PrinterSettings_OpenTheDialogOnTheChosenPrinter()
         {

@@ -241,9 +241,8 @@ namespace PrintOverallAuditPlanUnit {
 			TextFieldPrint(new TNaCyveviaAddress("ssn"), 0, cFontSizeCaption, TTabAlignment.taLeftJustify, false, -1, null);
 			NewRow();
 			NewRow();
-			// The format string has no placeholders, so the start and end year arguments do not
-			// appear in the printed heading.
-			TextPrint(SysUtils.Format("Overordnet revisjonsplan for regnskapsåret ", new object[] { CompDataUnit.TCompData.GetStartFinancialYear(FAppStorageUnit, 1), CompDataUnit.TCompData.GetEndFinancialYear(FAppStorageUnit, 1) }), 0, "H2", TTabAlignment.taLeftJustify);
+			// The heading names the start and end of the financial year.
+			TextPrint(SysUtils.Format("Overordnet revisjonsplan for regnskapsåret %s - %s", new object[] { CompDataUnit.TCompData.GetStartFinancialYear(FAppStorageUnit, 1), CompDataUnit.TCompData.GetEndFinancialYear(FAppStorageUnit, 1) }), 0, "H2", TTabAlignment.taLeftJustify);
 			NewRow();
 			NewRow();
 		}
