@@ -192,6 +192,33 @@ namespace Tests
             Assert.Contains("regnskaps\u00e5ret " + year + ")", printed);
         }
 
+        /// <summary>The report generator's control grid of a new file's IT environment page (one row, its description empty): it
+        /// prints nothing and leaves no kept-together block open, so a later page break is taken.</summary>
+        class ControlGridReport : PrintReportGeneratorUnit.TPrintReportGenerator
+        {
+            readonly string grid;
+            public ControlGridReport(AuditStorageUnit.TAuditStorageUnit s, string grid) : base(s.GetDataProvider(), s, new AuditReportGeneratorUnit.TReportGeneratorSettings()) { this.grid = grid; }
+            public override void Body()
+            {
+                typeof(PrintReportGeneratorUnit.TPrintReportGenerator).GetMethod("PrintControlGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(this, new object[] { AppStorageUnit, "Kontroller", grid });
+                TextPrint("1", 10, "", ReportTypesUnit.TTabAlignment.tabLeft); NewRow();
+                NewPage();
+                TextPrint("2", 10, "", ReportTypesUnit.TTabAlignment.tabLeft); NewRow();
+            }
+        }
+
+        [Fact]
+        public void ReportGeneratorsEmptyControlGrid_LeavesPageBreaksFree()
+        {
+            var s = Audit001.NewFile();
+            var item = Audit001.Item(s, nameof(MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel));
+            item.FormDataNeeded();
+            var report = new ControlGridReport(s, item.GetMvAddress() + "/controls-model-endless");
+            string printed = Audit001.Printed(() => Assert.True(TReportGeneratorManager.GetInstance().Print(report, null)));
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(printed, "/Type /Page ").Count);
+        }
+
         [Fact]
         public void PrinterSettings_OpenTheDialogOnTheChosenPrinter()
         {

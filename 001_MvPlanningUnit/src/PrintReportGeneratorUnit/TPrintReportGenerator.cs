@@ -529,7 +529,8 @@ namespace PrintReportGeneratorUnit
                 if (FillStringListFromFile(theStringList, "CompanyDescriptionCommon.txt"))
                 {
                     // The page-break block covers the headline, column titles and the first grid
-                    // row only; it is ended after that row so later rows may break across pages.
+                    // row only; it is ended after that row so later rows may break across pages,
+                    // or at once when the grid is not printed.
                     this.NoPgBreakBegin();
 
                     bool firstTime = true;
@@ -648,6 +649,8 @@ namespace PrintReportGeneratorUnit
                             FreeMemoLines(ref rightRows);
                         }
                     }
+                    else
+                        this.NoPgBreakEnd();
                 }
             }
             finally
