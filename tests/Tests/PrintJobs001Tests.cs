@@ -219,6 +219,33 @@ namespace Tests
             Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(printed, "/Type /Page ").Count);
         }
 
+        /// <summary>The report generator's error summary of one post with two errors (deviation 12000, corrected 2000; 3000,
+        /// corrected 1000): the post's deviation subtotal is what remains uncorrected, 15000 - 3000.</summary>
+        class ErrorSummaryReport : PrintReportGeneratorUnit.TPrintReportGenerator
+        {
+            public ErrorSummaryReport(AuditStorageUnit.TAuditStorageUnit s) : base(s.GetDataProvider(), s, new AuditReportGeneratorUnit.TReportGeneratorSettings()) { }
+            public override void Body() => typeof(PrintReportGeneratorUnit.TPrintReportGenerator)
+                .GetMethod("PrintErrorSummary", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+        }
+
+        [Fact]
+        public void ReportGeneratorsErrorSummary_SubtractsEveryCorrectionFromThePostsDeviation()
+        {
+            var s = Audit001.NewFile();
+            MvErrorOnPostUnit.TErrorOnPost.Factory(s, "1510");
+            var errors = (TGridMd)MvErrorOnPostUnit.TErrorOnPost.GetErrorNotationModel(s, "1510").FindModel("error-endless");
+            errors.AddRow();
+            foreach (var (row, text, deviation, corrected) in new[] { (1, "Hyra", 12000, 2000), (2, "Lager", 3000, 1000) })
+            {
+                MvUtilsUnit.TMvUtil.SetGridCell(errors, "text", row, text);
+                MvUtilsUnit.TMvUtil.SetGridCell(errors, "deviation", row, deviation);
+                MvUtilsUnit.TMvUtil.SetGridCell(errors, "corr-deviation", row, corrected);
+            }
+            string printed = Audit001.Printed(() => Assert.True(TReportGeneratorManager.GetInstance().Print(new ErrorSummaryReport(s), null)));
+            string post = printed.Substring(printed.IndexOf("(Lager) Tj"));
+            Assert.Contains("(12000) Tj", post.Substring(0, post.IndexOf("(15000) Tj"))); // the post's subtotal, before the file's totals
+        }
+
         [Fact]
         public void PrinterSettings_OpenTheDialogOnTheChosenPrinter()
         {

@@ -739,16 +739,15 @@ namespace PrintReportGeneratorUnit
 
                                 this.TextPrint(noteList[19], firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                            // The deviation subtotal subtracts only the last row's corrected
-                            // deviation, since corrDeviation is overwritten per row, while
-                            // maxDeviation is summed; corrDeviation is also not reset between
-                            // posts.
+                            // The deviation subtotal is the post's deviations less its corrected
+                            // deviations.
                             this.NumberPrint((double)(maxDeviation - corrDeviation), startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
                             this.NumberPrint((double)(classError - corrClassError), startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
                             this.NewRow(TRowSpacing.rs_single);
                             this.NewRow(TRowSpacing.rs_row, 6);
 
                             maxDeviation = 0;
+                            corrDeviation = 0;
                             classError = 0;
                             corrClassError = 0;
                         }
@@ -786,7 +785,7 @@ namespace PrintReportGeneratorUnit
                     this.NumberPrint((double)error, startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                     error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("corr-deviation"))[t]).Value;
-                    corrDeviation = error;
+                    corrDeviation += error;
                     this.NumberPrint((double)error, startingColumnForCorrDeviation, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                     error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("class"))[t]).Value;
