@@ -20,8 +20,8 @@ namespace AuditPrint
     public partial class TAuditNormalPrintout : TCyveviaReport
     {
         /// <summary>
-        /// Each argument goes straight to the report base with nothing checked or changed. Empty or
-        /// null strings reach the base unchanged.
+        /// The report base gets the storage unit's data provider and the report name; the storage
+        /// unit, index, signer and date are kept for the header, unchecked and unchanged.
         /// </summary>
         public TAuditNormalPrintout(
             string ReportName,
