@@ -605,8 +605,8 @@ namespace Cyvevia.Engines.ReportCompiler
             specialFieldFormats = MoveSectionFromXmlTree(addressAndFotmatInfo, SPECIAL_FIELD_FORMATS_TAG);
             initFieldFormatDictionary();
             // The target URI is built from the zip path. It is set only by the XmlZipFile setter,
-            // so the other Set methods alone leave it null here.
-            OpenOfficeCompiledDocuments retVal = new OpenOfficeCompiledDocuments(new System.Uri(zipFileNamePath));
+            // so parts given by the other Set methods alone compile without one (no pictures to copy).
+            OpenOfficeCompiledDocuments retVal = new OpenOfficeCompiledDocuments(zipFileNamePath != null ? new System.Uri(zipFileNamePath) : null);
             retVal.Content = TraverseDomTree(content.DocumentElement);
             retVal.Styles = TraverseDomTree(styles.DocumentElement);
             return retVal;

@@ -32,6 +32,19 @@ namespace Tests
 			Directory.Delete(dir, true);
 		}
 
+		/// <summary>The three parts given as strings, with no zip file set: the compile gives the documents.</summary>
+		[Fact]
+		public void PartsGivenAsStringsCompileWithoutAZipFile()
+		{
+			object c = Activator.CreateInstance(typeof(ReportCompilerManager).Assembly.GetType("Cyvevia.Engines.ReportCompiler.ReportCompiler"), true);
+			Action<int, string> Set = (part, xml) => c.GetType().GetMethod("SetXmlString").Invoke(c, new object[] { part, xml });
+			Set(0, "<njab><special-field-addresses/><special-field-formats/></njab>");
+			Set(1, "<office:document-content xmlns:office=\"http://openoffice.org/2000/office\"><office:body>Ann</office:body></office:document-content>");
+			Set(2, "<office:document-styles xmlns:office=\"http://openoffice.org/2000/office\"/>");
+			var Docs = (OpenOfficeCompiledDocuments)c.GetType().GetMethod("CompileWithNoExport").Invoke(c, null);
+			Assert.Equal("Ann", Docs.Content.DocumentElement.InnerText);
+		}
+
 		/// <summary>The default field formats that 051's compile (ReportCompilerUnit.CompileFile) builds when a document gives none,
 		/// as the compiler reads them: one for each kind of field, the number's separators and on/off switches.</summary>
 		[Fact]
