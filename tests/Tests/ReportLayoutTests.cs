@@ -23,14 +23,14 @@ namespace Tests
 				+ "</table:table>");
 		}
 
-		static string Template(string dir, string styles, string body)
+		static string Template(string dir, string styles, string body, string masterStyles = "")
 		{
 			string zip = Path.Combine(dir, "in.sxw");
 			IZipFile z = TZipFileFactory.GetZipFile(zip);
 			z.Zip(new MemoryStream(Encoding.UTF8.GetBytes("<njab><special-field-addresses/><special-field-formats/></njab>")), "njab.xml");
 			z.Zip(new MemoryStream(Encoding.UTF8.GetBytes("<office:document-content " + Ns + "><office:automatic-styles>" + styles
 				+ "</office:automatic-styles><office:body>" + body + "</office:body></office:document-content>")), "content.xml");
-			z.Zip(new MemoryStream(Encoding.UTF8.GetBytes("<office:document-styles " + Ns + "><office:styles/><office:automatic-styles/><office:master-styles/></office:document-styles>")), "styles.xml");
+			z.Zip(new MemoryStream(Encoding.UTF8.GetBytes("<office:document-styles " + Ns + "><office:styles/><office:automatic-styles><style:page-master style:name=\"pm1\"/></office:automatic-styles><office:master-styles>" + masterStyles + "</office:master-styles></office:document-styles>")), "styles.xml");
 			z.Close();
 			return zip;
 		}
@@ -51,6 +51,18 @@ namespace Tests
 			Assert.Matches(@"\\trowd[\s\S]*Revenue[\s\S]*\\cell[\s\S]*1200[\s\S]*\\row", r);
 			Assert.Contains("Annual report 2026", h);
 			Assert.Matches(@"<tr>[\s\S]*Revenue[\s\S]*1200[\s\S]*</tr>", h);
+			Directory.Delete(dir, true);
+		}
+
+		/// <summary>A page header whose paragraph names a style that the styles part lacks: the compile fails, not a report without its header.</summary>
+		[Fact]
+		public void CompileFileFailsWhenThePageHeaderCannotBeBuilt()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "aj" + Guid.NewGuid());
+			Directory.CreateDirectory(dir);
+			string zip = Template(dir, "<style:style style:name=\"P1\" style:family=\"paragraph\"/>", "<text:p text:style-name=\"P1\">Revenue</text:p>",
+				"<style:master-page style:name=\"Standard\" style:page-master-name=\"pm1\"><style:header><text:p text:style-name=\"P1\">Annual report 2026</text:p></style:header></style:master-page>"), rtf = Path.Combine(dir, "out.rtf");
+			Assert.ThrowsAny<NullReferenceException>(() => ReportCompilerManager.INSTANCE.CompileFile(zip, rtf, ReportCompilerManager.iuCA, 1, "F1", 0, "", 0, 1, false));
 			Directory.Delete(dir, true);
 		}
 

@@ -24,8 +24,8 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 
 		public override void  header(bool firstPage)
 		{
-			// An error in the transform is only written to the console and then dropped, so the
-			// report goes on with the part left empty or partly built.
+			// An error in the transform is written to the console and passed on, so no report is
+			// made with the part left empty or partly built.
 			try
 			{
 				transform.header(firstPage);
@@ -33,6 +33,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			catch (Exception e)
 			{
 				Console.WriteLine(e.StackTrace);
+				throw;
 			}
 		}
 
@@ -45,6 +46,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			catch (Exception e)
 			{
 				Console.WriteLine(e.StackTrace);
+				throw;
 			}
 		}
 
@@ -57,6 +59,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			catch (Exception e)
 			{
 				Console.WriteLine(e.StackTrace);
+				throw;
 			}
 		}
 
@@ -69,6 +72,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			catch (Exception e)
 			{
 				Console.WriteLine(e.StackTrace);
+				throw;
 			}
 		}
 		
@@ -85,6 +89,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			catch (Exception e)
 			{
 				Console.WriteLine(e.StackTrace);
+				throw;
 			}
 		}
 	}
