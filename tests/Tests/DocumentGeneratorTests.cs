@@ -246,5 +246,16 @@ namespace Tests
       Assert.NotEqual(first, second);
       Assert.Equal(1, ((TXMLFontStyle)copy.FindStyle(second)).FontItalic);
     }
+
+    /// <summary>The style form's base style (TXMLStyle.SetBaseStyle) refuses a base that already inherits from the
+    /// style, also when the style is at the top of its chain.</summary>
+    [Fact]
+    public void BaseStyleThatInheritsFromTheStyleIsRefused()
+    {
+      var m = new TNjXMLStyleManager(true);
+      m.AddNewStyle("Strong", new TXMLFontStyle("", "Normal"));
+      Assert.False(m.FindStyle("Normal").SetBaseStyle("Strong", m));
+      Assert.Equal("", m.FindStyle("Normal").BaseStyle);
+    }
   }
 }

@@ -32,7 +32,7 @@ namespace NjXMLStyleManagerUnit
 
         /// <summary>
         /// Walks up the parent chain looking for aStyle; true means linking to this style would
-        /// close a loop. A style with no parent returns false even if it matches aStyle.
+        /// close a loop. The style at the top of the chain is compared too.
         /// </summary>
         internal bool RecursiveBaseStyle([In] string aStyle)
         {
@@ -50,7 +50,7 @@ namespace NjXMLStyleManagerUnit
             }
             else
             {
-                result = false;
+                result = string.CompareOrdinal(aStyle, this.FStyle) == 0;
             }
             return result;
         }
