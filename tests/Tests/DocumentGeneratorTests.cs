@@ -257,5 +257,19 @@ namespace Tests
       Assert.False(m.FindStyle("Normal").SetBaseStyle("Strong", m));
       Assert.Equal("", m.FindStyle("Normal").BaseStyle);
     }
+
+    /// <summary>A deleted style (TNjXMLStyleManager.DeleteStyle) detaches every style based on it.</summary>
+    [Fact]
+    public void DeletedStyleDetachesEachStyleBasedOnIt()
+    {
+      var m = new TNjXMLStyleManager(true);
+      m.AddNewStyle("Strong", new TXMLFontStyle("", "Normal"));
+      m.AddNewStyle("Quote", new TXMLFontStyle("", "Normal"));
+      m.FindStyle("Strong").SetBaseStyle("Normal", m);
+      m.FindStyle("Quote").SetBaseStyle("Normal", m);
+      m.DeleteStyle("Normal");
+      Assert.Equal("", m.FindStyle("Strong").BaseStyle);
+      Assert.Equal("", m.FindStyle("Quote").BaseStyle);
+    }
   }
 }

@@ -66,11 +66,12 @@ namespace NjXMLStyleManagerUnit
                     // only the child list is freed.
                     if (!this.FXMLStyleManager.FDestroying)
                     {
-                        for (int I = 0; I <= this.FChildStyles.Count - 1; I++)
+                        for (int I = this.FChildStyles.Count - 1; I >= 0; I--)
                         {
                             lStyle = this.FChildStyles[I] as TXMLStyle;
                             // Children are detached by resetting their base to an empty name, so
-                            // none keep pointing at this disposed style.
+                            // none keep pointing at this disposed style; each leaves this list, so
+                            // the list is walked from its end.
                             lStyle.SetBaseStyle("", this.FXMLStyleManager);
                         }
                         if (this.FParentStyle != null)
