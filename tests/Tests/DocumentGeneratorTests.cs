@@ -271,5 +271,12 @@ namespace Tests
       Assert.Equal("", m.FindStyle("Strong").BaseStyle);
       Assert.Equal("", m.FindStyle("Quote").BaseStyle);
     }
+
+    /// <summary>A format name the field format manager does not hold expands to no format, as an empty name does.</summary>
+    [Fact]
+    public void UnknownFieldFormatNameExpandsToNoFormat()
+    {
+      Assert.Equal("", new NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager(true).ExpandFormat("F7"));
+    }
   }
 }

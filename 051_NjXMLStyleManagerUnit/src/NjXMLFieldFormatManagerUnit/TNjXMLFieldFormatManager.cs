@@ -320,7 +320,7 @@ public class TNjXMLFieldFormatManager: TList
 	public System.String ExpandFormat(System.String aFormat)
 	{
 		System.String result;
-		if (System.String.Compare(aFormat, "") != 0)
+		if (System.String.Compare(aFormat, "") != 0 && FindFormat(aFormat) != null)
 			result = FindFormat(aFormat).ToString();
 		else
 			result = "";
