@@ -230,6 +230,10 @@ namespace Tests
       form.FieldSettingFrame.InitFrame(a);
       form.FieldSettingFrame.GetData(ref a);
       Assert.Equal("XX", a.CaAddress.FactoryId);
+      a = new NjXMLAddressManagerUnit.TXMLAddress("{CA,<addr><k>Missing1</k></addr>}"); // no provider reads it: kept as XML
+      form.FieldSettingFrame.InitFrame(a);
+      form.FieldSettingFrame.GetData(ref a);
+      Assert.Contains("Missing1", a.ToString());
     }
 
     /// <summary>The compile's copy of the style manager (TDGDStream.PreCompileXML) goes on numbering automatic styles

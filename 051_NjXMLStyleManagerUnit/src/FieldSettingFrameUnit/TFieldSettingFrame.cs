@@ -199,11 +199,12 @@ namespace FieldSettingFrameUnit {
                 for (int i = 0; i < CyveviaAddressManager.Count; i++) {
                     CaKindComboBox.Items.Add(CyveviaAddressManager[i].Caption);
                 }
-                // When several factories share the FactoryId, the last match wins. With no match,
-                // ItemIndex stays -1, no frame is built, and the address is kept as it is.
+                // When several factories share the FactoryId, the last match wins. With no match
+                // (or only the XML of an address no provider reads), ItemIndex stays -1, no frame
+                // is built, and the address is kept as it is.
                 if (aXMLAddress != null && aXMLAddress.Kind == TXMLAddressKind.akCA) {
                     for (int i = 0; i < CyveviaAddressManager.Count; i++) {
-                        if (CyveviaAddressManager[i].FactoryId == aXMLAddress.CaAddress.FactoryId)
+                        if (aXMLAddress.CaAddress != null && CyveviaAddressManager[i].FactoryId == aXMLAddress.CaAddress.FactoryId)
                             CaKindComboBox.ItemIndex = i;
                     }
                     CaKindComboBoxChange(null);
