@@ -28,7 +28,7 @@ namespace LineInBusinessFileUtilsUnit
 
         /// <summary>
         /// Moves the cursor of SniTable onto the row that fits SNI and CompanySize, and returns
-        /// false after showing a confidentiality message when the branch never fits. On true, the
+        /// false after showing a confidentiality message when no row fits both. On true, the
         /// caller reads every output field from whatever row the cursor is left on. An empty table
         /// skips the loop and returns true with the cursor wherever the table opened it.
         /// </summary>
@@ -49,12 +49,14 @@ namespace LineInBusinessFileUtilsUnit
                 do
                 {
                     // The confidentiality case fires only on the final pass, f = RecordCount - 1,
-                    // and only if the current row's branch still fails the test. With 5 rows it is
-                    // checked at f = 4. Earlier passes with a mismatch fall through and advance
-                    // instead.
-                    if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI, SniTable.Table1Bransje.AsString) != 0) &&
+                    // and only if the current row still fails the branch or the size class test.
+                    // With 5 rows it is checked at f = 4. Earlier passes with a mismatch fall
+                    // through and advance instead.
+                    if ((((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI, SniTable.Table1Bransje.AsString) != 0) &&
                         (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI,
-                            "0" + SniTable.Table1Bransje.AsString) != 0) &&
+                            "0" + SniTable.Table1Bransje.AsString) != 0)) ||
+                        (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(CompanySize,
+                            SniTable.Table1Stkl.AsString) != 0)) &&
                         (f > (FRecordCount - 2)))
                     {
                         Dialogs.ShowMessage("Branschfilen ej godkänd p.g.a sekretess.");
@@ -109,14 +111,19 @@ namespace LineInBusinessFileUtilsUnit
                 tmp2 += 1;
                 do
                 {
-                    // The message fires on the last pass when the branch of the current row fails
-                    // both the unprefixed and the zero-prefixed test. Unlike the industry variant, the cursor is not rewound
-                    // here. Because this test runs before the region test, a last-pass row with
-                    // the right branch but another region is skipped by the next branch, not
-                    // reported.
-                    if (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI, SniTable2.Table1Branch.AsString) != 0) &&
+                    // The message fires on the last pass when the current row fails the branch
+                    // test (both the unprefixed and the zero-prefixed form), the region test or
+                    // the size class test. Unlike the industry variant, the cursor is not rewound
+                    // here.
+                    if (((((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI, SniTable2.Table1Branch.AsString) != 0) &&
                         (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI,
-                            "0" + SniTable2.Table1Branch.AsString) != 0) &&
+                            "0" + SniTable2.Table1Branch.AsString) != 0)) ||
+                        ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(RegionCode,
+                            SniTable2.Table1Kommun.AsString) != 0) &&
+                        (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(RegionCode,
+                            "0" + SniTable2.Table1Kommun.AsString) != 0)) ||
+                        (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(CompanySize,
+                            SniTable2.Table1Stkl.AsString) != 0)) &&
                         (f > (FRecordCount - 2))))
                     {
                         Dialogs.ShowMessage("Den regionala branschfilen ej godkänd p.g.a sekretess.");
