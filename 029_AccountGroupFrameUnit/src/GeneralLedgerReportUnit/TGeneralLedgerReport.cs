@@ -197,7 +197,7 @@ namespace GeneralLedgerReportUnit
                     new AccountListReportAddressUnit.TAccountListReportAddress(
                         AccountListReportAddressUnit.TAccountListReportAddress.TKind.kLedgerEntryAccountId), 0.0, "NM",
                     TTabAlignment.ta_Left, false, -1);
-                // The date column is filled from the kLedgerEntryAccountingObjectName address and
+                // The date column is filled from the kLedgerEntryDate address and
                 // formatted with the date format Fmt.
                 DateTimeFieldPrint(
                     new AccountListReportAddressUnit.TAccountListReportAddress(
