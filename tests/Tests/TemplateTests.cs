@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Borland.Vcl;
 using TemplateFileBaseUnit;
 using TemplateFileUnit;
@@ -14,10 +15,11 @@ namespace Tests
   {
     static string NewDir() { var d = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()); Directory.CreateDirectory(d); return d; }
 
-    static void MakeTemplate(string file, string name, string law, string data)
+    static void MakeTemplate(string file, string name, string law, string data, string userAppVersion = null)
     {
       var t = new TTemplateFile(file, TTemplateFileMode.tfmWrite);
       t.Metadata.Name = name; t.Metadata.TemplateType = "client"; t.Metadata.LawOfTemplate = law;
+      if (userAppVersion != null) { t.Metadata.State = TemplateXml.TTemplateState.tsUser; t.Metadata.AppVersion = userAppVersion; }
       t.AddDataStream("data.dat", new TStringStream(data));
       t.WriteMetadata();
       t.Dispose();
@@ -49,6 +51,14 @@ namespace Tests
       list = new TObjectList();
       TTemplateManager.GetTemplateList(null, spaced, "*.tpl", "client", "accounts=K3", TTemplateKind.tkFile, list, "");
       Assert.Equal(1, list.Count);
+
+      // user templates older than the oldest version asked for are left out, compared part by part as numbers
+      string users = NewDir();
+      MakeTemplate(Path.Combine(users, "new.tpl"), "Newer", "", "n", "2015.1.0.12");
+      MakeTemplate(Path.Combine(users, "old.tpl"), "Older", "", "o", "2015.1.0.8");
+      list = new TObjectList();
+      TTemplateManager.GetTemplateList(null, users, "*.tpl", "client", "", TTemplateKind.tkFile, list, "2015.1.0.9");
+      Assert.Equal("Newer", Assert.Single(list.Cast<TTemplateMetadata>()).Name);
     }
 
     [Fact]

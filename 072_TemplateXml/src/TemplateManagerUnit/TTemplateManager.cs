@@ -11,7 +11,8 @@ public partial class TTemplateManager {
   /// Searches every folder in the semicolon-separated Path and adds a metadata copy to MetaDataList
   /// for each template of the requested type whose laws match. The caller owns these entries. Every
   /// copy that is rejected is freed here. With a non-empty OldestAppVersion, user templates whose
-  /// AppVersion compares ordinally lower are skipped. For example, "2.10" is lower than "2.9".
+  /// AppVersion is a lower version, compared part by part as numbers, are skipped. For example,
+  /// "2.10" is higher than "2.9".
   /// </summary>
   [TMethod(4u)]
   public static void GetTemplateList(TTemplateManager.MetaClass Self, String Path, String FileMask, String aTemplateType, String aLawOfTemplate, TemplateMetadataUnit.TTemplateKind TemplateKind, TObjectList MetaDataList, [System.Runtime.InteropServices.Optional, DefaultParameterValue("")] String OldestAppVersion) {
@@ -44,7 +45,7 @@ public partial class TTemplateManager {
         TFileUtils.GetFilesInDirectory(FilePaths[PathCount], FileMask, "", SingleFiles, true, false);
         for (i = 0; i <= SingleFiles.Count - 1; i++) {
           if (TTemplateManager.GetMetaDataFromFile(Self, SingleFiles[i], TemplateKind, out MetaData) && (CompareStrings(aTemplateType, MetaData.TemplateType) == 0)) {
-            if ((CompareStrings(OldestAppVersion, "") != 0) && (MetaData.State == TemplateXml.TTemplateState.tsUser) && (CompareStrings(MetaData.AppVersion, OldestAppVersion) < 0)) {
+            if ((CompareStrings(OldestAppVersion, "") != 0) && (MetaData.State == TemplateXml.TTemplateState.tsUser) && VersionLessThan(MetaData.AppVersion, OldestAppVersion)) {
               object Freed = MetaData;
               Borland.Vcl.Units.SysUtils.FreeAndNil(ref Freed);
               MetaData = Freed as TemplateMetadataUnit.TTemplateMetadata;
@@ -215,6 +216,16 @@ public partial class TTemplateManager {
   /// </summary>
   static int CompareStrings(String Left, String Right) {
     return String.CompareOrdinal(Left ?? "", Right ?? "");
+  }
+
+  /// <summary>
+  /// Reads both dotted versions as the program writes them (VersionUnit.TBuildVersion), so each part
+  /// compares as a number.
+  /// </summary>
+  static bool VersionLessThan(String Version, String Oldest) {
+    VersionUnit.TBuildVersion V = new VersionUnit.TBuildVersion();
+    V.ParseVersion(Version ?? "");
+    return V.LessThan(Oldest);
   }
   
   /// <summary>
