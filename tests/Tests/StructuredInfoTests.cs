@@ -52,6 +52,17 @@ namespace Tests
       Assert.Equal(1, si.RowCount);
       si.QueryData("");
       Assert.Equal(3, si.RowCount);
+      // a name column sorted descending (Upplands Väsby, Stockholm, Göteborg) finds each name where it stands
+      var col = si.get_Columns(si.GetColumnIndexFromName("name"));
+      const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+      col.GetType().GetMethod("SortColumn", Any).Invoke(col, new object[] { false });
+      var search = col.GetType().GetMethod("BinarySearchPosition", Any, null, new[] { typeof(string), typeof(bool), typeof(int).MakeByRefType() }, null);
+      foreach (var (name, at) in new[] { ("Upplands Väsby", 0), ("Stockholm", 1) })
+      {
+        var args = new object[] { name, false, -9 };
+        Assert.True((bool)search.Invoke(col, args));
+        Assert.Equal(at, args[2]);
+      }
     }
 
     [Fact]

@@ -385,7 +385,7 @@ namespace StructuredInfoUnit
 			{
 				if (string.IsNullOrEmpty(Borland.Vcl.Units.SysUtils.Trim(Value)))
 					return BinarySearchPositionResult;
-				if ((!Ascending || Pivot(0).Compare(Value) <= 0) && (Ascending || Pivot(0).Compare(Value) > 0))
+				if ((!Ascending || Pivot(0).Compare(Value) <= 0) && (Ascending || Pivot(0).Compare(Value) >= 0))
 				{
 					if (aLow < aHigh)
 				      do
@@ -402,11 +402,8 @@ namespace StructuredInfoUnit
 						  else
 							  aHigh = aMed;
 				      } while (!(aLow >= aHigh));
-					// In descending order the reported index is one before the matching position.
-					if (Ascending)
-						RowIndex = aLow;
-					else
-						RowIndex = aLow - 1;
+					// The matching position, in either order.
+					RowIndex = aLow;
 					BinarySearchPositionResult = Pivot(aLow).Compare(Value) == 0 ? 1 != 0 : 0 != 0;
 				}
 			}
