@@ -43,10 +43,10 @@ namespace PrilaRio
 				return null;
 			}
 			/// <summary>
-			/// This calls itself without any condition, so the call never returns normally.
+			/// Creates the shared manager through this class reference and stores it in FInstance.
 			/// </summary>
 			public virtual void Init() {
-				Init();
+				TAkRegManager.FInstance = (TAkRegManager)Create();
 			}
 			/// <summary>
 			/// Returns the stored singleton unchanged; it is null until something assigns
