@@ -176,7 +176,7 @@ namespace Tests
 			var cash = am.NewAccount(); cash.AccountId = "1910"; cash.AccountName = "Kassa"; cash.AccountType = AccountsManagerInterfaceUnit.TAccountType.atBalance; am.AddOrModifyAccount(cash);
 			var sales = am.NewAccount(); sales.AccountId = "3010"; sales.AccountName = "Försäljning"; sales.AccountType = AccountsManagerInterfaceUnit.TAccountType.atIncome; am.AddOrModifyAccount(sales);
 			var journal = am.NewJournal("A"); am.AddOrModifyJournal(journal);
-			foreach (var (id, day, amount) in new[] { ("1", 15, 100m), ("2", 20, 5000m), ("3", 25, 7000m) })
+			foreach (var (id, day, amount) in new[] { ("1", 15, 100m), ("2", 20, 5000m), ("3", 25, 7000m), ("4", 10, 5000m) })
 			{
 				var je = am.NewJournalEntry(); je.JournalUniqueId = journal.UniqueId; je.JournalEntryId = id; je.JournalEntryDate = new DateTime(2024, 3, day); am.AddOrModifyJournalEntry(je);
 				foreach (var (acc, a) in new[] { (cash, amount), (sales, -amount) })
@@ -194,6 +194,15 @@ namespace Tests
 			var hits = st.CreateHitsList(host, ref err);
 			Assert.Equal("", err);
 			Assert.Equal(new[] { "3" }, Enumerable.Range(0, hits.Count).Select(i => ((JournalEntryStatementResultItemUnit.TJournalEntryStatementResultItem)hits.get_Items(i)).JournalEntry.JournalEntryId).ToArray());
+			// doubles (same accounts and amounts) where both listed accounts must occur: 2 and 4
+			st = new TJournalEntryStatement();
+			var rel = st.JournalEntryRelationshipExpression;
+			rel.Operator = TOperatorInExpression.oieDoubleJournalEntry;
+			rel.NewCOATAccountIds.AccountIds = "1910, 3010";
+			rel.AllAccountIdsMustExist = true;
+			rel.NewCOATAccountIdsCount = 2;
+			hits = st.CreateHitsList(host, ref err);
+			Assert.Equal(new[] { "2", "4" }, Enumerable.Range(0, hits.Count).Select(i => ((JournalEntryStatementResultItemUnit.TJournalEntryStatementResultItem)hits.get_Items(i)).JournalEntry.JournalEntryId).OrderBy(id => id).ToArray());
 		}
 
 		// XmlUnit.TXml.FilterCrLf leaves text whose breaks are all CRLF as it is, the leading and trailing ones too

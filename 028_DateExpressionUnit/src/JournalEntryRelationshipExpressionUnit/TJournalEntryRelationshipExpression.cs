@@ -162,8 +162,26 @@ namespace JournalEntryRelationshipExpressionUnit
 									}
 								}
 							}
+							else
+							{ // All account ids in account id list must do: as many different ones as the count of the chart of accounts in use.
+								System.Collections.Generic.List<string> FoundAccountIds = new System.Collections.Generic.List<string>();
+								for (j = 0; j <= ToLedgerEntryNo; j++)
+								{
+									item.LedgerEntryAccountIdInAccountIdList[j] = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdInList(AppData, JournalEntry0.LedgerEntryList[j].Account.AccountId, AccountIdList);
+									if (item.LedgerEntryAccountIdInAccountIdList[j])
+									{
+										AccountIdInListCount++;
+										if (!FoundAccountIds.Contains(JournalEntry0.LedgerEntryList[j].Account.AccountId))
+											FoundAccountIds.Add(JournalEntry0.LedgerEntryList[j].Account.AccountId);
+									}
+								}
+								if (FoundAccountIds.Count < (AppData.OldChartOfAccountsTypeActive() ? FOldCOATAccountIdsCount : FNewCOATAccountIdsCount))
+								{
+									AccountIdInListCount = 0;
+								}
+							}
 							item.LedgerEntryAccountIdInAccountIdListCount = AccountIdInListCount;
-							// No account id in the list is found --> remove journal entry.
+							// No account id in the list is found (or too few when all must exist) --> remove journal entry.
 							if (AccountIdInListCount == 0)
 							{
 								AJournalEntryStatementResult.Delete(i);
