@@ -68,6 +68,7 @@ namespace Tests
 		public void ConditionInParenthesesWithADecimalIsEvaluated()
 		{
 			var old = System.Threading.Thread.CurrentThread.CurrentCulture;
+			_ = Borland.Vcl.Units.SysUtils.DecimalSeparator; // the program's format settings are taken from the culture it started in, not this one
 			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("sv-SE");
 			try
 			{
